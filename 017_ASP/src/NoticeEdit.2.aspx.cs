@@ -1,0 +1,5 @@
+using System.Web;
+
+public partial class Administrative_NoticeEdit : System.Web.UI.Page
+{
+}

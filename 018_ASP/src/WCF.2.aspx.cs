@@ -1,0 +1,37 @@
+using System;
+using System.Web;
+using System.Web.UI;
+using System.Web.UI.WebControls;
+using System.Configuration;
+public partial class Administration_WCF : System.Web.UI.Page
+{
+    protected void Page_Load(object sender, EventArgs e)
+    {
+        if (!IsPostBack)
+        {
+            AppSettingsReader appreader = new AppSettingsReader();
+            lblCurrentEndpointValue.Text = appreader.GetValue("WsHttpBinding_IPermissionShipper", typeof(String)).ToString();
+        }
+    }
+    protected void btnSave_Click(object sender, EventArgs e)
+    {
+        System.IO.StreamReader str = new System.IO.StreamReader(MapPath("/app.config"));
+        string read_contents = str.ReadToEnd();
+        str.Close();
+        int position = read_contents.IndexOf("WsHttpBinding_IPermissionShipper");
+        int idtChr = read_contents.IndexOf("\"", position);
+        int idtChr2 = read_contents.IndexOf("\"", idtChr + 1);
+        int length = (idtChr2 - 1) - (idtChr + 1);
+        string matching = read_contents.Substring(idtChr + 1, length + 1);
+        read_contents = read_contents.Replace(matching, System.Security.SecurityElement.Escape(txtRevisedTo.Text));
+        System.IO.StreamWriter sw = new System.IO.StreamWriter(MapPath("/app.config"));
+        sw.Write(read_contents);
+        sw.Close();
+        AppSettingsReader appreader = new AppSettingsReader();
+        lblCurrentEndpointValue.Text = appreader.GetValue("WsHttpBinding_IPermissionShipper", typeof(String)).ToString();
+    }
+    protected void btnReturn_Click(object sender, EventArgs e)
+    {
+        Response.Redirect("index.aspx");
+    }
+}

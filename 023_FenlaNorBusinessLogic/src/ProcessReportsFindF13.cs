@@ -1,0 +1,58 @@
+using System;
+using System.Data;
+using FenlaNor.Common;
+using FenlaNor.DataAccess.Entity;
+using Exceptions = FenlaNor.Common.Exceptions;
+
+namespace FenlaNor.BusinessLogic
+{
+    /// <summary>
+    /// 业务功能：查询指定时间范围和开户行的按照报销业务汇总的收支统计达标。
+    /// </summary>
+    public class ProcessReportsFindF13 : IBusinessLogic
+    {
+        /// <summary>
+        /// The date range, bank account and private-account flag are forwarded unchanged to
+        /// Get_F_1_3. Any range checking is left to the data layer.
+        /// </summary>
+        public DateTime StartTime { get; set; }
+        public DateTime EndTime { get; set; }
+        public DataSet ResultSet { get; set; }
+        public string BankAccountID { get; set; }
+        public bool IsFound { get; set; }                   // 是否查询到
+        public bool EnablePrivateAccount { get; set; }      // 是否显现个人开户行
+
+        /// <summary>
+        /// 构造函数
+        /// </summary>
+        /// 
+        public ProcessReportsFindF13()
+        {
+        }
+        /// <summary>
+        /// 调用函数
+        /// </summary>
+        /// 
+        public void Invoke()
+        {
+            ReportsAccess access = new ReportsAccess();
+            access.StartTime = this.StartTime;
+            access.EndTime = this.EndTime;
+            access.BankAccountID = this.BankAccountID;
+            access.EnablePrivateAccount = this.EnablePrivateAccount;
+
+            this.ResultSet = access.Get_F_1_3();
+            if (this.ResultSet != null)
+            {
+                // IsFound is true when the report's first table has rows, and false when it is
+                // empty or the DataSet is null.
+                int findResult = (this.ResultSet.Tables[0].Rows.Count == 0) ? 0 : 1;
+                this.IsFound = (findResult != 0);
+            }
+            else
+            {
+                this.IsFound = false;
+            }
+        }
+    }
+}
