@@ -3,7 +3,6 @@ using System.Web;
 using System.Web.UI;
 using System.Web.UI.WebControls;
 using System.Data.SqlTypes;
-using WebBasedApp.Resources;
 using FenlaNor.Operational;
 
 public class GridViewItemTemplate : ITemplate

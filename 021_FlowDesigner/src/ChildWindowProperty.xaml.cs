@@ -326,7 +326,7 @@ namespace FlowDesigner
             // changes userlist itself. The reset above undoes that on the next open.
             ChildWindowUserList cw = new ChildWindowUserList(this.tLanguage);
             cw.lstAllUsers.ItemsSource = this.userlist;
-            cw._stepUserEdit += new StepUserEdit(cw__stepUserEdit);
+            cw._stepUserEdit += new ChildWindowUserList.StepUserEdit(cw__stepUserEdit);
             cw.Show();
         }
 

@@ -1074,7 +1074,7 @@ namespace FlowDesigner
                 cw.cbStepList.ItemsSource = sps;
 
                 cw.hidParentID.Text = spCurrent.Name;
-                cw._drawLine += new DrawLine(deleteConnection);
+                cw._drawLine += new ChildWindowSpecifyNext.DrawLine(deleteConnection);
                 cw.Show();
             }
         }
@@ -1141,7 +1141,7 @@ namespace FlowDesigner
 
             cw.hidParentID.Text = spCurrent.Name;
             // The dialog calls back with the parent ID and the chosen step ID to create the link.
-            cw._drawLine += new DrawLine(addConnection);
+            cw._drawLine += new ChildWindowSpecifyNext.DrawLine(addConnection);
             cw.Show();
         }
 

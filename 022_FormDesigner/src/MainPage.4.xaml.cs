@@ -9,8 +9,8 @@ using System.Windows.Media;
 using System.Windows.Media.Animation;
 using SilverlightContrib.Controls;
 
-using SPAMP;
-using SPCommon;
+// using SPAMP;   (a namespace that exists nowhere)
+// using SPCommon;   (a namespace that exists nowhere)
 using System.IO.IsolatedStorage;
 using System.Windows.Markup;
 using System.Windows.Controls.Primitives;

@@ -1,10 +1,12 @@
-<%@ Page Language="C#" AutoEventWireup="true" CodeFile="Lock.aspx.cs" Inherits="Lock" %>
+<%@ Page Language="C#" AutoEventWireup="true" CodeBehind="Lock.aspx.cs" Inherits="Lock" %>
 
 <!DOCTYPE html PUBLIC "-//W3C//DTD XHTML 1.0 Transitional//EN" "http://www.w3.org/TR/xhtml1/DTD/xhtml1-transitional.dtd">
 
 <html xmlns="http://www.w3.org/1999/xhtml">
 <head runat="server">
     <title></title>
+    <script type="text/javascript" src="Scripts/md5.min.js"></script>
+    <script type="text/javascript" src="Scripts/functions.js"></script>
 </head>
 <body style="table-layout:fixed;">
     <form id="form1" runat="server" style="height:100%">

@@ -1,4 +1,4 @@
-<%@ Page Language="C#" AutoEventWireup="true" CodeFile="Main.aspx.cs" Inherits="Main" %>
+<%@ Page Language="C#" AutoEventWireup="true" CodeBehind="About.aspx.cs" Inherits="About" %>
 
 <!DOCTYPE html PUBLIC "-//W3C//DTD XHTML 1.0 Transitional//EN" "http://www.w3.org/TR/xhtml1/DTD/xhtml1-transitional.dtd">
 
@@ -8,3 +8,11 @@
     <script language="javascript" type="text/javascript">
     </script>
 </head>
+<body>
+    <form id="form1" runat="server">
+    <div>
+
+    </div>
+    </form>
+</body>
+</html>

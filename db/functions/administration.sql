@@ -1,0 +1,258 @@
+-- Generic CRUD functions of the administration area: X_Select / X_Select_byID (one row by its key),
+-- X_Update (upsert of every column the Access class sends) and X_Delete. Only procedures whose
+-- parameters are exactly columns of the entity's table are here, and only reads whose callers
+-- (023 Process classes) read nothing but that table's columns. Everything else of the area
+-- (searches, joins, status updates, list splitting) is left to the module's own functions; a
+-- module file may CREATE OR REPLACE any of these with a richer body of the same signature.
+-- Values bind by position, in the order the Access method builds its SqlParameter[] array.
+
+SET search_path = public;
+
+-- CustomAttributeAccess.CustomAttribute_Select_byID: one CustomAttribute row by its key.
+CREATE OR REPLACE FUNCTION "CustomAttribute_Select_byID"(p_ID text)
+RETURNS SETOF "CustomAttribute" LANGUAGE sql STABLE AS $$
+    SELECT * FROM "CustomAttribute" WHERE "ID" = p_ID;
+$$;
+
+-- CustomAttribute_Update: upsert of one CustomAttribute row (the same call creates or modifies); the values arrive in the
+-- order CustomAttributeAccess builds them.
+CREATE OR REPLACE FUNCTION "CustomAttribute_Update"(p_ID text,
+    p_DataValue1 text,
+    p_DataValue2 text,
+    p_DataValue3 text,
+    p_DataValue4 text,
+    p_DataValue5 text,
+    p_IsEnable boolean)
+RETURNS void LANGUAGE sql AS $$
+    INSERT INTO "CustomAttribute" ("ID", "DataValue1", "DataValue2", "DataValue3", "DataValue4", "DataValue5", "IsEnable")
+    VALUES (p_ID, p_DataValue1, p_DataValue2, p_DataValue3, p_DataValue4, p_DataValue5, p_IsEnable)
+    ON CONFLICT ("ID") DO UPDATE SET
+        "DataValue1" = EXCLUDED."DataValue1",
+        "DataValue2" = EXCLUDED."DataValue2",
+        "DataValue3" = EXCLUDED."DataValue3",
+        "DataValue4" = EXCLUDED."DataValue4",
+        "DataValue5" = EXCLUDED."DataValue5",
+        "IsEnable" = EXCLUDED."IsEnable";
+$$;
+
+-- DataDictionary_Delete: delete one DataDictionary row by its key.
+CREATE OR REPLACE FUNCTION "DataDictionary_Delete"(p_ID text)
+RETURNS void LANGUAGE sql AS $$
+    DELETE FROM "DataDictionary" WHERE "ID" = p_ID;
+$$;
+
+-- DataDictionaryAccess.DataDictionary_Select_byID: one DataDictionary row by its key.
+CREATE OR REPLACE FUNCTION "DataDictionary_Select_byID"(p_ID text)
+RETURNS SETOF "DataDictionary" LANGUAGE sql STABLE AS $$
+    SELECT * FROM "DataDictionary" WHERE "ID" = p_ID;
+$$;
+
+-- DataDictionary_Update: upsert of one DataDictionary row (the same call creates or modifies); the values arrive in the
+-- order DataDictionaryAccess builds them.
+CREATE OR REPLACE FUNCTION "DataDictionary_Update"(p_ID text,
+    p_DataValue1 text,
+    p_DataValue2 text,
+    p_DataValue3 text,
+    p_DataValue4 text,
+    p_DataValue5 text,
+    p_SystemPreset boolean,
+    p_DataType integer,
+    p_DefaultValue boolean,
+    p_Sequence integer)
+RETURNS void LANGUAGE sql AS $$
+    INSERT INTO "DataDictionary" ("ID", "DataValue1", "DataValue2", "DataValue3", "DataValue4", "DataValue5", "SystemPreset", "DataType", "DefaultValue", "Sequence")
+    VALUES (p_ID, p_DataValue1, p_DataValue2, p_DataValue3, p_DataValue4, p_DataValue5, p_SystemPreset, p_DataType, p_DefaultValue, p_Sequence)
+    ON CONFLICT ("ID") DO UPDATE SET
+        "DataValue1" = EXCLUDED."DataValue1",
+        "DataValue2" = EXCLUDED."DataValue2",
+        "DataValue3" = EXCLUDED."DataValue3",
+        "DataValue4" = EXCLUDED."DataValue4",
+        "DataValue5" = EXCLUDED."DataValue5",
+        "SystemPreset" = EXCLUDED."SystemPreset",
+        "DataType" = EXCLUDED."DataType",
+        "DefaultValue" = EXCLUDED."DefaultValue",
+        "Sequence" = EXCLUDED."Sequence";
+$$;
+
+-- EndUser_Delete: delete one EndUser row by its key. Rows that hang off it go with it.
+CREATE OR REPLACE FUNCTION "EndUser_Delete"(p_EndUserID text)
+RETURNS void LANGUAGE sql AS $$
+    DELETE FROM "RoleMember" WHERE "EndUserID" = p_EndUserID;
+    DELETE FROM "PermissionTable" WHERE "PermissionTableID" = p_EndUserID;
+    DELETE FROM "Setting" WHERE "EndUserID" = p_EndUserID;
+    DELETE FROM "ScratchPad" WHERE "EndUserID" = p_EndUserID;
+    DELETE FROM "UsefulLink" WHERE "EndUserID" = p_EndUserID;
+    DELETE FROM "Address" WHERE "AddressID" IN (SELECT "AddressID" FROM "EndUser" WHERE "EndUserID" = p_EndUserID);
+    DELETE FROM "ContactInformation" WHERE "ContactInformationID" IN (SELECT "ContactInformationID" FROM "EndUser" WHERE "EndUserID" = p_EndUserID);
+    DELETE FROM "EndUser" WHERE "EndUserID" = p_EndUserID;
+$$;
+
+-- FileType_Delete: delete one FileType row by its key.
+CREATE OR REPLACE FUNCTION "FileType_Delete"(p_FileTypeID text)
+RETURNS void LANGUAGE sql AS $$
+    DELETE FROM "FileType" WHERE "FileTypeID" = p_FileTypeID;
+$$;
+
+-- FileTypeAccess.FileType_Select: one FileType row by its key.
+CREATE OR REPLACE FUNCTION "FileType_Select"(p_FileTypeID text)
+RETURNS SETOF "FileType" LANGUAGE sql STABLE AS $$
+    SELECT * FROM "FileType" WHERE "FileTypeID" = p_FileTypeID;
+$$;
+
+-- FileType_Update: upsert of one FileType row (the same call creates or modifies); the values arrive in the
+-- order FileTypeAccess builds them.
+CREATE OR REPLACE FUNCTION "FileType_Update"(p_FileTypeID text,
+    p_FileExtension text,
+    p_DataValue1 text,
+    p_DataValue2 text,
+    p_DataValue3 text,
+    p_DataValue4 text,
+    p_DataValue5 text)
+RETURNS void LANGUAGE sql AS $$
+    INSERT INTO "FileType" ("FileTypeID", "FileExtension", "DataValue1", "DataValue2", "DataValue3", "DataValue4", "DataValue5")
+    VALUES (p_FileTypeID, p_FileExtension, p_DataValue1, p_DataValue2, p_DataValue3, p_DataValue4, p_DataValue5)
+    ON CONFLICT ("FileTypeID") DO UPDATE SET
+        "FileExtension" = EXCLUDED."FileExtension",
+        "DataValue1" = EXCLUDED."DataValue1",
+        "DataValue2" = EXCLUDED."DataValue2",
+        "DataValue3" = EXCLUDED."DataValue3",
+        "DataValue4" = EXCLUDED."DataValue4",
+        "DataValue5" = EXCLUDED."DataValue5";
+$$;
+
+-- Role_Delete: delete one Role row by its key. Rows that hang off it go with it.
+CREATE OR REPLACE FUNCTION "Role_Delete"(p_RoleID text)
+RETURNS void LANGUAGE sql AS $$
+    DELETE FROM "RoleMember" WHERE "RoleID" = p_RoleID;
+    DELETE FROM "PermissionTable" WHERE "PermissionTableID" = p_RoleID;
+    DELETE FROM "Role" WHERE "RoleID" = p_RoleID;
+$$;
+
+-- RoleAccess.Role_Select: one Role row by its key.
+CREATE OR REPLACE FUNCTION "Role_Select"(p_RoleID text)
+RETURNS SETOF "Role" LANGUAGE sql STABLE AS $$
+    SELECT * FROM "Role" WHERE "RoleID" = p_RoleID;
+$$;
+
+-- Role_Update: upsert of one Role row (the same call creates or modifies); the values arrive in the
+-- order RoleAccess builds them.
+CREATE OR REPLACE FUNCTION "Role_Update"(p_RoleID text,
+    p_RoleName1 text,
+    p_RoleName2 text,
+    p_RoleName3 text,
+    p_RoleName4 text,
+    p_RoleName5 text,
+    p_Sequence integer)
+RETURNS void LANGUAGE sql AS $$
+    INSERT INTO "Role" ("RoleID", "RoleName1", "RoleName2", "RoleName3", "RoleName4", "RoleName5", "Sequence")
+    VALUES (p_RoleID, p_RoleName1, p_RoleName2, p_RoleName3, p_RoleName4, p_RoleName5, p_Sequence)
+    ON CONFLICT ("RoleID") DO UPDATE SET
+        "RoleName1" = EXCLUDED."RoleName1",
+        "RoleName2" = EXCLUDED."RoleName2",
+        "RoleName3" = EXCLUDED."RoleName3",
+        "RoleName4" = EXCLUDED."RoleName4",
+        "RoleName5" = EXCLUDED."RoleName5",
+        "Sequence" = EXCLUDED."Sequence";
+$$;
+
+-- SubDictionary_Delete: delete one SubDictionary row by its key.
+CREATE OR REPLACE FUNCTION "SubDictionary_Delete"(p_ID text)
+RETURNS void LANGUAGE sql AS $$
+    DELETE FROM "SubDictionary" WHERE "ID" = p_ID;
+$$;
+
+-- SubDictionaryAccess.SubDictionary_Select: one SubDictionary row by its key.
+CREATE OR REPLACE FUNCTION "SubDictionary_Select"(p_ID text)
+RETURNS SETOF "SubDictionary" LANGUAGE sql STABLE AS $$
+    SELECT * FROM "SubDictionary" WHERE "ID" = p_ID;
+$$;
+
+-- SubDictionary_Update: upsert of one SubDictionary row (the same call creates or modifies); the values arrive in the
+-- order SubDictionaryAccess builds them.
+CREATE OR REPLACE FUNCTION "SubDictionary_Update"(p_ID text,
+    p_DataDictionaryID text,
+    p_DataValue1 text,
+    p_DataValue2 text,
+    p_DataValue3 text,
+    p_DataValue4 text,
+    p_DataValue5 text,
+    p_SystemPreset boolean,
+    p_DefaultValue boolean,
+    p_Sequence integer)
+RETURNS void LANGUAGE sql AS $$
+    INSERT INTO "SubDictionary" ("ID", "DataDictionaryID", "DataValue1", "DataValue2", "DataValue3", "DataValue4", "DataValue5", "SystemPreset", "DefaultValue", "Sequence")
+    VALUES (p_ID, p_DataDictionaryID, p_DataValue1, p_DataValue2, p_DataValue3, p_DataValue4, p_DataValue5, p_SystemPreset, p_DefaultValue, p_Sequence)
+    ON CONFLICT ("ID") DO UPDATE SET
+        "DataDictionaryID" = EXCLUDED."DataDictionaryID",
+        "DataValue1" = EXCLUDED."DataValue1",
+        "DataValue2" = EXCLUDED."DataValue2",
+        "DataValue3" = EXCLUDED."DataValue3",
+        "DataValue4" = EXCLUDED."DataValue4",
+        "DataValue5" = EXCLUDED."DataValue5",
+        "SystemPreset" = EXCLUDED."SystemPreset",
+        "DefaultValue" = EXCLUDED."DefaultValue",
+        "Sequence" = EXCLUDED."Sequence";
+$$;
+
+-- EndUserAccess.Update (UserAdd / UserEdit / personal settings): upsert of a user with its
+-- Address and ContactInformation rows, and membership of the role chosen on the page (other
+-- role memberships are kept; RoleMembers_Update manages them). SystemPreset is never changed
+-- here. An empty or null Password keeps the stored one.
+CREATE OR REPLACE FUNCTION "EndUser_Update"(
+    p_EndUserID text, p_EndUserCode text, p_EndUserName text, p_ForeignName text, p_Gender integer,
+    p_AddressID text, p_AddressLine text, p_ForeignAddressLine text, p_City text, p_State text,
+    p_Country text, p_PostalCode text,
+    p_ContactInformationID text, p_Phone text, p_MobileTelephone text, p_Fax text, p_Email text,
+    p_IM text, p_Microblog text,
+    p_Password text, p_EndUserStatus integer, p_DepartmentID text, p_Avatar text,
+    p_CreateTime timestamp, p_RoleID text)
+RETURNS void LANGUAGE plpgsql AS $$
+BEGIN
+    IF coalesce(p_AddressID, '') <> '' THEN
+        INSERT INTO "Address" ("AddressID", "AddressLine", "ForeignAddressLine", "City", "State", "Country", "PostalCode")
+        VALUES (p_AddressID, p_AddressLine, p_ForeignAddressLine, p_City, p_State, p_Country, p_PostalCode)
+        ON CONFLICT ("AddressID") DO UPDATE SET
+            "AddressLine" = EXCLUDED."AddressLine", "ForeignAddressLine" = EXCLUDED."ForeignAddressLine",
+            "City" = EXCLUDED."City", "State" = EXCLUDED."State", "Country" = EXCLUDED."Country",
+            "PostalCode" = EXCLUDED."PostalCode";
+    END IF;
+    IF coalesce(p_ContactInformationID, '') <> '' THEN
+        INSERT INTO "ContactInformation" ("ContactInformationID", "Phone", "MobileTelephone", "Fax", "Email", "IM", "Microblog")
+        VALUES (p_ContactInformationID, p_Phone, p_MobileTelephone, p_Fax, p_Email, p_IM, p_Microblog)
+        ON CONFLICT ("ContactInformationID") DO UPDATE SET
+            "Phone" = EXCLUDED."Phone", "MobileTelephone" = EXCLUDED."MobileTelephone",
+            "Fax" = EXCLUDED."Fax", "Email" = EXCLUDED."Email", "IM" = EXCLUDED."IM",
+            "Microblog" = EXCLUDED."Microblog";
+    END IF;
+    INSERT INTO "EndUser" ("EndUserID", "EndUserCode", "EndUserName", "ForeignName", "Gender",
+        "AddressID", "ContactInformationID", "Password", "EndUserStatus", "DepartmentID", "Avatar",
+        "CreateTime", "SystemPreset")
+    VALUES (p_EndUserID, p_EndUserCode, p_EndUserName, p_ForeignName, p_Gender,
+        nullif(p_AddressID, ''), nullif(p_ContactInformationID, ''), p_Password, p_EndUserStatus,
+        p_DepartmentID, p_Avatar, p_CreateTime, false)
+    ON CONFLICT ("EndUserID") DO UPDATE SET
+        "EndUserCode" = EXCLUDED."EndUserCode", "EndUserName" = EXCLUDED."EndUserName",
+        "ForeignName" = EXCLUDED."ForeignName", "Gender" = EXCLUDED."Gender",
+        "AddressID" = coalesce(EXCLUDED."AddressID", "EndUser"."AddressID"),
+        "ContactInformationID" = coalesce(EXCLUDED."ContactInformationID", "EndUser"."ContactInformationID"),
+        "Password" = CASE WHEN coalesce(EXCLUDED."Password", '') = '' THEN "EndUser"."Password"
+                          ELSE EXCLUDED."Password" END,
+        "EndUserStatus" = EXCLUDED."EndUserStatus", "DepartmentID" = EXCLUDED."DepartmentID",
+        "Avatar" = EXCLUDED."Avatar";
+    IF coalesce(p_RoleID, '') <> '' THEN
+        INSERT INTO "RoleMember" ("RoleID", "EndUserID") VALUES (p_RoleID, p_EndUserID)
+        ON CONFLICT DO NOTHING;
+    END IF;
+END;
+$$;
+
+-- RoleMemberAccess.Update: the members of a role become exactly the users of the
+-- comma-separated EndUserIDs list.
+CREATE OR REPLACE FUNCTION "RoleMembers_Update"(p_RoleID text, p_EndUserIDs text)
+RETURNS void LANGUAGE sql AS $$
+    DELETE FROM "RoleMember" WHERE "RoleID" = p_RoleID;
+    INSERT INTO "RoleMember" ("RoleID", "EndUserID")
+    SELECT DISTINCT p_RoleID, trim(x)
+    FROM unnest(string_to_array(coalesce(p_EndUserIDs, ''), ',')) AS x
+    WHERE trim(x) <> '';
+$$;

@@ -1,0 +1,17 @@
+// Stand-in for the enumerations of System.Web.UI.DataVisualization.Charting that the pages name
+// (SeriesChartType, ChartImageType).
+namespace System.Web.UI.DataVisualization.Charting
+{
+    public enum SeriesChartType
+    {
+        Point, FastPoint, Bubble, Line, Spline, StepLine, FastLine, Bar, StackedBar, StackedBar100,
+        Column, StackedColumn, StackedColumn100, Area, SplineArea, StackedArea, StackedArea100, Pie,
+        Doughnut, Stock, Candlestick, Range, SplineRange, RangeBar, RangeColumn, Radar, Polar,
+        ErrorBar, BoxPlot, Renko, ThreeLineBreak, Kagi, PointAndFigure, Funnel, Pyramid
+    }
+
+    public enum ChartImageType
+    {
+        Png, Jpeg, Emf, Bmp, Gif, EmfDual, EmfPlus
+    }
+}
