@@ -60,3 +60,10 @@ INSERT INTO "Setting" ("EndUserID", "MailboxCapacity", "FileCabinetCapacity", "M
 VALUES ('00000000-0000-0000-0000-000000000000', 100, 100, 10,
     50, 10, 50, 7,
     false, false, '', 1);
+
+-- The preset form group and workflow group (SystemPreset): the workflow pages list them first
+-- under the label "Ungrouped", offer them as the default group and never rename or delete them.
+INSERT INTO "FormGroup" ("FormGroupID", "FormGroupName", "SystemPreset")
+VALUES ('00000000-0000-0000-0000-000000000001', 'Ungrouped', true);
+INSERT INTO "WorkFlowGroup" ("WorkFlowGroupID", "WorkFlowGroupName", "SystemPreset")
+VALUES ('00000000-0000-0000-0000-000000000001', 'Ungrouped', true);

@@ -1065,7 +1065,7 @@ public class GridViewItemTemplate : ITemplate
         GridViewRow row = (GridViewRow)lblReturnTime.NamingContainer;
         DateTime stt = DateTime.Parse(DataBinder.Eval(row.DataItem, "ReturnTime").ToString());
 
-        if (stt == SqlDateTime.Null)
+        if (stt == SqlDateTime.MinValue.Value)
         {
             lblReturnTime.Text = "-";
         }

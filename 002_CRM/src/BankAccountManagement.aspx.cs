@@ -10,10 +10,8 @@ using System.Web.UI.WebControls.WebParts;
 
 using System.Data.SqlClient;
 
-using FenlaNor.CommonDBTableAdapters;
 using FenlaNor.BusinessLogic;
 using FenlaNor.Common;
-using FenlaNor.CRM.CommonLogic;
 
 public partial class CRM_BankAccountManagement : System.Web.UI.Page
 {

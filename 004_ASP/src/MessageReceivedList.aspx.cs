@@ -10,7 +10,6 @@ using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 using FenlaNor.Common;
 using FenlaNor.BusinessLogic;
-using FenlaNor.DAO;
 
 public partial class PersonalOffice_MessageReceivedList : System.Web.UI.Page
 {

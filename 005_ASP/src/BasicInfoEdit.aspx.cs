@@ -50,7 +50,7 @@ public class Administration_BasicInfoEdit : System.Web.UI.Page{
             try{ iLan = short.Parse(Session["oaCurrentLanguage"].ToString()); }
             catch{ iLan = 3; }
 
-            FenlaNor.Common.UIMessageManager ui = FenlaNor.Common.UIMessageManager.getInstance();
+            UIMessageManager ui = UIMessageManager.getInstance();
             lblSequece.Text = ui.get(iLan, "common.administration.Sequence") + ui.get(iLan, "common.label.Colon");
             lblDataValue1.Text = ui.get(iLan, "common.administration.SimplifiedChinese") + ui.get(iLan, "common.label.Colon");
             lblDataValue2.Text = ui.get(iLan, "common.administration.TraditionalChinese") + ui.get(iLan, "common.label.Colon");
@@ -177,7 +177,7 @@ public class Administration_BasicInfoEdit : System.Web.UI.Page{
         }
     }
     //gridview初始化
-    private void GridViewInit(FenlaNor.Common.UIMessageManager uiMsg, int lang)
+    private void GridViewInit(UIMessageManager uiMsg, int lang)
     {
         BoundField bfSequence = new BoundField();
         bfSequence.HeaderText = uiMsg.get(lang, "common.administration.Sequence");

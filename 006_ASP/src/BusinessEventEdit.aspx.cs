@@ -516,7 +516,7 @@ public partial class CRM_BusinessEventEdit : System.Web.UI.Page, System.Web.UI.I
             be.Remark = txtRemark.Text;
             be.ActivityEffect = comboActivitiesEffect.SelectedValue;
             if (string.IsNullOrEmpty(txtContactTime.Text))
-                be.NextContactTime = System.Data.SqlTypes.SqlDateTime.Null.Value;
+                be.NextContactTime = System.Data.SqlTypes.SqlDateTime.MinValue.Value;
             else
             {
                 year = DateTime.Parse(txtContactTime.Text).Year;

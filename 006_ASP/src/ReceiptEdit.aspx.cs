@@ -491,7 +491,7 @@ public partial class CRM_ReceiptEdit : System.Web.UI.Page, System.Web.UI.IPostBa
             cReceipt.IncomeCategory = dropIncomeCategory.SelectedValue;
             cReceipt.IncomeSubcategory = dropIncomeSubcategory.SelectedValue;
             cReceipt.Remark = txtRemarks.Text;
-            cReceipt.OrderStatus = 0;
+            cReceipt.OrderStatus = 1;
             cReceipt.Creator = Session["oaUserID"].ToString();
             cReceipt.CreateTime = DateTime.Now;
             cReceipt.Audit = Session["oaUserID"].ToString();

@@ -12,8 +12,9 @@ using System.Data.SqlClient;
 
 using FenlaNor.BusinessLogic;
 using FenlaNor.Common;
+using Language = ReceiptListLanguage;
 
-public class CRM_ReceiptList : System.Web.UI.Page
+public partial class CRM_ReceiptList : System.Web.UI.Page
 {
     protected Label lblBankAccount;
     protected HtmlGenericControl tag1;

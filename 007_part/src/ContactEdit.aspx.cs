@@ -224,7 +224,7 @@ public partial class CRM_ContactEdit : System.Web.UI.Page
                     chkActive.Checked = obProcessContactFind.Contact.Active;
                     txtRemark.Text = obProcessContactFind.Contact.Remark;
                     txtHomePhone.Text = obProcessContactFind.Contact.ContactInformation.Phone;
-                    if (obProcessContactFind.Contact.birthday == (DateTime)SqlDateTime.Null)
+                    if (obProcessContactFind.Contact.birthday == SqlDateTime.MinValue.Value)
                         txtBirthday.Text = "";
                     else
                         txtBirthday.Text = obProcessContactFind.Contact.birthday.ToString("yyyy/MM/dd");
@@ -371,7 +371,7 @@ public partial class CRM_ContactEdit : System.Web.UI.Page
             obContact.Department = txtDepartment.Text;
             obContact.Position = txtPosition.Text;
             if (string.IsNullOrEmpty(txtBirthday.Text))
-                obContact.birthday = (DateTime)System.Data.SqlTypes.SqlDateTime.Null;
+                obContact.birthday = System.Data.SqlTypes.SqlDateTime.MinValue.Value;
             else
                 obContact.birthday = DateTime.Parse(txtBirthday.Text);
             obContact.OfficePhone = txtOfficePhone.Text;

@@ -249,7 +249,7 @@ public partial class DepartmentAffair_ResourceBorrowEdit : System.Web.UI.Page
                         tmpItem.Selected = true;
                     }
 
-                    if (processResourceBorrowFind.ResourceBorrow.ReturnerTime != (DateTime)SqlDateTime.Null)
+                    if (processResourceBorrowFind.ResourceBorrow.ReturnerTime != SqlDateTime.MinValue.Value)
                     {
                         txtReturnTime.Text = processResourceBorrowFind.ResourceBorrow.ReturnTime.ToString("yyyy/MM/dd");
 
@@ -281,7 +281,7 @@ public partial class DepartmentAffair_ResourceBorrowEdit : System.Web.UI.Page
                     lblCreatorValue.Text = processResourceBorrowFind.ResourceBorrow.Creator + " " +
                         processResourceBorrowFind.ResourceBorrow.CreateTime.ToString();
 
-                    if (processResourceBorrowFind.ResourceBorrow.ReturnerTime != (DateTime)SqlDateTime.Null)
+                    if (processResourceBorrowFind.ResourceBorrow.ReturnerTime != SqlDateTime.MinValue.Value)
                     {
                         lblReturner.Text = msgManager.get(intLanguage, "common.department.ReturnRegistration") + 
                             msgManager.get(intLanguage, "common.label.Colon");
@@ -289,7 +289,7 @@ public partial class DepartmentAffair_ResourceBorrowEdit : System.Web.UI.Page
                             processResourceBorrowFind.ResourceBorrow.ReturnerTime.ToString();
                     }
 
-                    if (processResourceBorrowFind.ResourceBorrow.ModifyTime != (DateTime)SqlDateTime.Null)
+                    if (processResourceBorrowFind.ResourceBorrow.ModifyTime != SqlDateTime.MinValue.Value)
                     {
                         lblModifier.Text = msgManager.get(intLanguage, "common.label.LastModifier") + 
                             msgManager.get(intLanguage, "common.label.Colon");
@@ -370,7 +370,7 @@ public partial class DepartmentAffair_ResourceBorrowEdit : System.Web.UI.Page
 
             if (string.IsNullOrEmpty(txtReturnTime.Text))
             {
-                resourceBorrow.ReturnTime = (DateTime)SqlDateTime.Null;
+                resourceBorrow.ReturnTime = SqlDateTime.MinValue.Value;
             }
             else
             {
@@ -422,16 +422,16 @@ public partial class DepartmentAffair_ResourceBorrowEdit : System.Web.UI.Page
                     int.Parse(dropMinute.SelectedValue.ToString()), 0);
                 resourceBorrow.LendTime = time;
                 
-                resourceBorrow.ReturnTime = (DateTime)SqlDateTime.Null;
+                resourceBorrow.ReturnTime = SqlDateTime.MinValue.Value;
                 resourceBorrow.Remark = txtRemark.Text;
                 
                 resourceBorrow.Creator = Session["oaUserID"].ToString();
                 resourceBorrow.CreateTime = DateTime.Now;
                 resourceBorrow.Modifier = Session["oaUserID"].ToString();
-                resourceBorrow.ModifyTime = (DateTime)SqlDateTime.Null;
+                resourceBorrow.ModifyTime = SqlDateTime.MinValue.Value;
                 
                 resourceBorrow.Returner = Session["oaUserID"].ToString();
-                resourceBorrow.ReturnerTime = (DateTime)SqlDateTime.Null;
+                resourceBorrow.ReturnerTime = SqlDateTime.MinValue.Value;
 
                 ProcessResourceBorrowLend objProcess = new ProcessResourceBorrowLend();
                 objProcess.ResourceBorrow = resourceBorrow;

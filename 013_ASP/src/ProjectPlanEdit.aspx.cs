@@ -8,7 +8,6 @@ using System.Web.UI.HtmlControls;
 
 using FenlaNor.Common;
 using FenlaNor.Operational;
-using FenlaNor.Application;
 using FenlaNor.BusinessLogic;
 
 public partial class DepartmentAffair_ProjectPlanEdit : System.Web.UI.Page

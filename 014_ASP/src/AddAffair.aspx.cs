@@ -7,7 +7,6 @@ using System.Web.UI.WebControls.WebParts;
 using System.Web.UI.HtmlControls;
 using FenlaNor.Common;
 using FenlaNor.BusinessLogic;
-using FenlaNor.Operational.Logical;
 
 public partial class PersonalOffice_AddAffair : System.Web.UI.Page
 {

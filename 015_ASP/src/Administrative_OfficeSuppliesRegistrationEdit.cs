@@ -253,7 +253,7 @@ public partial class Administrative_OfficeSuppliesRegistrationEdit : System.Web.
         gridviewOfficeSuppliesRegistration.Columns.Add(RegistrationType);
         gridviewOfficeSuppliesRegistration.Columns.Add(CreateTime);
     }
-    private void DataNotPresent(FenlaNor.Common.UIMessageManager uiMsg, Int32 lang)
+    private void DataNotPresent(UIMessageManager uiMsg, Int32 lang)
     {
         lblRegistrationEditTitle.Text = uiMsg.get(lang, "common.message.DataNotPresent");
         lblRegistrationEditTitle.ForeColor = System.Drawing.Color.Red;

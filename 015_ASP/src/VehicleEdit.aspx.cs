@@ -20,7 +20,7 @@ public partial class VehicleEdit : System.Web.UI.Page
             {
                 curLang = 3;
             }
-            FenlaNor.BusinessLogic.UIMessageManager m = FenlaNor.BusinessLogic.UIMessageManager.getInstance();
+            UIMessageManager m = UIMessageManager.getInstance();
             hidTitle.Value = m.get(curLang, "common.label.DeleteConfirmation");
             hidMessage.Value = m.get(curLang, "common.message.DeleteWarning");
             hidYes.Value = m.get(curLang, "common.button.OK");

@@ -180,7 +180,7 @@ public partial class Administrative_MeetingManagement : System.Web.UI.Page
             System.Web.UI.WebControls.Button btnGo = gv.BottomPagerRow.FindControl("btnGo") as System.Web.UI.WebControls.Button;
             System.Web.UI.WebControls.Label lblJump = gv.BottomPagerRow.FindControl("lblJump") as System.Web.UI.WebControls.Label;
 
-            FenlaNor.Common.Functions.GridViewPager(lang, gv, lblTotalRecords, lblPage, lbtnFirst, lbtnPrev, lbtnNext, lbtnLast, lblJump, btnGo, iRowCount);
+            Functions.GridViewPager(lang, gv, lblTotalRecords, lblPage, lbtnFirst, lbtnPrev, lbtnNext, lbtnLast, lblJump, btnGo, iRowCount);
         }
         catch
         {

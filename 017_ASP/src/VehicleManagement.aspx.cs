@@ -258,7 +258,7 @@ public partial class Administrative_VehicleManagement : System.Web.UI.Page
             
             // iRowCount is the full result count across all pages, not just the rows on the
             // current page.
-            FenlaNor.Common.Functions.GridViewPager(lang, gv, lblTotalRecords, lblPage, lbtnFirst, lbtnPrev, lbtnNext, lbtnLast, lblJump, btnGo, iRowCount);
+            Functions.GridViewPager(lang, gv, lblTotalRecords, lblPage, lbtnFirst, lbtnPrev, lbtnNext, lbtnLast, lblJump, btnGo, iRowCount);
         }
         catch 
         { 

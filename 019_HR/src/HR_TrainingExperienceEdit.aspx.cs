@@ -133,7 +133,7 @@ public partial class HR_TrainingExperienceEdit : System.Web.UI.Page
             }
             else 
             {
-                FenlaNor.BusinessLogic.UIMessageManager uiMessageManager1 = FenlaNor.BusinessLogic.UIMessageManager.getInstance();
+                UIMessageManager uiMessageManager1 = UIMessageManager.getInstance();
                 lblTrainingExperienceEditTitle.Text = uiMessageManager1.get(lang, "common.message.DataNotPresent");
                 lblTrainingExperienceEditTitle.ForeColor = System.Drawing.Color.Red;
 

@@ -59,5 +59,24 @@ namespace FenlaNor.Common
         /// System Preset
         /// </summary>
         public bool SystemPreset { get; set; }
+
+        /// <summary>
+        /// Modules that have custom attributes (ModuleID values)
+        /// </summary>
+        public enum modules
+        {
+            Customer = Constants.CUSTOM_ATTR_CUSTOMER,
+            Contact = Constants.CUSTOM_ATTR_CONTACT,
+            Event = Constants.CUSTOM_ATTR_EVENT,
+            Product = Constants.CUSTOM_ATTR_PRODUCT,
+            SalesOrder = Constants.CUSTOM_ATTR_SALESORDER,
+            Staff = Constants.CUSTOM_ATTR_STAFF,
+            FixedAssets = Constants.CUSTOM_ATTR_FIXEDASSET,
+            evaluationitem = Constants.CUSTOM_ATTR_EVALUATIONITEM,
+            evaluationitem1_1 = Constants.CUSTOM_ATTR_EVALUATIONITEM1,
+            evaluationitem1_2 = Constants.CUSTOM_ATTR_EVALUATIONITEM2,
+            Evaluationitem1_3 = Constants.CUSTOM_ATTR_EVALUATIONITEM3,
+            weights = Constants.CUSTOM_ATTR_WEIGHTS
+        }
     }
 }

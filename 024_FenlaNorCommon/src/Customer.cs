@@ -169,14 +169,14 @@ namespace FenlaNor.Common
         public string InvoiceType { get; set; }
 
         /// <summary>
-        /// Is Client
+        /// Is Client (null: either, as the keyword searches send it)
         /// </summary>
-        public bool IsClient { get; set; }
+        public bool? IsClient { get; set; }
 
         /// <summary>
-        /// Is Supplier
+        /// Is Supplier (null: either)
         /// </summary>
-        public bool IsSupplier { get; set; }
+        public bool? IsSupplier { get; set; }
 
         /// <summary>
         /// Legal Representative

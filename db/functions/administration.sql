@@ -256,3 +256,126 @@ RETURNS void LANGUAGE sql AS $$
     FROM unnest(string_to_array(coalesce(p_EndUserIDs, ''), ',')) AS x
     WHERE trim(x) <> '';
 $$;
+
+-- ===== Administration module: organisation =====
+
+-- DepartmentAccess.GetRoot (ProcessDepartmentRootFind): the top department, whose ParentID is the given
+-- (empty) GUID.
+CREATE OR REPLACE FUNCTION "Department_Root_Select"(p_ParentID text)
+RETURNS SETOF "Department" LANGUAGE sql STABLE AS $$
+    SELECT * FROM "Department" WHERE "ParentID" = p_ParentID ORDER BY "SortNumber";
+$$;
+
+-- DepartmentAccess.GetChild (ProcessDepartmentChildFind): the departments directly under a department.
+CREATE OR REPLACE FUNCTION "Department_Child_Select"(p_ParentID text)
+RETURNS SETOF "Department" LANGUAGE sql STABLE AS $$
+    SELECT * FROM "Department" WHERE "ParentID" = p_ParentID ORDER BY "SortNumber", "DepartmentName";
+$$;
+
+-- DepartmentAccess.InsertRoot (ProcessDepartmentRootAdd): creates the top department, only while there is none.
+CREATE OR REPLACE FUNCTION "Department_Root_Insert"(p_DepartmentID text,
+    p_ParentID text,
+    p_DepartmentName text,
+    p_SortNumber integer,
+    p_Remarks text,
+    p_DepartmentStatus integer)
+RETURNS void LANGUAGE sql AS $$
+    INSERT INTO "Department" ("DepartmentID", "ParentID", "DepartmentName", "SortNumber", "Remarks", "DepartmentStatus")
+    SELECT p_DepartmentID, p_ParentID, p_DepartmentName, p_SortNumber, p_Remarks, p_DepartmentStatus
+    WHERE NOT EXISTS (SELECT 1 FROM "Department" WHERE "ParentID" = p_ParentID);
+$$;
+
+-- CompanyAccess.Gets (ProcessCompanysFind): the companies that are (or are not) the master company,
+-- with their address.
+CREATE OR REPLACE FUNCTION "Companys_Select"(p_IsMaster boolean)
+RETURNS TABLE ("CompanyID" text, "CompanyName" text, "CompanyForeignName" text, "AddressID" text,
+    "AddressLine" text, "ForeignAddressLine" text, "City" text, "State" text, "Country" text, "PostalCode" text,
+    "Phone" text, "Fax" text, "TaxpayerID" text, "DepositBank" text, "AccountNumber" text, "Website" text,
+    "EMail" text, "IsMaster" boolean) LANGUAGE sql STABLE AS $$
+    SELECT c."CompanyID", c."CompanyName", c."CompanyForeignName", c."AddressID",
+        a."AddressLine", a."ForeignAddressLine", a."City", a."State", a."Country", a."PostalCode",
+        c."Phone", c."Fax", c."TaxpayerID", c."DepositBank", c."AccountNumber", c."Website", c."EMail", c."IsMaster"
+    FROM "Company" c LEFT JOIN "Address" a ON a."AddressID" = c."AddressID"
+    WHERE c."IsMaster" = coalesce(p_IsMaster, false)
+    ORDER BY c."CompanyName";
+$$;
+
+-- CompanyAccess.Get (ProcessCompanyFind): one company with its address.
+CREATE OR REPLACE FUNCTION "Company_Select"(p_CompanyID text)
+RETURNS TABLE ("CompanyID" text, "CompanyName" text, "CompanyForeignName" text, "AddressID" text,
+    "AddressLine" text, "ForeignAddressLine" text, "City" text, "State" text, "Country" text, "PostalCode" text,
+    "Phone" text, "Fax" text, "TaxpayerID" text, "DepositBank" text, "AccountNumber" text, "Website" text,
+    "EMail" text, "IsMaster" boolean) LANGUAGE sql STABLE AS $$
+    SELECT c."CompanyID", c."CompanyName", c."CompanyForeignName", c."AddressID",
+        a."AddressLine", a."ForeignAddressLine", a."City", a."State", a."Country", a."PostalCode",
+        c."Phone", c."Fax", c."TaxpayerID", c."DepositBank", c."AccountNumber", c."Website", c."EMail", c."IsMaster"
+    FROM "Company" c LEFT JOIN "Address" a ON a."AddressID" = c."AddressID"
+    WHERE c."CompanyID" = p_CompanyID;
+$$;
+
+-- CompanyAccess.Update (ProcessCompanyModify): upsert of a company and its address.
+CREATE OR REPLACE FUNCTION "Company_Update"(p_CompanyID text, p_CompanyName text, p_CompanyForeignName text,
+    p_AddressID text, p_AddressLine text, p_ForeignAddressLine text, p_City text, p_State text, p_Country text,
+    p_PostalCode text, p_Phone text, p_Fax text, p_TaxpayerID text, p_DepositBank text, p_AccountNumber text,
+    p_Website text, p_EMail text, p_IsMaster boolean)
+RETURNS void LANGUAGE sql AS $$
+    INSERT INTO "Address" ("AddressID", "AddressLine", "ForeignAddressLine", "City", "State", "Country", "PostalCode")
+    VALUES (p_AddressID, p_AddressLine, p_ForeignAddressLine, p_City, p_State, p_Country, p_PostalCode)
+    ON CONFLICT ("AddressID") DO UPDATE SET
+        "AddressLine" = EXCLUDED."AddressLine", "ForeignAddressLine" = EXCLUDED."ForeignAddressLine",
+        "City" = EXCLUDED."City", "State" = EXCLUDED."State", "Country" = EXCLUDED."Country",
+        "PostalCode" = EXCLUDED."PostalCode";
+    INSERT INTO "Company" ("CompanyID", "CompanyName", "CompanyForeignName", "AddressID", "Phone", "Fax",
+        "TaxpayerID", "DepositBank", "AccountNumber", "Website", "EMail", "IsMaster")
+    VALUES (p_CompanyID, p_CompanyName, p_CompanyForeignName, p_AddressID, p_Phone, p_Fax,
+        p_TaxpayerID, p_DepositBank, p_AccountNumber, p_Website, p_EMail, p_IsMaster)
+    ON CONFLICT ("CompanyID") DO UPDATE SET
+        "CompanyName" = EXCLUDED."CompanyName", "CompanyForeignName" = EXCLUDED."CompanyForeignName",
+        "AddressID" = EXCLUDED."AddressID", "Phone" = EXCLUDED."Phone", "Fax" = EXCLUDED."Fax",
+        "TaxpayerID" = EXCLUDED."TaxpayerID", "DepositBank" = EXCLUDED."DepositBank",
+        "AccountNumber" = EXCLUDED."AccountNumber", "Website" = EXCLUDED."Website", "EMail" = EXCLUDED."EMail",
+        "IsMaster" = EXCLUDED."IsMaster";
+$$;
+
+-- ===== Administration module: roles =====
+
+-- RoleAccess.Gets (ProcessRolesFind): every role, in its sequence (role lists, role drop-downs, the staff tree).
+CREATE OR REPLACE FUNCTION "Roles_Select"()
+RETURNS SETOF "Role" LANGUAGE sql STABLE AS $$
+    SELECT * FROM "Role" ORDER BY "Sequence", "RoleName3";
+$$;
+
+-- RoleAccess (ProcessRolesFindByEndUserID): the roles a user is a member of.
+CREATE OR REPLACE FUNCTION "Roles_Select_byEndUserID"(p_EndUserID text)
+RETURNS SETOF "Role" LANGUAGE sql STABLE AS $$
+    SELECT r.* FROM "Role" r JOIN "RoleMember" m ON m."RoleID" = r."RoleID"
+    WHERE m."EndUserID" = p_EndUserID
+    ORDER BY r."Sequence", r."RoleName3";
+$$;
+
+-- RoleMemberAccess (ProcessRoleMembersFind): the members of a role, with their names and department.
+CREATE OR REPLACE FUNCTION "RoleMembers_Select"(p_RoleID text)
+RETURNS TABLE ("RoleID" text, "EndUserID" text, "EndUserCode" text, "EndUserName" text, "ForeignName" text,
+    "EndUserStatus" integer, "DepartmentID" text, "DepartmentName" text) LANGUAGE sql STABLE AS $$
+    SELECT m."RoleID", e."EndUserID", e."EndUserCode", e."EndUserName", e."ForeignName",
+        e."EndUserStatus", e."DepartmentID", d."DepartmentName"
+    FROM "RoleMember" m JOIN "EndUser" e ON e."EndUserID" = m."EndUserID"
+    LEFT JOIN "Department" d ON d."DepartmentID" = e."DepartmentID"
+    WHERE m."RoleID" = p_RoleID
+    ORDER BY e."EndUserCode";
+$$;
+
+-- ===== Administration module: file types =====
+
+-- FileTypeAccess.Gets (ProcessFileTypesFind): every allowed file type, by extension (FileTypeManagement).
+CREATE OR REPLACE FUNCTION "FileTypes_Select"()
+RETURNS SETOF "FileType" LANGUAGE sql STABLE AS $$
+    SELECT * FROM "FileType" ORDER BY "FileExtension";
+$$;
+
+-- FileTypeAccess.GetByName (ProcessFileTypeFind by extension): the file type of one extension, matched
+-- case-insensitively (FileTypeEdit's repeat check).
+CREATE OR REPLACE FUNCTION "FileType_Select_byName"(p_FileExtension text)
+RETURNS SETOF "FileType" LANGUAGE sql STABLE AS $$
+    SELECT * FROM "FileType" WHERE lower("FileExtension") = lower(p_FileExtension);
+$$;

@@ -111,39 +111,6 @@ RETURNS void LANGUAGE sql AS $$
     DELETE FROM "MeetingApplication" WHERE "MeetingApplicationID" = p_MeetingApplicationID;
 $$;
 
--- MeetingApplication_Update: upsert of one MeetingApplication row (the same call creates or modifies); the values arrive in the
--- order MeetingApplicationAccess builds them.
-CREATE OR REPLACE FUNCTION "MeetingApplication_Update"(p_MeetingApplicationID text,
-    p_MeetingRoomID text,
-    p_MeetingName text,
-    p_MeetingTheme text,
-    p_InternalStaff text,
-    p_InternalUser text,
-    p_InternalGroup text,
-    p_ExternalStaff text,
-    p_StartTime timestamp,
-    p_EndTime timestamp,
-    p_MeetingDescription text,
-    p_Creator text,
-    p_CreateTime timestamp)
-RETURNS void LANGUAGE sql AS $$
-    INSERT INTO "MeetingApplication" ("MeetingApplicationID", "MeetingRoomID", "MeetingName", "MeetingTheme", "InternalStaff", "InternalUser", "InternalGroup", "ExternalStaff", "StartTime", "EndTime", "MeetingDescription", "Creator", "CreateTime")
-    VALUES (p_MeetingApplicationID, p_MeetingRoomID, p_MeetingName, p_MeetingTheme, p_InternalStaff, p_InternalUser, p_InternalGroup, p_ExternalStaff, p_StartTime, p_EndTime, p_MeetingDescription, p_Creator, p_CreateTime)
-    ON CONFLICT ("MeetingApplicationID") DO UPDATE SET
-        "MeetingRoomID" = EXCLUDED."MeetingRoomID",
-        "MeetingName" = EXCLUDED."MeetingName",
-        "MeetingTheme" = EXCLUDED."MeetingTheme",
-        "InternalStaff" = EXCLUDED."InternalStaff",
-        "InternalUser" = EXCLUDED."InternalUser",
-        "InternalGroup" = EXCLUDED."InternalGroup",
-        "ExternalStaff" = EXCLUDED."ExternalStaff",
-        "StartTime" = EXCLUDED."StartTime",
-        "EndTime" = EXCLUDED."EndTime",
-        "MeetingDescription" = EXCLUDED."MeetingDescription",
-        "Creator" = EXCLUDED."Creator",
-        "CreateTime" = EXCLUDED."CreateTime";
-$$;
-
 -- MeetingRoom_Delete: delete one MeetingRoom row by its key. Rows that hang off it go with it.
 CREATE OR REPLACE FUNCTION "MeetingRoom_Delete"(p_MeetingRoomID text)
 RETURNS void LANGUAGE sql AS $$
@@ -415,4 +382,276 @@ RETURNS void LANGUAGE sql AS $$
         "CreateTime" = EXCLUDED."CreateTime",
         "Modifier" = EXCLUDED."Modifier",
         "ModifyTime" = EXCLUDED."ModifyTime";
+$$;
+
+-- ============================================================================================
+-- The administrative module's own reads and status writes.
+-- ============================================================================================
+
+-- NoticeAccess.Gets (ProcessNoticesFind, NoticeManagement): notices by audit status (2 = all,
+-- 1 = published, 0 = not), type (empty = all) and a keyword matching the title or the creator's
+-- name, with the type's names (DataValue1..5) and the creator's name; newest first.
+CREATE OR REPLACE FUNCTION "Notices_Select"(p_AuditStatus integer, p_NoticeType text, p_NoticeTitle text)
+RETURNS TABLE (
+    "NoticeID" text, "NoticeTitle" text, "NoticeType" text, "NoticeContents" text,
+    "IsImportant" boolean, "IsSticky" boolean, "AuditStatus" boolean,
+    "Creator" text, "CreateTime" timestamp, "Modifier" text, "ModifyTime" timestamp,
+    "CreatorName" text,
+    "DataValue1" text, "DataValue2" text, "DataValue3" text, "DataValue4" text, "DataValue5" text)
+LANGUAGE sql STABLE AS $$
+    SELECT n."NoticeID", n."NoticeTitle", n."NoticeType", n."NoticeContents",
+           n."IsImportant", n."IsSticky", n."AuditStatus",
+           n."Creator", n."CreateTime", n."Modifier", n."ModifyTime",
+           u."EndUserName",
+           d."DataValue1", d."DataValue2", d."DataValue3", d."DataValue4", d."DataValue5"
+    FROM "Notice" n
+    LEFT JOIN "EndUser" u ON u."EndUserID" = n."Creator"
+    LEFT JOIN "DataDictionary" d ON d."ID" = n."NoticeType"
+    WHERE (p_AuditStatus NOT IN (0, 1) OR n."AuditStatus" = (p_AuditStatus = 1))
+      AND (coalesce(p_NoticeType, '') = '' OR n."NoticeType" = p_NoticeType)
+      AND (coalesce(p_NoticeTitle, '') = ''
+           OR n."NoticeTitle" ILIKE '%' || p_NoticeTitle || '%'
+           OR u."EndUserName" ILIKE '%' || p_NoticeTitle || '%')
+    ORDER BY n."CreateTime" DESC;
+$$;
+
+-- NoticeAccess.Get (ProcessNoticeFind): one notice with its creator's and modifier's names. A
+-- published notice read by a user counts as read by that user (NoticeReader).
+CREATE OR REPLACE FUNCTION "Notice_Select"(p_NoticeID text, p_CurrentUserID text)
+RETURNS TABLE (
+    "NoticeID" text, "NoticeTitle" text, "NoticeType" text, "NoticeContents" text,
+    "IsImportant" boolean, "IsSticky" boolean, "AuditStatus" boolean,
+    "Creator" text, "CreateTime" timestamp, "Modifier" text, "ModifyTime" timestamp,
+    "CreatorName" text, "ModifierName" text)
+LANGUAGE plpgsql AS $$
+BEGIN
+    IF coalesce(p_CurrentUserID, '') <> '' THEN
+        INSERT INTO "NoticeReader" ("NoticeID", "EndUserID")
+        SELECT n."NoticeID", p_CurrentUserID FROM "Notice" n
+        WHERE n."NoticeID" = p_NoticeID AND n."AuditStatus" = true
+        ON CONFLICT DO NOTHING;
+    END IF;
+    RETURN QUERY
+    SELECT n."NoticeID", n."NoticeTitle", n."NoticeType", n."NoticeContents",
+           n."IsImportant", n."IsSticky", n."AuditStatus",
+           n."Creator", n."CreateTime", n."Modifier", n."ModifyTime",
+           coalesce(c."EndUserName", n."Creator"), coalesce(m."EndUserName", n."Modifier")
+    FROM "Notice" n
+    LEFT JOIN "EndUser" c ON c."EndUserID" = n."Creator"
+    LEFT JOIN "EndUser" m ON m."EndUserID" = n."Modifier"
+    WHERE n."NoticeID" = p_NoticeID;
+END;
+$$;
+
+-- NoticeAccess.UpdateStatus (ProcessNoticeModifyStatus): publish (true) or withdraw (false).
+CREATE OR REPLACE FUNCTION "Notice_UpdateStatus"(p_NoticeID text, p_AuditStatus boolean)
+RETURNS void LANGUAGE sql AS $$
+    UPDATE "Notice" SET "AuditStatus" = p_AuditStatus WHERE "NoticeID" = p_NoticeID;
+$$;
+
+-- DataDictionaryAccess.Get (ProcessDataDictionaryFind, the pages' type lists): the entries of one
+-- dictionary type in their order.
+CREATE OR REPLACE FUNCTION "DataDictionary_Select"(p_DataType integer)
+RETURNS SETOF "DataDictionary" LANGUAGE sql STABLE AS $$
+    SELECT * FROM "DataDictionary" WHERE "DataType" = p_DataType ORDER BY "Sequence", "ID";
+$$;
+
+-- MeetingRoomAccess.Gets (ProcessMeetingRoomsFind): rooms of one status (0 = every room), by name.
+CREATE OR REPLACE FUNCTION "MeetingRooms_Select"(p_MeetingRoomStatus integer)
+RETURNS SETOF "MeetingRoom" LANGUAGE sql STABLE AS $$
+    SELECT * FROM "MeetingRoom"
+    WHERE coalesce(p_MeetingRoomStatus, 0) = 0 OR "MeetingRoomStatus" = p_MeetingRoomStatus
+    ORDER BY "MeetingRoomName";
+$$;
+
+-- MeetingRoomAccess.Get (ProcessMeetingRoomFind): one room with its creator's and modifier's names.
+CREATE OR REPLACE FUNCTION "MeetingRoom_Select"(p_MeetingRoomID text)
+RETURNS TABLE (
+    "MeetingRoomID" text, "MeetingRoomName" text, "Capacity" text, "EquipmentCase" text,
+    "Location" text, "MeetingRoomManager" text, "MeetingRoomStatus" integer, "Remark" text,
+    "Creator" text, "CreateTime" timestamp, "Modifier" text, "ModifyTime" timestamp,
+    "CreatorName" text, "ModifierName" text)
+LANGUAGE sql STABLE AS $$
+    SELECT r."MeetingRoomID", r."MeetingRoomName", r."Capacity", r."EquipmentCase",
+           r."Location", r."MeetingRoomManager", r."MeetingRoomStatus", r."Remark",
+           r."Creator", r."CreateTime", r."Modifier", r."ModifyTime",
+           coalesce(c."EndUserName", r."Creator"), coalesce(m."EndUserName", r."Modifier")
+    FROM "MeetingRoom" r
+    LEFT JOIN "EndUser" c ON c."EndUserID" = r."Creator"
+    LEFT JOIN "EndUser" m ON m."EndUserID" = r."Modifier"
+    WHERE r."MeetingRoomID" = p_MeetingRoomID;
+$$;
+
+-- MeetingApplicationAccess.Update (ProcessMeetingApplicationModify, MeetingApplicationFormEdit's
+-- submit): upsert of an application. A new one starts pending (APPLICATIONSTATUS_PENDING = 1) with its
+-- creator and creation time as its audit fields, which is how the form tells an unaudited one (the
+-- page compares CreateTime with AuditTime); saving an existing one leaves its status and audit alone.
+CREATE OR REPLACE FUNCTION "MeetingApplication_Update"(p_MeetingApplicationID text,
+    p_MeetingRoomID text,
+    p_MeetingName text,
+    p_MeetingTheme text,
+    p_InternalStaff text,
+    p_InternalUser text,
+    p_InternalGroup text,
+    p_ExternalStaff text,
+    p_StartTime timestamp,
+    p_EndTime timestamp,
+    p_MeetingDescription text,
+    p_Creator text,
+    p_CreateTime timestamp)
+RETURNS void LANGUAGE sql AS $$
+    INSERT INTO "MeetingApplication" ("MeetingApplicationID", "MeetingRoomID", "MeetingName", "MeetingTheme", "InternalStaff", "InternalUser", "InternalGroup", "ExternalStaff", "StartTime", "EndTime", "MeetingDescription", "Creator", "CreateTime", "MeetingApplicationStatus", "Audit", "AuditTime", "AuditOpinion")
+    VALUES (p_MeetingApplicationID, p_MeetingRoomID, p_MeetingName, p_MeetingTheme, p_InternalStaff, p_InternalUser, p_InternalGroup, p_ExternalStaff, p_StartTime, p_EndTime, p_MeetingDescription, p_Creator, p_CreateTime, 1, p_Creator, p_CreateTime, '')
+    ON CONFLICT ("MeetingApplicationID") DO UPDATE SET
+        "MeetingRoomID" = EXCLUDED."MeetingRoomID",
+        "MeetingName" = EXCLUDED."MeetingName",
+        "MeetingTheme" = EXCLUDED."MeetingTheme",
+        "InternalStaff" = EXCLUDED."InternalStaff",
+        "InternalUser" = EXCLUDED."InternalUser",
+        "InternalGroup" = EXCLUDED."InternalGroup",
+        "ExternalStaff" = EXCLUDED."ExternalStaff",
+        "StartTime" = EXCLUDED."StartTime",
+        "EndTime" = EXCLUDED."EndTime",
+        "MeetingDescription" = EXCLUDED."MeetingDescription";
+$$;
+
+-- MeetingApplicationAccess.UpdateStatus (ProcessMeetingApplicationModifyStatus): approve (2), reject
+-- (3) or undo the audit (1), with the auditor, the time and the opinion.
+CREATE OR REPLACE FUNCTION "MeetingApplication_UpdateStatus"(p_MeetingApplicationID text,
+    p_MeetingApplicationStatus integer,
+    p_AuditOpinion text,
+    p_Audit text,
+    p_AuditTime timestamp)
+RETURNS void LANGUAGE sql AS $$
+    UPDATE "MeetingApplication" SET
+        "MeetingApplicationStatus" = p_MeetingApplicationStatus,
+        "AuditOpinion" = p_AuditOpinion,
+        "Audit" = p_Audit,
+        "AuditTime" = p_AuditTime
+    WHERE "MeetingApplicationID" = p_MeetingApplicationID;
+$$;
+
+-- MeetingApplicationAccess.Gets (ProcessMeetingApplicationsFind; MeetingManagement, the calendar of
+-- ApplicationMeeting): applications of a room (empty = every room) and a status (0 = all) that take
+-- place within the days from p_FromTime to p_ToTime, with the room's, creator's and auditor's names.
+CREATE OR REPLACE FUNCTION "MeetingApplications_Select"(p_MeetingRoomID text, p_FromTime timestamp,
+    p_ToTime timestamp, p_MeetingApplicationStatus integer)
+RETURNS TABLE (
+    "MeetingApplicationID" text, "MeetingRoomID" text, "MeetingName" text, "MeetingTheme" text,
+    "InternalStaff" text, "InternalUser" text, "InternalGroup" text, "ExternalStaff" text,
+    "StartTime" timestamp, "EndTime" timestamp, "MeetingDescription" text,
+    "MeetingApplicationStatus" integer, "Creator" text, "CreateTime" timestamp,
+    "AuditOpinion" text, "Audit" text, "AuditTime" timestamp,
+    "MeetingRoomName" text, "CreatorName" text, "AuditName" text)
+LANGUAGE sql STABLE AS $$
+    SELECT a."MeetingApplicationID", a."MeetingRoomID", a."MeetingName", a."MeetingTheme",
+           a."InternalStaff", a."InternalUser", a."InternalGroup", a."ExternalStaff",
+           a."StartTime", a."EndTime", a."MeetingDescription",
+           a."MeetingApplicationStatus", a."Creator", a."CreateTime",
+           coalesce(a."AuditOpinion", ''), a."Audit", coalesce(a."AuditTime", a."CreateTime"),
+           r."MeetingRoomName", coalesce(c."EndUserName", a."Creator"), coalesce(au."EndUserName", a."Audit")
+    FROM "MeetingApplication" a
+    LEFT JOIN "MeetingRoom" r ON r."MeetingRoomID" = a."MeetingRoomID"
+    LEFT JOIN "EndUser" c ON c."EndUserID" = a."Creator"
+    LEFT JOIN "EndUser" au ON au."EndUserID" = a."Audit"
+    WHERE (coalesce(p_MeetingRoomID, '') = '' OR a."MeetingRoomID" = p_MeetingRoomID)
+      AND (coalesce(p_MeetingApplicationStatus, 0) = 0 OR a."MeetingApplicationStatus" = p_MeetingApplicationStatus)
+      AND a."StartTime"::date <= p_ToTime::date
+      AND a."EndTime" >= p_FromTime
+    ORDER BY a."StartTime";
+$$;
+
+-- MeetingApplicationAccess.Get (ProcessMeetingApplicationFind): one application with the same names.
+CREATE OR REPLACE FUNCTION "MeetingApplication_Select"(p_MeetingApplicationID text)
+RETURNS TABLE (
+    "MeetingApplicationID" text, "MeetingRoomID" text, "MeetingName" text, "MeetingTheme" text,
+    "InternalStaff" text, "InternalUser" text, "InternalGroup" text, "ExternalStaff" text,
+    "StartTime" timestamp, "EndTime" timestamp, "MeetingDescription" text,
+    "MeetingApplicationStatus" integer, "Creator" text, "CreateTime" timestamp,
+    "AuditOpinion" text, "Audit" text, "AuditTime" timestamp,
+    "MeetingRoomName" text, "CreatorName" text, "AuditName" text)
+LANGUAGE sql STABLE AS $$
+    SELECT a."MeetingApplicationID", a."MeetingRoomID", a."MeetingName", a."MeetingTheme",
+           a."InternalStaff", a."InternalUser", a."InternalGroup", a."ExternalStaff",
+           a."StartTime", a."EndTime", a."MeetingDescription",
+           a."MeetingApplicationStatus", a."Creator", a."CreateTime",
+           coalesce(a."AuditOpinion", ''), a."Audit", coalesce(a."AuditTime", a."CreateTime"),
+           r."MeetingRoomName", coalesce(c."EndUserName", a."Creator"), coalesce(au."EndUserName", a."Audit")
+    FROM "MeetingApplication" a
+    LEFT JOIN "MeetingRoom" r ON r."MeetingRoomID" = a."MeetingRoomID"
+    LEFT JOIN "EndUser" c ON c."EndUserID" = a."Creator"
+    LEFT JOIN "EndUser" au ON au."EndUserID" = a."Audit"
+    WHERE a."MeetingApplicationID" = p_MeetingApplicationID;
+$$;
+
+-- VehicleAccess.Gets (ProcessVehiclesFind, VehicleManagement): vehicles of a status (0 = all) whose
+-- code, plate number or responsible person matches the keyword, with the names of their type, model
+-- and colour in the five languages (vt/vm/vcDataValue1..5).
+CREATE OR REPLACE FUNCTION "Vehicles_Select"(p_VehicleCode text, p_VehicleStatus integer)
+RETURNS TABLE (
+    "VehicleID" text, "VehicleCode" text, "PlateNumber" text, "VehicleType" text,
+    "ResponsiblePerson" text, "VehicleModel" text, "VehicleColor" text, "SeatingCapacity" text,
+    "VehicleStatus" integer, "Remark" text,
+    "vtDataValue1" text, "vtDataValue2" text, "vtDataValue3" text, "vtDataValue4" text, "vtDataValue5" text,
+    "vmDataValue1" text, "vmDataValue2" text, "vmDataValue3" text, "vmDataValue4" text, "vmDataValue5" text,
+    "vcDataValue1" text, "vcDataValue2" text, "vcDataValue3" text, "vcDataValue4" text, "vcDataValue5" text)
+LANGUAGE sql STABLE AS $$
+    SELECT v."VehicleID", v."VehicleCode", v."PlateNumber", v."VehicleType",
+           v."ResponsiblePerson", v."VehicleModel", v."VehicleColor", v."SeatingCapacity",
+           v."VehicleStatus", v."Remark",
+           t."DataValue1", t."DataValue2", t."DataValue3", t."DataValue4", t."DataValue5",
+           m."DataValue1", m."DataValue2", m."DataValue3", m."DataValue4", m."DataValue5",
+           c."DataValue1", c."DataValue2", c."DataValue3", c."DataValue4", c."DataValue5"
+    FROM "Vehicle" v
+    LEFT JOIN "DataDictionary" t ON t."ID" = v."VehicleType"
+    LEFT JOIN "DataDictionary" m ON m."ID" = v."VehicleModel"
+    LEFT JOIN "DataDictionary" c ON c."ID" = v."VehicleColor"
+    WHERE (coalesce(p_VehicleStatus, 0) = 0 OR v."VehicleStatus" = p_VehicleStatus)
+      AND (coalesce(p_VehicleCode, '') = ''
+           OR v."VehicleCode" ILIKE '%' || p_VehicleCode || '%'
+           OR v."PlateNumber" ILIKE '%' || p_VehicleCode || '%'
+           OR v."ResponsiblePerson" ILIKE '%' || p_VehicleCode || '%')
+    ORDER BY v."VehicleCode";
+$$;
+
+-- VehicleAccess.Get (ProcessVehicleFind, VehicleEdit): one vehicle with its creator's and modifier's
+-- names; a date never set reads as the creation time (the reader parses every date).
+CREATE OR REPLACE FUNCTION "Vehicle_Select"(p_VehicleID text)
+RETURNS TABLE (
+    "VehicleID" text, "VehicleCode" text, "PlateNumber" text, "VehicleType" text,
+    "ResponsiblePerson" text, "PurchaseDate" timestamp, "PurchasePrice" text, "FactoryDate" timestamp,
+    "InitialMileage" text, "VehicleChassisNo" text, "EngineNo" text, "VehicleModel" text,
+    "VehicleColor" text, "EngineDisplacement" text, "FuelConsumption" text, "Payload" text,
+    "SeatingCapacity" text, "VehicleStatus" integer, "MaintenanceMileage" text,
+    "ScrappedStatus" boolean, "ScrappedDate" timestamp, "Remark" text,
+    "Creator" text, "CreateTime" timestamp, "Modifier" text, "ModifyTime" timestamp,
+    "CreatorName" text, "ModifierName" text)
+LANGUAGE sql STABLE AS $$
+    SELECT v."VehicleID", v."VehicleCode", v."PlateNumber", v."VehicleType",
+           v."ResponsiblePerson", coalesce(v."PurchaseDate", v."CreateTime"), v."PurchasePrice",
+           coalesce(v."FactoryDate", v."CreateTime"),
+           v."InitialMileage", v."VehicleChassisNo", v."EngineNo", v."VehicleModel",
+           v."VehicleColor", v."EngineDisplacement", v."FuelConsumption", v."Payload",
+           v."SeatingCapacity", coalesce(v."VehicleStatus", 0), v."MaintenanceMileage",
+           coalesce(v."ScrappedStatus", false), coalesce(v."ScrappedDate", v."CreateTime"), v."Remark",
+           v."Creator", v."CreateTime", v."Modifier", v."ModifyTime",
+           coalesce(c."EndUserName", v."Creator"), coalesce(m."EndUserName", v."Modifier")
+    FROM "Vehicle" v
+    LEFT JOIN "EndUser" c ON c."EndUserID" = v."Creator"
+    LEFT JOIN "EndUser" m ON m."EndUserID" = v."Modifier"
+    WHERE v."VehicleID" = p_VehicleID;
+$$;
+
+-- VehicleUsageAccess.GetsbyVID (ProcessVehicleUsagesFindbyVID): the usage records of one vehicle (its
+-- id arrives under the parameter name VehicleCode).
+CREATE OR REPLACE FUNCTION "VehicleUsages_Select_byVID"(p_VehicleCode text)
+RETURNS SETOF "VehicleUsage" LANGUAGE sql STABLE AS $$
+    SELECT * FROM "VehicleUsage" WHERE "VehicleID" = p_VehicleCode ORDER BY "StartTime" DESC;
+$$;
+
+-- VehicleMaintenanceAccess.GetsByVID (ProcessVehicleMaintenancesFindbyVID): the maintenance records
+-- of one vehicle.
+CREATE OR REPLACE FUNCTION "VehicleMaintenances_Select_byVID"(p_VehicleID text)
+RETURNS SETOF "VehicleMaintenance" LANGUAGE sql STABLE AS $$
+    SELECT * FROM "VehicleMaintenance" WHERE "VehicleID" = p_VehicleID ORDER BY "StartTime" DESC;
 $$;

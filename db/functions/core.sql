@@ -242,23 +242,27 @@ $$;
 -- =============================================================================================
 
 -- NoticeAccess.Gets2 (ProcessNoticesView): the published (audited) notices a user sees, with
--- IsRead telling whether that user has opened it (NoticeReader). Empty type / title mean no
+-- IsRead telling whether that user has opened it (NoticeReader) and the type's names (DataValue1..5,
+-- which the notice board's grid shows). Empty type / title mean no
 -- filter; the title matches as a case-insensitive substring. Sticky notices first, then newest.
 CREATE OR REPLACE FUNCTION "Notices_Select2"(p_NoticeType text, p_NoticeTitle text, p_CurrentUserID text)
 RETURNS TABLE (
     "NoticeID" text, "NoticeTitle" text, "NoticeType" text, "NoticeContents" text,
     "IsImportant" boolean, "IsSticky" boolean, "AuditStatus" boolean,
     "Creator" text, "CreateTime" timestamp, "Modifier" text, "ModifyTime" timestamp,
-    "CreatorName" text, "IsRead" boolean)
+    "CreatorName" text, "IsRead" boolean,
+    "DataValue1" text, "DataValue2" text, "DataValue3" text, "DataValue4" text, "DataValue5" text)
 LANGUAGE sql STABLE AS $$
     SELECT n."NoticeID", n."NoticeTitle", n."NoticeType", n."NoticeContents",
            n."IsImportant", n."IsSticky", n."AuditStatus",
            n."Creator", n."CreateTime", n."Modifier", n."ModifyTime",
            u."EndUserName",
            EXISTS (SELECT 1 FROM "NoticeReader" r
-                   WHERE r."NoticeID" = n."NoticeID" AND r."EndUserID" = p_CurrentUserID)
+                   WHERE r."NoticeID" = n."NoticeID" AND r."EndUserID" = p_CurrentUserID),
+           d."DataValue1", d."DataValue2", d."DataValue3", d."DataValue4", d."DataValue5"
     FROM "Notice" n
     LEFT JOIN "EndUser" u ON u."EndUserID" = n."Creator"
+    LEFT JOIN "DataDictionary" d ON d."ID" = n."NoticeType"
     WHERE n."AuditStatus" = true
       AND (coalesce(p_NoticeType, '') = '' OR n."NoticeType" = p_NoticeType)
       AND (coalesce(p_NoticeTitle, '') = ''

@@ -9,7 +9,7 @@ using FenlaNor.Common;
 /// It stands in the global namespace, where the pages that name it find it. The catalogue is every *.txt file in the site's App_Data/messages folder, one "key=text" line a
 /// message; it holds English text, which the other languages fall back to.
 /// </summary>
-public class UIMessageManager
+public partial class UIMessageManager
 {
     #region Language ids
     public const int LANG_ID_CN = Constants.LANGUAGE_SIMPLE;

@@ -32,7 +32,8 @@ public enum Gender
 {
     Female = Constants.GENDER_FEMALE,
     Male = Constants.GENDER_MALE,
-    Woman = Constants.GENDER_FEMALE
+    Woman = Constants.GENDER_FEMALE,
+    Service = Constants.GENDER_UNKNOWN
 }
 
 /// <summary>
@@ -42,7 +43,9 @@ public enum EmployeeStatus
 {
     Normal = Constants.STATUS_NORMAL,
     Leave = Constants.STATUS_LEAVE,
-    Forbid = Constants.STATUS_FORBID
+    Forbid = Constants.STATUS_FORBID,
+    USING = Constants.STATUS_NORMAL,
+    LEAVE = Constants.STATUS_LEAVE
 }
 
 /// <summary>

@@ -652,6 +652,7 @@ namespace ASP {
             @__ctrl.TemplateControl = this;
             @__ctrl.ApplyStyleSheetSkin(this);
             @__ctrl.ID = "valxActivityCosts";
+            @__ctrl.ValidationGroup = "v1";
             @__ctrl.CssClass = "redtext";
             @__ctrl.Display = System.Web.UI.WebControls.ValidatorDisplay.Dynamic;
             // The server-side numeric check for activity costs runs in isNumber. This validator

@@ -1,0 +1,113 @@
+// Fields of the controls that the compiled page class ASP.crm_businesseventedit_aspx builds and assigns; the page uses
+// session state, as its generated class would declare. Its markup text (with its script) is a blank
+// placeholder, so the page's client script comes from Scripts/crm.js.
+public partial class CRM_BusinessEventEdit : System.Web.SessionState.IRequiresSessionState
+{
+    protected global::System.Web.UI.WebControls.Label lblNewEvents;
+    protected global::System.Web.UI.WebControls.HiddenField hidEventID;
+    protected global::System.Web.UI.WebControls.HiddenField hidCustomerID;
+    protected global::System.Web.UI.WebControls.HiddenField hidTitle;
+    protected global::System.Web.UI.WebControls.HiddenField hidMessage;
+    protected global::System.Web.UI.WebControls.HiddenField hidYes;
+    protected global::System.Web.UI.WebControls.HiddenField hidNo;
+    protected global::System.Web.UI.WebControls.Label lblEventTopic;
+    protected global::AjaxControlToolkit.ComboBox comboEventTopic;
+    protected global::System.Web.UI.WebControls.Label lblActivitiesBy;
+    protected global::System.Web.UI.WebControls.DropDownList dropActivitiesBy;
+    protected global::System.Web.UI.WebControls.RequiredFieldValidator valrEventTopic;
+    protected global::System.Web.UI.WebControls.Label lblCustomerName;
+    protected global::System.Web.UI.WebControls.TextBox txtCustomerName;
+    protected global::System.Web.UI.WebControls.Label lblSelect;
+    protected global::System.Web.UI.HtmlControls.HtmlAnchor lnkSelect;
+    protected global::AjaxControlToolkit.ModalPopupExtender ModalPopupExtender1;
+    protected global::System.Web.UI.WebControls.Label lblPrimaryContact;
+    protected global::AjaxControlToolkit.ComboBox comboPrimaryContact;
+    protected global::System.Web.UI.WebControls.CustomValidator valxCustomerName;
+    protected global::System.Web.UI.WebControls.Label lblStartTime;
+    protected global::System.Web.UI.WebControls.TextBox txtStartTime;
+    protected global::AjaxControlToolkit.CalendarExtender CalendarExtenderStartTime;
+    protected global::System.Web.UI.WebControls.DropDownList dropHour;
+    protected global::System.Web.UI.WebControls.Label lblHour;
+    protected global::System.Web.UI.WebControls.DropDownList dropMinute;
+    protected global::System.Web.UI.WebControls.Label lblMinute;
+    protected global::System.Web.UI.WebControls.Label lblEndTime;
+    protected global::System.Web.UI.WebControls.TextBox txtEndTime;
+    protected global::AjaxControlToolkit.CalendarExtender CalendarExtenderEndTime;
+    protected global::System.Web.UI.WebControls.DropDownList dropHour2;
+    protected global::System.Web.UI.WebControls.Label lblHour2;
+    protected global::System.Web.UI.WebControls.DropDownList dropMinute2;
+    protected global::System.Web.UI.WebControls.Label lblMinute2;
+    protected global::System.Web.UI.WebControls.Label lblContactPromoter;
+    protected global::System.Web.UI.WebControls.DropDownList dropContactPromoter;
+    protected global::System.Web.UI.WebControls.Label lblEventLocation;
+    protected global::AjaxControlToolkit.ComboBox comboEventLocation;
+    protected global::System.Web.UI.WebControls.Label lblActivityCosts;
+    protected global::System.Web.UI.WebControls.TextBox txtActivityCosts;
+    protected global::System.Web.UI.WebControls.CheckBox chkImportant;
+    protected global::System.Web.UI.WebControls.CheckBox chkUrgent;
+    protected global::System.Web.UI.WebControls.CustomValidator valxActivityCosts;
+    protected global::System.Web.UI.WebControls.Label lblActivitiesEffect;
+    protected global::AjaxControlToolkit.ComboBox comboActivitiesEffect;
+    protected global::System.Web.UI.WebControls.Label lblRemark;
+    protected global::System.Web.UI.WebControls.TextBox txtRemark;
+    protected global::System.Web.UI.WebControls.Label lblCreator;
+    protected global::System.Web.UI.WebControls.Label lblCreatorValue;
+    protected global::System.Web.UI.WebControls.Label lblCreateTime;
+    protected global::System.Web.UI.WebControls.Label lblCreateTimeValue;
+    protected global::System.Web.UI.WebControls.Label lblModifier;
+    protected global::System.Web.UI.WebControls.Label lblModifierValue;
+    protected global::System.Web.UI.WebControls.Label lblModifyTime;
+    protected global::System.Web.UI.WebControls.Label lblModifyTimeValue;
+    protected global::AjaxControlToolkit.TabPanel tpBasicInfo;
+    protected global::System.Web.UI.WebControls.Label lblTopicNextContact;
+    protected global::AjaxControlToolkit.ComboBox comboTopicNextContact;
+    protected global::System.Web.UI.WebControls.Label lblContact;
+    protected global::AjaxControlToolkit.ComboBox comboContact;
+    protected global::System.Web.UI.WebControls.Label lblContactTime;
+    protected global::System.Web.UI.WebControls.TextBox txtContactTime;
+    protected global::AjaxControlToolkit.CalendarExtender CalendarContactTime;
+    protected global::System.Web.UI.WebControls.DropDownList dropHour3;
+    protected global::System.Web.UI.WebControls.Label lblHour3;
+    protected global::System.Web.UI.WebControls.DropDownList dropMinute3;
+    protected global::System.Web.UI.WebControls.Label lblMinute3;
+    protected global::System.Web.UI.WebControls.Label lblContactBy;
+    protected global::System.Web.UI.WebControls.TextBox txtContactBy;
+    protected global::AjaxControlToolkit.TabPanel tpNextContact;
+    protected global::System.Web.UI.WebControls.Label lblCustom1;
+    protected global::System.Web.UI.WebControls.TextBox txtCustom1;
+    protected global::System.Web.UI.WebControls.Label lblCustom2;
+    protected global::System.Web.UI.WebControls.TextBox txtCustom2;
+    protected global::System.Web.UI.WebControls.Label lblCustom3;
+    protected global::System.Web.UI.WebControls.TextBox txtCustom3;
+    protected global::System.Web.UI.WebControls.Label lblCustom4;
+    protected global::System.Web.UI.WebControls.TextBox txtCustom4;
+    protected global::System.Web.UI.WebControls.Label lblCustom5;
+    protected global::System.Web.UI.WebControls.TextBox txtCustom5;
+    protected global::System.Web.UI.WebControls.Label lblCustom6;
+    protected global::System.Web.UI.WebControls.TextBox txtCustom6;
+    protected global::AjaxControlToolkit.TabPanel tpCustomAttribute;
+    protected global::System.Web.UI.HtmlControls.HtmlGenericControl divContact;
+    protected global::AjaxControlToolkit.TabPanel tpContact;
+    protected global::AjaxControlToolkit.TabContainer TabContainer1;
+    protected global::System.Web.UI.WebControls.Button btnSave;
+    protected global::System.Web.UI.HtmlControls.HtmlInputButton btnDelete;
+    protected global::System.Web.UI.WebControls.Button btnClose;
+    protected global::System.Web.UI.WebControls.Label lblSearch;
+    protected global::System.Web.UI.WebControls.Label lblCustomerList;
+    protected global::System.Web.UI.WebControls.Label lblKeywords;
+    protected global::System.Web.UI.WebControls.TextBox txtKeywords;
+    protected global::System.Web.UI.WebControls.Button btnSearch;
+    protected global::System.Web.UI.WebControls.RequiredFieldValidator valrKeywords;
+    protected global::System.Web.UI.WebControls.GridView gridviewCustomer;
+    protected global::System.Web.UI.WebControls.Label lblCustomerNotFound;
+    protected global::System.Web.UI.WebControls.Button btnOK;
+    protected global::System.Web.UI.WebControls.Panel pnlCustomerList;
+    protected global::System.Web.UI.ScriptManager ScriptManager1;
+    protected global::System.Web.UI.HtmlControls.HtmlForm form1;
+
+    protected override void OnPreRender(System.EventArgs e)
+    {
+        base.OnPreRender(e);
+        ClientScript.RegisterClientScriptInclude(typeof(CRM_BusinessEventEdit), "crm", ResolveUrl("~/Scripts/crm.js"));
+    }
+}

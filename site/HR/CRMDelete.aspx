@@ -1,0 +1,1 @@
+<%@ Page Language="C#" AutoEventWireup="true" CodeBehind="CRMDelete.aspx.cs" Inherits="HR_CRMDelete" %>

@@ -1,0 +1,41 @@
+// Client script of the CRM pages (customers, suppliers, contacts, products, business events, sales orders).
+
+// A delete button (input btnDelete) asks for confirmation with the page's hidden texts (hidMessage) and then
+// presses the hidden server button btnDeleteTrue.
+function BindDeleteConfirm() {
+    var btn = document.getElementById("btnDelete");
+    var btnTrue = document.getElementById("btnDeleteTrue");
+    if (!btn || !btnTrue) return;
+    btn.onclick = function () {
+        var msg = document.getElementById("hidMessage");
+        if (confirm(msg && msg.value ? msg.value : "?")) btnTrue.click();
+        return false;
+    };
+}
+
+// The customer-list popup's OK button: nothing to carry back, the popup only closes.
+function onOK() {
+    return true;
+}
+
+// Shell pages with an inner frame frmCommon: the frame opens the first link aimed at it (the tree's root);
+// a shell whose markup holds no such frame gets one after its container.
+function frmCommon_Load_Init() {
+    var f = document.getElementById("frmCommon");
+    if (!f) {
+        f = document.createElement("iframe");
+        f.id = "frmCommon";
+        f.name = "frmCommon";
+        f.frameBorder = "0";
+        f.width = "100%";
+        var links = document.getElementsByTagName("a");
+        for (var i = 0; i < links.length; i++) {
+            if (links[i].target == "frmCommon") { f.src = links[i].href; break; }
+        }
+        var box = document.getElementById("container") || document.body;
+        box.appendChild(f);
+    }
+    f.style.height = Math.max(400, (window.innerHeight || document.documentElement.clientHeight) - 80) + "px";
+}
+
+if (window.addEventListener) window.addEventListener("load", BindDeleteConfirm);

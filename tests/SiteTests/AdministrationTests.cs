@@ -1,0 +1,470 @@
+using System;
+using System.Collections.Generic;
+using System.Text.RegularExpressions;
+using Xunit;
+
+namespace SiteTests
+{
+    /// <summary>The administration pages: organisation, users, roles and permissions.</summary>
+    public class AdministrationTests
+    {
+        private const string EmptyGuid = "00000000-0000-0000-0000-000000000000";
+
+        private static WebSession Admin()
+        {
+            var web = new WebSession();
+            web.SignIn("admin", "admin");
+            return web;
+        }
+
+        /// <summary>The posted name of the control whose id is (or ends with) this id on the last page.</summary>
+        private static string Name(WebSession web, string id)
+        {
+            Match m = Regex.Match(web.Html, "<(?:input|select|textarea)[^>]*\\bid=\"(?:[A-Za-z0-9_]*_)?" + id + "\"[^>]*>", RegexOptions.IgnoreCase);
+            Assert.True(m.Success, id + " is not on the page");
+            return Regex.Match(m.Value, "\\bname=\"([^\"]*)\"").Groups[1].Value;
+        }
+
+        private static string Unique(string prefix)
+        {
+            return prefix + Guid.NewGuid().ToString("N").Substring(0, 10);
+        }
+
+        private static string RootDepartment()
+        {
+            return (string)WebSession.Scalar("SELECT \"DepartmentID\" FROM \"Department\" WHERE \"ParentID\" = $1", EmptyGuid);
+        }
+
+        private static string NewDepartment(WebSession web, string parent, string name)
+        {
+            web.Get("Administration/DepartmentAdd.aspx?pid=" + parent);
+            web.Post(new Dictionary<string, string> {
+                { "txtSortNumber", "5" }, { "txtDepartmentName", name }, { "DropParentDepartment", parent }, { "txtRemarks", "made by a test" } }, "btnSave");
+            Assert.Contains("parent.location.href='DepartmentalManagement.aspx'", web.Html);
+            return (string)WebSession.Scalar("SELECT \"DepartmentID\" FROM \"Department\" WHERE \"DepartmentName\" = $1", name);
+        }
+
+        private static string NewUser(WebSession web, string code, string department)
+        {
+            web.Get("Administration/UserAdd.aspx?id=" + department);
+            string role = (string)WebSession.Scalar("SELECT \"RoleID\" FROM \"Role\" WHERE \"RoleType\" = 'gen'");
+            web.Post(new Dictionary<string, string> {
+                { "txtEndUserCode", code }, { "txtPassword", "secret1" }, { "txtConfirmPassword", "secret1" },
+                { "txtUserName", "Test " + code }, { "txtForeignName", "" }, { "dropGender", "1" }, { "dropDepartment", department },
+                { "dropEndUserRole", role }, { "dropEndUserStatus", "1" }, { "txtEmail", code + "@example.com" } }, "btnSave");
+            Assert.Contains("parent.location.href='UserManagement.aspx'", web.Html);
+            return (string)WebSession.Scalar("SELECT \"EndUserID\" FROM \"EndUser\" WHERE \"EndUserCode\" = $1", code);
+        }
+
+        // ---------------------------------------------------------------- organisation
+
+        [Fact]
+        public void DepartmentIsAddedShownInTheTreeEditedAndDeleted()
+        {
+            var web = Admin();
+            string root = RootDepartment();
+            string name = Unique("Dept");
+            string id = NewDepartment(web, root, name);
+            Assert.NotNull(id);
+            Assert.Equal(root, WebSession.Scalar("SELECT \"ParentID\" FROM \"Department\" WHERE \"DepartmentID\" = $1", id));
+
+            web.Get("Administration/DepartmentalManagement.aspx");
+            Assert.Contains("[" + name + "]", web.Html);
+            Assert.Contains("DepartmentDetails.aspx?id=" + id, web.Html);
+
+            web.Get("Administration/DepartmentDetails.aspx?id=" + id);
+            Assert.Contains("value=\"" + name + "\"", web.Html);
+            web.Post(new Dictionary<string, string> { { "txtDepartmentName", name + "x" }, { "txtSortNumber", "7" } }, "btnSaveModify");
+            Assert.Contains("parent.location.href='DepartmentalManagement.aspx'", web.Html);
+            Assert.Equal(name + "x", WebSession.Scalar("SELECT \"DepartmentName\" FROM \"Department\" WHERE \"DepartmentID\" = $1", id));
+            Assert.Equal(7, WebSession.Scalar("SELECT \"SortNumber\" FROM \"Department\" WHERE \"DepartmentID\" = $1", id));
+
+            web.Get("Administration/DepartmentDetails.aspx?id=" + id);
+            web.Post(new Dictionary<string, string>(), "btnDeleteDepartment");
+            Assert.Equal(0L, WebSession.Scalar("SELECT count(*) FROM \"Department\" WHERE \"DepartmentID\" = $1", id));
+        }
+
+        [Fact]
+        public void DepartmentWithChildrenOrMembersIsNotDeletedAndCannotMoveUnderItsChild()
+        {
+            var web = Admin();
+            string parent = NewDepartment(web, RootDepartment(), Unique("Parent"));
+            string child = NewDepartment(web, parent, Unique("Child"));
+
+            web.Get("Administration/DepartmentDetails.aspx?id=" + parent);
+            web.Post(new Dictionary<string, string>(), "btnDeleteDepartment");
+            Assert.Equal(1L, WebSession.Scalar("SELECT count(*) FROM \"Department\" WHERE \"DepartmentID\" = $1", parent));
+            Assert.Contains("valxChildDepartment", web.Html);
+
+            // A department cannot be put under its own child.
+            web.Get("Administration/DepartmentDetails.aspx?id=" + parent);
+            web.Post(new Dictionary<string, string> { { "DropParentDepartment", child } }, "btnSaveModify");
+            Assert.Equal(RootDepartment(), WebSession.Scalar("SELECT \"ParentID\" FROM \"Department\" WHERE \"DepartmentID\" = $1", parent));
+
+            // A department holding a user is not deleted either.
+            string user = NewUser(web, Unique("m"), child);
+            web.Get("Administration/DepartmentDetails.aspx?id=" + child);
+            web.Post(new Dictionary<string, string>(), "btnDeleteDepartment");
+            Assert.Equal(1L, WebSession.Scalar("SELECT count(*) FROM \"Department\" WHERE \"DepartmentID\" = $1", child));
+            WebSession.Scalar("DELETE FROM \"RoleMember\" WHERE \"EndUserID\" = $1", user);
+            WebSession.Scalar("DELETE FROM \"EndUser\" WHERE \"EndUserID\" = $1", user);
+        }
+
+        [Fact]
+        public void CompanyRecordIsSavedAndShown()
+        {
+            var web = Admin();
+            string name = Unique("Company");
+            web.Get("Administration/CompanyInfo.aspx");
+            web.Post(new Dictionary<string, string> {
+                { "txtCompanyName", name }, { "txtCity", "Lyon" }, { "txtPhone", "555-0100" }, { "txtEMail", "info@example.com" } }, "btnSave");
+            Assert.Equal(name, WebSession.Scalar("SELECT \"CompanyName\" FROM \"Company\" WHERE \"IsMaster\" AND \"CompanyName\" = $1", name));
+            Assert.Equal(name, web.Text("lblCompanyNameValue"));
+            Assert.Equal("Lyon", web.Text("lblCityValue"));
+            Assert.Equal(1L, WebSession.Scalar("SELECT count(*) FROM \"Company\" WHERE \"IsMaster\""));
+        }
+
+        // ---------------------------------------------------------------- users
+
+        [Fact]
+        public void UserIsAddedListedShownAndEdited()
+        {
+            var web = Admin();
+            string root = RootDepartment();
+            string code = Unique("u");
+            string id = NewUser(web, code, root);
+            Assert.NotNull(id);
+            Assert.Equal(1L, WebSession.Scalar("SELECT count(*) FROM \"RoleMember\" m JOIN \"Role\" r ON r.\"RoleID\" = m.\"RoleID\" WHERE m.\"EndUserID\" = $1 AND r.\"RoleType\" = 'gen'", id));
+
+            web.Get("Administration/UserManagement.aspx");
+            Assert.Contains("UserInfo.aspx?id=" + id, web.Html);
+            Assert.Contains("UserAdd.aspx?id=" + root, web.Html);
+
+            web.Get("Administration/UserInfo.aspx?id=" + id);
+            Assert.Contains("Test " + code, web.Html);
+            Assert.Contains(code + "@example.com", web.Html);
+
+            web.Get("Administration/UserEdit.aspx?id=" + id);
+            web.Post(new Dictionary<string, string> { { "txtUserName", "Renamed " + code }, { "txtPassword", "secret2" }, { "txtConfirmPassword", "secret2" } }, "btnSaveModify");
+            Assert.Equal("Renamed " + code, WebSession.Scalar("SELECT \"EndUserName\" FROM \"EndUser\" WHERE \"EndUserID\" = $1", id));
+
+            // The new password signs the user in.
+            var user = new WebSession();
+            user.SignIn(code, "secret2");
+            Assert.DoesNotContain("txtPassword", user.Html);
+            RemoveUser(id);
+        }
+
+        [Fact]
+        public void UserCodeMustBeUnusedAndPasswordsMustMatch()
+        {
+            var web = Admin();
+            string root = RootDepartment();
+            web.Get("Administration/UserAdd.aspx?id=" + root);
+            web.Post(new Dictionary<string, string> {
+                { "txtEndUserCode", "admin" }, { "txtPassword", "a" }, { "txtConfirmPassword", "a" }, { "txtUserName", "Twin" },
+                { "dropGender", "1" }, { "dropDepartment", root }, { "dropEndUserStatus", "1" } }, "btnSave");
+            Assert.DoesNotContain("UserManagement.aspx'", web.Html);
+            Assert.Equal(1L, WebSession.Scalar("SELECT count(*) FROM \"EndUser\" WHERE \"EndUserCode\" = 'admin'"));
+
+            string code = Unique("p");
+            web.Get("Administration/UserAdd.aspx?id=" + root);
+            web.Post(new Dictionary<string, string> {
+                { "txtEndUserCode", code }, { "txtPassword", "one" }, { "txtConfirmPassword", "two" }, { "txtUserName", "Mismatch" },
+                { "dropGender", "1" }, { "dropDepartment", root }, { "dropEndUserStatus", "1" } }, "btnSave");
+            Assert.Equal(0L, WebSession.Scalar("SELECT count(*) FROM \"EndUser\" WHERE \"EndUserCode\" = $1", code));
+        }
+
+        [Fact]
+        public void FreeEditionCapRefusesAUserPastTheTwentieth()
+        {
+            var web = Admin();
+            string stem = Unique("cap");
+            long active = (long)WebSession.Scalar("SELECT count(*) FROM \"EndUser\" WHERE \"EndUserStatus\" = 1");
+            try
+            {
+                for (long i = active; i < 20; i++)
+                {
+                    WebSession.Scalar("INSERT INTO \"EndUser\" (\"EndUserID\", \"EndUserCode\", \"EndUserName\", \"EndUserStatus\", \"DepartmentID\") VALUES ($1, $2, $2, 1, $3)",
+                        Guid.NewGuid().ToString(), stem + i, RootDepartment());
+                }
+                web.Get("Administration/UserAdd.aspx?id=" + RootDepartment());
+                Assert.DoesNotContain("name=\"btnSave\"", web.Html);
+                Assert.Matches("id=\"lblLicenseWarning\"[^>]*>[^<]+<", web.Html);
+            }
+            finally
+            {
+                WebSession.Scalar("DELETE FROM \"EndUser\" WHERE \"EndUserCode\" LIKE $1", stem + "%");
+            }
+        }
+            // ---------------------------------------------------------------- roles and permissions
+
+        private static string NewRole(WebSession web, string name)
+        {
+            web.Get("Administration/RoleEdit.aspx");
+            web.Post(new Dictionary<string, string> {
+                { "txtSequence", "9" }, { "txtRoleName1", name }, { "txtRoleName2", name }, { "txtRoleName3", name },
+                { "txtRoleName4", name }, { "txtRoleName5", name } }, "btnSave");
+            Assert.Contains("parent.location.href='RolesPermissions.aspx'", web.Html);
+            return (string)WebSession.Scalar("SELECT \"RoleID\" FROM \"Role\" WHERE \"RoleName3\" = $1", name);
+        }
+
+        [Fact]
+        public void RoleIsCreatedListedGivenMembersRenamedAndDeleted()
+        {
+            var web = Admin();
+            string name = Unique("Role");
+            string id = NewRole(web, name);
+            Assert.NotNull(id);
+
+            web.Get("Administration/RolesPermissions.aspx");
+            Assert.Contains(name, web.Html);
+            Assert.Contains(name, web.Html);
+
+            string user = NewUser(web, Unique("r"), RootDepartment());
+            web.Get("Administration/RoleEdit.aspx?id=" + id);
+            web.Post(new Dictionary<string, string> { { "hidRoleMember", user + "," } }, "btnSave2");
+            Assert.Equal(1L, WebSession.Scalar("SELECT count(*) FROM \"RoleMember\" WHERE \"RoleID\" = $1 AND \"EndUserID\" = $2", id, user));
+            web.Get("Administration/RoleEdit.aspx?id=" + id);
+            Assert.Contains("Test ", web.Html);
+
+            web.Post(new Dictionary<string, string> { { "txtRoleName3", name + "x" } }, "btnSave");
+            Assert.Equal(name + "x", WebSession.Scalar("SELECT \"RoleName3\" FROM \"Role\" WHERE \"RoleID\" = $1", id));
+
+            web.Get("Administration/RoleEdit.aspx?id=" + id);
+            web.Post(new Dictionary<string, string>(), "btnDeleteTrue");
+            Assert.Equal(0L, WebSession.Scalar("SELECT count(*) FROM \"Role\" WHERE \"RoleID\" = $1", id));
+            Assert.Equal(0L, WebSession.Scalar("SELECT count(*) FROM \"RoleMember\" WHERE \"RoleID\" = $1", id));
+            RemoveUser(user);
+        }
+
+        [Fact]
+        public void PresetRoleKeepsItsNamesAndCannotBeDeleted()
+        {
+            var web = Admin();
+            string gen = (string)WebSession.Scalar("SELECT \"RoleID\" FROM \"Role\" WHERE \"RoleType\" = 'gen'");
+            web.Get("Administration/RoleEdit.aspx?id=" + gen);
+            Assert.DoesNotContain("id=\"btnDelete\"", web.Html);
+            Assert.Matches("id=\"txtRoleName3\"[^>]*[Rr]eadonly", web.Html);
+        }
+
+        [Fact]
+        public void RoleRightsAreSavedFromTheRoleAndReloaded()
+        {
+            var web = Admin();
+            string id = NewRole(web, Unique("Rights"));
+            web.Get("Administration/RoleEdit.aspx?id=" + id);
+            web.Post(new Dictionary<string, string>(), "btnEditRolePermission");
+            Assert.Contains("PermissionEidt.aspx", web.Location.AbsolutePath);
+            web.Post(new Dictionary<string, string> { { "chk111", "on" }, { "chk713", "on" } }, "btnSave");
+            Assert.Contains("RoleEdit.aspx", web.Location.AbsolutePath);
+            Assert.Equal(1 << 29, WebSession.Scalar("SELECT \"PORight\" FROM \"PermissionTable\" WHERE \"PermissionTableID\" = $1", id));
+            Assert.Equal(1 << 27, WebSession.Scalar("SELECT \"ADRight\" FROM \"PermissionTable\" WHERE \"PermissionTableID\" = $1", id));
+
+            web.Get("Administration/PermissionEidt.aspx?id=" + id + "&type=2");
+            Assert.Matches("id=\"chk111\"[^>]*checked", web.Html);
+            Assert.DoesNotMatch("id=\"chk112\"[^>]*checked", web.Html);
+        }
+
+        [Fact]
+        public void RightTakenAwayHidesItsMenuItemAndPageActionAtNextSignIn()
+        {
+            var web = Admin();
+            string code = Unique("g");
+            string user = NewUser(web, code, RootDepartment());
+
+            // Internal mail (chk111), sending messages (chk113) and the departments right (chk713).
+            web.Get("Administration/PermissionEidt.aspx?id=" + user + "&type=1");
+            web.Post(new Dictionary<string, string> { { "chk111", "on" }, { "chk113", "on" }, { "chk713", "on" } }, "btnSave");
+            var member = new WebSession();
+            member.SignIn(code, "secret1");
+            member.Get("left.aspx");
+            Assert.Contains("PersonalOffice/InternalMail.aspx", member.Html);
+            member.Get("Administration/DepartmentDetails.aspx?id=" + RootDepartment());
+            Assert.Contains("name=\"btnSaveModify\"", member.Html);
+
+            web.Get("Administration/PermissionEidt.aspx?id=" + user + "&type=1");
+            web.Post(new Dictionary<string, string> { { "chk113", "on" } }, "btnSave");
+            member = new WebSession();
+            member.SignIn(code, "secret1");
+            member.Get("left.aspx");
+            Assert.DoesNotContain("PersonalOffice/InternalMail.aspx", member.Html);
+            member.Get("Administration/DepartmentDetails.aspx?id=" + RootDepartment());
+            Assert.DoesNotContain("name=\"btnSaveModify\"", member.Html);
+
+            // Without the roles-and-permissions right the permission page saves nothing.
+            member.Get("Administration/PermissionEidt.aspx?id=" + user + "&type=1");
+            Assert.DoesNotContain("name=\"btnSave\"", member.Html);
+            RemoveUser(user);
+        }
+
+        // ---------------------------------------------------------------- menu entries, settings
+
+        private static void RemoveUser(string user)
+        {
+            WebSession.Scalar("DELETE FROM \"Setting\" WHERE \"EndUserID\" = $1", user);
+            WebSession.Scalar("DELETE FROM \"RoleMember\" WHERE \"EndUserID\" = $1", user);
+            WebSession.Scalar("DELETE FROM \"EndUser\" WHERE \"EndUserID\" = $1", user);
+        }
+
+        [Fact]
+        public void SystemMenuEntriesOpenPublicSettingsAboutAndTheStaffTreeResult()
+        {
+            var web = Admin();
+            web.Get("left.aspx");
+            Assert.Contains("PublicSettings.aspx", web.Html);
+            Assert.Contains("About.aspx", web.Html);
+
+            web.Get("Administration/PublicSettings.aspx");
+            Assert.Contains("src=\"Settings.aspx?id=" + EmptyGuid + "\"", web.Html);
+            Assert.Contains("BasicInfoManagement.aspx", web.Html);
+
+            web.Get("Administration/About.aspx");
+            Assert.Equal(WebSession.Scalar("SELECT count(*) FROM \"EndUser\"").ToString(), web.Text("lblUsedUserValue"));
+            Assert.False(string.IsNullOrEmpty(web.Text("lblVersionValue")));
+            Assert.Contains("SystemLog.aspx", web.Html);
+
+            // The staff tree's link to a user opens the user's profile inside the result page.
+            string admin = (string)WebSession.Scalar("SELECT \"EndUserID\" FROM \"EndUser\" WHERE \"EndUserCode\" = 'admin'");
+            web.Get("Administration/QueryResult.aspx?gtype=EndUser&gid=" + admin + "&e=1");
+            Assert.Contains("src=\"UserInfo.aspx?id=" + admin + "&amp;qr=qr\"", web.Html);
+            Assert.Equal("User info", web.Text("lblQueryResult"));
+            web.Get("Administration/QueryResult.aspx?gtype=Customer&gid=" + EmptyGuid);
+            Assert.Contains("src=\"../CRM/CustomerSupplierEdit.aspx?id=" + EmptyGuid, web.Html);
+        }
+
+        [Fact]
+        public void PersonalSettingsAreSavedForTheUserAndShownAgain()
+        {
+            var web = Admin();
+            string admin = (string)WebSession.Scalar("SELECT \"EndUserID\" FROM \"EndUser\" WHERE \"EndUserCode\" = 'admin'");
+            web.Get("Administration/PersonalSettings.aspx");
+            Assert.Contains("Settings.aspx?id=" + admin, web.Html);
+
+            string user = NewUser(web, Unique("s"), RootDepartment());
+            try
+            {
+                string link = "http://example.com/" + Unique("w");
+                web.Get("Administration/Settings.aspx?id=" + user);
+                web.Post(new Dictionary<string, string> {
+                    { "txtMailboxCapacity", "120" }, { "txtPersonalFileCabinetCapacity", "80" }, { "txtMailNumberPerPage", "15" },
+                    { "txtMaxMailNumberPerPage", "40" }, { "txtRecordNumberPerPage", "12" }, { "txtMaxRecordNumberPerPage", "30" },
+                    { "txtDefaultSearchDateRange", "9" }, { "chkNameMode", "on" }, { "txtWeatherLink", link },
+                    { "txtMailAttachmentSizeLimit", "5" } }, "btnSave");
+                Assert.EndsWith("/Result.aspx", web.Location.AbsolutePath);
+                Assert.Equal(12, WebSession.Scalar("SELECT \"RecordNumberPerPage\" FROM \"Setting\" WHERE \"EndUserID\" = $1", user));
+                Assert.Equal(true, WebSession.Scalar("SELECT \"NameMode\" FROM \"Setting\" WHERE \"EndUserID\" = $1", user));
+
+                // The result page returns to the settings, which show the saved values.
+                web.Post(new Dictionary<string, string>(), "btnReturn");
+                Assert.Contains("Settings.aspx", web.Location.AbsolutePath);
+                Assert.Contains("value=\"" + link + "\"", web.Html);
+                Assert.Contains("value=\"120\"", web.Html);
+            }
+            finally
+            {
+                RemoveUser(user);
+            }
+        }
+
+        [Fact]
+        public void SettingsRefuseAPageSizeAboveItsMaximumAndAnAttachmentLimitAbove1000()
+        {
+            var web = Admin();
+            string id = Guid.NewGuid().ToString();
+            try
+            {
+                var fields = new Dictionary<string, string> {
+                    { "txtMailboxCapacity", "100" }, { "txtPersonalFileCabinetCapacity", "100" }, { "txtMailNumberPerPage", "60" },
+                    { "txtMaxMailNumberPerPage", "50" }, { "txtRecordNumberPerPage", "10" }, { "txtMaxRecordNumberPerPage", "50" },
+                    { "txtDefaultSearchDateRange", "7" }, { "txtWeatherLink", "" }, { "txtMailAttachmentSizeLimit", "1" } };
+                web.Get("Administration/Settings.aspx?id=" + id);
+                web.Post(fields, "btnSave");
+                Assert.Contains("Settings.aspx", web.Location.AbsolutePath);
+                Assert.Equal(0L, WebSession.Scalar("SELECT count(*) FROM \"Setting\" WHERE \"EndUserID\" = $1", id));
+
+                fields["txtMailNumberPerPage"] = "10";
+                fields["txtMailAttachmentSizeLimit"] = "1001";
+                web.Get("Administration/Settings.aspx?id=" + id);
+                web.Post(fields, "btnSave");
+                Assert.Equal(0L, WebSession.Scalar("SELECT count(*) FROM \"Setting\" WHERE \"EndUserID\" = $1", id));
+            }
+            finally
+            {
+                WebSession.Scalar("DELETE FROM \"Setting\" WHERE \"EndUserID\" = $1", id);
+            }
+        }
+
+        // ---------------------------------------------------------------- basic data
+
+        private static string ValueOf(string name)
+        {
+            return (string)WebSession.Scalar("SELECT \"ID\" FROM \"DataDictionary\" WHERE \"DataValue3\" = $1", name);
+        }
+
+        private static Dictionary<string, string> Values(string sequence, string name)
+        {
+            return new Dictionary<string, string> {
+                { "txtSequence", sequence }, { "txtDataValue1", name }, { "txtDataValue2", name }, { "txtDataValue3", name },
+                { "txtDataValue4", name }, { "txtDataValue5", name } };
+        }
+
+        [Fact]
+        public void DictionaryValueIsAddedListedEditedAndDeleted()
+        {
+            var web = Admin();
+            web.Get("Administration/BasicInfoManagement.aspx");
+            Assert.Contains("href=\"BasicInfoList.aspx?datatype=45\"", web.Html);
+
+            web.Get("Administration/BasicInfoList.aspx?datatype=45");
+            web.Post(new Dictionary<string, string>(), "btnAdd");
+            Assert.Contains("BasicInfoEdit.aspx", web.Location.AbsolutePath);
+            string name = Unique("Cert");
+            web.Post(Values("7", name), "btnSave");
+            Assert.EndsWith("/BasicInfoList.aspx", web.Location.AbsolutePath);
+            string id = ValueOf(name);
+            Assert.NotNull(id);
+            Assert.Equal(45, WebSession.Scalar("SELECT \"DataType\" FROM \"DataDictionary\" WHERE \"ID\" = $1", id));
+            Assert.Contains(name, web.Html);
+            Assert.Contains("BasicInfoEdit.aspx?id=" + id, web.Html);
+
+            web.Get("Administration/BasicInfoEdit.aspx?id=" + id);
+            Assert.Contains("value=\"" + name + "\"", web.Html);
+            web.Post(Values("8", name + "x"), "btnSave");
+            Assert.Equal(name + "x", WebSession.Scalar("SELECT \"DataValue3\" FROM \"DataDictionary\" WHERE \"ID\" = $1", id));
+            Assert.Equal(8, WebSession.Scalar("SELECT \"Sequence\" FROM \"DataDictionary\" WHERE \"ID\" = $1", id));
+
+            web.Get("Administration/CommonDelete.aspx?Type=datadictionary&id=" + id + "&datatype=45");
+            Assert.EndsWith("/BasicInfoList.aspx", web.Location.AbsolutePath);
+            Assert.Equal(0L, WebSession.Scalar("SELECT count(*) FROM \"DataDictionary\" WHERE \"ID\" = $1", id));
+        }
+
+        [Fact]
+        public void DictionaryValueNeedsItsEnglishTextAndAPresetValueKeepsItsTexts()
+        {
+            var web = Admin();
+            string name = Unique("Cert");
+            web.Get("Administration/BasicInfoEdit.aspx?datatype=45");
+            var values = Values("3", name);
+            values["txtDataValue3"] = "";
+            web.Post(values, "btnSave");
+            Assert.Contains("BasicInfoEdit.aspx", web.Location.AbsolutePath);
+            Assert.Equal(0L, WebSession.Scalar("SELECT count(*) FROM \"DataDictionary\" WHERE \"DataValue1\" = $1", name));
+
+            string id = Guid.NewGuid().ToString();
+            WebSession.Scalar("INSERT INTO \"DataDictionary\" (\"ID\", \"DataType\", \"DataValue1\", \"DataValue2\", \"DataValue3\", \"DataValue4\", \"DataValue5\", \"Sequence\", \"SystemPreset\") VALUES ($1, 45, $2, $2, $2, $2, $2, 1, true)", id, name);
+            try
+            {
+                web.Get("Administration/BasicInfoEdit.aspx?id=" + id);
+                Assert.DoesNotContain("id=\"btnDelete\"", web.Html);
+                web.Post(Values("4", name + "x"), "btnSave");
+                Assert.Equal(name, WebSession.Scalar("SELECT \"DataValue3\" FROM \"DataDictionary\" WHERE \"ID\" = $1", id));
+                Assert.Equal(4, WebSession.Scalar("SELECT \"Sequence\" FROM \"DataDictionary\" WHERE \"ID\" = $1", id));
+            }
+            finally
+            {
+                WebSession.Scalar("DELETE FROM \"DataDictionary\" WHERE \"ID\" = $1", id);
+            }
+        }
+    }
+}

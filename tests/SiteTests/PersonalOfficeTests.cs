@@ -1,0 +1,598 @@
+using System;
+using System.Collections.Generic;
+using System.Text.RegularExpressions;
+using Xunit;
+
+namespace SiteTests
+{
+    /// <summary>The personal office under PersonalOffice/: internal mail and its mailboxes, short messages, the schedule.</summary>
+    public class PersonalOfficeTests
+    {
+        private const string AdminID = "93b35c21-cbbe-465f-84fe-a06db03d0143";
+
+        private static WebSession Admin()
+        {
+            var web = new WebSession();
+            web.SignIn("admin", "admin");
+            return web;
+        }
+
+        /// <summary>A user made by the test (it cannot sign in; it only receives).</summary>
+        private static string User(string name)
+        {
+            string id = Guid.NewGuid().ToString();
+            WebSession.Scalar("INSERT INTO \"EndUser\" (\"EndUserID\", \"EndUserCode\", \"EndUserName\", \"EndUserStatus\") VALUES ($1, $2, $3, 2)",
+                id, "u" + id.Substring(0, 8), name);
+            return id;
+        }
+
+        /// <summary>A workgroup of the admin with these members, made through the workgroup procedure.</summary>
+        private static string Workgroup(params string[] members)
+        {
+            string id = Guid.NewGuid().ToString();
+            WebSession.Scalar("SELECT \"WorkGroup_Update\"($1, $2, 2, $3, $4)", id, "wg" + id.Substring(0, 6), AdminID, string.Join(",", members));
+            return id;
+        }
+
+        private static string Value(string html, string id)
+        {
+            Match m = Regex.Match(html, "<input[^>]*id=\"" + id + "\"[^>]*>");
+            Assert.True(m.Success, id + " not on the page");
+            Match v = Regex.Match(m.Value, "value=\"([^\"]*)\"");
+            return v.Success ? System.Net.WebUtility.HtmlDecode(v.Groups[1].Value) : "";
+        }
+
+        /// <summary>Opens the compose page and posts it with these addressees and topic through the given button.</summary>
+        private static string Compose(WebSession web, string to, string topic, string button, string cc = null)
+        {
+            web.Get("PersonalOffice/MailEdit.aspx");
+            string mailID = Value(web.Html, "hidMailID");
+            var fields = new Dictionary<string, string>
+            {
+                { "hidMailID", mailID }, { "hidYearMonth", Value(web.Html, "hidYearMonth") }, { "hidFileSize", Value(web.Html, "hidFileSize") },
+                { "txtAddressee", to }, { "txtTopic", topic }, { "txtBody", "<p>body of " + topic + "</p>" }, { "txtToMember", "" }
+            };
+            if (cc != null) { fields["txtCc"] = cc; fields["chkCc"] = "on"; }
+            web.Post(fields, button);
+            return mailID;
+        }
+
+        private static long Count(string sql, params object[] values)
+        {
+            return Convert.ToInt64(WebSession.Scalar(sql, values));
+        }
+
+        [Fact]
+        public void MailIsSentListedAndRead()
+        {
+            var web = Admin();
+            web.Get("PersonalOffice/InternalMail.aspx");
+            Assert.Contains("MailList.aspx?type=1", web.Html);
+            Assert.Equal("Inbox", web.Text("lblInbox"));
+
+            string other = User("Mail Reader");
+            string topic = "mail " + Guid.NewGuid().ToString("N");
+            string mailID = Compose(web, AdminID + "," + other + ",", topic, "btnSendTrue");
+            Assert.Contains("MailList.aspx?type=2", web.Location.ToString());
+            Assert.Contains(topic, web.Html);
+            Assert.Equal(2, Count("SELECT count(*) FROM \"Recipient\" WHERE \"MailID\" = $1 AND NOT \"IsRead\"", mailID));
+            Assert.Equal(1, Count("SELECT count(*) FROM \"Message\" WHERE \"ObjectID\" = $1 AND \"ReceiverID\" = $2 AND \"MessageType\" = 2", mailID, other));
+
+            web.Get("PersonalOffice/MailList.aspx?type=1");
+            Assert.Contains(topic, web.Html);
+            Assert.Contains("MailDetails.aspx?id=" + mailID + "&amp;boxtype=1&amp;isread=0&amp;boxcode=1", web.Html);
+
+            web.Get("PersonalOffice/MailDetails.aspx?id=" + mailID + "&boxtype=1&isread=0&boxcode=1");
+            Assert.Equal(topic, web.Text("lblTitle"));
+            Assert.Contains("body of " + topic, web.Html);
+            Assert.Contains("Mail Reader", web.Text("lblToValue"));
+            Assert.True((bool)WebSession.Scalar("SELECT \"IsRead\" FROM \"Recipient\" WHERE \"MailID\" = $1 AND \"ObjectID\" = $2", mailID, AdminID));
+            Assert.False((bool)WebSession.Scalar("SELECT \"IsRead\" FROM \"Recipient\" WHERE \"MailID\" = $1 AND \"ObjectID\" = $2", mailID, other));
+
+            web.Post(new Dictionary<string, string>(), "btnReply");
+            Assert.Contains("MailEdit.aspx", web.Location.ToString());
+            Assert.Contains("Re:" + topic, web.Html);
+        }
+
+        [Fact]
+        public void MailToAWorkgroupReachesItsMembersAndCcOnlyWhenChecked()
+        {
+            var web = Admin();
+            string a = User("Group A"), b = User("Group B"), outsider = User("Outsider"), copied = User("Copied");
+            string group = Workgroup(a, b);
+            string mailID = Compose(web, group + "-g,", "group " + Guid.NewGuid().ToString("N"), "btnSendTrue", copied + ",");
+            Assert.Equal(1, Count("SELECT count(*) FROM \"Recipient\" WHERE \"MailID\" = $1 AND \"ObjectID\" = $2", mailID, a));
+            Assert.Equal(1, Count("SELECT count(*) FROM \"Recipient\" WHERE \"MailID\" = $1 AND \"ObjectID\" = $2", mailID, b));
+            Assert.Equal(1, Count("SELECT count(*) FROM \"Recipient\" WHERE \"MailID\" = $1 AND \"ObjectID\" = $2", mailID, copied));
+            Assert.Equal(0, Count("SELECT count(*) FROM \"Recipient\" WHERE \"MailID\" = $1 AND \"ObjectID\" = $2", mailID, outsider));
+            Assert.Equal(0, Count("SELECT count(*) FROM \"Recipient\" WHERE \"MailID\" = $1 AND \"ObjectID\" = $2", mailID, AdminID));
+        }
+
+        [Fact]
+        public void SendingWithoutAddresseeIsRefused()
+        {
+            var web = Admin();
+            string topic = "nobody " + Guid.NewGuid().ToString("N");
+            Compose(web, "", topic, "btnSendTrue");
+            Assert.Contains("MailEdit.aspx", web.Location.ToString());
+            Assert.Equal(0, Count("SELECT count(*) FROM \"Mail\" WHERE \"MailTitle\" = $1", topic));
+        }
+
+        [Fact]
+        public void DraftIsSavedReachesNobodyAndIsDeleted()
+        {
+            var web = Admin();
+            string other = User("Draft Reader");
+            string topic = "draft " + Guid.NewGuid().ToString("N");
+            string mailID = Compose(web, other + ",", topic, "btnSaveDraft");
+            Assert.Contains("MailList.aspx?type=3", web.Location.ToString());
+            Assert.Contains(topic, web.Html);
+            Assert.Contains("MailEdit.aspx?id=" + mailID + "&amp;edittype=0", web.Html);
+            Assert.Equal(0, Count("SELECT count(*) FROM \"Recipient\" WHERE \"MailID\" = $1", mailID));
+
+            web.Get("PersonalOffice/MailEdit.aspx?id=" + mailID + "&edittype=0");
+            Assert.Contains(topic, web.Html);
+            Assert.Contains("Draft Reader", web.Html);
+            web.Post(new Dictionary<string, string> { { "hidMailID", mailID } }, "btnDelete");
+            Assert.Equal(0, Count("SELECT count(*) FROM \"Mail\" WHERE \"MailID\" = $1", mailID));
+        }
+
+        [Fact]
+        public void DeletedMailGoesToTheRecycleBinComesBackAndIsPurged()
+        {
+            var web = Admin();
+            string topic = "bin " + Guid.NewGuid().ToString("N");
+            string mailID = Compose(web, AdminID + ",", topic, "btnSendTrue");
+            string details = "PersonalOffice/MailDetails.aspx?id=" + mailID + "&boxtype=1&isread=1&boxcode=1";
+
+            web.Get(details);
+            web.Post(new Dictionary<string, string>(), "btnDelete");
+            Assert.DoesNotContain(topic, web.Get("PersonalOffice/MailList.aspx?type=1"));
+            web.Get("PersonalOffice/MailList.aspx?type=4");
+            Assert.Contains(topic, web.Html);
+            Assert.Contains("MailDetails.aspx?id=" + mailID + "&amp;boxtype=4&amp;isread=0&amp;boxcode=1", web.Html);
+
+            web.Get("PersonalOffice/MailDetails.aspx?id=" + mailID + "&boxtype=4&isread=1&boxcode=1");
+            web.Post(new Dictionary<string, string>(), "btnRestore");
+            Assert.Contains(topic, web.Get("PersonalOffice/MailList.aspx?type=1"));
+            Assert.DoesNotContain(topic, web.Get("PersonalOffice/MailList.aspx?type=4"));
+
+            web.Get(details);
+            web.Post(new Dictionary<string, string>(), "btnCompletelyDeleteTrue");
+            Assert.DoesNotContain(topic, web.Get("PersonalOffice/MailList.aspx?type=1"));
+            Assert.DoesNotContain(topic, web.Get("PersonalOffice/MailList.aspx?type=4"));
+
+            // The sender's copy is apart: deleting it from the sent box moves it to the bin as well.
+            Assert.Contains(topic, web.Get("PersonalOffice/MailList.aspx?type=2"));
+            web.Get("PersonalOffice/MailDetails.aspx?id=" + mailID + "&boxtype=2&isread=1&boxcode=2");
+            web.Post(new Dictionary<string, string>(), "btnDelete");
+            Assert.DoesNotContain(topic, web.Get("PersonalOffice/MailList.aspx?type=2"));
+            Assert.Contains("boxtype=4&amp;isread=1&amp;boxcode=2", web.Get("PersonalOffice/MailList.aspx?type=4"));
+        }
+
+        [Fact]
+        public void AttachmentIsUploadedListedCountedWithTheMailAndDeleted()
+        {
+            var web = Admin();
+            web.Get("PersonalOffice/MailEdit.aspx");
+            string mailID = Value(web.Html, "hidMailID"), yearMonth = Value(web.Html, "hidYearMonth"), limit = Value(web.Html, "hidFileSize");
+            string name = "att" + Guid.NewGuid().ToString("N").Substring(0, 8) + ".txt";
+            byte[] bytes = System.Text.Encoding.ASCII.GetBytes(new string('x', 300));
+            using (var client = new System.Net.Http.HttpClient { BaseAddress = new Uri(WebSession.Root) })
+            {
+                var content = new System.Net.Http.MultipartFormDataContent();
+                content.Add(new System.Net.Http.ByteArrayContent(bytes), "FileData", name);
+                string folder = Uri.EscapeDataString("~/MailAttachment/" + yearMonth + "/" + mailID);
+                var answer = client.PostAsync("PersonalOffice/Upload.aspx?folder=" + folder, content).Result.Content.ReadAsStringAsync().Result;
+                Assert.StartsWith("1", answer);
+            }
+            string list = web.Get("PersonalOffice/FindAttachment.ashx?dir1=" + yearMonth + "&dir2=" + mailID);
+            Assert.Contains(name, list);
+            Assert.Contains("deleteattachment(", list);
+
+            string topic = "attached " + Guid.NewGuid().ToString("N");
+            var fields = new Dictionary<string, string>
+            {
+                { "hidMailID", mailID }, { "hidYearMonth", yearMonth }, { "hidFileSize", limit },
+                { "txtAddressee", AdminID + "," }, { "txtTopic", topic }, { "txtBody", "abc" }
+            };
+            web.Get("PersonalOffice/MailEdit.aspx");
+            web.Post(fields, "btnSendTrue");
+            Assert.Equal(303, Count("SELECT \"MailSize\" FROM \"Mail\" WHERE \"MailID\" = $1", mailID));
+            Assert.Contains(name, web.Get("PersonalOffice/FindAttachment2.ashx?dir1=" + yearMonth + "&dir2=" + mailID));
+
+            Assert.DoesNotContain(name, web.Get("PersonalOffice/DeleteFindAttachment.ashx?dir1=" + yearMonth + "&dir2=" + mailID + "&tfilename=" + name));
+            Assert.DoesNotContain(name, web.Get("PersonalOffice/FindAttachment.ashx?dir1=" + yearMonth + "&dir2=" + mailID));
+            Assert.Equal("", web.Get("PersonalOffice/FindAttachment.ashx?dir1=..&dir2=.."));
+        }
+
+        [Fact]
+        public void MailCentreCountsTheBoxesOfTheUser()
+        {
+            // The page reads the user's own settings row (its mailbox capacity); the admin gets one like the public row.
+            WebSession.Scalar("INSERT INTO \"Setting\" SELECT $1, \"MailboxCapacity\", \"FileCabinetCapacity\", \"MailNumberPerPage\", \"MaxMailNumberPerPage\", \"RecordNumberPerPage\", \"MaxRecordNumberPerPage\", \"DefaultSearchDateRange\", \"EnablePrivateBankAccount\", \"NameMode\", \"WeatherLink\", \"MailAttachmentSizeLimit\" FROM \"Setting\" WHERE \"EndUserID\" = '00000000-0000-0000-0000-000000000000' ON CONFLICT DO NOTHING", AdminID);
+            var web = Admin();
+            long inbox = Count("SELECT \"MailSize\" FROM \"Mails_Select_SumSize\"($1)", AdminID);
+            Compose(web, AdminID + ",", "size " + Guid.NewGuid().ToString("N"), "btnSendTrue");
+            long after = Count("SELECT \"MailSize\" FROM \"Mails_Select_SumSize\"($1)", AdminID);
+            Assert.True(after > inbox);
+            long sent = Count("SELECT \"MailSize\" FROM \"Mails_Out_Select_SumSize\"($1, false)", AdminID);
+
+            web.Get("PersonalOffice/MailCentre.aspx");
+            Assert.Equal("Mail centre", web.Text("lblMailCentre"));
+            Assert.Equal(FileSize(after), web.Text("lblInboxValue"));
+            Assert.Equal(FileSize(sent), web.Text("lblOutboxValue"));
+        }
+
+        [Fact]
+        public void UsefulLinkIsAddedShownOnTheDesktopEditedAndDeleted()
+        {
+            var web = Admin();
+            string title = "link " + Guid.NewGuid().ToString("N").Substring(0, 10);
+            web.Get("PersonalOffice/UsefulLinkEdit.aspx");
+            web.Post(new Dictionary<string, string> { { "txtSequence", "7" }, { "txtLinkName", title }, { "txtLinkAddress", "http://example.org/" + title.Substring(5) } }, "btnSave");
+            string id = (string)WebSession.Scalar("SELECT \"UsefulLinkID\" FROM \"UsefulLink\" WHERE \"LinkTitle\" = $1 AND \"EndUserID\" = $2", title, AdminID);
+            Assert.NotNull(id);
+            Assert.Contains("UsefulLinkEdit.aspx?id=" + id, web.Location.ToString());
+            Assert.Contains("UsefulLinkEdit(&#39;" + id + "&#39;)", web.Html);
+            Assert.Contains(title, web.Get("Desktop.aspx"));
+
+            web.Get("PersonalOffice/UsefulLinkEdit.aspx?id=" + id);
+            web.Post(new Dictionary<string, string> { { "txtSequence", "8" }, { "txtLinkName", title + "x" }, { "txtLinkAddress", "http://example.org/" } }, "btnSave");
+            Assert.Equal(8, Count("SELECT \"LinkNo\" FROM \"UsefulLink\" WHERE \"UsefulLinkID\" = $1", id));
+
+            web.Post(new Dictionary<string, string> { { "txtSequence", "0" }, { "txtLinkName", title }, { "txtLinkAddress", "http://example.org/" } }, "btnSave");
+            Assert.Equal(8, Count("SELECT \"LinkNo\" FROM \"UsefulLink\" WHERE \"UsefulLinkID\" = $1", id));
+
+            web.Get("PersonalOffice/UsefulLinkEdit.aspx?id=" + id);
+            web.Post(new Dictionary<string, string>(), "btnDelete");
+            Assert.Equal(0, Count("SELECT count(*) FROM \"UsefulLink\" WHERE \"UsefulLinkID\" = $1", id));
+        }
+
+        /// <summary>Sends a short message from SendMessage.aspx to these users (ids and shown names as the picker fills them).</summary>
+        private static void SendMessage(WebSession web, string ids, string names, string content)
+        {
+            web.Get("PersonalOffice/SendMessage.aspx");
+            web.Post(new Dictionary<string, string> { { "txtRecipientID", ids }, { "txtRecipient", names }, { "txtMessageContent", content } }, "btnSend");
+        }
+
+        /// <summary>The id of the admin's message of this content sent to this receiver.</summary>
+        private static string MessageID(string content, string receiver)
+        {
+            return (string)WebSession.Scalar("SELECT \"MessageID\" FROM \"Message\" WHERE \"MessageContent\" = $1 AND \"ReceiverID\" = $2", content, receiver);
+        }
+
+        /// <summary>The name of the list row's check box of this message, posted to tick it.</summary>
+        private static string RowCheckBox(string html, string messageID)
+        {
+            foreach (Match row in Regex.Matches(html, "<tr[^>]*>.*?</tr>", RegexOptions.Singleline))
+            {
+                if (row.Value.Contains("MessageView(&#39;" + messageID + "&#39;"))
+                {
+                    return Regex.Match(row.Value, "name=\"([^\"]*chkMessage)\"").Groups[1].Value;
+                }
+            }
+            return null;
+        }
+
+        private static void RemoveMessages(string content)
+        {
+            WebSession.Scalar("DELETE FROM \"Message\" WHERE \"MessageContent\" = $1", content);
+        }
+
+        [Fact]
+        public void ShortMessageIsSentReadAndDeletedFromBothLists()
+        {
+            var web = Admin();
+            web.Get("PersonalOffice/MessageReceivedList.aspx");
+            Assert.Equal("Received messages", web.Text("lblMessageReceived"));
+            string content = "short " + Guid.NewGuid().ToString("N");
+            try
+            {
+                SendMessage(web, AdminID + ",", "Administrator;", content);
+                Assert.Contains("MessageSentList.aspx", web.Location.ToString());
+                string id = MessageID(content, AdminID);
+                Assert.Contains("MessageView(&#39;" + id + "&#39;)", web.Html);
+
+                web.Get("PersonalOffice/MessageReceivedList.aspx");
+                Assert.Contains("MessageView(&#39;" + id + "&#39;,&#39;1&#39;", web.Html);
+                Assert.Contains(content, web.Html);
+
+                web.Get("PersonalOffice/MessageInfo.aspx?id=" + id + "&deleteobject=r");
+                Assert.Equal(content, web.Text("lblContent"));
+                Assert.Equal("Administrator", web.Text("lblSenderValue"));
+                Assert.Contains("SendMessage.aspx?id=" + id, web.Html);
+                Assert.True((bool)WebSession.Scalar("SELECT \"IsRead\" FROM \"Message\" WHERE \"MessageID\" = $1", id));
+
+                // Read messages leave the received list unless all are shown.
+                Assert.DoesNotContain(content, web.Get("PersonalOffice/MessageReceivedList.aspx"));
+                web.PostBack("chkShowAll", "", new Dictionary<string, string> { { "chkShowAll", "on" } });
+                Assert.Contains(content, web.Html);
+                web.Post(new Dictionary<string, string> { { "chkShowAll", "on" }, { RowCheckBox(web.Html, id), "on" } }, "btnDelete");
+                Assert.DoesNotContain(content, web.Html);
+                Assert.True((bool)WebSession.Scalar("SELECT \"ReceiverDelete\" FROM \"Message\" WHERE \"MessageID\" = $1", id));
+
+                // The sender still has it, until it is deleted from the sent list too; then the row goes.
+                web.Get("PersonalOffice/MessageSentList.aspx");
+                Assert.Contains(content, web.Html);
+                web.Post(new Dictionary<string, string> { { RowCheckBox(web.Html, id), "on" } }, "btnDelete");
+                Assert.DoesNotContain(content, web.Html);
+                Assert.Equal(0, Count("SELECT count(*) FROM \"Message\" WHERE \"MessageID\" = $1", id));
+            }
+            finally
+            {
+                RemoveMessages(content);
+            }
+        }
+
+        [Fact]
+        public void ShortMessageReachesEachRecipientAndIsMarkedReadFromTheList()
+        {
+            var web = Admin();
+            string other = User("Message Reader");
+            string content = "two " + Guid.NewGuid().ToString("N");
+            try
+            {
+                SendMessage(web, AdminID + "," + other + ",", "Administrator;Message Reader;", content);
+                string mine = MessageID(content, AdminID), theirs = MessageID(content, other);
+                Assert.NotNull(mine);
+                Assert.NotNull(theirs);
+                Assert.Contains("Message Reader", web.Html);
+                Assert.Equal(1, Count("SELECT count(*) FROM \"Message\" WHERE \"MessageID\" = $1 AND \"SenderID\" = $2 AND \"MessageType\" = 1 AND NOT \"IsRead\"", theirs, AdminID));
+
+                web.Get("PersonalOffice/MessageReceivedList.aspx");
+                web.Post(new Dictionary<string, string> { { RowCheckBox(web.Html, mine), "on" } }, "btnSetRead");
+                Assert.Contains("MessageReceivedList.aspx?chk=0", web.Location.ToString());
+                Assert.DoesNotContain(content, web.Html);
+                Assert.True((bool)WebSession.Scalar("SELECT \"IsRead\" FROM \"Message\" WHERE \"MessageID\" = $1", mine));
+                Assert.False((bool)WebSession.Scalar("SELECT \"IsRead\" FROM \"Message\" WHERE \"MessageID\" = $1", theirs));
+
+                // The sent copy of another receiver opens without reply or delete.
+                web.Get("PersonalOffice/MessageInfo.aspx?id=" + theirs + "&deleteobject=s");
+                Assert.Equal("Message Reader", web.Text("lblRecipientValue"));
+                Assert.DoesNotContain("aDelete", web.Html);
+                Assert.False((bool)WebSession.Scalar("SELECT \"IsRead\" FROM \"Message\" WHERE \"MessageID\" = $1", theirs));
+            }
+            finally
+            {
+                RemoveMessages(content);
+            }
+        }
+
+        [Fact]
+        public void ReplyIsAddressedToTheSenderAndMessageInfoDeletesOnlyTheReceiversCopy()
+        {
+            var web = Admin();
+            string other = User("Message Writer");
+            string content = "reply " + Guid.NewGuid().ToString("N");
+            try
+            {
+                // A message from another user to the admin, as SendMessage stores it.
+                WebSession.Scalar("SELECT \"Message_Update\"($1, $2, false, $3, now()::timestamp, now()::timestamp, 1, '')", other, AdminID, content);
+                string id = MessageID(content, AdminID);
+                web.Get("PersonalOffice/SendMessage.aspx?id=" + id);
+                Assert.Equal(other + ",", Value(web.Html, "txtRecipientID"));
+                Assert.Equal("Message Writer;", Value(web.Html, "txtRecipient"));
+
+                // The delete link of a message the admin did not receive changes nothing.
+                string sentByAdmin = "other " + content;
+                SendMessage(web, other + ",", "Message Writer;", sentByAdmin);
+                string notMine = MessageID(sentByAdmin, other);
+                web.Get("PersonalOffice/MessageDelete.ashx?id=" + notMine + "&deleteobject=r");
+                Assert.False((bool)WebSession.Scalar("SELECT \"ReceiverDelete\" FROM \"Message\" WHERE \"MessageID\" = $1", notMine));
+                RemoveMessages(sentByAdmin);
+
+                web.Get("PersonalOffice/MessageInfo.aspx?id=" + id + "&deleteobject=r");
+                Assert.Contains("MessageDelete()", web.Html);
+                web.Get("PersonalOffice/MessageDelete.ashx?id=" + id + "&deleteobject=r");
+                Assert.Contains("MessageReceivedList.aspx", web.Location.ToString());
+                Assert.True((bool)WebSession.Scalar("SELECT \"ReceiverDelete\" FROM \"Message\" WHERE \"MessageID\" = $1", id));
+            }
+            finally
+            {
+                RemoveMessages(content);
+            }
+        }
+
+        [Fact]
+        public void ShortMessageWithoutRecipientOrContentIsRefused()
+        {
+            var web = Admin();
+            string content = "nobody " + Guid.NewGuid().ToString("N");
+            SendMessage(web, "", "", content);
+            Assert.Contains("SendMessage.aspx", web.Location.ToString());
+            SendMessage(web, AdminID + ",", "Administrator;", "");
+            Assert.Contains("SendMessage.aspx", web.Location.ToString());
+            SendMessage(web, AdminID + ",", "Administrator;", content + new string('x', 250));
+            Assert.Contains("SendMessage.aspx", web.Location.ToString());
+            Assert.Equal(0, Count("SELECT count(*) FROM \"Message\" WHERE \"MessageContent\" LIKE $1", content + "%"));
+        }
+
+        /// <summary>A user of the admin's department, shown in the pickers' department trees (status 3, disabled: it
+        /// counts as no active user).</summary>
+        private static string DepartmentUser(string name)
+        {
+            string id = Guid.NewGuid().ToString();
+            WebSession.Scalar("INSERT INTO \"EndUser\" (\"EndUserID\", \"EndUserCode\", \"EndUserName\", \"EndUserStatus\", \"DepartmentID\") SELECT $1, $2, $3, 3, \"DepartmentID\" FROM \"EndUser\" WHERE \"EndUserID\" = $4",
+                id, "u" + id.Substring(0, 8), name, AdminID);
+            return id;
+        }
+
+        private static void RemoveUser(string id)
+        {
+            WebSession.Scalar("DELETE FROM \"Message\" WHERE \"ReceiverID\" = $1 OR \"SenderID\" = $1", id);
+            WebSession.Scalar("DELETE FROM \"EndUser\" WHERE \"EndUserID\" = $1", id);
+        }
+
+        /// <summary>The name of the department tree's check box of this user on the last page.</summary>
+        private static string TreeCheckBox(string html, string userID)
+        {
+            Match box = Regex.Match(html, "name=\"(tvwDepartment_cs_[0-9_]+)\" type=\"checkbox\" /><a [^>]*href=\"" + userID + "\"");
+            Assert.True(box.Success, "no check box of " + userID);
+            return box.Groups[1].Value;
+        }
+
+        private static void RemoveAffair(string id)
+        {
+            if (id == null) return;
+            WebSession.Scalar("DELETE FROM \"Message\" WHERE \"ObjectID\" = $1", id);
+            WebSession.Scalar("SELECT \"Affair_Delete\"($1)", id);
+        }
+
+        /// <summary>Posts the open AffairEdit page's form with these values and the save button.</summary>
+        private static void SaveAffair(WebSession web, string name, DateTime start, DateTime end, Dictionary<string, string> more = null)
+        {
+            var fields = new Dictionary<string, string>
+            {
+                { "txtAffairsName", name }, { "txtAffairsContent", "content of " + name },
+                { "txtStartDate", start.ToString("yyyy/MM/dd") }, { "dropHour", start.Hour.ToString() }, { "dropMinute", start.Minute.ToString() },
+                { "txtEndDate", end.ToString("yyyy/MM/dd") }, { "dropHour2", end.Hour.ToString() }, { "dropMinute2", end.Minute.ToString() }
+            };
+            if (more != null) foreach (var field in more) fields[field.Key] = field.Value;
+            web.Post(fields, "btnSave");
+        }
+
+        [Fact]
+        public void AffairIsAddedWithParticipantsShownCompletedReopenedAndDeleted()
+        {
+            var web = Admin();
+            string helper = DepartmentUser("Affair Helper");
+            string name = "affair " + Guid.NewGuid().ToString("N").Substring(0, 10);
+            string id = null;
+            try
+            {
+                web.Get("PersonalOffice/Schedule.aspx");
+                Assert.Contains("AddAffair.aspx", web.Html);
+                Assert.Contains("AffairEdit.aspx", web.Get("PersonalOffice/AddAffair.aspx"));
+
+                web.Get("PersonalOffice/AffairEdit.aspx");
+                Assert.Contains("<option value=\"" + AdminID + "\">Administrator</option>", web.Html);
+                web.Post(new Dictionary<string, string> { { TreeCheckBox(web.Html, helper), "on" } }, "btnOK");
+                Assert.Contains("<option value=\"" + helper + "\">Affair Helper</option>", web.Html);
+                DateTime day = DateTime.Today;
+                SaveAffair(web, name, day.AddHours(9).AddMinutes(30), day.AddHours(17), new Dictionary<string, string> { { "chkImportant", "on" } });
+                Assert.Contains("parent.location.href='Schedule.aspx'", web.Html);
+
+                id = (string)WebSession.Scalar("SELECT \"AffairID\" FROM \"Affair\" WHERE \"AffairName\" = $1", name);
+                Assert.NotNull(id);
+                Assert.Equal(day.AddHours(9).AddMinutes(30), (DateTime)WebSession.Scalar("SELECT \"StartDate\" FROM \"Affair\" WHERE \"AffairID\" = $1", id));
+                Assert.True((bool)WebSession.Scalar("SELECT \"IsImportant\" FROM \"Affair\" WHERE \"AffairID\" = $1", id));
+                Assert.Equal(2, Count("SELECT count(*) FROM \"AffairPerson\" WHERE \"AffairID\" = $1 AND \"EndUserID\" IN ($2, $3)", id, AdminID, helper));
+                // Each participant is told by a schedule reminder.
+                Assert.Equal(1, Count("SELECT count(*) FROM \"Message\" WHERE \"ObjectID\" = $1 AND \"ReceiverID\" = $2 AND \"MessageType\" = 3", id, helper));
+
+                string link = "AffairEdit(\"" + id + "\")";
+                Assert.Contains(link, web.Get("PersonalOffice/Schedule.aspx"));
+                Assert.Contains(link, web.Get("PersonalOffice/DepartmentSchedule.aspx"));
+
+                web.Get("PersonalOffice/AffairEdit.aspx?id=" + id);
+                Assert.Contains(name, web.Html);
+                web.Post(new Dictionary<string, string>(), "btnSetCompleted");
+                Assert.True((bool)WebSession.Scalar("SELECT \"IsComplete\" FROM \"Affair\" WHERE \"AffairID\" = $1", id));
+                web.Get("PersonalOffice/AffairEdit.aspx?id=" + id);
+                Assert.Contains("Affair Helper", web.Text("lblResponsibleValue"));
+                Assert.Contains("btnReopen", web.Html);
+                Assert.DoesNotContain("btnSetCompleted", web.Html);
+                web.Post(new Dictionary<string, string>(), "btnReopen");
+                Assert.False((bool)WebSession.Scalar("SELECT \"IsComplete\" FROM \"Affair\" WHERE \"AffairID\" = $1", id));
+
+                web.Get("PersonalOffice/AffairEdit.aspx?id=" + id);
+                web.Post(new Dictionary<string, string>(), "btnDeleteTrue");
+                Assert.Equal(0, Count("SELECT count(*) FROM \"Affair\" WHERE \"AffairID\" = $1", id));
+                Assert.Equal(0, Count("SELECT count(*) FROM \"AffairPerson\" WHERE \"AffairID\" = $1", id));
+                Assert.DoesNotContain(link, web.Get("PersonalOffice/Schedule.aspx"));
+            }
+            finally
+            {
+                RemoveAffair(id);
+                RemoveUser(helper);
+            }
+        }
+
+        [Fact]
+        public void AffairEditKeepsItsParticipantsAndEndsNoEarlierThanItStarts()
+        {
+            var web = Admin();
+            string helper = DepartmentUser("Affair Editor");
+            string name = "edit " + Guid.NewGuid().ToString("N").Substring(0, 10);
+            string id = null;
+            try
+            {
+                web.Get("PersonalOffice/AffairEdit.aspx");
+                web.Post(new Dictionary<string, string> { { TreeCheckBox(web.Html, helper), "on" } }, "btnOK");
+                DateTime day = DateTime.Today;
+                SaveAffair(web, name, day.AddHours(15), day.AddHours(10));
+                id = (string)WebSession.Scalar("SELECT \"AffairID\" FROM \"Affair\" WHERE \"AffairName\" = $1", name);
+                Assert.Equal(day.AddHours(15), (DateTime)WebSession.Scalar("SELECT \"EndDate\" FROM \"Affair\" WHERE \"AffairID\" = $1", id));
+
+                // Removing the admin from the participants and renaming keeps the creator and the helper.
+                web.Get("PersonalOffice/AffairEdit.aspx?id=" + id);
+                Assert.Equal(name, Value(web.Html, "txtAffairsName"));
+                web.Post(new Dictionary<string, string> { { "lstUser", AdminID } }, "btnRemove");
+                Assert.DoesNotContain("<option value=\"" + AdminID + "\">", web.Html);
+                SaveAffair(web, name + "x", day.AddHours(8), day.AddHours(9));
+                Assert.Equal(name + "x", (string)WebSession.Scalar("SELECT \"AffairName\" FROM \"Affair\" WHERE \"AffairID\" = $1", id));
+                Assert.Equal(AdminID, (string)WebSession.Scalar("SELECT \"Creator\" FROM \"Affair\" WHERE \"AffairID\" = $1", id));
+                Assert.Equal(helper, (string)WebSession.Scalar("SELECT string_agg(\"EndUserID\", ',') FROM \"AffairPerson\" WHERE \"AffairID\" = $1", id));
+            }
+            finally
+            {
+                RemoveAffair(id);
+                RemoveUser(helper);
+            }
+        }
+
+        [Fact]
+        public void AffairWithoutNameOrParticipantsIsRefused()
+        {
+            var web = Admin();
+            string name = "refused " + Guid.NewGuid().ToString("N").Substring(0, 10);
+            web.Get("PersonalOffice/AffairEdit.aspx");
+            SaveAffair(web, "", DateTime.Today.AddHours(9), DateTime.Today.AddHours(10));
+            Assert.DoesNotContain("parent.location.href", web.Html);
+
+            web.Get("PersonalOffice/AffairEdit.aspx");
+            web.Post(new Dictionary<string, string> { { "lstUser", AdminID } }, "btnRemove");
+            SaveAffair(web, name, DateTime.Today.AddHours(9), DateTime.Today.AddHours(10));
+            Assert.DoesNotContain("parent.location.href", web.Html);
+            Assert.Equal(0, Count("SELECT count(*) FROM \"Affair\" WHERE \"AffairName\" = $1", name));
+        }
+
+        [Fact]
+        public void CalendarsShowTheUsersOwnAffairsAndTheDepartmentsOfTheMonth()
+        {
+            var web = Admin();
+            string colleague = DepartmentUser("Colleague");
+            string theirs = Guid.NewGuid().ToString(), nextYear = Guid.NewGuid().ToString();
+            try
+            {
+                DateTime day = DateTime.Today;
+                WebSession.Scalar("SELECT \"Affair_Update\"($1, 'theirs', '', $2, $3, false, false, $4, now()::timestamp, $4, now()::timestamp, false, $4)",
+                    theirs, day.AddHours(9), day.AddHours(10), colleague);
+                WebSession.Scalar("SELECT \"Affair_Update\"($1, 'later', '', $2, $3, false, false, $4, now()::timestamp, $4, now()::timestamp, false, $4)",
+                    nextYear, day.AddYears(1), day.AddYears(1).AddHours(1), AdminID);
+
+                web.Get("PersonalOffice/Schedule.aspx");
+                Assert.DoesNotContain(theirs, web.Html);
+                Assert.DoesNotContain(nextYear, web.Html);
+                web.Get("PersonalOffice/DepartmentSchedule.aspx");
+                Assert.Contains("AffairEdit(\"" + theirs + "\")", web.Html);
+                Assert.DoesNotContain(nextYear, web.Html);
+            }
+            finally
+            {
+                RemoveAffair(theirs);
+                RemoveAffair(nextYear);
+                RemoveUser(colleague);
+            }
+        }
+
+        private static string FileSize(long size)
+        {
+            // As the page writes it (FileOperations.CountFileSize): Byte, KB or MB, two decimals.
+            if (size < 1024) return size.ToString("F2") + " Byte";
+            if (size < 1024 * 1024) return (size / 1024.0).ToString("F2") + " KB";
+            return (size / (1024.0 * 1024.0)).ToString("F2") + " MB";
+        }
+    }
+}
