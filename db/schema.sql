@@ -1452,6 +1452,11 @@ CREATE TABLE "ProjectAdjust" (
 CREATE TABLE "SystemErrorLog" (
     "SystemErrorLogID" text NOT NULL DEFAULT gen_random_uuid()::text,
     "ErrorType" text,
+    "ErrorNumber" integer,
+    "ErrorSeverity" integer,
+    "ErrorState" integer,
+    "ErrorProcedure" text,
+    "ErrorLine" integer,
     "ErrorMessage" text,
     "Creator" text,
     "CreateTime" timestamp DEFAULT now(),

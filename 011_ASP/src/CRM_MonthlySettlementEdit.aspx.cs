@@ -79,7 +79,7 @@ public partial class CRM_MonthlySettlementEdit : System.Web.UI.Page
                     if (PMSFinFM.IsFound)
                     {
                         lblErrorMessage.Visible = false;
-                        if (PMSFinFM.Date_Receipt == System.Data.SqlTypes.SqlDateTime.Null && PMSFinFM.Date_Payment == System.Data.SqlTypes.SqlDateTime.Null && PMSFinFM.Date_SalesReceipt == System.Data.SqlTypes.SqlDateTime.Null)
+                        if (PMSFinFM.Date_Receipt == System.Data.SqlTypes.SqlDateTime.MinValue && PMSFinFM.Date_Payment == System.Data.SqlTypes.SqlDateTime.MinValue && PMSFinFM.Date_SalesReceipt == System.Data.SqlTypes.SqlDateTime.MinValue)
                         {
                             NoDataForMonthlySettlement();
                         }
@@ -87,17 +87,17 @@ public partial class CRM_MonthlySettlementEdit : System.Web.UI.Page
                         {
                             DateTime[] firstTime = new DateTime[3];
                             int j = 0;
-                            if (PMSFinFM.Date_Receipt != System.Data.SqlTypes.SqlDateTime.Null)
+                            if (PMSFinFM.Date_Receipt != System.Data.SqlTypes.SqlDateTime.MinValue)
                             {
                                 firstTime[j] = PMSFinFM.Date_Receipt;
                                 j++;
                             }
-                            if (PMSFinFM.Date_Payment != System.Data.SqlTypes.SqlDateTime.Null)
+                            if (PMSFinFM.Date_Payment != System.Data.SqlTypes.SqlDateTime.MinValue)
                             {
                                 firstTime[j] = PMSFinFM.Date_Payment;
                                 j++;
                             }
-                            if (PMSFinFM.Date_SalesReceipt != System.Data.SqlTypes.SqlDateTime.Null)
+                            if (PMSFinFM.Date_SalesReceipt != System.Data.SqlTypes.SqlDateTime.MinValue)
                             {
                                 firstTime[j] = PMSFinFM.Date_SalesReceipt;
                                 j++;

@@ -443,6 +443,8 @@ public partial class CRM_SalesOrderEdit : System.Web.UI.Page, IPostBackEventHand
                     comboContact.Text = processSalesOrderFind.SalesOrder.Contact;
 
                     txtDeliveryAddress.Text = processSalesOrderFind.SalesOrder.DeliveryAddress;
+                    txtTel.Text = processSalesOrderFind.SalesOrder.Tel;
+                    txtRemark.Text = processSalesOrderFind.SalesOrder.Remark;
                     txtPayerName.Text = processSalesOrderFind.SalesOrder.PayerName;
 
                     dropInvoiceType.ClearSelection();

@@ -205,7 +205,7 @@ public partial class Administrative_OfficeSuppliesRegistration : System.Web.UI.P
             e.Row.Attributes.Add("onmouseout", "this.style.backgroundColor=c");
             // DataKeys is indexed by RowIndex, which only lines up for data rows; header and
             // footer rows are filtered out above.
-            e.Row.Attributes.Add("onclick", "javascript:OfficeSuppliesStorageEdit('" + gridviewOfficeSuppliesRegistration.DataKeys[e.Row.RowIndex].Value + "')");
+            e.Row.Attributes.Add("onclick", "javascript:OfficeSuppliesRegistrationEdit('" + gridviewOfficeSuppliesRegistration.DataKeys[e.Row.RowIndex].Value + "')");
         }
     }
 

@@ -22,6 +22,11 @@ namespace FenlaNor.BusinessLogic
         public string EmployeeName { get; set; }
 
         /// <summary>
+        /// 员工的薪资方案 (from the joined staff row; empty when the row has no such column).
+        /// </summary>
+        public string SalarySchemeID { get; set; }
+
+        /// <summary>
         /// 获取或设置查询结果。
         /// </summary>
         public bool IsFound { get; set; }
@@ -137,6 +142,7 @@ namespace FenlaNor.BusinessLogic
                     Salary.ExpenditureCategory = row["ExpenditureCategory"].ToString();
                     Salary.ExpenditureSubcategory = row["ExpenditureSubcategory"].ToString();
                     EmployeeName = row.Table.Columns.Contains("EmployeeName") ? row["EmployeeName"].ToString() : "";
+                    SalarySchemeID = row.Table.Columns.Contains("SalarySchemeID") ? row["SalarySchemeID"].ToString() : "";
                 }
             }
             else

@@ -379,3 +379,110 @@ CREATE OR REPLACE FUNCTION "FileType_Select_byName"(p_FileExtension text)
 RETURNS SETOF "FileType" LANGUAGE sql STABLE AS $$
     SELECT * FROM "FileType" WHERE lower("FileExtension") = lower(p_FileExtension);
 $$;
+
+-- ===== Administration module: logs and upkeep =====
+
+-- SystemLogAccess.Gets (ProcessSystemLogsFind, SystemLog): the operation log between two times, newest first;
+-- an operator name (empty for all) matches the operator's name, foreign name or code case-insensitively.
+-- Creator holds the operator's EndUserID.
+CREATE OR REPLACE FUNCTION "SystemLogs_Select"(p_CreatorName text, p_dtStartTime timestamp, p_dtEndTime timestamp)
+RETURNS TABLE ("ID" text, "ActionType" text, "ActionMessage" text, "Creator" text, "EndUserName" text,
+    "ForeignName" text, "CreateTime" timestamp) LANGUAGE sql STABLE AS $$
+    SELECT l."SystemLogID", l."ActionType", l."ActionMessage", l."Creator", coalesce(e."EndUserName", l."Creator"),
+        coalesce(e."ForeignName", ''), l."CreateTime"
+    FROM "SystemLog" l LEFT JOIN "EndUser" e ON e."EndUserID" = l."Creator"
+    WHERE l."CreateTime" >= p_dtStartTime AND l."CreateTime" < p_dtEndTime
+      AND (coalesce(p_CreatorName, '') = ''
+           OR e."EndUserName" ILIKE '%' || p_CreatorName || '%'
+           OR e."ForeignName" ILIKE '%' || p_CreatorName || '%'
+           OR e."EndUserCode" ILIKE '%' || p_CreatorName || '%')
+    ORDER BY l."CreateTime" DESC;
+$$;
+
+-- SystemLogAccess.Count (ProcessSystemLogsCount, CleanupLog): one row, the number of operation-log rows older
+-- than the first time (30 days) and older than the second (180 days).
+CREATE OR REPLACE FUNCTION "SystemLogs_Count"(p_dtDate30 timestamp, p_dtDate180 timestamp)
+RETURNS TABLE ("Count30" bigint, "Count180" bigint) LANGUAGE sql STABLE AS $$
+    SELECT count(*) FILTER (WHERE "CreateTime" < p_dtDate30), count(*) FILTER (WHERE "CreateTime" < p_dtDate180)
+    FROM "SystemLog";
+$$;
+
+-- SystemLogAccess.Delete (ProcessSystemLogsRemove, CommonDelete Type=systemlog): removes the operation-log rows
+-- older than the time given.
+CREATE OR REPLACE FUNCTION "SystemLogs_Delete"(p_tDate timestamp)
+RETURNS void LANGUAGE sql AS $$
+    DELETE FROM "SystemLog" WHERE "CreateTime" < p_tDate;
+$$;
+
+-- SystemErrorLogAccess.Gets (ProcessSystemErrorLogsFind, ErrorLog): the error log between two times, newest first.
+CREATE OR REPLACE FUNCTION "SystemErrorLogs_Select"(p_dtStartTime timestamp, p_dtEndTime timestamp)
+RETURNS TABLE ("ID" text, "ErrorNumber" integer, "ErrorSeverity" integer, "ErrorState" integer,
+    "ErrorProcedure" text, "ErrorLine" integer, "ErrorMessage" text, "CreateTime" timestamp) LANGUAGE sql STABLE AS $$
+    SELECT "SystemErrorLogID", "ErrorNumber", "ErrorSeverity", "ErrorState", coalesce("ErrorProcedure", "ErrorType"),
+        "ErrorLine", "ErrorMessage", "CreateTime"
+    FROM "SystemErrorLog"
+    WHERE "CreateTime" >= p_dtStartTime AND "CreateTime" < p_dtEndTime
+    ORDER BY "CreateTime" DESC;
+$$;
+
+-- SystemErrorLogAccess.Count (ProcessSystemErrorLogsCount, CleanupLog): one row, the number of error-log rows
+-- older than 30 and older than 180 days.
+CREATE OR REPLACE FUNCTION "SystemErrorLogs_Count"(p_dtDate30 timestamp, p_dtDate180 timestamp)
+RETURNS TABLE ("Count30" bigint, "Count180" bigint) LANGUAGE sql STABLE AS $$
+    SELECT count(*) FILTER (WHERE "CreateTime" < p_dtDate30), count(*) FILTER (WHERE "CreateTime" < p_dtDate180)
+    FROM "SystemErrorLog";
+$$;
+
+-- SystemErrorLogAccess.Delete (ProcessSystemErrorLogsRemove, CommonDelete Type=errorlog): removes the error-log
+-- rows older than the time given.
+CREATE OR REPLACE FUNCTION "SystemErrorLogs_Delete"(p_tDate timestamp)
+RETURNS void LANGUAGE sql AS $$
+    DELETE FROM "SystemErrorLog" WHERE "CreateTime" < p_tDate;
+$$;
+
+-- TempMailRecAcess.Find (ProcessTempMailRecFind, CleanupSystem's analysis): lists anew the junk mails, sent
+-- mails that the sender (RemoveMark) and every recipient (DeleteMark) have deleted completely (2).
+CREATE OR REPLACE FUNCTION "TempMailRec_Find"()
+RETURNS void LANGUAGE sql AS $$
+    DELETE FROM "TempMailRec";
+    INSERT INTO "TempMailRec" ("MailID", "YearMonth", "CreateTime")
+    SELECT m."MailID", m."YearMonth", now() FROM "Mail" m
+    WHERE NOT coalesce(m."IsDraft", false) AND m."RemoveMark" = 2
+      AND NOT EXISTS (SELECT 1 FROM "Recipient" r WHERE r."MailID" = m."MailID" AND coalesce(r."DeleteMark", 0) <> 2);
+$$;
+
+-- TempMailRecAcess.Count (ProcessTempMailRecCount): the number of junk mails listed, as "cid".
+CREATE OR REPLACE FUNCTION "TempMailRec_Count"()
+RETURNS TABLE ("cid" integer) LANGUAGE sql STABLE AS $$
+    SELECT count(*)::integer FROM "TempMailRec";
+$$;
+
+-- TempMailRecAcess.Gets (ProcessTempMailRecsFind, CleanupSystem's clean-up): the junk mails listed.
+CREATE OR REPLACE FUNCTION "TempMailRecs_Find"()
+RETURNS TABLE ("MailID" text, "YearMonth" integer) LANGUAGE sql STABLE AS $$
+    SELECT "MailID", "YearMonth" FROM "TempMailRec" ORDER BY "YearMonth", "MailID";
+$$;
+
+-- TempFileRecAcess.Find (ProcessTempFileRecFind, CleanupSystem's analysis of one month): of the attachment
+-- folders named (comma-separated mail ids) under MailAttachment/<YearMonth>, lists anew those whose mail no
+-- longer exists.
+CREATE OR REPLACE FUNCTION "TempFileRec_Find"(p_MailIDs text, p_YearMonth integer)
+RETURNS void LANGUAGE sql AS $$
+    DELETE FROM "TempFileRec";
+    INSERT INTO "TempFileRec" ("MailID", "YearMonth", "CreateTime")
+    SELECT DISTINCT f.id, p_YearMonth, now()
+    FROM unnest(string_to_array(coalesce(p_MailIDs, ''), ',')) AS f(id)
+    WHERE f.id <> '' AND NOT EXISTS (SELECT 1 FROM "Mail" m WHERE m."MailID" = f.id);
+$$;
+
+-- TempFileRecAcess.Count (ProcessTempFileRecCount): the number of orphan attachment folders listed, as "cid".
+CREATE OR REPLACE FUNCTION "TempFileRec_Count"()
+RETURNS TABLE ("cid" integer) LANGUAGE sql STABLE AS $$
+    SELECT count(*)::integer FROM "TempFileRec";
+$$;
+
+-- TempFileRecAcess.Gets (ProcessTempFileRecsFind, CleanupSystem's clean-up): the orphan attachment folders listed.
+CREATE OR REPLACE FUNCTION "TempFileRecs_Find"()
+RETURNS TABLE ("MailID" text, "YearMonth" integer) LANGUAGE sql STABLE AS $$
+    SELECT "MailID", "YearMonth" FROM "TempFileRec" ORDER BY "YearMonth", "MailID";
+$$;

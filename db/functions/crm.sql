@@ -68,7 +68,8 @@ RETURNS void LANGUAGE sql AS $$
 $$;
 
 -- SalesOrderContent_Update: upsert of one SalesOrderContent row (the same call creates or modifies); the values arrive in the
--- order SalesOrderContentAccess builds them.
+-- order SalesOrderContentAccess builds them. A line keeps its creation time (the lines' order); the order's total
+-- quantity and amount are summed anew from its lines.
 CREATE OR REPLACE FUNCTION "SalesOrderContent_Update"(p_SalesOrderContentID text,
     p_SalesOrderID text,
     p_ProductID text,
@@ -88,8 +89,11 @@ RETURNS void LANGUAGE sql AS $$
         "SystemPrice" = EXCLUDED."SystemPrice",
         "SalesPrice" = EXCLUDED."SalesPrice",
         "Amount" = EXCLUDED."Amount",
-        "Remark" = EXCLUDED."Remark",
-        "CreateTime" = EXCLUDED."CreateTime";
+        "Remark" = EXCLUDED."Remark";
+    UPDATE "SalesOrder" o SET
+        "Quantity" = COALESCE((SELECT sum(l."Quantity") FROM "SalesOrderContent" l WHERE l."SalesOrderID" = o."SalesOrderID"), 0),
+        "Amount" = COALESCE((SELECT sum(l."Amount") FROM "SalesOrderContent" l WHERE l."SalesOrderID" = o."SalesOrderID"), 0)
+    WHERE o."SalesOrderID" = p_SalesOrderID;
 $$;
 
 -- SalesOrder_Delete: delete one SalesOrder row by its key. Rows that hang off it go with it.
@@ -101,7 +105,8 @@ RETURNS void LANGUAGE sql AS $$
 $$;
 
 -- SalesOrder_Update: upsert of one SalesOrder row (the same call creates or modifies); the values arrive in the
--- order SalesOrderAccess builds them.
+-- order SalesOrderAccess builds them. An existing order keeps its creator, creation time and the auditor and
+-- shipper its status changes recorded.
 CREATE OR REPLACE FUNCTION "SalesOrder_Update"(p_SalesOrderID text,
     p_SalesOrderNo text,
     p_ClientCompany text,
@@ -152,19 +157,13 @@ RETURNS void LANGUAGE sql AS $$
         "Quantity" = EXCLUDED."Quantity",
         "Amount" = EXCLUDED."Amount",
         "PaidAmount" = EXCLUDED."PaidAmount",
-        "Creator" = EXCLUDED."Creator",
-        "CreateTime" = EXCLUDED."CreateTime",
-        "Audit" = EXCLUDED."Audit",
-        "AuditTime" = EXCLUDED."AuditTime",
         "CustomValue1" = EXCLUDED."CustomValue1",
         "CustomValue2" = EXCLUDED."CustomValue2",
         "CustomValue3" = EXCLUDED."CustomValue3",
         "CustomValue4" = EXCLUDED."CustomValue4",
         "CustomValue5" = EXCLUDED."CustomValue5",
         "CustomValue6" = EXCLUDED."CustomValue6",
-        "Currency" = EXCLUDED."Currency",
-        "Shipper" = EXCLUDED."Shipper",
-        "DeliveryTime" = EXCLUDED."DeliveryTime";
+        "Currency" = EXCLUDED."Currency";
 $$;
 
 -- SalesReceipt_Delete: delete one SalesReceipt row by its key.
@@ -173,8 +172,9 @@ RETURNS void LANGUAGE sql AS $$
     DELETE FROM "SalesReceipt" WHERE "SalesReceiptID" = p_SalesReceiptID;
 $$;
 
--- SalesReceipt_Update: upsert of one SalesReceipt row (the same call creates or modifies); the values arrive in the
--- order SalesReceiptAccess builds them.
+-- SalesReceipt_Update: saves a new receipt of a sales order, or an existing one while it is a draft (a final,
+-- audited or received receipt is not rewritten), unless its date is in a settled month. A plain save (status
+-- 0) is a draft (1); an existing receipt keeps its creator and creation time.
 CREATE OR REPLACE FUNCTION "SalesReceipt_Update"(p_SalesReceiptID text,
     p_SalesOrderID text,
     p_ReceiptDate timestamp,
@@ -193,27 +193,25 @@ CREATE OR REPLACE FUNCTION "SalesReceipt_Update"(p_SalesReceiptID text,
     p_OriginalDocument text,
     p_Cashier text,
     p_TransferTime timestamp)
-RETURNS void LANGUAGE sql AS $$
-    INSERT INTO "SalesReceipt" ("SalesReceiptID", "SalesOrderID", "ReceiptDate", "Abstract", "Amount", "IncomeCategory", "IncomeSubcategory", "Remark", "OrderStatus", "Creator", "CreateTime", "Audit", "AuditTime", "AccountReceivable", "OtherBankAccount", "OriginalDocument", "Cashier", "TransferTime")
-    VALUES (p_SalesReceiptID, p_SalesOrderID, p_ReceiptDate, p_Abstract, p_Amount, p_IncomeCategory, p_IncomeSubcategory, p_Remark, p_OrderStatus, p_Creator, p_CreateTime, p_Audit, p_AuditTime, p_AccountReceivable, p_OtherBankAccount, p_OriginalDocument, p_Cashier, p_TransferTime)
+RETURNS void LANGUAGE plpgsql AS $$
+BEGIN
+    IF finance_month_closed(p_ReceiptDate) THEN
+        RETURN;
+    END IF;
+    INSERT INTO "SalesReceipt" ("SalesReceiptID", "SalesOrderID", "ReceiptDate", "Abstract", "Amount",
+        "IncomeCategory", "IncomeSubcategory", "Remark", "OrderStatus", "Creator", "CreateTime",
+        "AccountReceivable", "OtherBankAccount", "OriginalDocument")
+    VALUES (p_SalesReceiptID, p_SalesOrderID, p_ReceiptDate, p_Abstract, p_Amount, p_IncomeCategory,
+        p_IncomeSubcategory, p_Remark, CASE WHEN p_OrderStatus = 0 THEN 1 ELSE p_OrderStatus END, p_Creator,
+        p_CreateTime, p_AccountReceivable, p_OtherBankAccount, p_OriginalDocument)
     ON CONFLICT ("SalesReceiptID") DO UPDATE SET
-        "SalesOrderID" = EXCLUDED."SalesOrderID",
-        "ReceiptDate" = EXCLUDED."ReceiptDate",
-        "Abstract" = EXCLUDED."Abstract",
-        "Amount" = EXCLUDED."Amount",
-        "IncomeCategory" = EXCLUDED."IncomeCategory",
-        "IncomeSubcategory" = EXCLUDED."IncomeSubcategory",
-        "Remark" = EXCLUDED."Remark",
-        "OrderStatus" = EXCLUDED."OrderStatus",
-        "Creator" = EXCLUDED."Creator",
-        "CreateTime" = EXCLUDED."CreateTime",
-        "Audit" = EXCLUDED."Audit",
-        "AuditTime" = EXCLUDED."AuditTime",
-        "AccountReceivable" = EXCLUDED."AccountReceivable",
-        "OtherBankAccount" = EXCLUDED."OtherBankAccount",
-        "OriginalDocument" = EXCLUDED."OriginalDocument",
-        "Cashier" = EXCLUDED."Cashier",
-        "TransferTime" = EXCLUDED."TransferTime";
+        "ReceiptDate" = EXCLUDED."ReceiptDate", "Abstract" = EXCLUDED."Abstract", "Amount" = EXCLUDED."Amount",
+        "IncomeCategory" = EXCLUDED."IncomeCategory", "IncomeSubcategory" = EXCLUDED."IncomeSubcategory",
+        "Remark" = EXCLUDED."Remark", "OrderStatus" = EXCLUDED."OrderStatus",
+        "AccountReceivable" = EXCLUDED."AccountReceivable", "OtherBankAccount" = EXCLUDED."OtherBankAccount",
+        "OriginalDocument" = EXCLUDED."OriginalDocument"
+    WHERE "SalesReceipt"."OrderStatus" = 1;
+END;
 $$;
 
 -- ===================================================================================================
@@ -222,7 +220,7 @@ $$;
 
 -- CustomerDetail: one customer with its address, contact information, the names of its creator and
 -- modifier, and the five language texts of its customer type (ct), rating (cc), supplier type (st),
--- industry (i) and company type (pt).
+-- industry (i) and company type (pt), and the name of its primary contact (ContactName).
 CREATE OR REPLACE VIEW "CustomerDetail" AS
     SELECT c.*,
         a."AddressLine", a."ForeignAddressLine", a."City", a."State", a."Country", a."PostalCode",
@@ -237,7 +235,8 @@ CREATE OR REPLACE VIEW "CustomerDetail" AS
         ind."DataValue1" AS "iDataValue1", ind."DataValue2" AS "iDataValue2", ind."DataValue3" AS "iDataValue3",
         ind."DataValue4" AS "iDataValue4", ind."DataValue5" AS "iDataValue5",
         pt."DataValue1" AS "ptDataValue1", pt."DataValue2" AS "ptDataValue2", pt."DataValue3" AS "ptDataValue3",
-        pt."DataValue4" AS "ptDataValue4", pt."DataValue5" AS "ptDataValue5"
+        pt."DataValue4" AS "ptDataValue4", pt."DataValue5" AS "ptDataValue5",
+        pc."ContactName"
     FROM "Customer" c
     LEFT JOIN "Address" a ON a."AddressID" = c."AddressID"
     LEFT JOIN "ContactInformation" i ON i."ContactInformationID" = c."ContactInformationID"
@@ -247,7 +246,8 @@ CREATE OR REPLACE VIEW "CustomerDetail" AS
     LEFT JOIN "DataDictionary" cc ON cc."ID" = c."CustomerClassID"
     LEFT JOIN "DataDictionary" st ON st."ID" = c."SupplierTypeID"
     LEFT JOIN "DataDictionary" ind ON ind."ID" = c."Industry"
-    LEFT JOIN "DataDictionary" pt ON pt."ID" = c."CompanyType";
+    LEFT JOIN "DataDictionary" pt ON pt."ID" = c."CompanyType"
+    LEFT JOIN "Contact" pc ON pc."ContactID" = c."PrimaryContact";
 
 -- Customer_Select: customers (IsClient) or suppliers (IsSupplier) of one type ('' = all types) whose
 -- code, name, abbreviation, phone, state or city holds the keyword (case-insensitive).
@@ -499,10 +499,13 @@ $$;
 -- Products (module functions).
 -- ===================================================================================================
 
--- ProductDetail: a product with its creator's and modifier's names and the five language texts of its category.
+-- ProductDetail: a product with its creator's and modifier's names and the five language texts of its category
+-- (also as pcDataValue1-5, the names the sales-order line's product picker reads).
 CREATE OR REPLACE VIEW "ProductDetail" AS
     SELECT p.*, cu."EndUserName" AS "CreatorName", mu."EndUserName" AS "ModifierName",
-        d."DataValue1", d."DataValue2", d."DataValue3", d."DataValue4", d."DataValue5"
+        d."DataValue1", d."DataValue2", d."DataValue3", d."DataValue4", d."DataValue5",
+        d."DataValue1" AS "pcDataValue1", d."DataValue2" AS "pcDataValue2", d."DataValue3" AS "pcDataValue3",
+        d."DataValue4" AS "pcDataValue4", d."DataValue5" AS "pcDataValue5"
     FROM "Product" p
     LEFT JOIN "EndUser" cu ON cu."EndUserID" = p."Creator"
     LEFT JOIN "EndUser" mu ON mu."EndUserID" = p."Modifier"
@@ -658,4 +661,271 @@ RETURNS void LANGUAGE sql AS $$
         "CustomValue4" = EXCLUDED."CustomValue4", "CustomValue5" = EXCLUDED."CustomValue5",
         "CustomValue6" = EXCLUDED."CustomValue6", "Modifier" = EXCLUDED."Modifier",
         "ModifyTime" = EXCLUDED."ModifyTime";
+$$;
+
+-- ===================================================================================================
+-- Sales orders (module functions).
+-- ===================================================================================================
+
+-- SalesOrderDetail: one sales order with its customer's name (ClientCompany is the customer's id), the
+-- selling company's name, the names of its creator, salesman, auditor and shipper, and the five language
+-- texts of its invoice type (IV) and currency (CU).
+CREATE OR REPLACE VIEW "SalesOrderDetail" AS
+    SELECT o.*, c."CustomerName", co."CompanyName",
+        cu."EndUserName" AS "CreatorName", sm."EndUserName" AS "SalesmanName",
+        au."EndUserName" AS "AuditName", sh."EndUserName" AS "ShipperName",
+        iv."DataValue1" AS "IVDataValue1", iv."DataValue2" AS "IVDataValue2", iv."DataValue3" AS "IVDataValue3",
+        iv."DataValue4" AS "IVDataValue4", iv."DataValue5" AS "IVDataValue5",
+        cy."DataValue1" AS "CUDataValue1", cy."DataValue2" AS "CUDataValue2", cy."DataValue3" AS "CUDataValue3",
+        cy."DataValue4" AS "CUDataValue4", cy."DataValue5" AS "CUDataValue5"
+    FROM "SalesOrder" o
+    LEFT JOIN "Customer" c ON c."CustomerID" = o."ClientCompany"
+    LEFT JOIN "Company" co ON co."CompanyID" = o."SalesCompany"
+    LEFT JOIN "EndUser" cu ON cu."EndUserID" = o."Creator"
+    LEFT JOIN "EndUser" sm ON sm."EndUserID" = o."Salesman"
+    LEFT JOIN "EndUser" au ON au."EndUserID" = o."Audit"
+    LEFT JOIN "EndUser" sh ON sh."EndUserID" = o."Shipper"
+    LEFT JOIN "DataDictionary" iv ON iv."ID" = o."InvoiceType"
+    LEFT JOIN "DataDictionary" cy ON cy."ID" = o."Currency";
+
+-- SalesOrders_Select: the orders created in [StartTime, EndTime), of one status (0 = every status) and of
+-- one creator ('' = everyone's), newest first.
+CREATE OR REPLACE FUNCTION "SalesOrders_Select"(p_OrderStatus integer, p_StartTime timestamp,
+    p_EndTime timestamp, p_Creator text)
+RETURNS SETOF "SalesOrderDetail" LANGUAGE sql STABLE AS $$
+    SELECT * FROM "SalesOrderDetail" d
+    WHERE (COALESCE(p_OrderStatus, 0) = 0 OR d."OrderStatus" = p_OrderStatus)
+      AND (p_StartTime IS NULL OR d."CreateTime" >= p_StartTime)
+      AND (p_EndTime IS NULL OR d."CreateTime" < p_EndTime)
+      AND (COALESCE(p_Creator, '') = '' OR d."Creator" = p_Creator)
+    ORDER BY d."CreateTime" DESC;
+$$;
+
+-- SalesOrder_Select: one sales order with its details.
+CREATE OR REPLACE FUNCTION "SalesOrder_Select"(p_SalesOrderID text)
+RETURNS SETOF "SalesOrderDetail" LANGUAGE sql STABLE AS $$
+    SELECT * FROM "SalesOrderDetail" WHERE "SalesOrderID" = p_SalesOrderID;
+$$;
+
+-- SalesOrder_Select_Latest: the most recently created order (its number is the last one given).
+CREATE OR REPLACE FUNCTION "SalesOrder_Select_Latest"()
+RETURNS SETOF "SalesOrder" LANGUAGE sql STABLE AS $$
+    SELECT * FROM "SalesOrder" ORDER BY "CreateTime" DESC, "SalesOrderNo" DESC LIMIT 1;
+$$;
+
+-- SalesOrder_Select_byCode: the order of one number.
+CREATE OR REPLACE FUNCTION "SalesOrder_Select_byCode"(p_SalesOrderNo text)
+RETURNS SETOF "SalesOrderDetail" LANGUAGE sql STABLE AS $$
+    SELECT * FROM "SalesOrderDetail" WHERE "SalesOrderNo" = p_SalesOrderNo;
+$$;
+
+-- SalesOrder_UpdateStatus: moves an order from the status the page showed (OrderStatus) to ToStatus; an
+-- order whose status has changed meanwhile is left alone. Auditing (3) records the auditor and shipping
+-- (4) the shipper.
+CREATE OR REPLACE FUNCTION "SalesOrder_UpdateStatus"(p_SalesOrderID text, p_OrderStatus integer,
+    p_ToStatus integer, p_Audit text, p_AuditTime timestamp, p_Shipper text, p_DeliveryTime timestamp)
+RETURNS void LANGUAGE sql AS $$
+    UPDATE "SalesOrder" SET "OrderStatus" = p_ToStatus,
+        "Audit" = CASE WHEN p_ToStatus = 3 THEN p_Audit ELSE "Audit" END,
+        "AuditTime" = CASE WHEN p_ToStatus = 3 THEN p_AuditTime ELSE "AuditTime" END,
+        "Shipper" = CASE WHEN p_ToStatus = 4 THEN p_Shipper ELSE "Shipper" END,
+        "DeliveryTime" = CASE WHEN p_ToStatus = 4 THEN p_DeliveryTime ELSE "DeliveryTime" END
+    WHERE "SalesOrderID" = p_SalesOrderID AND "OrderStatus" = p_OrderStatus;
+$$;
+
+-- SalesOrderContents_Select: the lines of one order with their product's code, name and unit, in the order
+-- they were added; with Unshipped only the lines not yet fully delivered.
+CREATE OR REPLACE FUNCTION "SalesOrderContents_Select"(p_SalesOrderID text, p_Unshipped boolean)
+RETURNS TABLE ("SalesOrderContentID" text, "SalesOrderID" text, "ProductID" text, "Quantity" numeric,
+    "QuantityDelivered" numeric, "SystemPrice" numeric, "SalesPrice" numeric, "Amount" numeric,
+    "Remark" text, "CreateTime" timestamp, "ProductCode" text, "ProductName" text, "Unit" text)
+LANGUAGE sql STABLE AS $$
+    SELECT l."SalesOrderContentID", l."SalesOrderID", l."ProductID", l."Quantity", l."QuantityDelivered",
+        l."SystemPrice", l."SalesPrice", l."Amount", l."Remark", l."CreateTime",
+        p."ProductCode", p."ProductName", p."Unit"
+    FROM "SalesOrderContent" l LEFT JOIN "Product" p ON p."ProductID" = l."ProductID"
+    WHERE l."SalesOrderID" = p_SalesOrderID
+      AND (NOT COALESCE(p_Unshipped, false) OR l."QuantityDelivered" < l."Quantity")
+    ORDER BY l."CreateTime";
+$$;
+
+-- SalesDeliverys_Select: the deliveries of one order's lines, with the product delivered.
+CREATE OR REPLACE FUNCTION "SalesDeliverys_Select"(p_SalesOrderID text)
+RETURNS TABLE ("SalesDeliveryID" text, "SalesOrderContentID" text, "Quantity" numeric, "Remark" text,
+    "IsAudited" boolean, "Audit" text, "AuditTime" timestamp, "Creator" text, "CreateTime" timestamp,
+    "ProductCode" text, "ProductName" text, "CreatorName" text)
+LANGUAGE sql STABLE AS $$
+    SELECT d."SalesDeliveryID", d."SalesOrderContentID", d."Quantity", d."Remark", d."IsAudited", d."Audit",
+        d."AuditTime", d."Creator", d."CreateTime", p."ProductCode", p."ProductName", u."EndUserName"
+    FROM "SalesDelivery" d
+    JOIN "SalesOrderContent" l ON l."SalesOrderContentID" = d."SalesOrderContentID"
+    LEFT JOIN "Product" p ON p."ProductID" = l."ProductID"
+    LEFT JOIN "EndUser" u ON u."EndUserID" = d."Creator"
+    WHERE l."SalesOrderID" = p_SalesOrderID
+    ORDER BY d."CreateTime";
+$$;
+
+-- SalesReceipts_Select: the receipts of one order with their creator's name.
+CREATE OR REPLACE FUNCTION "SalesReceipts_Select"(p_SalesOrderID text)
+RETURNS TABLE ("SalesReceiptID" text, "SalesOrderID" text, "ReceiptDate" timestamp, "Abstract" text,
+    "_Abstract" text, "Amount" numeric, "IncomeCategory" text, "IncomeSubcategory" text, "Remark" text,
+    "OrderStatus" integer, "Creator" text, "CreateTime" timestamp, "Audit" text, "AuditTime" timestamp,
+    "AccountReceivable" text, "OtherBankAccount" text, "OriginalDocument" text, "Cashier" text,
+    "TransferTime" timestamp, "CreatorName" text)
+LANGUAGE sql STABLE AS $$
+    SELECT r."SalesReceiptID", r."SalesOrderID", r."ReceiptDate", r."Abstract", r."_Abstract", r."Amount",
+        r."IncomeCategory", r."IncomeSubcategory", r."Remark", r."OrderStatus", r."Creator", r."CreateTime",
+        r."Audit", r."AuditTime", r."AccountReceivable", r."OtherBankAccount", r."OriginalDocument", r."Cashier",
+        r."TransferTime", u."EndUserName"
+    FROM "SalesReceipt" r LEFT JOIN "EndUser" u ON u."EndUserID" = r."Creator"
+    WHERE r."SalesOrderID" = p_SalesOrderID
+    ORDER BY r."CreateTime";
+$$;
+
+-- SalesOrderContent_Select: one order line with its product's code, name and unit.
+CREATE OR REPLACE FUNCTION "SalesOrderContent_Select"(p_SalesOrderContentID text)
+RETURNS TABLE ("SalesOrderContentID" text, "SalesOrderID" text, "ProductID" text, "Quantity" numeric,
+    "QuantityDelivered" numeric, "SystemPrice" numeric, "SalesPrice" numeric, "Amount" numeric,
+    "Remark" text, "CreateTime" timestamp, "ProductCode" text, "ProductName" text, "Unit" text)
+LANGUAGE sql STABLE AS $$
+    SELECT l."SalesOrderContentID", l."SalesOrderID", l."ProductID", l."Quantity", l."QuantityDelivered",
+        l."SystemPrice", l."SalesPrice", l."Amount", l."Remark", l."CreateTime",
+        p."ProductCode", p."ProductName", p."Unit"
+    FROM "SalesOrderContent" l LEFT JOIN "Product" p ON p."ProductID" = l."ProductID"
+    WHERE l."SalesOrderContentID" = p_SalesOrderContentID;
+$$;
+
+-- SalesDelivery_Select: one delivery with its order line's product, ordered and delivered quantities (a delivery
+-- not yet audited gives its creation time as audit time, which its reader parses).
+CREATE OR REPLACE FUNCTION "SalesDelivery_Select"(p_SalesDeliveryID text)
+RETURNS TABLE ("SalesDeliveryID" text, "SalesOrderContentID" text, "Quantity" numeric, "Remark" text,
+    "IsAudited" boolean, "Audit" text, "AuditTime" timestamp, "Creator" text, "CreateTime" timestamp,
+    "OrderQuantity" numeric, "QuantityDelivered" numeric, "ProductID" text, "ProductCode" text, "ProductName" text)
+LANGUAGE sql STABLE AS $$
+    SELECT d."SalesDeliveryID", d."SalesOrderContentID", d."Quantity", d."Remark", d."IsAudited", d."Audit",
+        COALESCE(d."AuditTime", d."CreateTime"), d."Creator", d."CreateTime", l."Quantity", l."QuantityDelivered", l."ProductID",
+        p."ProductCode", p."ProductName"
+    FROM "SalesDelivery" d
+    LEFT JOIN "SalesOrderContent" l ON l."SalesOrderContentID" = d."SalesOrderContentID"
+    LEFT JOIN "Product" p ON p."ProductID" = l."ProductID"
+    WHERE d."SalesDeliveryID" = p_SalesDeliveryID;
+$$;
+
+-- SalesDelivery_UpdateStatus: audits (IsAudited) or un-audits a delivery. Only an audited delivery counts in
+-- its line's delivered quantity: auditing adds the quantity, un-auditing takes it off again (a delivery
+-- already in that state is left alone). An audited order (3) whose lines are then all delivered becomes
+-- shipped (4), recording the auditor as shipper; a shipped order with a line no longer fully delivered goes
+-- back to audited.
+CREATE OR REPLACE FUNCTION "SalesDelivery_UpdateStatus"(p_SalesDeliveryID text, p_SalesOrderContentID text,
+    p_Quantity numeric, p_IsAudited boolean, p_Audit text, p_AuditTime timestamp)
+RETURNS void LANGUAGE plpgsql AS $$
+DECLARE
+    v_order text;
+    v_changed integer;
+BEGIN
+    UPDATE "SalesDelivery" SET "IsAudited" = p_IsAudited, "Audit" = p_Audit, "AuditTime" = p_AuditTime
+    WHERE "SalesDeliveryID" = p_SalesDeliveryID AND COALESCE("IsAudited", false) <> p_IsAudited;
+    GET DIAGNOSTICS v_changed = ROW_COUNT;
+    IF v_changed = 0 THEN
+        RETURN;
+    END IF;
+    UPDATE "SalesOrderContent" SET "QuantityDelivered" = COALESCE("QuantityDelivered", 0)
+            + CASE WHEN p_IsAudited THEN 1 ELSE -1 END * (SELECT "Quantity" FROM "SalesDelivery" WHERE "SalesDeliveryID" = p_SalesDeliveryID)
+    WHERE "SalesOrderContentID" = p_SalesOrderContentID
+    RETURNING "SalesOrderID" INTO v_order;
+    IF NOT EXISTS (SELECT 1 FROM "SalesOrderContent" WHERE "SalesOrderID" = v_order AND "QuantityDelivered" < "Quantity") THEN
+        UPDATE "SalesOrder" SET "OrderStatus" = 4, "Shipper" = p_Audit, "DeliveryTime" = p_AuditTime
+        WHERE "SalesOrderID" = v_order AND "OrderStatus" = 3;
+    ELSE
+        UPDATE "SalesOrder" SET "OrderStatus" = 3 WHERE "SalesOrderID" = v_order AND "OrderStatus" = 4;
+    END IF;
+END;
+$$;
+
+-- ===================================================================================================
+-- Sales receipts (module functions; the cash-journal helpers finance_post_statement, finance_revoke_statement
+-- and finance_month_closed are the finance area's).
+-- ===================================================================================================
+
+-- SalesReceipt_Select: one receipt of a sales order with the names of its creator, auditor and cashier; the
+-- audit and transfer times it has not reached yet come as its creation time.
+CREATE OR REPLACE FUNCTION "SalesReceipt_Select"(p_SalesReceiptID text)
+RETURNS TABLE ("SalesReceiptID" text, "SalesOrderID" text, "ReceiptDate" timestamp, "Abstract" text,
+    "Amount" numeric, "IncomeCategory" text, "IncomeSubcategory" text, "Remark" text, "OrderStatus" integer,
+    "Creator" text, "CreateTime" timestamp, "Audit" text, "AuditTime" timestamp, "AccountReceivable" text,
+    "OtherBankAccount" text, "OriginalDocument" text, "Cashier" text, "TransferTime" timestamp,
+    "BankStatementID" text, "CreatorName" text, "AuditName" text, "CashierName" text)
+LANGUAGE sql STABLE AS $$
+    SELECT r."SalesReceiptID", r."SalesOrderID", r."ReceiptDate", r."Abstract", r."Amount", r."IncomeCategory",
+        r."IncomeSubcategory", r."Remark", r."OrderStatus", r."Creator", r."CreateTime", r."Audit",
+        COALESCE(r."AuditTime", r."CreateTime"), r."AccountReceivable", r."OtherBankAccount",
+        COALESCE(NULLIF(r."OriginalDocument", ''), 'N'), r."Cashier", COALESCE(r."TransferTime", r."CreateTime"),
+        r."BankStatementID", cu."EndUserName", au."EndUserName", ca."EndUserName"
+    FROM "SalesReceipt" r
+    LEFT JOIN "EndUser" cu ON cu."EndUserID" = r."Creator"
+    LEFT JOIN "EndUser" au ON au."EndUserID" = r."Audit"
+    LEFT JOIN "EndUser" ca ON ca."EndUserID" = r."Cashier"
+    WHERE r."SalesReceiptID" = p_SalesReceiptID;
+$$;
+
+-- SalesReceipt_UpdateAudit: audits a final receipt (3), or takes an audited one back to final (2); other
+-- steps are refused, and so is a receipt dated in a settled month.
+CREATE OR REPLACE FUNCTION "SalesReceipt_UpdateAudit"(p_ReceiptID text, p_AuditStatus integer, p_Audit text,
+    p_AuditTime timestamp)
+RETURNS void LANGUAGE plpgsql AS $$
+BEGIN
+    UPDATE "SalesReceipt" SET "OrderStatus" = p_AuditStatus, "Audit" = p_Audit, "AuditTime" = p_AuditTime
+    WHERE "SalesReceiptID" = p_ReceiptID
+      AND ((p_AuditStatus = 3 AND "OrderStatus" = 2) OR (p_AuditStatus = 2 AND "OrderStatus" = 3))
+      AND NOT finance_month_closed("ReceiptDate");
+END;
+$$;
+
+-- SalesReceipt_UpdateToDraft: takes a final receipt back to draft.
+CREATE OR REPLACE FUNCTION "SalesReceipt_UpdateToDraft"(p_SalesReceiptID text)
+RETURNS void LANGUAGE plpgsql AS $$
+BEGIN
+    UPDATE "SalesReceipt" SET "OrderStatus" = 1
+    WHERE "SalesReceiptID" = p_SalesReceiptID AND "OrderStatus" = 2 AND NOT finance_month_closed("ReceiptDate");
+END;
+$$;
+
+-- SalesReceipt_UpdateReceiving: receiving (5) an audited receipt writes an income line (SREC) into the
+-- receiving account's journal, keeps the line's id on the receipt and adds the amount to the order's received
+-- amount; the undo (3) of a received receipt revokes that line and takes the amount off again. The order is
+-- fully collected while what it received reaches what it is to be paid. The payer goes to the line's other side.
+CREATE OR REPLACE FUNCTION "SalesReceipt_UpdateReceiving"(p_SalesReceiptID text, p_OrderStatus integer,
+    p_SalesOrderID text, p_Cashier text, p_TransferTime timestamp, p_AccountReceivable text, p_Amount numeric,
+    p_ReceiptDate timestamp, p_BankStatementID text, p_Payer text)
+RETURNS void LANGUAGE plpgsql AS $$
+DECLARE
+    v_receipt "SalesReceipt"%ROWTYPE;
+    v_line text;
+    v_change numeric := 0;
+BEGIN
+    SELECT * INTO v_receipt FROM "SalesReceipt" WHERE "SalesReceiptID" = p_SalesReceiptID FOR UPDATE;
+    IF NOT FOUND OR finance_month_closed(v_receipt."ReceiptDate") THEN
+        RETURN;
+    END IF;
+    IF p_OrderStatus = 5 AND v_receipt."OrderStatus" = 3 THEN
+        v_line := finance_post_statement(v_receipt."AccountReceivable", v_receipt."Amount", true, 'SREC',
+            p_SalesReceiptID, p_TransferTime, p_Payer, p_Cashier);
+        UPDATE "SalesReceipt" SET "OrderStatus" = 5, "Cashier" = p_Cashier, "TransferTime" = p_TransferTime,
+            "BankStatementID" = v_line
+        WHERE "SalesReceiptID" = p_SalesReceiptID;
+        v_change := v_receipt."Amount";
+    ELSIF p_OrderStatus = 3 AND v_receipt."OrderStatus" = 5
+          AND lower(COALESCE(v_receipt."BankStatementID", '')) = lower(COALESCE(p_BankStatementID, '')) THEN
+        PERFORM finance_revoke_statement(v_receipt."BankStatementID", p_Cashier, p_TransferTime);
+        UPDATE "SalesReceipt" SET "OrderStatus" = 3, "Cashier" = NULL, "TransferTime" = NULL,
+            "BankStatementID" = NULL
+        WHERE "SalesReceiptID" = p_SalesReceiptID;
+        v_change := -v_receipt."Amount";
+    ELSE
+        RETURN;
+    END IF;
+    UPDATE "SalesOrder" SET "ReceivedAmount" = COALESCE("ReceivedAmount", 0) + v_change,
+        "CompleteCollection" = COALESCE("ReceivedAmount", 0) + v_change >= COALESCE("PaidAmount", 0)
+    WHERE "SalesOrderID" = v_receipt."SalesOrderID";
+END;
 $$;

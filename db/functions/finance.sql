@@ -560,3 +560,226 @@ LANGUAGE sql STABLE AS $$
     LEFT JOIN "EndUser" r ON r."EndUserID" = b."Revoker"
     WHERE b."BankStatementID" = p_BankStatementID;
 $$;
+
+-- MonthlySettlement_Select (ProcessMonthlySettlementFind, MonthlySettlementEdit): one settled month with
+-- its creator's name.
+CREATE OR REPLACE FUNCTION "MonthlySettlement_Select"(p_MonthlySettlementID text)
+RETURNS TABLE ("MonthlySettlementID" text, "TargetMonth" text, "Income" numeric, "Expenditure" numeric,
+    "Creator" text, "CreatorName" text, "CreateTime" timestamp)
+LANGUAGE sql STABLE AS $$
+    SELECT m."MonthlySettlementID", m."TargetMonth", COALESCE(m."Income", 0), COALESCE(m."Expenditure", 0),
+        m."Creator", COALESCE(u."EndUserName", m."Creator"), COALESCE(m."CreateTime", now()::timestamp)
+    FROM "MonthlySettlement" m
+    LEFT JOIN "EndUser" u ON u."EndUserID" = m."Creator"
+    WHERE m."MonthlySettlementID" = p_MonthlySettlementID;
+$$;
+
+-- MonthlySettlements_Select (ProcessMonthlySettlementsFind, the settlement list): every settled month,
+-- the latest first.
+CREATE OR REPLACE FUNCTION "MonthlySettlements_Select"()
+RETURNS TABLE ("MonthlySettlementID" text, "TargetMonth" text, "Income" numeric, "Expenditure" numeric,
+    "Creator" text, "CreatorName" text, "CreateTime" timestamp)
+LANGUAGE sql STABLE AS $$
+    SELECT m."MonthlySettlementID", m."TargetMonth", COALESCE(m."Income", 0), COALESCE(m."Expenditure", 0),
+        m."Creator", COALESCE(u."EndUserName", m."Creator"), COALESCE(m."CreateTime", now()::timestamp)
+    FROM "MonthlySettlement" m
+    LEFT JOIN "EndUser" u ON u."EndUserID" = m."Creator"
+    ORDER BY m."TargetMonth" DESC;
+$$;
+
+-- MonthlySettlements_Select_byYear (ProcessMonthlySettlementsFindbyYear, the report's yearly profit chart):
+-- the settled months summed by year ("TargetMonth" holds the year), the latest year first.
+DROP FUNCTION IF EXISTS "MonthlySettlements_Select_byYear"();
+CREATE OR REPLACE FUNCTION "MonthlySettlements_Select_byYear"()
+RETURNS TABLE ("TargetMonth" text, "Income" numeric, "Expenditure" numeric)
+LANGUAGE sql STABLE AS $$
+    SELECT left(m."TargetMonth", 4), sum(COALESCE(m."Income", 0)), sum(COALESCE(m."Expenditure", 0))
+    FROM "MonthlySettlement" m
+    GROUP BY left(m."TargetMonth", 4)
+    ORDER BY left(m."TargetMonth", 4) DESC;
+$$;
+
+-- MonthlySettlement_Select_FirstMonth (ProcessMonthlySettlementFindFirstMonth): the earliest date of the
+-- receipts, payments and sales receipts (NULL where there are none), for the first month to settle.
+CREATE OR REPLACE FUNCTION "MonthlySettlement_Select_FirstMonth"()
+RETURNS TABLE ("Date_Receipt" timestamp, "Date_Payment" timestamp, "Date_SalesReceipt" timestamp)
+LANGUAGE sql STABLE AS $$
+    SELECT (SELECT min("ReceiptDate") FROM "Receipt"), (SELECT min("PaymentDate") FROM "Payment"),
+        (SELECT min("ReceiptDate") FROM "SalesReceipt");
+$$;
+
+-- MonthlySettlement_Check (ProcessMonthlySettlementCheck): the documents of [StartTime, EndTime) not yet
+-- finished, which keep the month from being settled: receipts and sales receipts not received,
+-- payments not paid, salaries of the month not paid.
+CREATE OR REPLACE FUNCTION "MonthlySettlement_Check"(p_StartTime timestamp, p_EndTime timestamp)
+RETURNS TABLE ("Count_Receipt" bigint, "Count_Payment" bigint, "Count_SalesReceipt" bigint, "Count_Salary" bigint)
+LANGUAGE sql STABLE AS $$
+    SELECT
+        (SELECT count(*) FROM "Receipt" WHERE "ReceiptDate" >= p_StartTime AND "ReceiptDate" < p_EndTime
+            AND COALESCE("OrderStatus", 0) <> 5),
+        (SELECT count(*) FROM "Payment" WHERE "PaymentDate" >= p_StartTime AND "PaymentDate" < p_EndTime
+            AND COALESCE("OrderStatus", 0) <> 6),
+        (SELECT count(*) FROM "SalesReceipt" WHERE "ReceiptDate" >= p_StartTime AND "ReceiptDate" < p_EndTime
+            AND COALESCE("OrderStatus", 0) <> 5),
+        (SELECT count(*) FROM "Salary" WHERE NOT COALESCE("PaymentStatus", false)
+            AND (("PaymentDate" >= p_StartTime AND "PaymentDate" < p_EndTime)
+                 OR ("PaymentDate" IS NULL AND "SalaryMonth" = to_char(p_StartTime, 'YYYY-MM'))));
+$$;
+
+-- finance_report_account: whether a document's account counts in a report: the one chosen account (''
+-- or NULL: every account), a private (non-corporate) account only while the setting enables them.
+CREATE OR REPLACE FUNCTION finance_report_account(p_Account text, p_BankAccountID text, p_EnablePrivateAccount boolean)
+RETURNS boolean LANGUAGE sql STABLE AS $$
+    SELECT (COALESCE(p_BankAccountID, '') = '' OR p_Account = p_BankAccountID)
+       AND (COALESCE(p_EnablePrivateAccount, false)
+            OR EXISTS (SELECT 1 FROM "BankAccount" b WHERE b."BankAccountID" = p_Account AND COALESCE(b."CorporateAccount", false)));
+$$;
+
+-- finance_income: the money received in [StartTime, EndTime) (month-end passes the next month's first
+-- day, the report its last second): received receipts (5) and sales receipts (5),
+-- by the document's date.
+CREATE OR REPLACE FUNCTION finance_income(p_StartTime timestamp, p_EndTime timestamp, p_BankAccountID text,
+    p_EnablePrivateAccount boolean)
+RETURNS TABLE ("DocumentType" text, "DocumentID" text, "DocumentNo" text, "DocumentDate" timestamp,
+    "Category" text, "Subcategory" text, "Account" text, "OtherSide" text, "Abstract" text, "Amount" numeric)
+LANGUAGE sql STABLE AS $$
+    SELECT 'REC', r."ReceiptID", r."ReceiptNo", r."ReceiptDate", r."IncomeCategory", r."IncomeSubcategory",
+        r."AccountReceivable", COALESCE(c."CustomerName", s."EmployeeName", r."Payer"), r."_Abstract", COALESCE(r."Amount", 0)
+    FROM "Receipt" r
+    LEFT JOIN "Customer" c ON r."CustomerClass" = 3 AND c."CustomerID" = r."Payer"
+    LEFT JOIN "Staff" s ON r."CustomerClass" = 2 AND s."StaffID" = r."Payer"
+    WHERE r."OrderStatus" = 5 AND r."ReceiptDate" >= p_StartTime AND r."ReceiptDate" < p_EndTime
+      AND finance_report_account(r."AccountReceivable", p_BankAccountID, p_EnablePrivateAccount)
+    UNION ALL
+    SELECT 'SREC', r."SalesReceiptID", r."SalesReceiptID", r."ReceiptDate", r."IncomeCategory", r."IncomeSubcategory",
+        r."AccountReceivable", '', COALESCE(r."_Abstract", r."Abstract"), COALESCE(r."Amount", 0)
+    FROM "SalesReceipt" r
+    WHERE r."OrderStatus" = 5 AND r."ReceiptDate" >= p_StartTime AND r."ReceiptDate" < p_EndTime
+      AND finance_report_account(r."AccountReceivable", p_BankAccountID, p_EnablePrivateAccount);
+$$;
+
+-- finance_expenditure: the money paid out in [StartTime, EndTime): paid payments (6) by their date and
+-- paid salaries (their real wages) by their payment date.
+CREATE OR REPLACE FUNCTION finance_expenditure(p_StartTime timestamp, p_EndTime timestamp, p_BankAccountID text,
+    p_EnablePrivateAccount boolean)
+RETURNS TABLE ("DocumentType" text, "DocumentID" text, "DocumentNo" text, "DocumentDate" timestamp,
+    "Category" text, "Subcategory" text, "Account" text, "OtherSide" text, "Abstract" text, "Amount" numeric)
+LANGUAGE sql STABLE AS $$
+    SELECT 'PAY', p."PaymentID", p."PaymentNo", p."PaymentDate", p."ExpenditureCategory", p."ExpenditureSubcategory",
+        p."PaymentAccount", COALESCE(c."CustomerName", s."EmployeeName", p."OtherSide"), p."_Abstract", COALESCE(p."Amount", 0)
+    FROM "Payment" p
+    LEFT JOIN "Customer" c ON p."CustomerClass" = 3 AND c."CustomerID" = p."OtherSide"
+    LEFT JOIN "Staff" s ON p."CustomerClass" = 2 AND s."StaffID" = p."OtherSide"
+    WHERE p."OrderStatus" = 6 AND p."PaymentDate" >= p_StartTime AND p."PaymentDate" < p_EndTime
+      AND finance_report_account(p."PaymentAccount", p_BankAccountID, p_EnablePrivateAccount)
+    UNION ALL
+    SELECT 'SAL', y."SalaryID", y."SalaryMonth", y."PaymentDate", y."ExpenditureCategory", y."ExpenditureSubcategory",
+        y."PaymentAccount", COALESCE(s."EmployeeName", ''), y."Remark", COALESCE(y."RealWages", 0)
+    FROM "Salary" y
+    LEFT JOIN "Staff" s ON s."StaffID" = y."StaffID"
+    WHERE COALESCE(y."PaymentStatus", false) AND y."PaymentDate" >= p_StartTime AND y."PaymentDate" < p_EndTime
+      AND finance_report_account(y."PaymentAccount", p_BankAccountID, p_EnablePrivateAccount);
+$$;
+
+-- Reports_F_1_2 (ProcessReportsFindF12, the report's income; month-end's income): the income of the
+-- period summed by category ("id") and sub-category, with their texts, ordered by category.
+CREATE OR REPLACE FUNCTION "Reports_F_1_2"(p_StartTime timestamp, p_EndTime timestamp, p_BankAccountID text,
+    p_EnablePrivateAccount boolean)
+RETURNS TABLE ("id" text, "DataValue1" text, "DataValue2" text, "DataValue3" text, "DataValue4" text,
+    "DataValue5" text, "IncomeSubcategory" text, "sDataValue1" text, "sDataValue2" text, "sDataValue3" text,
+    "sDataValue4" text, "sDataValue5" text, "Amount" numeric)
+LANGUAGE sql STABLE AS $$
+    SELECT COALESCE(i."Category", ''), d."DataValue1", d."DataValue2", d."DataValue3", d."DataValue4", d."DataValue5",
+        COALESCE(i."Subcategory", ''), s."DataValue1", s."DataValue2", s."DataValue3", s."DataValue4", s."DataValue5",
+        sum(i."Amount")
+    FROM finance_income(p_StartTime, p_EndTime, p_BankAccountID, p_EnablePrivateAccount) i
+    LEFT JOIN "DataDictionary" d ON d."ID" = i."Category"
+    LEFT JOIN "SubDictionary" s ON s."ID" = i."Subcategory"
+    GROUP BY i."Category", d."DataValue1", d."DataValue2", d."DataValue3", d."DataValue4", d."DataValue5",
+        i."Subcategory", s."DataValue1", s."DataValue2", s."DataValue3", s."DataValue4", s."DataValue5"
+    ORDER BY COALESCE(i."Category", ''), COALESCE(i."Subcategory", '');
+$$;
+
+-- Reports_F_1_3 (ProcessReportsFindF13, the report's expenditure; month-end's expenditure): the
+-- expenditure of the period summed by category ("id") and sub-category, ordered by category.
+CREATE OR REPLACE FUNCTION "Reports_F_1_3"(p_StartTime timestamp, p_EndTime timestamp, p_BankAccountID text,
+    p_EnablePrivateAccount boolean)
+RETURNS TABLE ("id" text, "DataValue1" text, "DataValue2" text, "DataValue3" text, "DataValue4" text,
+    "DataValue5" text, "ExpenditureSubcategory" text, "sDataValue1" text, "sDataValue2" text, "sDataValue3" text,
+    "sDataValue4" text, "sDataValue5" text, "Amount" numeric)
+LANGUAGE sql STABLE AS $$
+    SELECT COALESCE(e."Category", ''), d."DataValue1", d."DataValue2", d."DataValue3", d."DataValue4", d."DataValue5",
+        COALESCE(e."Subcategory", ''), s."DataValue1", s."DataValue2", s."DataValue3", s."DataValue4", s."DataValue5",
+        sum(e."Amount")
+    FROM finance_expenditure(p_StartTime, p_EndTime, p_BankAccountID, p_EnablePrivateAccount) e
+    LEFT JOIN "DataDictionary" d ON d."ID" = e."Category"
+    LEFT JOIN "SubDictionary" s ON s."ID" = e."Subcategory"
+    GROUP BY e."Category", d."DataValue1", d."DataValue2", d."DataValue3", d."DataValue4", d."DataValue5",
+        e."Subcategory", s."DataValue1", s."DataValue2", s."DataValue3", s."DataValue4", s."DataValue5"
+    ORDER BY COALESCE(e."Category", ''), COALESCE(e."Subcategory", '');
+$$;
+
+-- finance_balance_change: how much an account's balance moved after p_Time (lines written after it, and
+-- the revoking after it of earlier or later lines).
+CREATE OR REPLACE FUNCTION finance_balance_change(p_BankAccountID text, p_Time timestamp)
+RETURNS numeric LANGUAGE sql STABLE AS $$
+    SELECT COALESCE(sum(CASE WHEN b."CreateTime" > p_Time THEN s ELSE 0 END), 0)
+         - COALESCE(sum(CASE WHEN NOT COALESCE(b."BankStatementStatus", true) AND b."RevokeTime" > p_Time THEN s ELSE 0 END), 0)
+    FROM (SELECT *, CASE WHEN "BankStatementType" THEN COALESCE("Amount", 0) ELSE -COALESCE("Amount", 0) END AS s
+          FROM "BankStatement" WHERE "BankAccountID" = p_BankAccountID) b;
+$$;
+
+-- finance_report_accounts: the company's accounts a report covers (the chosen one, or all; private
+-- accounts only while the setting enables them).
+CREATE OR REPLACE FUNCTION finance_report_accounts(p_BankAccountID text, p_EnablePrivateAccount boolean)
+RETURNS SETOF "BankAccount" LANGUAGE sql STABLE AS $$
+    SELECT * FROM "BankAccount" b
+    WHERE b."ParentID" = '00000000-0000-0000-0000-000000000000'
+      AND finance_report_account(b."BankAccountID", p_BankAccountID, p_EnablePrivateAccount)
+    ORDER BY b."DepositBank", b."AccountNumber";
+$$;
+
+-- Reports_F_1_1 (ProcessReportsFindF11, the report's opening balances): each account's balance at
+-- StartTime. Flag 'T': the balance has moved since, and Amount (the negative of that move) added to
+-- AccountAmount (the balance now) gives it; 'F': AccountAmount is it.
+CREATE OR REPLACE FUNCTION "Reports_F_1_1"(p_StartTime timestamp, p_EndTime timestamp, p_BankAccountID text,
+    p_EnablePrivateAccount boolean)
+RETURNS TABLE ("BankAccountID" text, "DepositBank" text, "AccountNumber" text, "Flag" text, "Amount" numeric,
+    "AccountAmount" numeric)
+LANGUAGE sql STABLE AS $$
+    SELECT a."BankAccountID", a."DepositBank", a."AccountNumber",
+        CASE WHEN c.change <> 0 THEN 'T' ELSE 'F' END, -c.change, COALESCE(a."AccountBalance", 0)
+    FROM finance_report_accounts(p_BankAccountID, p_EnablePrivateAccount) a
+    CROSS JOIN LATERAL (SELECT finance_balance_change(a."BankAccountID", p_StartTime) AS change) c;
+$$;
+
+-- Reports_F_1_4 (ProcessReportsFindF14, the report's closing balances): each account's balance at EndTime.
+CREATE OR REPLACE FUNCTION "Reports_F_1_4"(p_StartTime timestamp, p_EndTime timestamp, p_BankAccountID text,
+    p_EnablePrivateAccount boolean)
+RETURNS TABLE ("BankAccountID" text, "DepositBank" text, "AccountNumber" text, "AccountAmount" numeric)
+LANGUAGE sql STABLE AS $$
+    SELECT a."BankAccountID", a."DepositBank", a."AccountNumber",
+        COALESCE(a."AccountBalance", 0) - finance_balance_change(a."BankAccountID", p_EndTime)
+    FROM finance_report_accounts(p_BankAccountID, p_EnablePrivateAccount) a;
+$$;
+
+-- Reports_F_1_5 (ProcessReportsFindF15, IncomeExpenditureList): the documents of one income or expenditure
+-- sub-category in [StartTime, EndTime), with the texts of their category and sub-category.
+CREATE OR REPLACE FUNCTION "Reports_F_1_5"(p_SubcategoryID text, p_StartTime timestamp, p_EndTime timestamp,
+    p_EnablePrivateAccount boolean)
+RETURNS TABLE ("FormType" text, "FormID" text, "FormNo" text, "BusinessDate" timestamp, "Abstract" text,
+    "BusinessObject" text, "Amount" numeric, "DataValue1" text, "DataValue2" text, "DataValue3" text,
+    "DataValue4" text, "DataValue5" text, "sDataValue1" text, "sDataValue2" text, "sDataValue3" text,
+    "sDataValue4" text, "sDataValue5" text)
+LANGUAGE sql STABLE AS $$
+    SELECT f."DocumentType", f."DocumentID", f."DocumentNo", f."DocumentDate", f."Abstract", f."OtherSide", f."Amount",
+        d."DataValue1", d."DataValue2", d."DataValue3", d."DataValue4", d."DataValue5",
+        s."DataValue1", s."DataValue2", s."DataValue3", s."DataValue4", s."DataValue5"
+    FROM (SELECT * FROM finance_income(p_StartTime, p_EndTime, '', p_EnablePrivateAccount)
+          UNION ALL
+          SELECT * FROM finance_expenditure(p_StartTime, p_EndTime, '', p_EnablePrivateAccount)) f
+    LEFT JOIN "DataDictionary" d ON d."ID" = f."Category"
+    LEFT JOIN "SubDictionary" s ON s."ID" = f."Subcategory"
+    WHERE COALESCE(f."Subcategory", '') = COALESCE(p_SubcategoryID, '')
+    ORDER BY f."DocumentDate", f."DocumentNo";
+$$;

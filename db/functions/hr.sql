@@ -1038,9 +1038,9 @@ $$;
 -- the deductions that the employee's salary scheme enables.
 -- ---------------------------------------------------------------------------------------------
 
--- HRSchemeWage: the real wage of a set of amounts under a salary scheme (items the scheme does not
+-- hr_scheme_wage: the real wage of a set of amounts under a salary scheme (items the scheme does not
 -- enable count for nothing); 0 without a scheme.
-CREATE OR REPLACE FUNCTION "HRSchemeWage"(p_SalarySchemeID text, a numeric[])
+CREATE OR REPLACE FUNCTION hr_scheme_wage(p_SalarySchemeID text, a numeric[])
 RETURNS numeric LANGUAGE sql STABLE AS $$
     SELECT coalesce((SELECT (SELECT sum(CASE WHEN e THEN coalesce(a[i], 0) ELSE 0 END * CASE WHEN i <= 25 THEN 1 ELSE -1 END)
                              FROM unnest(ARRAY[sc."SI01", sc."SI02", sc."SI03", sc."SI04", sc."SI05", sc."SI06", sc."SI07", sc."SI08", sc."SI09", sc."SI10", sc."SI11", sc."SI12", sc."SI13", sc."SI14", sc."SI15", sc."SI16", sc."SI17", sc."SI18", sc."SI19", sc."SI20", sc."SI21", sc."SI22", sc."SI23", sc."SI24", sc."SI25", sc."CI01", sc."CI02", sc."CI03", sc."CI04", sc."CI05", sc."CI06", sc."CI07", sc."CI08", sc."CI09", sc."CI10", sc."CI11", sc."CI12", sc."CI13", sc."CI14", sc."CI15", sc."CI16", sc."CI17", sc."CI18", sc."CI19", sc."CI20", sc."CI21", sc."CI22", sc."CI23", sc."CI24", sc."CI25"]) WITH ORDINALITY AS f(e, i))
@@ -1099,7 +1099,7 @@ CREATE OR REPLACE FUNCTION "SalaryStandard_Update"(p_SalaryStandardID text, p_St
 RETURNS void LANGUAGE plpgsql AS $$
 DECLARE
     v_StaffID text := coalesce((SELECT "StaffID" FROM "SalaryStandard" WHERE "SalaryStandardID" = p_SalaryStandardID), p_StaffID);
-    v_Wage numeric := "HRSchemeWage"((SELECT "SalarySchemeID" FROM "Staff" WHERE "StaffID" = v_StaffID), ARRAY[p_SI01, p_SI02, p_SI03, p_SI04, p_SI05, p_SI06, p_SI07, p_SI08, p_SI09, p_SI10, p_SI11, p_SI12, p_SI13, p_SI14, p_SI15, p_SI16, p_SI17, p_SI18, p_SI19, p_SI20, p_SI21, p_SI22, p_SI23, p_SI24, p_SI25, p_CI01, p_CI02, p_CI03, p_CI04, p_CI05, p_CI06, p_CI07, p_CI08, p_CI09, p_CI10, p_CI11, p_CI12, p_CI13, p_CI14, p_CI15, p_CI16, p_CI17, p_CI18, p_CI19, p_CI20, p_CI21, p_CI22, p_CI23, p_CI24, p_CI25]);
+    v_Wage numeric := hr_scheme_wage((SELECT "SalarySchemeID" FROM "Staff" WHERE "StaffID" = v_StaffID), ARRAY[p_SI01, p_SI02, p_SI03, p_SI04, p_SI05, p_SI06, p_SI07, p_SI08, p_SI09, p_SI10, p_SI11, p_SI12, p_SI13, p_SI14, p_SI15, p_SI16, p_SI17, p_SI18, p_SI19, p_SI20, p_SI21, p_SI22, p_SI23, p_SI24, p_SI25, p_CI01, p_CI02, p_CI03, p_CI04, p_CI05, p_CI06, p_CI07, p_CI08, p_CI09, p_CI10, p_CI11, p_CI12, p_CI13, p_CI14, p_CI15, p_CI16, p_CI17, p_CI18, p_CI19, p_CI20, p_CI21, p_CI22, p_CI23, p_CI24, p_CI25]);
 BEGIN
     INSERT INTO "SalaryStandard" ("SalaryStandardID", "StaffID", "SI01", "SI02", "SI03", "SI04", "SI05", "SI06", "SI07", "SI08", "SI09", "SI10", "SI11", "SI12", "SI13", "SI14", "SI15", "SI16", "SI17", "SI18", "SI19", "SI20", "SI21", "SI22", "SI23", "SI24", "SI25", "CI01", "CI02", "CI03", "CI04", "CI05", "CI06", "CI07", "CI08", "CI09", "CI10", "CI11", "CI12", "CI13", "CI14", "CI15", "CI16", "CI17", "CI18", "CI19", "CI20", "CI21", "CI22", "CI23", "CI24", "CI25", "RealWages", "Creator", "CreateTime",
         "Audit", "AuditTime", "AuditStatus")
@@ -1126,6 +1126,152 @@ RETURNS void LANGUAGE sql AS $$
     UPDATE "SalaryStandard" x SET "SI01" = CASE WHEN sc."SI01" THEN x."SI01" ELSE 0 END, "SI02" = CASE WHEN sc."SI02" THEN x."SI02" ELSE 0 END, "SI03" = CASE WHEN sc."SI03" THEN x."SI03" ELSE 0 END, "SI04" = CASE WHEN sc."SI04" THEN x."SI04" ELSE 0 END, "SI05" = CASE WHEN sc."SI05" THEN x."SI05" ELSE 0 END, "SI06" = CASE WHEN sc."SI06" THEN x."SI06" ELSE 0 END, "SI07" = CASE WHEN sc."SI07" THEN x."SI07" ELSE 0 END, "SI08" = CASE WHEN sc."SI08" THEN x."SI08" ELSE 0 END, "SI09" = CASE WHEN sc."SI09" THEN x."SI09" ELSE 0 END, "SI10" = CASE WHEN sc."SI10" THEN x."SI10" ELSE 0 END, "SI11" = CASE WHEN sc."SI11" THEN x."SI11" ELSE 0 END, "SI12" = CASE WHEN sc."SI12" THEN x."SI12" ELSE 0 END, "SI13" = CASE WHEN sc."SI13" THEN x."SI13" ELSE 0 END, "SI14" = CASE WHEN sc."SI14" THEN x."SI14" ELSE 0 END, "SI15" = CASE WHEN sc."SI15" THEN x."SI15" ELSE 0 END, "SI16" = CASE WHEN sc."SI16" THEN x."SI16" ELSE 0 END, "SI17" = CASE WHEN sc."SI17" THEN x."SI17" ELSE 0 END, "SI18" = CASE WHEN sc."SI18" THEN x."SI18" ELSE 0 END, "SI19" = CASE WHEN sc."SI19" THEN x."SI19" ELSE 0 END, "SI20" = CASE WHEN sc."SI20" THEN x."SI20" ELSE 0 END, "SI21" = CASE WHEN sc."SI21" THEN x."SI21" ELSE 0 END, "SI22" = CASE WHEN sc."SI22" THEN x."SI22" ELSE 0 END, "SI23" = CASE WHEN sc."SI23" THEN x."SI23" ELSE 0 END, "SI24" = CASE WHEN sc."SI24" THEN x."SI24" ELSE 0 END, "SI25" = CASE WHEN sc."SI25" THEN x."SI25" ELSE 0 END, "CI01" = CASE WHEN sc."CI01" THEN x."CI01" ELSE 0 END, "CI02" = CASE WHEN sc."CI02" THEN x."CI02" ELSE 0 END, "CI03" = CASE WHEN sc."CI03" THEN x."CI03" ELSE 0 END, "CI04" = CASE WHEN sc."CI04" THEN x."CI04" ELSE 0 END, "CI05" = CASE WHEN sc."CI05" THEN x."CI05" ELSE 0 END, "CI06" = CASE WHEN sc."CI06" THEN x."CI06" ELSE 0 END, "CI07" = CASE WHEN sc."CI07" THEN x."CI07" ELSE 0 END, "CI08" = CASE WHEN sc."CI08" THEN x."CI08" ELSE 0 END, "CI09" = CASE WHEN sc."CI09" THEN x."CI09" ELSE 0 END, "CI10" = CASE WHEN sc."CI10" THEN x."CI10" ELSE 0 END, "CI11" = CASE WHEN sc."CI11" THEN x."CI11" ELSE 0 END, "CI12" = CASE WHEN sc."CI12" THEN x."CI12" ELSE 0 END, "CI13" = CASE WHEN sc."CI13" THEN x."CI13" ELSE 0 END, "CI14" = CASE WHEN sc."CI14" THEN x."CI14" ELSE 0 END, "CI15" = CASE WHEN sc."CI15" THEN x."CI15" ELSE 0 END, "CI16" = CASE WHEN sc."CI16" THEN x."CI16" ELSE 0 END, "CI17" = CASE WHEN sc."CI17" THEN x."CI17" ELSE 0 END, "CI18" = CASE WHEN sc."CI18" THEN x."CI18" ELSE 0 END, "CI19" = CASE WHEN sc."CI19" THEN x."CI19" ELSE 0 END, "CI20" = CASE WHEN sc."CI20" THEN x."CI20" ELSE 0 END, "CI21" = CASE WHEN sc."CI21" THEN x."CI21" ELSE 0 END, "CI22" = CASE WHEN sc."CI22" THEN x."CI22" ELSE 0 END, "CI23" = CASE WHEN sc."CI23" THEN x."CI23" ELSE 0 END, "CI24" = CASE WHEN sc."CI24" THEN x."CI24" ELSE 0 END, "CI25" = CASE WHEN sc."CI25" THEN x."CI25" ELSE 0 END, "AuditStatus" = false
     FROM "Staff" s JOIN "SalaryScheme" sc ON sc."SalarySchemeID" = s."SalarySchemeID"
     WHERE x."SalaryStandardID" = p_SalaryStandardID AND s."StaffID" = x."StaffID";
-    UPDATE "SalaryStandard" x SET "RealWages" = "HRSchemeWage"(s."SalarySchemeID", ARRAY[x."SI01", x."SI02", x."SI03", x."SI04", x."SI05", x."SI06", x."SI07", x."SI08", x."SI09", x."SI10", x."SI11", x."SI12", x."SI13", x."SI14", x."SI15", x."SI16", x."SI17", x."SI18", x."SI19", x."SI20", x."SI21", x."SI22", x."SI23", x."SI24", x."SI25", x."CI01", x."CI02", x."CI03", x."CI04", x."CI05", x."CI06", x."CI07", x."CI08", x."CI09", x."CI10", x."CI11", x."CI12", x."CI13", x."CI14", x."CI15", x."CI16", x."CI17", x."CI18", x."CI19", x."CI20", x."CI21", x."CI22", x."CI23", x."CI24", x."CI25"]), "AuditStatus" = false
+    UPDATE "SalaryStandard" x SET "RealWages" = hr_scheme_wage(s."SalarySchemeID", ARRAY[x."SI01", x."SI02", x."SI03", x."SI04", x."SI05", x."SI06", x."SI07", x."SI08", x."SI09", x."SI10", x."SI11", x."SI12", x."SI13", x."SI14", x."SI15", x."SI16", x."SI17", x."SI18", x."SI19", x."SI20", x."SI21", x."SI22", x."SI23", x."SI24", x."SI25", x."CI01", x."CI02", x."CI03", x."CI04", x."CI05", x."CI06", x."CI07", x."CI08", x."CI09", x."CI10", x."CI11", x."CI12", x."CI13", x."CI14", x."CI15", x."CI16", x."CI17", x."CI18", x."CI19", x."CI20", x."CI21", x."CI22", x."CI23", x."CI24", x."CI25"]), "AuditStatus" = false
     FROM "Staff" s WHERE x."SalaryStandardID" = p_SalaryStandardID AND s."StaffID" = x."StaffID";
+$$;
+
+-- ---------------------------------------------------------------------------------------------
+-- Payroll (Payroll, PayrollEdit): one salary sheet a staff member and month, its amounts for the
+-- pay and deduction items, its real wage under the staff member's salary scheme, its audit, and
+-- its payment from a company bank account (a line of that account's cash journal, type SAL).
+-- ---------------------------------------------------------------------------------------------
+
+-- Salarys_Select: the month's payroll list (p_SalaryMonth 'yyyy-MM', p_SalaryDate the first day of
+-- the next month): the staff who had joined by then and were in position, or who already have a
+-- sheet for the month, whose code, name or foreign name holds p_StaffID (the search text); each
+-- with its sheet if it has one (SalaryStatus), else with the empty GUID, which opens a new sheet.
+DROP FUNCTION IF EXISTS "Salarys_Select"(text, text, timestamp);
+CREATE OR REPLACE FUNCTION "Salarys_Select"(p_StaffID text, p_SalaryMonth text, p_SalaryDate timestamp)
+RETURNS TABLE ("SalaryID" text, "StaffID" text, "SalaryStatus" boolean, "SalaryMonth" text, "StaffCode" text,
+    "EmployeeName" text, "ForeignName" text, "DepartmentName" text, "RealWages" numeric, "AuditStatus" boolean,
+    "PaymentStatus" boolean, "Creator" text, "CreatorName" text, "CreateTime" timestamp)
+LANGUAGE sql STABLE AS $$
+    SELECT coalesce(x."SalaryID", '00000000-0000-0000-0000-000000000000'), s."StaffID", x."SalaryID" IS NOT NULL,
+           p_SalaryMonth, s."StaffCode", s."EmployeeName", s."ForeignName", d."DepartmentName", x."RealWages",
+           coalesce(x."AuditStatus", false), coalesce(x."PaymentStatus", false), x."Creator", c."EndUserName",
+           x."CreateTime"
+    FROM "Staff" s
+    LEFT JOIN "Salary" x ON x."StaffID" = s."StaffID" AND x."SalaryMonth" = p_SalaryMonth
+    LEFT JOIN "Department" d ON d."DepartmentID" = s."DepartmentID"
+    LEFT JOIN "EndUser" c ON c."EndUserID" = x."Creator"
+    WHERE (x."SalaryID" IS NOT NULL OR (s."EmployeeStatus" = 1 AND (s."EntryDate" IS NULL OR s."EntryDate" < p_SalaryDate)))
+      AND (coalesce(p_StaffID, '') = '' OR s."StaffID" = p_StaffID OR s."EmployeeName" ILIKE '%' || p_StaffID || '%'
+           OR s."StaffCode" ILIKE '%' || p_StaffID || '%' OR s."ForeignName" ILIKE '%' || p_StaffID || '%')
+    ORDER BY d."DepartmentName", s."StaffCode", s."EmployeeName";
+$$;
+
+-- Salarys_Select2: the month's salary sheets for the Excel export, with each employee's name,
+-- department and salary scheme.
+DROP FUNCTION IF EXISTS "Salarys_Select2"(text);
+CREATE OR REPLACE FUNCTION "Salarys_Select2"(p_SalaryMonth text)
+RETURNS TABLE ("Audit" text, "AuditStatus" boolean, "AuditTime" timestamp, "BankStatementID" text, "CI01" numeric, "CI02" numeric, "CI03" numeric, "CI04" numeric, "CI05" numeric, "CI06" numeric, "CI07" numeric, "CI08" numeric, "CI09" numeric, "CI10" numeric, "CI11" numeric, "CI12" numeric, "CI13" numeric, "CI14" numeric, "CI15" numeric, "CI16" numeric, "CI17" numeric, "CI18" numeric, "CI19" numeric, "CI20" numeric, "CI21" numeric, "CI22" numeric, "CI23" numeric, "CI24" numeric, "CI25" numeric, "CreateTime" timestamp, "Creator" text, "ExpenditureCategory" text, "ExpenditureSubcategory" text, "Payer" text, "PaymentAccount" text, "PaymentDate" timestamp, "PaymentStatus" boolean, "PayTime" timestamp, "RealWages" numeric, "Remark" text, "SalaryID" text, "SalaryMonth" text, "SI01" numeric, "SI02" numeric, "SI03" numeric, "SI04" numeric, "SI05" numeric, "SI06" numeric, "SI07" numeric, "SI08" numeric, "SI09" numeric, "SI10" numeric, "SI11" numeric, "SI12" numeric, "SI13" numeric, "SI14" numeric, "SI15" numeric, "SI16" numeric, "SI17" numeric, "SI18" numeric, "SI19" numeric, "SI20" numeric, "SI21" numeric, "SI22" numeric, "SI23" numeric, "SI24" numeric, "SI25" numeric, "StaffID" text, "EmployeeName" text, "ForeignName" text, "StaffCode" text, "DepartmentID" text,
+    "DepartmentName" text, "SalarySchemeID" text, "SalarySchemeName" text, "CreatorName" text, "AuditName" text)
+LANGUAGE sql STABLE AS $$
+    SELECT x."Audit", x."AuditStatus", x."AuditTime", x."BankStatementID", x."CI01", x."CI02", x."CI03", x."CI04", x."CI05", x."CI06", x."CI07", x."CI08", x."CI09", x."CI10", x."CI11", x."CI12", x."CI13", x."CI14", x."CI15", x."CI16", x."CI17", x."CI18", x."CI19", x."CI20", x."CI21", x."CI22", x."CI23", x."CI24", x."CI25", x."CreateTime", x."Creator", x."ExpenditureCategory", x."ExpenditureSubcategory", x."Payer", x."PaymentAccount", x."PaymentDate", x."PaymentStatus", x."PayTime", x."RealWages", x."Remark", x."SalaryID", x."SalaryMonth", x."SI01", x."SI02", x."SI03", x."SI04", x."SI05", x."SI06", x."SI07", x."SI08", x."SI09", x."SI10", x."SI11", x."SI12", x."SI13", x."SI14", x."SI15", x."SI16", x."SI17", x."SI18", x."SI19", x."SI20", x."SI21", x."SI22", x."SI23", x."SI24", x."SI25", x."StaffID", s."EmployeeName", s."ForeignName", s."StaffCode", s."DepartmentID", d."DepartmentName",
+           s."SalarySchemeID", sc."SalarySchemeName", c."EndUserName", a."EndUserName"
+    FROM "Salary" x
+    JOIN "Staff" s ON s."StaffID" = x."StaffID"
+    LEFT JOIN "Department" d ON d."DepartmentID" = s."DepartmentID"
+    LEFT JOIN "SalaryScheme" sc ON sc."SalarySchemeID" = s."SalarySchemeID"
+    LEFT JOIN "EndUser" c ON c."EndUserID" = x."Creator"
+    LEFT JOIN "EndUser" a ON a."EndUserID" = x."Audit"
+    WHERE x."SalaryMonth" = p_SalaryMonth
+    ORDER BY d."DepartmentName", s."StaffCode", s."EmployeeName";
+$$;
+
+-- Salary_Select: one salary sheet with its employee's name and salary scheme; Creator and Audit come
+-- as the users' names, and the audit, payment and pay dates it has not reached come as its creation time.
+DROP FUNCTION IF EXISTS "Salary_Select"(text);
+CREATE OR REPLACE FUNCTION "Salary_Select"(p_SalaryID text)
+RETURNS TABLE ("Audit" text, "AuditStatus" boolean, "AuditTime" timestamp, "BankStatementID" text, "CI01" numeric, "CI02" numeric, "CI03" numeric, "CI04" numeric, "CI05" numeric, "CI06" numeric, "CI07" numeric, "CI08" numeric, "CI09" numeric, "CI10" numeric, "CI11" numeric, "CI12" numeric, "CI13" numeric, "CI14" numeric, "CI15" numeric, "CI16" numeric, "CI17" numeric, "CI18" numeric, "CI19" numeric, "CI20" numeric, "CI21" numeric, "CI22" numeric, "CI23" numeric, "CI24" numeric, "CI25" numeric, "CreateTime" timestamp, "Creator" text, "ExpenditureCategory" text, "ExpenditureSubcategory" text, "Payer" text, "PaymentAccount" text, "PaymentDate" timestamp, "PaymentStatus" boolean, "PayTime" timestamp, "RealWages" numeric, "Remark" text, "SalaryID" text, "SalaryMonth" text, "SI01" numeric, "SI02" numeric, "SI03" numeric, "SI04" numeric, "SI05" numeric, "SI06" numeric, "SI07" numeric, "SI08" numeric, "SI09" numeric, "SI10" numeric, "SI11" numeric, "SI12" numeric, "SI13" numeric, "SI14" numeric, "SI15" numeric, "SI16" numeric, "SI17" numeric, "SI18" numeric, "SI19" numeric, "SI20" numeric, "SI21" numeric, "SI22" numeric, "SI23" numeric, "SI24" numeric, "SI25" numeric, "StaffID" text, "EmployeeName" text, "SalarySchemeID" text)
+LANGUAGE sql STABLE AS $$
+    SELECT coalesce(a."EndUserName", x."Audit"), coalesce(x."AuditStatus", false), coalesce(x."AuditTime", x."CreateTime"), x."BankStatementID", x."CI01", x."CI02", x."CI03", x."CI04", x."CI05", x."CI06", x."CI07", x."CI08", x."CI09", x."CI10", x."CI11", x."CI12", x."CI13", x."CI14", x."CI15", x."CI16", x."CI17", x."CI18", x."CI19", x."CI20", x."CI21", x."CI22", x."CI23", x."CI24", x."CI25", x."CreateTime", coalesce(c."EndUserName", x."Creator"), x."ExpenditureCategory", x."ExpenditureSubcategory", x."Payer", x."PaymentAccount", coalesce(x."PaymentDate", x."CreateTime"), coalesce(x."PaymentStatus", false), coalesce(x."PayTime", x."CreateTime"), x."RealWages", x."Remark", x."SalaryID", x."SalaryMonth", x."SI01", x."SI02", x."SI03", x."SI04", x."SI05", x."SI06", x."SI07", x."SI08", x."SI09", x."SI10", x."SI11", x."SI12", x."SI13", x."SI14", x."SI15", x."SI16", x."SI17", x."SI18", x."SI19", x."SI20", x."SI21", x."SI22", x."SI23", x."SI24", x."SI25", x."StaffID", s."EmployeeName", s."SalarySchemeID"
+    FROM "Salary" x
+    LEFT JOIN "Staff" s ON s."StaffID" = x."StaffID"
+    LEFT JOIN "EndUser" c ON c."EndUserID" = x."Creator"
+    LEFT JOIN "EndUser" a ON a."EndUserID" = x."Audit"
+    WHERE x."SalaryID" = p_SalaryID;
+$$;
+
+-- Salary_Update: upsert of a salary sheet; its real wage is worked out under the employee's salary
+-- scheme. A new sheet is unaudited and unpaid; an existing one keeps its creator, and an audited
+-- sheet, or one of a settled month, is left as it is.
+CREATE OR REPLACE FUNCTION "Salary_Update"(p_SalaryID text, p_SalaryMonth text, p_StaffID text,
+    p_SI01 numeric, p_SI02 numeric, p_SI03 numeric, p_SI04 numeric, p_SI05 numeric, p_SI06 numeric, p_SI07 numeric, p_SI08 numeric, p_SI09 numeric, p_SI10 numeric, p_SI11 numeric, p_SI12 numeric, p_SI13 numeric, p_SI14 numeric, p_SI15 numeric, p_SI16 numeric, p_SI17 numeric, p_SI18 numeric, p_SI19 numeric, p_SI20 numeric, p_SI21 numeric, p_SI22 numeric, p_SI23 numeric, p_SI24 numeric, p_SI25 numeric, p_CI01 numeric, p_CI02 numeric, p_CI03 numeric, p_CI04 numeric, p_CI05 numeric, p_CI06 numeric, p_CI07 numeric, p_CI08 numeric, p_CI09 numeric, p_CI10 numeric, p_CI11 numeric, p_CI12 numeric, p_CI13 numeric, p_CI14 numeric, p_CI15 numeric, p_CI16 numeric, p_CI17 numeric, p_CI18 numeric, p_CI19 numeric, p_CI20 numeric, p_CI21 numeric, p_CI22 numeric, p_CI23 numeric, p_CI24 numeric, p_CI25 numeric, p_Remark text, p_Creator text, p_CreateTime timestamp, p_Audit text, p_AuditTime timestamp,
+    p_ExpenditureCategory text, p_ExpenditureSubcategory text, p_PaymentDate timestamp)
+RETURNS void LANGUAGE plpgsql AS $$
+DECLARE
+    v_StaffID text := coalesce((SELECT "StaffID" FROM "Salary" WHERE "SalaryID" = p_SalaryID), p_StaffID);
+    v_Wage numeric := hr_scheme_wage((SELECT "SalarySchemeID" FROM "Staff" WHERE "StaffID" = v_StaffID), ARRAY[p_SI01, p_SI02, p_SI03, p_SI04, p_SI05, p_SI06, p_SI07, p_SI08, p_SI09, p_SI10, p_SI11, p_SI12, p_SI13, p_SI14, p_SI15, p_SI16, p_SI17, p_SI18, p_SI19, p_SI20, p_SI21, p_SI22, p_SI23, p_SI24, p_SI25, p_CI01, p_CI02, p_CI03, p_CI04, p_CI05, p_CI06, p_CI07, p_CI08, p_CI09, p_CI10, p_CI11, p_CI12, p_CI13, p_CI14, p_CI15, p_CI16, p_CI17, p_CI18, p_CI19, p_CI20, p_CI21, p_CI22, p_CI23, p_CI24, p_CI25]);
+BEGIN
+    IF EXISTS (SELECT 1 FROM "Salary" WHERE "SalaryID" = p_SalaryID AND "AuditStatus")
+       OR finance_month_closed(p_PaymentDate) THEN
+        RETURN;
+    END IF;
+    INSERT INTO "Salary" ("SalaryID", "SalaryMonth", "StaffID", "SI01", "SI02", "SI03", "SI04", "SI05", "SI06", "SI07", "SI08", "SI09", "SI10", "SI11", "SI12", "SI13", "SI14", "SI15", "SI16", "SI17", "SI18", "SI19", "SI20", "SI21", "SI22", "SI23", "SI24", "SI25", "CI01", "CI02", "CI03", "CI04", "CI05", "CI06", "CI07", "CI08", "CI09", "CI10", "CI11", "CI12", "CI13", "CI14", "CI15", "CI16", "CI17", "CI18", "CI19", "CI20", "CI21", "CI22", "CI23", "CI24", "CI25", "RealWages", "Remark", "Creator", "CreateTime",
+        "Audit", "AuditTime", "AuditStatus", "PaymentStatus", "ExpenditureCategory", "ExpenditureSubcategory", "PaymentDate")
+    VALUES (p_SalaryID, p_SalaryMonth, v_StaffID, p_SI01, p_SI02, p_SI03, p_SI04, p_SI05, p_SI06, p_SI07, p_SI08, p_SI09, p_SI10, p_SI11, p_SI12, p_SI13, p_SI14, p_SI15, p_SI16, p_SI17, p_SI18, p_SI19, p_SI20, p_SI21, p_SI22, p_SI23, p_SI24, p_SI25, p_CI01, p_CI02, p_CI03, p_CI04, p_CI05, p_CI06, p_CI07, p_CI08, p_CI09, p_CI10, p_CI11, p_CI12, p_CI13, p_CI14, p_CI15, p_CI16, p_CI17, p_CI18, p_CI19, p_CI20, p_CI21, p_CI22, p_CI23, p_CI24, p_CI25, v_Wage, p_Remark, p_Creator, p_CreateTime,
+        p_Audit, p_AuditTime, false, false, p_ExpenditureCategory, p_ExpenditureSubcategory, p_PaymentDate)
+    ON CONFLICT ("SalaryID") DO UPDATE SET "SI01" = EXCLUDED."SI01", "SI02" = EXCLUDED."SI02", "SI03" = EXCLUDED."SI03", "SI04" = EXCLUDED."SI04", "SI05" = EXCLUDED."SI05", "SI06" = EXCLUDED."SI06", "SI07" = EXCLUDED."SI07", "SI08" = EXCLUDED."SI08", "SI09" = EXCLUDED."SI09", "SI10" = EXCLUDED."SI10", "SI11" = EXCLUDED."SI11", "SI12" = EXCLUDED."SI12", "SI13" = EXCLUDED."SI13", "SI14" = EXCLUDED."SI14", "SI15" = EXCLUDED."SI15", "SI16" = EXCLUDED."SI16", "SI17" = EXCLUDED."SI17", "SI18" = EXCLUDED."SI18", "SI19" = EXCLUDED."SI19", "SI20" = EXCLUDED."SI20", "SI21" = EXCLUDED."SI21", "SI22" = EXCLUDED."SI22", "SI23" = EXCLUDED."SI23", "SI24" = EXCLUDED."SI24", "SI25" = EXCLUDED."SI25", "CI01" = EXCLUDED."CI01", "CI02" = EXCLUDED."CI02", "CI03" = EXCLUDED."CI03", "CI04" = EXCLUDED."CI04", "CI05" = EXCLUDED."CI05", "CI06" = EXCLUDED."CI06", "CI07" = EXCLUDED."CI07", "CI08" = EXCLUDED."CI08", "CI09" = EXCLUDED."CI09", "CI10" = EXCLUDED."CI10", "CI11" = EXCLUDED."CI11", "CI12" = EXCLUDED."CI12", "CI13" = EXCLUDED."CI13", "CI14" = EXCLUDED."CI14", "CI15" = EXCLUDED."CI15", "CI16" = EXCLUDED."CI16", "CI17" = EXCLUDED."CI17", "CI18" = EXCLUDED."CI18", "CI19" = EXCLUDED."CI19", "CI20" = EXCLUDED."CI20", "CI21" = EXCLUDED."CI21", "CI22" = EXCLUDED."CI22", "CI23" = EXCLUDED."CI23", "CI24" = EXCLUDED."CI24", "CI25" = EXCLUDED."CI25", "RealWages" = EXCLUDED."RealWages", "Remark" = EXCLUDED."Remark",
+        "Audit" = EXCLUDED."Audit", "AuditTime" = EXCLUDED."AuditTime",
+        "ExpenditureCategory" = EXCLUDED."ExpenditureCategory",
+        "ExpenditureSubcategory" = EXCLUDED."ExpenditureSubcategory", "PaymentDate" = EXCLUDED."PaymentDate";
+END;
+$$;
+
+-- Salary_UpdateStatus: audit (true) or cancel the audit (false) of a salary sheet; a paid sheet
+-- keeps its audit.
+DROP FUNCTION IF EXISTS "Salary_UpdateStatus"(text, boolean, text, timestamp);
+CREATE OR REPLACE FUNCTION "Salary_UpdateStatus"(p_SalaryID text, p_AuditStatus boolean, p_Audit text, p_AuditTime timestamp)
+RETURNS void LANGUAGE sql AS $$
+    UPDATE "Salary" SET "AuditStatus" = p_AuditStatus, "Audit" = p_Audit, "AuditTime" = p_AuditTime
+    WHERE "SalaryID" = p_SalaryID AND NOT coalesce("PaymentStatus", false);
+$$;
+
+-- Salary_UpdatePayment: pays an audited, unpaid sheet (p_PaymentStatus true) from the company account
+-- p_PaymentAccount: an expenditure line of the real wage goes into that account's cash journal
+-- (type SAL, the sheet as its business, the employee as the other side) and the sheet records it.
+-- Revoking (false) takes back the sheet's own line (p_BankStatementID) and leaves the sheet audited
+-- but unpaid. Sheets of a settled month are left as they are.
+DROP FUNCTION IF EXISTS "Salary_UpdatePayment"(text, boolean, numeric, text, timestamp, text, text, text);
+CREATE OR REPLACE FUNCTION "Salary_UpdatePayment"(p_SalaryID text, p_PaymentStatus boolean, p_RealWages numeric,
+    p_Payer text, p_PayTime timestamp, p_PaymentAccount text, p_BankStatementID text, p_EmployeeName text)
+RETURNS void LANGUAGE plpgsql AS $$
+DECLARE
+    v_salary "Salary"%ROWTYPE;
+    v_line text;
+BEGIN
+    SELECT * INTO v_salary FROM "Salary" WHERE "SalaryID" = p_SalaryID FOR UPDATE;
+    IF NOT FOUND OR finance_month_closed(v_salary."PaymentDate") THEN
+        RETURN;
+    END IF;
+    IF p_PaymentStatus AND v_salary."AuditStatus" AND NOT coalesce(v_salary."PaymentStatus", false)
+       AND coalesce(p_PaymentAccount, '') <> '' THEN
+        v_line := finance_post_statement(p_PaymentAccount, v_salary."RealWages", false, 'SAL', p_SalaryID,
+            p_PayTime, p_EmployeeName, p_Payer);
+        UPDATE "Salary" SET "PaymentStatus" = true, "Payer" = p_Payer, "PayTime" = p_PayTime,
+            "PaymentAccount" = p_PaymentAccount, "BankStatementID" = v_line
+        WHERE "SalaryID" = p_SalaryID;
+    ELSIF NOT p_PaymentStatus AND coalesce(v_salary."PaymentStatus", false)
+          AND lower(coalesce(v_salary."BankStatementID", '')) = lower(coalesce(p_BankStatementID, '')) THEN
+        PERFORM finance_revoke_statement(v_salary."BankStatementID", p_Payer, p_PayTime);
+        UPDATE "Salary" SET "PaymentStatus" = false, "Payer" = NULL, "PayTime" = NULL, "BankStatementID" = NULL
+        WHERE "SalaryID" = p_SalaryID;
+    END IF;
+END;
+$$;
+
+-- DataDictionary_Select_bySystemCode / SubDictionary_Select_bySystemCode: the dictionary entry and
+-- sub-entry of one system code (a salary sheet files its pay under the expenditure category REV
+-- and subcategory SAL when those entries exist).
+DROP FUNCTION IF EXISTS "DataDictionary_Select_bySystemCode"(text);
+CREATE OR REPLACE FUNCTION "DataDictionary_Select_bySystemCode"(p_SystemCode text)
+RETURNS SETOF "DataDictionary" LANGUAGE sql STABLE AS $$
+    SELECT * FROM "DataDictionary" WHERE "SystemCode" = p_SystemCode ORDER BY "Sequence";
+$$;
+
+DROP FUNCTION IF EXISTS "SubDictionary_Select_bySystemCode"(text);
+CREATE OR REPLACE FUNCTION "SubDictionary_Select_bySystemCode"(p_SystemCode text)
+RETURNS SETOF "SubDictionary" LANGUAGE sql STABLE AS $$
+    SELECT * FROM "SubDictionary" WHERE "SystemCode" = p_SystemCode ORDER BY "Sequence";
 $$;

@@ -29,8 +29,10 @@ RETURNS void LANGUAGE sql AS $$
     DELETE FROM "WorkLog" WHERE "WorkLogID" = p_WorkLogID;
 $$;
 
--- WorkLog_Update: upsert of one WorkLog row (the same call creates or modifies); the values arrive in the
--- order WorkLogAccess builds them.
+-- WorkLog_Update: upsert of one WorkLog row; the values arrive in the order WorkLogAccess builds them. A new
+-- log takes every value. Editing one (WorkLogEdit, which sends neither the creator nor the log's rights)
+-- changes its title, content, date and modify time only: the creator, the first create time and
+-- CanModify (which a comment sets) stay.
 CREATE OR REPLACE FUNCTION "WorkLog_Update"(p_WorkLogID text,
     p_WorkLogTitle text,
     p_WorkLogContent text,
@@ -45,10 +47,7 @@ RETURNS void LANGUAGE sql AS $$
     ON CONFLICT ("WorkLogID") DO UPDATE SET
         "WorkLogTitle" = EXCLUDED."WorkLogTitle",
         "WorkLogContent" = EXCLUDED."WorkLogContent",
-        "Creator" = EXCLUDED."Creator",
-        "CreateTime" = EXCLUDED."CreateTime",
         "ModifyTime" = EXCLUDED."ModifyTime",
-        "CanModify" = EXCLUDED."CanModify",
         "WorkLogDate" = EXCLUDED."WorkLogDate";
 $$;
 
@@ -252,9 +251,21 @@ $$;
 -- ---------------------------------------------------------------------------------------------
 
 -- WorkgroupAccess.GetAll: the owner's workgroups and the system ones (WorkgroupType 1).
+-- The list shows the members by name: WorkgroupMember their names, WorkgroupMemberLong each with its
+-- foreign name in parentheses (the name mode of the user's settings).
+DROP FUNCTION IF EXISTS "WorkGroups_Select"(text);
 CREATE OR REPLACE FUNCTION "WorkGroups_Select"(p_OwnerID text)
-RETURNS SETOF "Workgroup" LANGUAGE sql STABLE AS $$
-    SELECT * FROM "Workgroup" WHERE "OwnerID" = p_OwnerID OR "WorkgroupType" = 1 ORDER BY "WorkgroupName";
+RETURNS TABLE ("OwnerID" text, "SystemPreset" boolean, "WorkgroupID" text, "WorkgroupMember" text,
+    "WorkgroupName" text, "WorkgroupType" integer, "WorkgroupMemberLong" text)
+LANGUAGE sql STABLE AS $$
+    SELECT w."OwnerID", w."SystemPreset", w."WorkgroupID",
+        (SELECT string_agg(u."EndUserName", ',' ORDER BY u."EndUserName")
+         FROM "WorkgroupMember" wm JOIN "EndUser" u ON u."EndUserID" = wm."EndUserID" WHERE wm."WorkgroupID" = w."WorkgroupID"),
+        w."WorkgroupName", w."WorkgroupType",
+        (SELECT string_agg(CASE WHEN COALESCE(u."ForeignName", '') = '' THEN u."EndUserName"
+                ELSE u."EndUserName" || '(' || u."ForeignName" || ')' END, ',' ORDER BY u."EndUserName")
+         FROM "WorkgroupMember" wm JOIN "EndUser" u ON u."EndUserID" = wm."EndUserID" WHERE wm."WorkgroupID" = w."WorkgroupID")
+    FROM "Workgroup" w WHERE w."OwnerID" = p_OwnerID OR w."WorkgroupType" = 1 ORDER BY w."WorkgroupName";
 $$;
 
 CREATE OR REPLACE FUNCTION "WorkGroup_Select_byID"(p_WorkgroupID text)
@@ -450,4 +461,88 @@ CREATE OR REPLACE FUNCTION "Affair_Complete"(p_AffairID text, p_IsComplete boole
 RETURNS void LANGUAGE sql AS $$
     UPDATE "Affair" SET "IsComplete" = p_IsComplete, "Modifier" = p_Modifier, "ModifyTime" = p_ModifyTime
     WHERE "AffairID" = p_AffairID;
+$$;
+
+-- ---------------------------------------------------------------------------------------------
+-- Work logs. One "WorkLog" row per entry (Creator = the writer, WorkLogDate = the day it is for);
+-- comments are "WorkLogOpinion" rows. A log whose CanModify is false can no longer be edited.
+-- ---------------------------------------------------------------------------------------------
+
+-- WorkLogAccess.Get (ProcessWorkLogFind): the log with its writer's name, avatar and gender.
+DROP FUNCTION IF EXISTS "WorkLog_Select"(text);
+CREATE OR REPLACE FUNCTION "WorkLog_Select"(p_WorkLogID text)
+RETURNS TABLE ("WorkLogID" text, "WorkLogTitle" text, "WorkLogContent" text, "Creator" text, "CreateTime" timestamp,
+    "ModifyTime" timestamp, "CanModify" boolean, "WorkLogDate" timestamp,
+    "EndUserName" text, "ForeignName" text, "Avatar" text, "Gender" integer)
+LANGUAGE sql STABLE AS $$
+    SELECT w."WorkLogID", w."WorkLogTitle", w."WorkLogContent", w."Creator", w."CreateTime", w."ModifyTime",
+        COALESCE(w."CanModify", false), w."WorkLogDate", u."EndUserName", u."ForeignName", u."Avatar", COALESCE(u."Gender", 0)
+    FROM "WorkLog" w LEFT JOIN "EndUser" u ON u."EndUserID" = w."Creator"
+    WHERE w."WorkLogID" = p_WorkLogID;
+$$;
+
+-- WorkLogAccess.Gets (ProcessWorkLogsFind): one writer's logs of the days from FromDate up to, not
+-- including, ToDate (the calendar asks for a month as its first day and the next month's first day).
+DROP FUNCTION IF EXISTS "WorkLogs_Select"(text, timestamp, timestamp);
+CREATE OR REPLACE FUNCTION "WorkLogs_Select"(p_Creator text, p_FromDate timestamp, p_ToDate timestamp)
+RETURNS SETOF "WorkLog" LANGUAGE sql STABLE AS $$
+    SELECT * FROM "WorkLog" WHERE "Creator" = p_Creator AND "WorkLogDate" >= p_FromDate AND "WorkLogDate" < p_ToDate
+    ORDER BY "WorkLogDate", "CreateTime";
+$$;
+
+-- WorkLogAccess.GetsByDepartment (ProcessWorkLogsFindByDepartment): the logs of the department's users
+-- in the same range, with the writer's name.
+DROP FUNCTION IF EXISTS "WorkLogs_Select_byDepartment"(text, timestamp, timestamp);
+CREATE OR REPLACE FUNCTION "WorkLogs_Select_byDepartment"(p_DepartmentID text, p_FromDate timestamp, p_ToDate timestamp)
+RETURNS TABLE ("WorkLogID" text, "WorkLogTitle" text, "WorkLogContent" text, "Creator" text, "CreateTime" timestamp,
+    "ModifyTime" timestamp, "CanModify" boolean, "WorkLogDate" timestamp, "EndUserName" text, "ForeignName" text)
+LANGUAGE sql STABLE AS $$
+    SELECT w."WorkLogID", w."WorkLogTitle", w."WorkLogContent", w."Creator", w."CreateTime", w."ModifyTime",
+        COALESCE(w."CanModify", false), w."WorkLogDate", u."EndUserName", u."ForeignName"
+    FROM "WorkLog" w JOIN "EndUser" u ON u."EndUserID" = w."Creator"
+    WHERE u."DepartmentID" = p_DepartmentID AND w."WorkLogDate" >= p_FromDate AND w."WorkLogDate" < p_ToDate
+    ORDER BY w."WorkLogDate", u."EndUserName";
+$$;
+
+-- WorkLogOpinionAccess.Get (ProcessWorkLogOpinionFind): one comment with its writer's name, avatar and gender.
+DROP FUNCTION IF EXISTS "WorkLogOpinion_Select"(text);
+CREATE OR REPLACE FUNCTION "WorkLogOpinion_Select"(p_WorkLogOpinionID text)
+RETURNS TABLE ("WorkLogOpinionID" text, "WorkLogID" text, "OpinionContent" text, "Creator" text, "CreateTime" timestamp,
+    "ModifyTime" timestamp, "EndUserName" text, "ForeignName" text, "Avatar" text, "Gender" integer)
+LANGUAGE sql STABLE AS $$
+    SELECT o."WorkLogOpinionID", o."WorkLogID", o."OpinionContent", o."Creator", o."CreateTime", o."ModifyTime",
+        u."EndUserName", u."ForeignName", COALESCE(u."Avatar", ''), COALESCE(u."Gender", 0)
+    FROM "WorkLogOpinion" o LEFT JOIN "EndUser" u ON u."EndUserID" = o."Creator"
+    WHERE o."WorkLogOpinionID" = p_WorkLogOpinionID;
+$$;
+
+-- WorkLogOpinionAccess.Gets (ProcessWorkLogOpinionsFind): a log's comments, oldest first, with their writers.
+DROP FUNCTION IF EXISTS "WorkLogOpinions_Select"(text);
+CREATE OR REPLACE FUNCTION "WorkLogOpinions_Select"(p_WorkLogID text)
+RETURNS TABLE ("WorkLogOpinionID" text, "WorkLogID" text, "OpinionContent" text, "Creator" text, "CreateTime" timestamp,
+    "ModifyTime" timestamp, "EndUserName" text, "ForeignName" text, "Avatar" text, "Gender" integer)
+LANGUAGE sql STABLE AS $$
+    SELECT o."WorkLogOpinionID", o."WorkLogID", o."OpinionContent", o."Creator", o."CreateTime", o."ModifyTime",
+        u."EndUserName", u."ForeignName", COALESCE(u."Avatar", ''), COALESCE(u."Gender", 0)
+    FROM "WorkLogOpinion" o LEFT JOIN "EndUser" u ON u."EndUserID" = o."Creator"
+    WHERE o."WorkLogID" = p_WorkLogID ORDER BY o."CreateTime";
+$$;
+
+-- WorkLogOpinionAccess.Update (ProcessWorkLogOpinionModify). A new comment is stored whole and sets its
+-- log's CanModify to LogCanModify (the reviewer may leave the log open for changes or close it).
+-- Editing a comment (WorkLogOpinionEdit sends only its id, text and times) changes its text and modify
+-- time; its log, writer and create time stay, and so does the log's CanModify.
+CREATE OR REPLACE FUNCTION "WorkLogOpinion_Update"(p_WorkLogOpinionID text, p_WorkLogID text, p_OpinionContent text,
+    p_Creator text, p_CreateTime timestamp, p_ModifyTime timestamp, p_LogCanModify boolean)
+RETURNS void LANGUAGE plpgsql AS $$
+BEGIN
+    IF EXISTS (SELECT 1 FROM "WorkLogOpinion" WHERE "WorkLogOpinionID" = p_WorkLogOpinionID) THEN
+        UPDATE "WorkLogOpinion" SET "OpinionContent" = p_OpinionContent, "ModifyTime" = p_ModifyTime
+        WHERE "WorkLogOpinionID" = p_WorkLogOpinionID;
+    ELSE
+        INSERT INTO "WorkLogOpinion" ("WorkLogOpinionID", "WorkLogID", "OpinionContent", "Creator", "CreateTime", "ModifyTime")
+        VALUES (p_WorkLogOpinionID, p_WorkLogID, p_OpinionContent, p_Creator, p_CreateTime, p_ModifyTime);
+        UPDATE "WorkLog" SET "CanModify" = COALESCE(p_LogCanModify, false) WHERE "WorkLogID" = p_WorkLogID;
+    END IF;
+END;
 $$;

@@ -9,9 +9,7 @@
     <link href="../CSS/gridview.css" type="text/css" rel="Stylesheet" />
     <link href="../CSS/control.css" type="text/css" rel="Stylesheet" />
     <link href="../CSS/jquery.confirm.css" type="text/css" rel="Stylesheet" />
-    <script src="../Scripts/jquery.js" type="text/javascript"></script>
-    <script src="../Scripts/jquery.confirm.js" type="text/javascript"></script>
-    <script src="../Scripts/Administration/CleanupLog.js" type="text/javascript"></script>
+    <script src="../Scripts/administration.js" type="text/javascript"></script>
 </head>
 <body onload="Load_Init()">
     <form id="form1" runat="server">

@@ -76,4 +76,12 @@ public partial class CRM_PaymentEdit : System.Web.SessionState.IRequiresSessionS
     protected global::AjaxControlToolkit.CalendarExtender CalendarExtender1;
     protected global::System.Web.UI.ScriptManager ScriptManager1;
     protected global::System.Web.UI.HtmlControls.HtmlForm form1;
+
+    // The compiled class's markup is a blank placeholder, so the finance script its controls call
+    // (the picker's onOK, the delete confirmation) is registered here.
+    protected override void OnPreRender(System.EventArgs e)
+    {
+        base.OnPreRender(e);
+        ClientScript.RegisterClientScriptInclude(typeof(CRM_PaymentEdit), "finance", ResolveUrl("~/Scripts/finance.js"));
+    }
 }

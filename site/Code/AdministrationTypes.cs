@@ -34,7 +34,15 @@ public enum SystemLanguage
     TraditionalChinese = Constants.LANGUAGE_TRADITIONAL,
     English = Constants.LANGUAGE_ENGLISH,
     ChineseMacao = Constants.LANGUAGE_JAPANESE,
-    ChineseHongkong = Constants.LANGUAGE_KOREAN
+    ChineseHongkong = Constants.LANGUAGE_KOREAN,
+    // The names the office-supplies registration page uses: it reads the unit's column
+    // uDataValueN for the Nth name below and falls back to zh_CN, the id 3 the other pages fall
+    // back to; so these names count 1..5 in this order.
+    en_US = 1,
+    zh_TW = 2,
+    zh_CN = 3,
+    ko_KR = 4,
+    ja_JP = 5
 }
 
 /// <summary>

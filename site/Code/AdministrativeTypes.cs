@@ -109,7 +109,14 @@ public enum OALanguage
     TraditionalChinese = 2,
     SimplifiedChinese = 3,
     French = 4,
-    German = 5
+    German = 5,
+
+    // The names the personal file cabinet uses (PersonalOffice), numbered as Constants.LANGUAGE_*.
+    CHINESE = Constants.LANGUAGE_SIMPLE,
+    CHT = Constants.LANGUAGE_TRADITIONAL,
+    ENGLISH = Constants.LANGUAGE_ENGLISH,
+    JAPANESE = Constants.LANGUAGE_JAPANESE,
+    KOREAN = Constants.LANGUAGE_KOREAN
 }
 
 /// <summary>
@@ -160,6 +167,53 @@ public static class Information
     }
 }
 
+
+/// <summary>
+/// An office-supplies registration's type (Constants.REGISTRATIONTYPE_*): receiving and borrowing
+/// take items out of stock, returning puts them back.
+/// </summary>
+public enum RegistrationType
+{
+    Receive = Constants.REGISTRATIONTYPE_RECEIVE,
+    Borrow = Constants.REGISTRATIONTYPE_BORROW,
+    Return = Constants.REGISTRATIONTYPE_RETURN
+}
+
+/// <summary>
+/// An office-supplies item's use situation under the name the registration page uses
+/// (Constants.USESITUATION_*).
+/// </summary>
+public enum SystemDictionaryUsingSituation
+{
+    InUsing = Constants.USESITUATION_INUSE,
+    Unused = Constants.USESITUATION_UNUSED
+}
+
+/// <summary>
+/// A vehicle's status under the names the usage and maintenance pages use
+/// (Constants.VEHICLESTATUS_*); Free and Valid are a vehicle at hand.
+/// </summary>
+public enum VehicleStatus
+{
+    Free = Constants.VEHICLESTATUS_NORMAL,
+    Valid = Constants.VEHICLESTATUS_NORMAL,
+    Out = Constants.VEHICLESTATUS_OUT,
+    Maintenance = Constants.VEHICLESTATUS_MAINTAIN
+}
+
+namespace Common
+{
+    /// <summary>
+    /// Data-dictionary type codes under the names the registration page uses, as Constants
+    /// numbers them.
+    /// </summary>
+    public enum SystemDictionaryTypeCode
+    {
+        FixedAssetClassification = Constants.DICT_FIXEDASSETCLASSIFICATION,
+        IncreasingMode = Constants.DICT_INCREASINGMODE,
+        OfficeSuppliesCategory = Constants.DICT_OFFICESUPPLIESCATEGORY
+    }
+}
 
 namespace ASP
 {

@@ -101,3 +101,20 @@ public class CustomerAutoCompleteHandler : System.Web.IHttpHandler
         context.Response.Write(new System.Web.Script.Serialization.JavaScriptSerializer().Serialize(names));
     }
 }
+
+namespace Common
+{
+    /// <summary>
+    /// The sales order under the name the order list uses for its status values
+    /// (Common.SalesOrder.SalesOrderStatus, the entity's nested enum).
+    /// </summary>
+    public class SalesOrder : FenlaNor.Common.SalesOrder
+    {
+    }
+}
+
+// The sales-order shell (012_part SalesOrderCreate.aspx.cs) names this namespace in a using directive
+// but uses nothing from it.
+namespace OA.DAO
+{
+}

@@ -83,3 +83,17 @@ public enum UIEmployeeStatus
     Position = Constants.STATUS_NORMAL,
     Leave = Constants.STATUS_LEAVE
 }
+
+/// <summary>
+/// Language ids of the payroll export. Its column headers read the salary item's name field N
+/// (SalaryItemNameN) for the Nth name below, and those fields hold the languages in Constants' order
+/// (the third, English, is the id 3 the pages fall back to); so the names count 1..5 in this order.
+/// </summary>
+public enum LanguageID
+{
+    English = 1,
+    TraditionalChinese = 2,
+    SimpleChinese = 3,
+    SimpleChineseA = 4,
+    TraditionalChineseA = 5
+}

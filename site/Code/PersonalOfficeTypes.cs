@@ -78,3 +78,19 @@ public enum MessageType
     WorkMessage2 = Constants.MESSAGETYPE_WORK2,
     WorkMessage3 = Constants.MESSAGETYPE_WORK3
 }
+
+/// <summary>
+/// A file type's description in the user's language, as the file cabinets show it beside a file.
+/// </summary>
+public class FileTypeDescription
+{
+    public string FileExtension { get; set; }
+    public string Description { get; set; }
+}
+
+/// <summary>
+/// The base of the personal file cabinet page: a plain page that uses session state.
+/// </summary>
+public class BasePage_management : System.Web.UI.Page, System.Web.SessionState.IRequiresSessionState
+{
+}

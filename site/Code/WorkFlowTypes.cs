@@ -401,6 +401,108 @@ public class SilverlightFaultBehaviorAttribute : Attribute, IServiceBehavior
     }
 }
 
+/// <summary>
+/// Answers FormContentService.svc: the flow designer's SOAP 1.1 calls (basicHttpBinding, actions
+/// urn:FormContentService/{operation}, as its ServiceReferences.ClientConfig expects) run the
+/// FormContentService operation of that name, and its result goes back in the envelope WCF writes
+/// (data contracts of namespace http://schemas.datacontract.org/2004/07/). Mono's own WCF host is not
+/// used: its listener thread brings the whole server process down when the application reloads.
+/// </summary>
+public class FormContentServiceHandler : System.Web.IHttpHandler
+{
+    private const string SoapNamespace = "http://schemas.xmlsoap.org/soap/envelope/";
+
+    public bool IsReusable
+    {
+        get { return true; }
+    }
+
+    public void ProcessRequest(System.Web.HttpContext context)
+    {
+        if (context.Request.HttpMethod != "POST")
+        {
+            context.Response.ContentType = "text/html";
+            context.Response.Write("<html><head><title>Service FormContentService</title></head><body><p>FormContentService: DoWork, GetControls, GetEndUsers, GetWorkgroups, GetRoles.</p></body></html>");
+            return;
+        }
+
+        System.Xml.Linq.XElement operation = null;
+        try
+        {
+            System.Xml.Linq.XDocument envelope = System.Xml.Linq.XDocument.Load(context.Request.InputStream);
+            System.Xml.Linq.XElement body = envelope.Root.Element(System.Xml.Linq.XName.Get("Body", SoapNamespace));
+            if (body != null)
+            {
+                foreach (System.Xml.Linq.XElement element in body.Elements())
+                {
+                    operation = element;
+                    break;
+                }
+            }
+        }
+        catch (System.Xml.XmlException)
+        {
+        }
+
+        FormContentService service = new FormContentService();
+        object result = null;
+        Type resultType = null;
+        string name = operation == null ? "" : operation.Name.LocalName;
+        switch (name)
+        {
+            case "DoWork":
+                service.DoWork();
+                break;
+            case "GetControls":
+                System.Xml.Linq.XElement flowid = operation.Element(System.Xml.Linq.XName.Get("flowid", ""));
+                result = service.GetControls(flowid == null ? null : flowid.Value);
+                resultType = typeof(Controls);
+                break;
+            case "GetEndUsers":
+                result = service.GetEndUsers();
+                resultType = typeof(EndUsers);
+                break;
+            case "GetWorkgroups":
+                result = service.GetWorkgroups();
+                resultType = typeof(Workgroups);
+                break;
+            case "GetRoles":
+                result = service.GetRoles();
+                resultType = typeof(Roles);
+                break;
+            default:
+                WriteFault(context, "The message's action is not an operation of FormContentService.");
+                return;
+        }
+
+        context.Response.ContentType = "text/xml; charset=utf-8";
+        System.Xml.XmlWriterSettings settings = new System.Xml.XmlWriterSettings();
+        settings.Encoding = new System.Text.UTF8Encoding(false);
+        using (System.Xml.XmlWriter writer = System.Xml.XmlWriter.Create(context.Response.OutputStream, settings))
+        {
+            writer.WriteStartElement("s", "Envelope", SoapNamespace);
+            writer.WriteStartElement("s", "Body", SoapNamespace);
+            writer.WriteStartElement(name + "Response", "");
+            if (result != null)
+            {
+                DataContractSerializer serializer = new DataContractSerializer(resultType, name + "Result", "");
+                serializer.WriteObject(writer, result);
+            }
+            writer.WriteEndElement();
+            writer.WriteEndElement();
+            writer.WriteEndElement();
+        }
+    }
+
+    private static void WriteFault(System.Web.HttpContext context, string reason)
+    {
+        // Faults go back with status 200, as SilverlightFaultBehavior makes WCF send them.
+        context.Response.ContentType = "text/xml; charset=utf-8";
+        context.Response.Write("<s:Envelope xmlns:s=\"" + SoapNamespace + "\"><s:Body><s:Fault><faultcode>s:Client</faultcode><faultstring>" +
+            System.Web.HttpUtility.HtmlEncode(reason) + "</faultstring></s:Fault></s:Body></s:Envelope>");
+    }
+}
+
 // FormContentServiceAdapter names this namespace in a using; none of its types are used.
 namespace FenlaNor.BusinessLogic.ValueObject
 {

@@ -95,3 +95,24 @@ function deleteFileType() {
         window.location.href = "CommonDelete.aspx?Type=filetype&id=" + encodeURIComponent(document.getElementById("hidID").value);
     }
 }
+
+// Log pages (SystemLog, ErrorLog, CleanupLog), called as the page opens. On CleanupLog it gives the four
+// delete buttons their work: after the question in hidTitle/hidMessage, CommonDelete removes the system
+// log (buttons 1, 2) or error log (3, 4) rows older than 30 (1, 3) or 180 (2, 4) days.
+function Load_Init() {
+    var targets = { btnDelete1: "systemlog&id=30", btnDelete2: "systemlog&id=180", btnDelete3: "errorlog&id=30", btnDelete4: "errorlog&id=180" };
+    for (var id in targets) {
+        var button = document.getElementById(id);
+        if (button) {
+            button.onclick = (function (query) {
+                return function () {
+                    var title = document.getElementById("hidTitle");
+                    var message = document.getElementById("hidMessage");
+                    if (confirm((title ? title.value + "\n" : "") + (message ? message.value : ""))) {
+                        window.location.href = "CommonDelete.aspx?Type=" + query;
+                    }
+                };
+            })(targets[id]);
+        }
+    }
+}

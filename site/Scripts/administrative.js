@@ -201,3 +201,24 @@ function AdmWireDelete() {
     }
 }
 if (window.addEventListener) window.addEventListener('load', AdmWireDelete);
+
+// Office supplies: a row of the catalogue opens the item with its history; a row of the stock-in
+// list opens that stock-in record; a row of the registration list opens that registration.
+function OfficeSuppliesEdit(id) {
+    AdmOpenInFrame('OfficeSuppliesEdit.aspx?id=' + encodeURIComponent(id));
+}
+function OfficeSuppliesStorageEdit(id) {
+    AdmOpenInFrame('OfficeSuppliesStorageEdit.aspx?id=' + encodeURIComponent(id));
+}
+function OfficeSuppliesRegistrationEdit(id) {
+    AdmOpenInFrame('OfficeSuppliesRegistrationEdit.aspx?id=' + encodeURIComponent(id));
+}
+
+// Vehicle usage list: a row opens the usage record; maintenance list: a row opens the maintenance
+// record.
+function VehicleUsageEdit(id) {
+    AdmOpenInFrame('VehicleUsageEdit.aspx?id=' + encodeURIComponent(id));
+}
+function VehicleMaintenanceEdit(id) {
+    AdmOpenInFrame('VehicleMaintenanceForm.aspx?id=' + encodeURIComponent(id));
+}

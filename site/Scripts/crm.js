@@ -38,4 +38,34 @@ function frmCommon_Load_Init() {
     f.style.height = Math.max(400, (window.innerHeight || document.documentElement.clientHeight) - 80) + "px";
 }
 
+// The customer merger's button (input btnMerger) asks for confirmation with the page's hidden texts
+// (hidMessage) and then presses the hidden server button btnMergerTrue.
+function BindMergerConfirm() {
+    var btn = document.getElementById("btnMerger");
+    var btnTrue = document.getElementById("btnMergerTrue");
+    if (!btn || !btnTrue) return;
+    btn.onclick = function () {
+        var msg = document.getElementById("hidMessage");
+        if (confirm(msg && msg.value ? msg.value : "?")) btnTrue.click();
+        return false;
+    };
+}
+
+// The business-event list's rows open the event in a window of its own (its save and close buttons
+// close that window).
+function EventEdit(id) {
+    window.open("BusinessEventEdit.aspx?eventid=" + encodeURIComponent(id), "_blank");
+}
+
 if (window.addEventListener) window.addEventListener("load", BindDeleteConfirm);
+if (window.addEventListener) window.addEventListener("load", BindMergerConfirm);
+
+// The sales-order list's rows open the order in a window of its own.
+function OrderEdit(id) {
+    window.open("SalesOrderEdit.aspx?id=" + encodeURIComponent(id), "_blank");
+}
+
+// The sales order's delivery rows open that delivery of the order.
+function DeliveryEdit(id, soid) {
+    window.location.href = "SalesDeliveryEdit.aspx?id=" + encodeURIComponent(id) + "&soid=" + encodeURIComponent(soid);
+}

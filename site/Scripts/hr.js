@@ -119,10 +119,13 @@ function ResumeDelete() {
     else if (window.attachEvent) window.attachEvent('onload', bind);
 })();
 
-// Staff salaries: a row opens the employee's salary standard (the empty id opens a new one for
-// the employee).
-function SalaryEdit(id, staffid) {
-    HROpenInFrame('StaffSalaryEdit.aspx?id=' + encodeURIComponent(id) + '&staffid=' + encodeURIComponent(staffid));
+// Staff salaries: a row opens the employee's salary standard; payroll: a row opens the employee's
+// salary sheet of the month (the third value). The empty id opens a new one for the employee.
+function SalaryEdit(id, staffid, month) {
+    var page = /Payroll\.aspx$/i.test(window.location.pathname) ? 'PayrollEdit.aspx' : 'StaffSalaryEdit.aspx';
+    var url = page + '?id=' + encodeURIComponent(id) + '&staffid=' + encodeURIComponent(staffid);
+    if (page == 'PayrollEdit.aspx') url += '&month=' + encodeURIComponent(month);
+    HROpenInFrame(url);
 }
 
 // Salary standard: delete it, or (asking with hidMessage1) reset it to the employee's scheme;
@@ -137,4 +140,9 @@ function SalaryStandardReset() {
     if (!confirm((title ? title.value + '\n' : '') + (message ? message.value : ''))) return false;
     window.location.href = 'CRMDelete.aspx?type=salarystandardreset&id=' + encodeURIComponent(document.getElementById('hidSalaryStandardID').value);
     return false;
+}
+
+// Salary sheet: delete it; the dispatcher then returns the parent page to the payroll.
+function PayrollDelete() {
+    return HRDelete('salary', document.getElementById('hidSalaryID').value);
 }

@@ -23,6 +23,7 @@ function frmCommon_Load_Init() {
 // SendMessage has one list: the recipients' ids and their shown names.
 function MailFields(n) {
     if (document.getElementById('txtRecipientID')) return { ids: 'txtRecipientID', names: 'txtRecipient', flag: null, tree: 'tvwDepartment' };
+    if (document.getElementById('txtMember')) return { ids: 'txtAddressee', names: 'txtMember', flag: null, tree: 'tvwDepartment' };
     if (n == '2') return { ids: 'txtCc', names: 'txtCcMember', flag: 'chkCc', tree: 'tvwDepartment2' };
     if (n == '3') return { ids: 'txtBcc', names: 'txtBccMember', flag: 'chkBcc', tree: 'tvwDepartment3' };
     return { ids: 'txtAddressee', names: 'txtToMember', flag: null, tree: 'tvwDepartment' };
@@ -56,13 +57,19 @@ function TreeChecked(n) {
     var boxes = tree.getElementsByTagName('input');
     for (var j = 0; j < boxes.length; j++) {
         if (boxes[j].type != 'checkbox' || !boxes[j].checked) continue;
-        var link = document.getElementById(boxes[j].id.replace(/n(\d+)CheckBox$/, 't$1'));
+        var link = TreeBoxLink(boxes[j]);
         if (!link) continue;
         var id = link.getAttribute('href') || '';
         if (/^[0-9a-fA-F]{8}-[0-9a-fA-F]{4}-[0-9a-fA-F]{4}-[0-9a-fA-F]{4}-[0-9a-fA-F]{12}$/.test(id)) {
             AddAddressee(n, id, link.innerText || link.textContent);
         }
     }
+}
+// The link of a tree node's check box: "tvwX_cs_0_1" names the box of the node whose link is
+// "tvwX_0_1_txt" (Mono); "tvwXn3CheckBox" the one of "tvwXt3" (.NET).
+function TreeBoxLink(box) {
+    if (box.name && /_cs_/.test(box.name)) return document.getElementById(box.name.replace(/_cs_(.*)$/, '_$1_txt'));
+    return box.id ? document.getElementById(box.id.replace(/n(\d+)CheckBox$/, 't$1')) : null;
 }
 function OnClientTreeNodeChecked() {
     if (document.getElementById('txtRecipientID')) { RecipientClicked(window.event); return; }
@@ -94,7 +101,10 @@ function workgroupselect(n, name, id) { AddAddressee(n, id + '-g', name); }
 // The selectors of the address lists, the Cc and Bcc rows.
 function ShowSelect(n) {
     document.getElementById('divSelectAll').style.display = 'block';
-    for (var i = 1; i <= 3; i++) document.getElementById('divSelect' + i).style.display = (String(i) == n ? 'block' : 'none');
+    for (var i = 1; i <= 3; i++) {
+        var div = document.getElementById('divSelect' + i);
+        if (div) div.style.display = (String(i) == n ? 'block' : 'none');
+    }
 }
 function HideSelect(n) { document.getElementById('divSelectAll').style.display = 'none'; }
 function ShowCc(show) {
@@ -245,5 +255,80 @@ function AffairSelectUsers() {
 function AffairDelete() {
     if (confirm(document.getElementById('hidTitle').value + '\n' + document.getElementById('hidMessage').value)) {
         document.getElementById('btnDeleteTrue').click();
+    }
+}
+
+// WorkgroupAdd: the page lists a workgroup's members as "id,name;" pairs; they become the member ids
+// (txtAddressee, which is saved) and the shown names, and their users are ticked in the tree.
+function WorkgroupMemberInit() {
+    var ids = document.getElementById('txtAddressee');
+    var names = document.getElementById('txtMember');
+    if (!ids || !names || ids.value || names.value.indexOf(',') < 0) return;
+    var pairs = names.value.split(';');
+    ids.value = '';
+    names.value = '';
+    for (var i = 0; i < pairs.length; i++) {
+        var k = pairs[i].indexOf(',');
+        if (k < 0) continue;
+        ids.value += pairs[i].substring(0, k) + ',';
+        names.value += pairs[i].substring(k + 1) + ';';
+    }
+    var tree = document.getElementById('tvwDepartment');
+    var boxes = tree ? tree.getElementsByTagName('input') : [];
+    for (var j = 0; j < boxes.length; j++) {
+        var link = TreeBoxLink(boxes[j]);
+        if (link && (',' + ids.value).indexOf(',' + link.getAttribute('href') + ',') >= 0) boxes[j].checked = true;
+    }
+}
+
+// WorkgroupAdd: delete the workgroup after the page's confirmation, through the hidden delete button.
+function WorkgroupDelete() {
+    if (confirm(document.getElementById('hidTitle').value + '\n' + document.getElementById('hidMessage').value)) {
+        document.getElementById('btnDeleteTrue').click();
+    }
+}
+
+// Work log (WorkLog, DepartmentWorkLog, WorkLogInfo). A calendar's log link shows the log's page in the
+// info tab's frame; a calendar opened for one log (WorkLog.aspx?id=, kept in txtWorkLogID) opens it at once.
+function WorkLogEdit(id) {
+    var frame = document.getElementById('frmTabContainer');
+    if (!frame) { window.location.href = 'WorkLogInfo.aspx?id=' + encodeURIComponent(id); return; }
+    frame.src = 'WorkLogInfo.aspx?id=' + encodeURIComponent(id);
+    var panel = document.getElementById('tpWorkLogInfo') || document.getElementById('TabContainer1_tpWorkLogInfo');
+    if (panel && panel.scrollIntoView) panel.scrollIntoView();
+}
+function LoadWorkLog() {
+    var log = document.getElementById('txtWorkLogID');
+    if (log && log.value) WorkLogEdit(log.value);
+}
+
+// WorkLogInfo: "comment" goes to the comment box; the log's delete link (class delete2) and each
+// comment's delete link (attributes xid, xlogid) ask first, then delete through CommonDelete.aspx.
+function comment() {
+    var box = document.getElementById('txtComment');
+    if (box) { if (box.scrollIntoView) box.scrollIntoView(); box.focus(); }
+    return false;
+}
+function WorkLogInfo_Init() {
+    var links = document.getElementsByTagName('a');
+    for (var i = 0; i < links.length; i++) {
+        var link = links[i];
+        if (link.getAttribute('xid')) {
+            link.onclick = function () {
+                WorkLogDeleteConfirm('CommonDelete.aspx?type=worklogopinion&id=' + encodeURIComponent(this.getAttribute('xid'))
+                    + '&logid=' + encodeURIComponent(this.getAttribute('xlogid')));
+                return false;
+            };
+        } else if (/\bdelete2\b/.test(link.className)) {
+            link.onclick = function () {
+                WorkLogDeleteConfirm('CommonDelete.aspx?type=worklog&id=' + encodeURIComponent(document.getElementById('hidWorkLogID').value));
+                return false;
+            };
+        }
+    }
+}
+function WorkLogDeleteConfirm(url) {
+    if (confirm(document.getElementById('hidTitle').value + '\n' + document.getElementById('hidMessage').value)) {
+        window.location.href = url;
     }
 }

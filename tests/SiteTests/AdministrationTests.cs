@@ -466,5 +466,413 @@ namespace SiteTests
                 WebSession.Scalar("DELETE FROM \"DataDictionary\" WHERE \"ID\" = $1", id);
             }
         }
+
+        // ---------------------------------------------------------------- sub-types
+
+        [Fact]
+        public void SubtypeIsAddedFromItsValueEditedAndDeleted()
+        {
+            var web = Admin();
+            string name = Unique("Cert");
+            string dd = Guid.NewGuid().ToString();
+            WebSession.Scalar("INSERT INTO \"DataDictionary\" (\"ID\", \"DataType\", \"DataValue1\", \"DataValue2\", \"DataValue3\", \"DataValue4\", \"DataValue5\", \"Sequence\", \"SystemPreset\") VALUES ($1, 29, $2, $2, $2, $2, $2, 1, false)", dd, name);
+            try
+            {
+                // Category 29 is one of those whose values have sub-types.
+                web.Get("Administration/BasicInfoEdit.aspx?id=" + dd);
+                web.Post(Values("1", name), "btnAddSubtype");
+                Assert.Contains("SubtypeEdit.aspx?ddid=" + dd, web.Location.PathAndQuery);
+                Assert.Contains(name + " / " + name, web.Html);
+                Assert.Contains("value=\"1\"", web.Html);
+                string sub = Unique("Sub");
+                web.Post(Values("1", sub), "btnSave");
+                Assert.Contains("BasicInfoEdit.aspx?id=" + dd, web.Location.PathAndQuery);
+                string id = (string)WebSession.Scalar("SELECT \"ID\" FROM \"SubDictionary\" WHERE \"DataValue3\" = $1", sub);
+                Assert.NotNull(id);
+                Assert.Equal(dd, WebSession.Scalar("SELECT \"DataDictionaryID\" FROM \"SubDictionary\" WHERE \"ID\" = $1", id));
+                Assert.Contains("SubtypeEdit.aspx?id=" + id, web.Html);
+                Assert.Contains(sub, web.Html);
+
+                web.Get("Administration/SubtypeEdit.aspx?id=" + id);
+                Assert.Contains("value=\"" + sub + "\"", web.Html);
+                Assert.Contains("id=\"btnDelete\"", web.Html);
+                web.Post(Values("4", sub + "x"), "btnSave");
+                Assert.Equal(sub + "x", WebSession.Scalar("SELECT \"DataValue3\" FROM \"SubDictionary\" WHERE \"ID\" = $1", id));
+                Assert.Equal(4, WebSession.Scalar("SELECT \"Sequence\" FROM \"SubDictionary\" WHERE \"ID\" = $1", id));
+
+                web.Get("Administration/CommonDelete.aspx?Type=subdictionary&id=" + id + "&ddid=" + dd);
+                Assert.Contains("BasicInfoEdit.aspx?id=" + dd, web.Location.PathAndQuery);
+                Assert.Equal(0L, WebSession.Scalar("SELECT count(*) FROM \"SubDictionary\" WHERE \"ID\" = $1", id));
+            }
+            finally
+            {
+                WebSession.Scalar("DELETE FROM \"SubDictionary\" WHERE \"DataDictionaryID\" = $1", dd);
+                WebSession.Scalar("DELETE FROM \"DataDictionary\" WHERE \"ID\" = $1", dd);
+            }
+        }
+
+        [Fact]
+        public void SubtypePageWithoutItsValueSavesNothingAndAPresetSubtypeCannotBeDeleted()
+        {
+            var web = Admin();
+            web.Get("Administration/SubtypeEdit.aspx?ddid=" + Guid.NewGuid());
+            Assert.Contains("No data found", web.Html);
+            Assert.DoesNotContain("id=\"btnSave\"", web.Html);
+
+            string dd = Guid.NewGuid().ToString();
+            string id = Guid.NewGuid().ToString();
+            string name = Unique("Sub");
+            WebSession.Scalar("INSERT INTO \"DataDictionary\" (\"ID\", \"DataType\", \"DataValue1\", \"DataValue2\", \"DataValue3\", \"DataValue4\", \"DataValue5\", \"Sequence\") VALUES ($1, 45, $2, $2, $2, $2, $2, 1)", dd, name);
+            WebSession.Scalar("INSERT INTO \"SubDictionary\" (\"ID\", \"DataDictionaryID\", \"DataValue1\", \"DataValue2\", \"DataValue3\", \"DataValue4\", \"DataValue5\", \"Sequence\", \"SystemPreset\") VALUES ($1, $2, $3, $3, $3, $3, $3, 1, true)", id, dd, name);
+            try
+            {
+                web.Get("Administration/SubtypeEdit.aspx?id=" + id);
+                Assert.Contains("value=\"" + name + "\"", web.Html);
+                Assert.Contains("readonly", web.Html);
+                Assert.DoesNotContain("id=\"btnDelete\"", web.Html);
+            }
+            finally
+            {
+                WebSession.Scalar("DELETE FROM \"SubDictionary\" WHERE \"DataDictionaryID\" = $1", dd);
+                WebSession.Scalar("DELETE FROM \"DataDictionary\" WHERE \"ID\" = $1", dd);
+            }
+        }
+
+        // ---------------------------------------------------------------- custom attributes and file types
+
+        [Fact]
+        public void CustomAttributeIsListedByItsModuleAndRelabelled()
+        {
+            var web = Admin();
+            string id = Guid.NewGuid().ToString();
+            string name = Unique("Attr");
+            WebSession.Scalar("INSERT INTO \"CustomAttribute\" (\"ID\", \"ModuleID\", \"SortNumber\", \"DataValue1\", \"DataValue2\", \"DataValue3\", \"DataValue4\", \"DataValue5\", \"IsEnable\", \"SystemPreset\") VALUES ($1, 4, 99, $2, $2, $2, $2, $2, false, false)", id, name);
+            try
+            {
+                web.Get("Administration/CustomAttrManagement.aspx");
+                Assert.Contains("href=\"CustomAttrList.aspx?moduleid=4\"", web.Html);
+                Assert.Contains("name=\"frmCommon\"", web.Html);
+
+                web.Get("Administration/CustomAttrList.aspx?moduleid=4");
+                Assert.Contains(name, web.Html);
+                Assert.Contains("CustomAttrEdit.aspx?id=" + id, web.Html);
+
+                web.Get("Administration/CustomAttrEdit.aspx?id=" + id);
+                Assert.Contains("value=\"" + name + "\"", web.Html);
+                web.Post(new Dictionary<string, string> {
+                    { "txtDataValue1", name + "x" }, { "txtDataValue2", name + "x" }, { "txtDataValue3", name + "x" },
+                    { "txtDataValue4", name + "x" }, { "txtDataValue5", name + "x" }, { "chkEnable", "on" } }, "btnSave");
+                Assert.Contains("CustomAttrList.aspx?moduleid=4", web.Location.PathAndQuery);
+                Assert.Equal(name + "x", WebSession.Scalar("SELECT \"DataValue3\" FROM \"CustomAttribute\" WHERE \"ID\" = $1", id));
+                Assert.Equal(true, WebSession.Scalar("SELECT \"IsEnable\" FROM \"CustomAttribute\" WHERE \"ID\" = $1", id));
+                Assert.Equal(99, WebSession.Scalar("SELECT \"SortNumber\" FROM \"CustomAttribute\" WHERE \"ID\" = $1", id));
+            }
+            finally
+            {
+                WebSession.Scalar("DELETE FROM \"CustomAttribute\" WHERE \"ID\" = $1", id);
+            }
+        }
+
+        private static Dictionary<string, string> FileTypeValues(string extension, string name)
+        {
+            return new Dictionary<string, string> {
+                { "txtFileExtension", extension }, { "txtDataValue1", name }, { "txtDataValue2", name }, { "txtDataValue3", name },
+                { "txtDataValue4", name }, { "txtDataValue5", name } };
+        }
+
+        [Fact]
+        public void FileTypeIsAddedListedEditedAndDeleted()
+        {
+            var web = Admin();
+            string extension = "." + Guid.NewGuid().ToString("N").Substring(0, 8);
+            string name = Unique("Type");
+            try
+            {
+                web.Get("Administration/FileTypeManagement.aspx");
+                Assert.Contains("src=\"FileTypeEdit.aspx\"", web.Html);
+                web.Get("Administration/FileTypeEdit.aspx");
+                web.Post(FileTypeValues(extension.ToUpper(), name), "btnSave");
+                Assert.Contains("parent.location.href='FileTypeManagement.aspx'", web.Html);
+                string id = (string)WebSession.Scalar("SELECT \"FileTypeID\" FROM \"FileType\" WHERE \"FileExtension\" = $1", extension);
+                Assert.NotNull(id);
+
+                web.Get("Administration/FileTypeManagement.aspx");
+                Assert.Contains(extension, web.Html);
+                Assert.Contains("FileTypeEdit(&#39;" + id + "&#39;)", web.Html);
+
+                web.Get("Administration/FileTypeEdit.aspx?id=" + id);
+                Assert.Contains("value=\"" + name + "\"", web.Html);
+                web.Post(FileTypeValues(extension, name + "x"), "btnSave");
+                Assert.Equal(name + "x", WebSession.Scalar("SELECT \"DataValue3\" FROM \"FileType\" WHERE \"FileTypeID\" = $1", id));
+
+                web.Get("Administration/CommonDelete.aspx?Type=filetype&id=" + id);
+                Assert.Contains("parent.location.href='FileTypeManagement.aspx'", web.Html);
+                Assert.Equal(0L, WebSession.Scalar("SELECT count(*) FROM \"FileType\" WHERE \"FileTypeID\" = $1", id));
+            }
+            finally
+            {
+                WebSession.Scalar("DELETE FROM \"FileType\" WHERE lower(\"FileExtension\") = $1", extension);
+            }
+        }
+
+        [Fact]
+        public void FileTypeNeedsOneDottedExtensionThatIsNotTakenYet()
+        {
+            var web = Admin();
+            string extension = "." + Guid.NewGuid().ToString("N").Substring(0, 8);
+            string id = Guid.NewGuid().ToString();
+            WebSession.Scalar("INSERT INTO \"FileType\" (\"FileTypeID\", \"FileExtension\", \"DataValue3\") VALUES ($1, $2, 'x')", id, extension);
+            try
+            {
+                foreach (string wrong in new[] { extension.Substring(1), extension + ".x", ". x", extension.ToUpper() })
+                {
+                    web.Get("Administration/FileTypeEdit.aspx");
+                    web.Post(FileTypeValues(wrong, "x"), "btnSave");
+                    Assert.DoesNotContain("parent.location.href", web.Html);
+                }
+                Assert.Equal(1L, WebSession.Scalar("SELECT count(*) FROM \"FileType\" WHERE lower(\"FileExtension\") LIKE $1", "%" + extension.Substring(1) + "%"));
+            }
+            finally
+            {
+                WebSession.Scalar("DELETE FROM \"FileType\" WHERE \"FileTypeID\" = $1", id);
+            }
+        }
+
+        // ---------------------------------------------------------------- logs and upkeep
+
+        private const string AdminID = "93b35c21-cbbe-465f-84fe-a06db03d0143";
+
+        [Fact]
+        public void SystemLogIsSearchedByOperatorAndDate()
+        {
+            var web = Admin();
+            string message = Unique("Log");
+            string id = Guid.NewGuid().ToString();
+            WebSession.Scalar("INSERT INTO \"SystemLog\" (\"SystemLogID\", \"ActionType\", \"ActionMessage\", \"Creator\", \"CreateTime\") VALUES ($1, 'TEST', $2, $3, now() - interval '2 days')", id, message, AdminID);
+            try
+            {
+                // The end date counts whole days; yesterday as the end keeps today's sign-in entries out of the page.
+                string today = DateTime.Now.AddDays(-1).ToString("yyyy/MM/dd");
+                string before = DateTime.Now.AddDays(-3).ToString("yyyy/MM/dd");
+                web.Get("Administration/SystemLog.aspx");
+                Assert.Contains("href=\"ErrorLog.aspx\"", web.Html);
+                web.Post(new Dictionary<string, string> { { "txtCreator", "ADMIN" }, { "txtStartTime", before }, { "txtEndTime", today } }, "btnSearch");
+                Assert.Contains(message, web.Html);
+                web.Post(new Dictionary<string, string> { { "txtCreator", Unique("nobody") }, { "txtStartTime", before }, { "txtEndTime", today } }, "btnSearch");
+                Assert.DoesNotContain(message, web.Html);
+                web.Post(new Dictionary<string, string> { { "txtCreator", "" }, { "txtStartTime", today }, { "txtEndTime", today } }, "btnSearch");
+                Assert.DoesNotContain(message, web.Html);
+            }
+            finally
+            {
+                WebSession.Scalar("DELETE FROM \"SystemLog\" WHERE \"SystemLogID\" = $1", id);
+            }
+        }
+
+        [Fact]
+        public void OldLogsAreCountedAndCleanedUpAndTheErrorLogIsSearched()
+        {
+            var web = Admin();
+            string oldLog = Guid.NewGuid().ToString(), newLog = Guid.NewGuid().ToString();
+            string oldError = Guid.NewGuid().ToString(), newError = Guid.NewGuid().ToString();
+            string message = Unique("Err");
+            WebSession.Scalar("INSERT INTO \"SystemLog\" (\"SystemLogID\", \"ActionType\", \"ActionMessage\", \"Creator\", \"CreateTime\") VALUES ($1, 'TEST', 'old', $3, now() - interval '200 days'), ($2, 'TEST', 'newer', $3, now() - interval '40 days')", oldLog, newLog, AdminID);
+            WebSession.Scalar("INSERT INTO \"SystemErrorLog\" (\"SystemErrorLogID\", \"ErrorNumber\", \"ErrorProcedure\", \"ErrorMessage\", \"CreateTime\") VALUES ($1, 50001, 'Test_Proc', $3, now() - interval '200 days'), ($2, 50002, 'Test_Proc', $3, now() - interval '40 days')", oldError, newError, message);
+            try
+            {
+                web.Get("Administration/ErrorLog.aspx");
+                web.Post(new Dictionary<string, string> { { "txtStartTime", DateTime.Now.AddDays(-50).ToString("yyyy/MM/dd") }, { "txtEndTime", DateTime.Now.ToString("yyyy/MM/dd") } }, "btnSearch");
+                Assert.Contains("50002", web.Html);
+                Assert.DoesNotContain("50001", web.Html);
+                Assert.Contains(message, web.Html);
+
+                web.Get("Administration/CleanupLog.aspx");
+                long logs180 = (long)WebSession.Scalar("SELECT count(*) FROM \"SystemLog\" WHERE \"CreateTime\" < now() - interval '180 days'");
+                long errors30 = (long)WebSession.Scalar("SELECT count(*) FROM \"SystemErrorLog\" WHERE \"CreateTime\" < now() - interval '30 days'");
+                Assert.EndsWith(":" + logs180, web.Text("lblSystemLogCount180"));
+                Assert.EndsWith(":" + errors30, web.Text("lblErrorLogCount30"));
+
+                web.Get("Administration/CommonDelete.aspx?Type=systemlog&id=180");
+                Assert.EndsWith("/CleanupLog.aspx", web.Location.AbsolutePath);
+                web.Get("Administration/CommonDelete.aspx?Type=errorlog&id=180");
+                Assert.Equal(0L, WebSession.Scalar("SELECT count(*) FROM \"SystemLog\" WHERE \"SystemLogID\" = $1", oldLog));
+                Assert.Equal(1L, WebSession.Scalar("SELECT count(*) FROM \"SystemLog\" WHERE \"SystemLogID\" = $1", newLog));
+                Assert.Equal(0L, WebSession.Scalar("SELECT count(*) FROM \"SystemErrorLog\" WHERE \"SystemErrorLogID\" = $1", oldError));
+                Assert.Equal(1L, WebSession.Scalar("SELECT count(*) FROM \"SystemErrorLog\" WHERE \"SystemErrorLogID\" = $1", newError));
+                Assert.EndsWith(":0", web.Text("lblSystemLogCount180"));
+            }
+            finally
+            {
+                WebSession.Scalar("DELETE FROM \"SystemLog\" WHERE \"SystemLogID\" IN ($1, $2)", oldLog, newLog);
+                WebSession.Scalar("DELETE FROM \"SystemErrorLog\" WHERE \"SystemErrorLogID\" IN ($1, $2)", oldError, newError);
+            }
+        }
+
+        private static string SiteFolder()
+        {
+            var dir = new System.IO.DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
+            while (dir != null && !System.IO.File.Exists(System.IO.Path.Combine(dir.FullName, "site", "Web.config"))) dir = dir.Parent;
+            Assert.NotNull(dir);
+            return System.IO.Path.Combine(dir.FullName, "site");
+        }
+
+        [Fact]
+        public void CleanupSystemCountsJunkMailAndRemovesOrphanAttachmentFolders()
+        {
+            var web = Admin();
+            string junk = Guid.NewGuid().ToString(), kept = Guid.NewGuid().ToString(), orphan = Guid.NewGuid().ToString();
+            WebSession.Scalar("INSERT INTO \"Mail\" (\"MailID\", \"MailTitle\", \"Creator\", \"RemoveMark\", \"YearMonth\") VALUES ($1, 'junk', $3, 2, 209901), ($2, 'kept', $3, 2, 209901)", junk, kept, AdminID);
+            WebSession.Scalar("INSERT INTO \"Recipient\" (\"MailID\", \"ObjectID\", \"DeleteMark\") VALUES ($1, $3, 2), ($2, $3, 1)", junk, kept, AdminID);
+            string month = System.IO.Path.Combine(SiteFolder(), "MailAttachment", "209901");
+            System.IO.Directory.CreateDirectory(System.IO.Path.Combine(month, orphan));
+            System.IO.Directory.CreateDirectory(System.IO.Path.Combine(month, kept));
+            try
+            {
+                web.Get("Administration/CleanupSystem.aspx");
+                Assert.Contains("value=\"209901\"", web.Html);
+                web.Post(new Dictionary<string, string> { { "dropMonth", "209901" } }, "btnStartAnalysis1");
+                Assert.Equal(1L, WebSession.Scalar("SELECT count(*) FROM \"TempMailRec\" WHERE \"MailID\" = $1", junk));
+                Assert.Equal(0L, WebSession.Scalar("SELECT count(*) FROM \"TempMailRec\" WHERE \"MailID\" = $1", kept));
+                Assert.Equal(WebSession.Scalar("SELECT count(*)::text FROM \"TempMailRec\""), web.Text("lblSpamAmountValue"));
+
+                web.Post(new Dictionary<string, string> { { "dropMonth", "209901" } }, "btnStartAnalysis2");
+                Assert.Equal("1", web.Text("lblTemporaryFileNumberValue"));
+                web.Post(new Dictionary<string, string> { { "dropMonth", "209901" } }, "btnBeginCleanup2");
+                Assert.False(System.IO.Directory.Exists(System.IO.Path.Combine(month, orphan)));
+                Assert.True(System.IO.Directory.Exists(System.IO.Path.Combine(month, kept)));
+            }
+            finally
+            {
+                WebSession.Scalar("DELETE FROM \"TempMailRec\" WHERE \"MailID\" IN ($1, $2)", junk, kept);
+                WebSession.Scalar("DELETE FROM \"Recipient\" WHERE \"MailID\" IN ($1, $2)", junk, kept);
+                WebSession.Scalar("DELETE FROM \"Mail\" WHERE \"MailID\" IN ($1, $2)", junk, kept);
+                if (System.IO.Directory.Exists(month)) System.IO.Directory.Delete(month, true);
+            }
+        }
+
+        [Fact]
+        public void UpgradeChecksEachPatchAgainstTheSchema()
+        {
+            var web = Admin();
+            web.Get("Administration/Upgrade.aspx");
+            web.Post(new Dictionary<string, string>(), "btnUpgrade");
+            string report = WebUtility(web.Html);
+            Assert.Contains("Check FenlaNor 2.0 KB019 Patch", report);
+            bool salaries = (long)WebSession.Scalar("SELECT count(*) FROM sysobjects WHERE name = 'Salarys_Select2'") > 0;
+            bool customer = (long)WebSession.Scalar("SELECT count(*) FROM sysobjects WHERE name = 'Customer_Select_byID'") > 0;
+            Assert.Contains(salaries ? "This patch does not need to be updated." : "Stored procedure 'Salarys_Select2' creation fails.", report);
+            // The patch's own SQL is written for the original database and stays as written, so it cannot run here.
+            Assert.Contains(customer ? "Stored procedure 'Customer_Select_byID' modification fails." : "Stored procedure 'Customer_Select_byID' creation fails.", report);
+        }
+
+        private static string WebUtility(string html)
+        {
+            return System.Net.WebUtility.HtmlDecode(html);
+        }
+
+        // ---------------------------------------------------------------- subsidiaries and the service setting
+
+        [Fact]
+        public void SubsidiaryIsAddedListedEditedAndDeleted()
+        {
+            var web = Admin();
+            string name = Unique("Sub");
+            try
+            {
+                web.Get("Administration/SubsidiaryManagement.aspx");
+                Assert.Contains("src=\"SubsidiaryList.aspx\"", web.Html);
+                web.Get("Administration/SubsidiaryList.aspx");
+                web.Post(new Dictionary<string, string>(), "btnAdd");
+                Assert.EndsWith("/SubsidiaryEdit.aspx", web.Location.AbsolutePath);
+                web.Post(new Dictionary<string, string> { { "txtCompanyName", name }, { "txtPhone", "555-0101" }, { "txtCity", "Testville" }, { "txtEMail", "sub@example.com" } }, "btnSave");
+                Assert.EndsWith("/SubsidiaryList.aspx", web.Location.AbsolutePath);
+                string id = (string)WebSession.Scalar("SELECT \"CompanyID\" FROM \"Company\" WHERE \"CompanyName\" = $1", name);
+                Assert.NotNull(id);
+                Assert.Equal(false, WebSession.Scalar("SELECT \"IsMaster\" FROM \"Company\" WHERE \"CompanyID\" = $1", id));
+                Assert.Contains("SubsidiaryEdit.aspx?id=" + id, web.Html);
+
+                web.Get("Administration/SubsidiaryEdit.aspx?id=" + id);
+                Assert.Contains("value=\"Testville\"", web.Html);
+                web.Post(new Dictionary<string, string> { { "txtCompanyName", name + "x" }, { "txtPhone", "555-0102" }, { "txtCity", "Testville" } }, "btnSave");
+                Assert.Equal("555-0102", WebSession.Scalar("SELECT \"Phone\" FROM \"Company\" WHERE \"CompanyID\" = $1", id));
+
+                web.Get("Administration/SubsidiaryEdit.aspx?id=" + id);
+                web.Post(new Dictionary<string, string>(), "btnDeleteTrue");
+                Assert.EndsWith("/SubsidiaryList.aspx", web.Location.AbsolutePath);
+                Assert.Equal(0L, WebSession.Scalar("SELECT count(*) FROM \"Company\" WHERE \"CompanyID\" = $1", id));
+            }
+            finally
+            {
+                WebSession.Scalar("DELETE FROM \"Company\" WHERE \"CompanyName\" LIKE $1", name + "%");
+            }
+        }
+
+        [Fact]
+        public void SubsidiaryNeedsANameAndAValidEmail()
+        {
+            var web = Admin();
+            string name = Unique("Sub");
+            web.Get("Administration/SubsidiaryEdit.aspx");
+            web.Post(new Dictionary<string, string> { { "txtCompanyName", "" }, { "txtPhone", name } }, "btnSave");
+            Assert.EndsWith("/SubsidiaryEdit.aspx", web.Location.AbsolutePath);
+            web.Post(new Dictionary<string, string> { { "txtCompanyName", name }, { "txtEMail", "not an address" } }, "btnSave");
+            Assert.EndsWith("/SubsidiaryEdit.aspx", web.Location.AbsolutePath);
+            Assert.Equal(0L, WebSession.Scalar("SELECT count(*) FROM \"Company\" WHERE \"CompanyName\" = $1 OR \"Phone\" = $1", name));
+        }
+
+        [Fact]
+        public void LogUpkeepSubsidiaryAndFileTypeActionsFollowTheirRights()
+        {
+            var web = Admin();
+            string code = Unique("g");
+            string user = NewUser(web, code, RootDepartment());
+            try
+            {
+                // Only the system-log right (chk720, 2^20).
+                web.Get("Administration/PermissionEidt.aspx?id=" + user + "&type=1");
+                web.Post(new Dictionary<string, string> { { "chk720", "on" } }, "btnSave");
+                var member = new WebSession();
+                member.SignIn(code, "secret1");
+                member.Get("Administration/SystemLog.aspx");
+                Assert.Contains("name=\"btnSearch\"", member.Html);
+                Assert.DoesNotContain("href=\"CleanupLog.aspx\"", member.Html);
+                member.Get("Administration/CleanupLog.aspx");
+                Assert.Matches("id=\"btnDelete1\"[^>]*disabled", member.Html);
+                member.Get("Administration/CleanupSystem.aspx");
+                Assert.DoesNotContain("name=\"btnStartAnalysis1\"", member.Html);
+                member.Get("Administration/SubsidiaryList.aspx");
+                Assert.DoesNotContain("name=\"btnAdd\"", member.Html);
+                member.Get("Administration/FileTypeEdit.aspx");
+                Assert.DoesNotContain("name=\"btnSave\"", member.Html);
+
+                // Adding clean-up (chk722, 2^18), subsidiaries (chk712, 2^28) and file types (chk718, 2^22).
+                web.Get("Administration/PermissionEidt.aspx?id=" + user + "&type=1");
+                web.Post(new Dictionary<string, string> { { "chk720", "on" }, { "chk722", "on" }, { "chk712", "on" }, { "chk718", "on" } }, "btnSave");
+                member = new WebSession();
+                member.SignIn(code, "secret1");
+                member.Get("Administration/CleanupSystem.aspx");
+                Assert.Contains("name=\"btnStartAnalysis1\"", member.Html);
+                member.Get("Administration/SubsidiaryList.aspx");
+                Assert.Contains("name=\"btnAdd\"", member.Html);
+                member.Get("Administration/FileTypeEdit.aspx");
+                Assert.Contains("name=\"btnSave\"", member.Html);
+            }
+            finally
+            {
+                WebSession.Scalar("DELETE FROM \"PermissionTable\" WHERE \"PermissionTableID\" = $1", user);
+                RemoveUser(user);
+            }
+        }
+
+        [Fact]
+        public void ServiceSettingPageShowsItsFormAndReturnsToThePublicSettings()
+        {
+            var web = Admin();
+            web.Get("Administration/WCF.aspx");
+            Assert.Contains("WCF service configuration", web.Html);
+            Assert.Contains("txtRevisedTo", web.Html);
+            web.Post(new Dictionary<string, string>(), "btnReturn");
+            Assert.Equal("/Administration/Settings.aspx?id=" + EmptyGuid, web.Location.PathAndQuery);
+        }
     }
 }

@@ -401,5 +401,525 @@ namespace SiteTests
             Assert.Equal("0", web.Text("lblMaintenanceCountValue"));
             Assert.DoesNotContain("id=\"btnDelete\"", web.Html);
         }
+
+        // ---------------------------------------------------------------- fixed assets
+
+        private static string NewSubDictionaryEntry(string parent, string text)
+        {
+            string id = Guid.NewGuid().ToString();
+            WebSession.Scalar("INSERT INTO \"SubDictionary\" (\"ID\", \"DataDictionaryID\", \"DataValue1\", \"DataValue2\", \"DataValue3\", \"DataValue4\", \"DataValue5\", \"DefaultValue\", \"SystemPreset\", \"Sequence\") VALUES ($1, $2, $3, $3, $3, $3, $3, false, false, 0)", id, parent, text);
+            return id;
+        }
+
+        /// <summary>Adds an asset through FixedAssetEdit (the classification's postback fills the types) and returns its id.</summary>
+        private static string NewFixedAsset(WebSession web, string code, string name, string classification, string type)
+        {
+            web.Get("Administrative/FixedAssetEdit.aspx");
+            web.PostBack("dropFixedAssetClassification", "", new Dictionary<string, string> { { "dropFixedAssetClassification", classification } });
+            web.Post(new Dictionary<string, string> {
+                { "txtFixedAssetCode", code }, { "txtFixedAssetName", name }, { "dropFixedAssetClassification", classification },
+                { "dropFixedAssetType", type }, { "txtStorageLocation", "Room 1" }, { "txtStartUsingDate", "2026/01/05" },
+                { "txtOriginalValue", "1200.50" } }, "btnSave");
+            Assert.Contains("parent.location.href='FixedAssetManagement.aspx'", web.Html);
+            return (string)WebSession.Scalar("SELECT \"FixedAssetID\" FROM \"FixedAsset\" WHERE \"FixedAssetCode\" = $1", code);
+        }
+
+        private static string SearchFixedAssets(WebSession web, string keyword)
+        {
+            web.Get("Administrative/FixedAssetManagement.aspx");
+            return web.Post(new Dictionary<string, string> {
+                { Name(web, "txtKeyword"), keyword }, { Name(web, "txtStartTime"), "" }, { Name(web, "txtEndTime"), DateTime.Now.ToString("yyyy/MM/dd") } }, Name(web, "btnOK"));
+        }
+
+        private static void DropDictionaryEntry(string id)
+        {
+            WebSession.Scalar("DELETE FROM \"SubDictionary\" WHERE \"DataDictionaryID\" = $1", id);
+            WebSession.Scalar("DELETE FROM \"DataDictionary\" WHERE \"ID\" = $1", id);
+        }
+
+        private static string AssetClassification(out string type)
+        {
+            string classification = NewDictionaryEntry(29, Unique("Class"));
+            type = NewSubDictionaryEntry(classification, Unique("Type"));
+            return classification;
+        }
+
+        [Fact]
+        public void FixedAssetIsAddedFoundEditedGivenRecordsAuditedAndDeleted()
+        {
+            var web = Admin();
+            string type;
+            string classification = AssetClassification(out type);
+            try
+            {
+                string code = Unique("FA");
+                string name = Unique("Laptop");
+
+                web.Get("Administrative/FixedAssetManagement.aspx");
+                Assert.Contains("FixedAssetEdit.aspx", web.Html);
+                string id = NewFixedAsset(web, code, name, classification, type);
+                Assert.NotNull(id);
+                Assert.Equal(1200.50m, WebSession.Scalar("SELECT \"OriginalValue\" FROM \"FixedAsset\" WHERE \"FixedAssetID\" = $1", id));
+
+                // The list finds it by name in any case, with its type's name.
+                SearchFixedAssets(web, name.ToUpperInvariant());
+                Assert.Contains("FixedAssetEdit('" + id + "')", Page(web));
+                SearchFixedAssets(web, Unique("nothing"));
+                Assert.DoesNotContain("FixedAssetEdit('" + id + "')", Page(web));
+
+                // Edit.
+                web.Get("Administrative/FixedAssetEdit.aspx?id=" + id);
+                Assert.Matches("value=\"" + code + "\"[^>]*id=\"txtFixedAssetCode\"", web.Html);
+                web.Post(new Dictionary<string, string> {
+                    { "txtFixedAssetCode", code }, { "txtFixedAssetName", name + " B" }, { "txtStorageLocation", "Room 1" },
+                    { "txtStartUsingDate", "2026/01/05" }, { "txtOriginalValue", "999" } }, "btnSave");
+                Assert.Equal(name + " B", WebSession.Scalar("SELECT \"FixedAssetName\" FROM \"FixedAsset\" WHERE \"FixedAssetID\" = $1", id));
+                Assert.Equal(1L, WebSession.Scalar("SELECT count(*) FROM \"FixedAsset\" WHERE \"FixedAssetCode\" = $1", code));
+
+                // Ancillary equipment, an overhaul and a transfer, each shown on the asset afterwards.
+                web.Get("Administrative/FixedAssetEdit.aspx?id=" + id);
+                web.Post(new Dictionary<string, string>(), "btnAddAncillaryEquipment");
+                Assert.Contains("AncillaryEquipmentEdit.aspx?pid=" + id, web.Location.ToString());
+                web.Post(new Dictionary<string, string> { { "txtEquipmentCode", "E1" }, { "txtEquipmentName", "Dock" }, { "txtQuantity", "2" }, { "txtOriginalValue", "50" }, { "txtStartUsingDate", "2026/01/06" } }, "btnSave");
+                string equipment = (string)WebSession.Scalar("SELECT \"AncillaryEquipmentID\" FROM \"AncillaryEquipment\" WHERE \"FixedAssetID\" = $1", id);
+                Assert.Contains("AncillaryEquipmentEdit('" + equipment + "','" + id + "')", Page(web));
+                web.Get("Administrative/AncillaryEquipmentEdit.aspx?pid=" + id + "&id=" + equipment);
+                web.Post(new Dictionary<string, string> { { "txtEquipmentCode", "E1" }, { "txtEquipmentName", "Dock 2" }, { "txtQuantity", "3" }, { "txtOriginalValue", "50" }, { "txtStartUsingDate", "2026/01/06" } }, "btnSave");
+                Assert.Equal(3m, WebSession.Scalar("SELECT \"Quantity\" FROM \"AncillaryEquipment\" WHERE \"AncillaryEquipmentID\" = $1", equipment));
+
+                web.Get("Administrative/OverhaulEdit.aspx?pid=" + id);
+                web.Post(new Dictionary<string, string> { { "txtDocumentNo", "D-7" }, { "txtReason", "Broken screen" }, { "txtStartDate", "2026/02/01" }, { "txtEndDate", "" } }, "btnSave");
+                string overhaul = (string)WebSession.Scalar("SELECT \"OverhaulID\" FROM \"Overhaul\" WHERE \"FixedAssetID\" = $1", id);
+                Assert.Contains("OverhaulEdit('" + overhaul + "','" + id + "')", Page(web));
+                web.Get("Administrative/OverhaulEdit.aspx?pid=" + id + "&id=" + overhaul);
+                Assert.Matches("value=\"Broken screen\"[^>]*id=\"txtReason\"", web.Html);
+
+                string department = (string)WebSession.Scalar("SELECT \"DepartmentID\" FROM \"Department\" WHERE \"DepartmentName\" = 'Head Office'");
+                web.Get("Administrative/AssetTransferEdit.aspx?pid=" + id);
+                web.Post(new Dictionary<string, string> { { "dropDepartment2", department }, { "txtStorageLocation2", "Room 9" }, { "txtTransferDate", "2026/03/01" } }, "btnSave");
+                string transfer = (string)WebSession.Scalar("SELECT \"AssetTransferID\" FROM \"AssetTransfer\" WHERE \"FixedAssetID\" = $1", id);
+                Assert.Contains("AssetTransferEdit('" + transfer + "','" + id + "')", Page(web));
+                Assert.Contains("Room 1 --> Room 9", Page(web));
+
+                // Audit, then undo it.
+                web.Get("Administrative/FixedAssetEdit.aspx?id=" + id);
+                web.Post(new Dictionary<string, string>(), "btnAudit");
+                Assert.Equal(true, WebSession.Scalar("SELECT \"AuditStatus\" FROM \"FixedAsset\" WHERE \"FixedAssetID\" = $1", id));
+                web.Post(new Dictionary<string, string>(), "btnAntiaudit");
+                Assert.Equal(false, WebSession.Scalar("SELECT \"AuditStatus\" FROM \"FixedAsset\" WHERE \"FixedAssetID\" = $1", id));
+
+                // The delete dispatcher removes the records, then the asset.
+                web.Get("Administrative/CommonDelete.aspx?type=ancillaryequipment&id=" + equipment + "&pid=" + id);
+                web.Get("Administrative/CommonDelete.aspx?type=overhaul&id=" + overhaul + "&pid=" + id);
+                Assert.DoesNotContain("OverhaulEdit('", Page(web));
+                Assert.Equal(0L, WebSession.Scalar("SELECT count(*) FROM \"AncillaryEquipment\" WHERE \"FixedAssetID\" = $1", id));
+                web.Get("Administrative/CommonDelete.aspx?type=fixedasset&id=" + id);
+                Assert.Contains("parent.location.href='FixedAssetManagement.aspx'", web.Html);
+                Assert.Equal(0L, WebSession.Scalar("SELECT count(*) FROM \"FixedAsset\" WHERE \"FixedAssetID\" = $1", id));
+                Assert.Equal(0L, WebSession.Scalar("SELECT count(*) FROM \"AssetTransfer\" WHERE \"FixedAssetID\" = $1", id));
+            }
+            finally
+            {
+                DropDictionaryEntry(classification);
+            }
+        }
+
+        [Fact]
+        public void AuditLocksTheAssetAndItsRecordsUntilUndone()
+        {
+            var web = Admin();
+            string type;
+            string classification = AssetClassification(out type);
+            try
+            {
+                string code = Unique("FA");
+                string id = NewFixedAsset(web, code, "Printer", classification, type);
+
+                // A second window still holds the unaudited form while the asset is audited.
+                var other = Admin();
+                other.Get("Administrative/FixedAssetEdit.aspx?id=" + id);
+                web.Get("Administrative/FixedAssetEdit.aspx?id=" + id);
+                web.Post(new Dictionary<string, string>(), "btnAudit");
+
+                // The audited asset offers no save, audit, delete or new records, and its fields are read-only.
+                Assert.Contains("id=\"btnAntiaudit\"", web.Html);
+                Assert.DoesNotContain("id=\"btnSave\"", web.Html);
+                Assert.DoesNotContain("id=\"btnAudit\"", web.Html);
+                Assert.DoesNotContain("id=\"btnDelete\"", web.Html);
+                Assert.DoesNotContain("id=\"btnAddAncillaryEquipment\"", web.Html);
+                Assert.DoesNotContain("id=\"btnAddOverhaulRecord\"", web.Html);
+                Assert.Matches("<input[^>]*id=\"txtFixedAssetName\"[^>]*readonly", web.Html);
+                web.Get("Administrative/AncillaryEquipmentEdit.aspx?pid=" + id);
+                Assert.DoesNotContain("id=\"btnSave\"", web.Html);
+                web.Get("Administrative/OverhaulEdit.aspx?pid=" + id);
+                Assert.DoesNotContain("id=\"btnSave\"", web.Html);
+
+                // A save from the stale form changes nothing.
+                other.Post(new Dictionary<string, string> {
+                    { "txtFixedAssetCode", code }, { "txtFixedAssetName", "Changed" }, { "txtStartUsingDate", "2026/01/05" }, { "txtOriginalValue", "1" } }, "btnSave");
+                Assert.Equal("Printer", WebSession.Scalar("SELECT \"FixedAssetName\" FROM \"FixedAsset\" WHERE \"FixedAssetID\" = $1", id));
+
+                // Undoing the audit opens it again.
+                web.Get("Administrative/FixedAssetEdit.aspx?id=" + id);
+                web.Post(new Dictionary<string, string>(), "btnAntiaudit");
+                Assert.Contains("id=\"btnSave\"", web.Html);
+                Assert.Contains("id=\"btnDelete\"", web.Html);
+                web.Post(new Dictionary<string, string> {
+                    { "txtFixedAssetCode", code }, { "txtFixedAssetName", "Changed" }, { "txtStorageLocation", "Room 1" }, { "txtStartUsingDate", "2026/01/05" }, { "txtOriginalValue", "1" } }, "btnSave");
+                Assert.Equal("Changed", WebSession.Scalar("SELECT \"FixedAssetName\" FROM \"FixedAsset\" WHERE \"FixedAssetID\" = $1", id));
+                web.Get("Administrative/CommonDelete.aspx?type=fixedasset&id=" + id);
+            }
+            finally
+            {
+                DropDictionaryEntry(classification);
+            }
+        }
+
+        [Fact]
+        public void FixedAssetNeedsCodeNameClassificationTypeAndANumericValueAndOneWithRecordsCannotBeDeleted()
+        {
+            var web = Admin();
+            string code = Unique("FA");
+            web.Get("Administrative/FixedAssetEdit.aspx");
+            web.Post(new Dictionary<string, string> {
+                { "txtFixedAssetCode", code }, { "txtFixedAssetName", "" }, { "txtStartUsingDate", "2026/01/05" }, { "txtOriginalValue", "abc" } }, "btnSave");
+            string html = Page(web);
+            Assert.Contains("Please enter the fixed asset name.", html);
+            Assert.Contains("Please choose the fixed asset classification.", html);
+            Assert.Contains("Please choose the fixed asset type.", html);
+            Assert.Contains("Please enter a number.", html);
+            Assert.Equal(0L, WebSession.Scalar("SELECT count(*) FROM \"FixedAsset\" WHERE \"FixedAssetCode\" = $1", code));
+
+            // An asset with ancillary equipment offers no delete.
+            string type;
+            string classification = AssetClassification(out type);
+            try
+            {
+                string id = NewFixedAsset(web, code, "Desk", classification, type);
+                web.Get("Administrative/FixedAssetEdit.aspx?id=" + id);
+                Assert.Contains("id=\"btnDelete\"", web.Html);
+                WebSession.Scalar("INSERT INTO \"AncillaryEquipment\" (\"AncillaryEquipmentID\", \"FixedAssetID\", \"EquipmentCode\", \"StartUsingDate\") VALUES ($1, $2, 'E', now())", Guid.NewGuid().ToString(), id);
+                web.Get("Administrative/FixedAssetEdit.aspx?id=" + id);
+                Assert.DoesNotContain("id=\"btnDelete\"", web.Html);
+                web.Get("Administrative/CommonDelete.aspx?type=fixedasset&id=" + id);
+            }
+            finally
+            {
+                DropDictionaryEntry(classification);
+            }
+        }
+
+        // ---------------------------------------------------------------- office supplies
+
+        private static decimal Inventory(string item)
+        {
+            return (decimal)WebSession.Scalar("SELECT \"Inventory\" FROM \"OfficeSupplies\" WHERE \"OfficeSuppliesID\" = $1", item);
+        }
+
+        /// <summary>Adds an item through OfficeSuppliesEdit (the category's postback fills the subclasses) and returns its id.</summary>
+        private static string NewOfficeSupplies(WebSession web, string code, string name, string category, string subclass)
+        {
+            web.Get("Administrative/OfficeSuppliesEdit.aspx");
+            web.PostBack("dropOfficeSuppliesCategory", "", new Dictionary<string, string> { { "dropOfficeSuppliesCategory", category } });
+            web.Post(new Dictionary<string, string> {
+                { "txtOfficeSuppliesCode", code }, { "txtOfficeSuppliesName", name }, { "dropSubclass", subclass }, { "txtSpecificationModel", "A4" } }, "btnSave");
+            Assert.Contains("parent.location.href='OfficeSuppliesManagement.aspx'", web.Html);
+            return (string)WebSession.Scalar("SELECT \"OfficeSuppliesID\" FROM \"OfficeSupplies\" WHERE \"OfficeSuppliesCode\" = $1", code);
+        }
+
+        private static string StockIn(WebSession web, string item, string vendor, string quantity)
+        {
+            web.Get("Administrative/OfficeSuppliesStorageEdit.aspx");
+            return web.Post(new Dictionary<string, string> {
+                { "dropOfficeSupplies", item }, { "dropVendor", vendor }, { "txtPrice", "2.5" }, { "txtQuantity", quantity } }, "btnSave");
+        }
+
+        /// <summary>Registers through OfficeSuppliesRegistrationEdit: category, then department, then the record.</summary>
+        private static string Register(WebSession web, string category, string item, string department, string staff, int type, string quantity)
+        {
+            web.Get("Administrative/OfficeSuppliesRegistrationEdit.aspx");
+            web.PostBack("dropOfficeSuppliesCategory", "", new Dictionary<string, string> { { "dropOfficeSuppliesCategory", category } });
+            web.PostBack("dropDepartment", "", new Dictionary<string, string> { { "dropDepartment", department } });
+            return web.Post(new Dictionary<string, string> {
+                { "dropOfficeSupplies", item }, { "dropApplicant", staff }, { "dropRegistrationType", type.ToString() },
+                { "txtQuantity", quantity }, { "txtRemark", "" } }, "btnSave");
+        }
+
+        private sealed class SuppliesFixture : IDisposable
+        {
+            public readonly string Category, Subclass, Vendor, VendorName, Staff, StaffName, Department;
+
+            public SuppliesFixture()
+            {
+                Category = NewDictionaryEntry(31, Unique("Paper"));
+                Subclass = NewSubDictionaryEntry(Category, Unique("Sheets"));
+                Vendor = Guid.NewGuid().ToString();
+                VendorName = Unique("Vendor");
+                WebSession.Scalar("INSERT INTO \"Customer\" (\"CustomerID\", \"CustomerCode\", \"CustomerName\", \"IsClient\", \"IsSupplier\") VALUES ($1, $2, $2, false, true)", Vendor, VendorName);
+                Department = (string)WebSession.Scalar("SELECT \"DepartmentID\" FROM \"Department\" WHERE \"DepartmentName\" = 'Head Office'");
+                Staff = Guid.NewGuid().ToString();
+                StaffName = Unique("Clerk");
+                WebSession.Scalar("INSERT INTO \"Staff\" (\"StaffID\", \"StaffCode\", \"EmployeeName\", \"DepartmentID\", \"EmployeeStatus\") VALUES ($1, $2, $2, $3, 1)", Staff, StaffName, Department);
+            }
+
+            public void Dispose()
+            {
+                WebSession.Scalar("DELETE FROM \"OfficeSuppliesRegistration\" WHERE \"Applicant\" = $1", Staff);
+                WebSession.Scalar("DELETE FROM \"OfficeSuppliesStorage\" WHERE \"Vendor\" = $1", Vendor);
+                WebSession.Scalar("DELETE FROM \"OfficeSupplies\" WHERE \"OfficeSuppliesCategory\" = $1", Category);
+                WebSession.Scalar("DELETE FROM \"Staff\" WHERE \"StaffID\" = $1", Staff);
+                WebSession.Scalar("DELETE FROM \"Customer\" WHERE \"CustomerID\" = $1", Vendor);
+                DropDictionaryEntry(Category);
+            }
+        }
+
+        [Fact]
+        public void OfficeSuppliesAreCataloguedStockedInReceivedBorrowedAndReturned()
+        {
+            var web = Admin();
+            using (var f = new SuppliesFixture())
+            {
+                string code = Unique("OS");
+                string name = Unique("Paper");
+
+                web.Get("Administrative/OfficeSuppliesManagement.aspx");
+                Assert.Contains("OfficeSuppliesEdit.aspx", web.Html);
+                string item = NewOfficeSupplies(web, code, name, f.Category, f.Subclass);
+                Assert.NotNull(item);
+                Assert.Equal(0m, Inventory(item));
+
+                // The catalogue finds it by name in any case.
+                web.Get("Administrative/OfficeSuppliesManagement.aspx");
+                web.Post(new Dictionary<string, string> { { Name(web, "txtKeyword"), name.ToLowerInvariant() }, { Name(web, "dropUseSituation"), "1" } }, Name(web, "btnOK"));
+                Assert.Contains("OfficeSuppliesEdit('" + item + "')", Page(web));
+
+                // Stock-in, listed by item.
+                Assert.Contains("parent.location.href='OfficeSuppliesStorage.aspx'", StockIn(web, item, f.Vendor, "10"));
+                Assert.Equal(10m, Inventory(item));
+                string storage = (string)WebSession.Scalar("SELECT \"OfficeSuppliesStorageID\" FROM \"OfficeSuppliesStorage\" WHERE \"OfficeSuppliesID\" = $1", item);
+                web.Get("Administrative/OfficeSuppliesStorage.aspx");
+                web.Post(new Dictionary<string, string> { { Name(web, "dropOfficeSupplies"), item } }, Name(web, "btnOK"));
+                Assert.Contains("OfficeSuppliesStorageEdit('" + storage + "')", Page(web));
+
+                // Receive 3, borrow 2, return 2.
+                Register(web, f.Category, item, f.Department, f.Staff, 1, "3");
+                Assert.Contains("OfficeSuppliesRegistrationEdit.aspx", web.Location.ToString());
+                Assert.Equal(7m, Inventory(item));
+                Register(web, f.Category, item, f.Department, f.Staff, 2, "2");
+                Assert.Equal(5m, Inventory(item));
+                Register(web, f.Category, item, f.Department, f.Staff, 3, "2");
+                Assert.Equal(7m, Inventory(item));
+                Assert.Contains(f.StaffName, web.Html);
+
+                // The registration list finds them by item and applicant.
+                string received = (string)WebSession.Scalar("SELECT \"OfficeSuppliesRegistrationID\" FROM \"OfficeSuppliesRegistration\" WHERE \"OfficeSuppliesID\" = $1 AND \"RegistrationType\" = 1", item);
+                web.Get("Administrative/OfficeSuppliesRegistration.aspx");
+                web.Post(new Dictionary<string, string> {
+                    { Name(web, "txtOfficeSupplies"), name }, { Name(web, "txtApplicant"), f.StaffName.ToUpperInvariant() }, { Name(web, "dropRegistrationType"), "1" } }, Name(web, "btnOK"));
+                Assert.Contains("OfficeSuppliesRegistrationEdit('" + received + "')", Page(web));
+
+                // The item shows its inventory and both histories, and can no longer be deleted.
+                web.Get("Administrative/OfficeSuppliesEdit.aspx?id=" + item);
+                Assert.Equal("7", web.Text("lblInventoryValue"));
+                Assert.Contains(f.VendorName, web.Html);
+                Assert.Contains(f.StaffName, web.Html);
+                Assert.DoesNotContain("id=\"btnDelete\"", web.Html);
+            }
+        }
+
+        [Fact]
+        public void EditingAStockInOrRegistrationMovesTheInventoryOnlyOnceAndQuantitiesAreChecked()
+        {
+            var web = Admin();
+            using (var f = new SuppliesFixture())
+            {
+                string item = NewOfficeSupplies(web, Unique("OS"), Unique("Pens"), f.Category, f.Subclass);
+                StockIn(web, item, f.Vendor, "20");
+                string storage = (string)WebSession.Scalar("SELECT \"OfficeSuppliesStorageID\" FROM \"OfficeSuppliesStorage\" WHERE \"OfficeSuppliesID\" = $1", item);
+
+                // Saving the stock-in again (a new price; its quantity is read-only) leaves the inventory.
+                web.Get("Administrative/OfficeSuppliesStorageEdit.aspx?id=" + storage);
+                Assert.Matches("<input(?=[^>]*id=\"txtQuantity\")[^>]*readonly", web.Html);
+                web.Post(new Dictionary<string, string> { { "dropVendor", f.Vendor }, { "txtPrice", "3" }, { "txtQuantity", "20" } }, "btnSave");
+                Assert.Equal(3m, WebSession.Scalar("SELECT \"Price\" FROM \"OfficeSuppliesStorage\" WHERE \"OfficeSuppliesStorageID\" = $1", storage));
+                Assert.Equal(20m, Inventory(item));
+
+                // So does saving a registration again.
+                Register(web, f.Category, item, f.Department, f.Staff, 2, "5");
+                Assert.Equal(15m, Inventory(item));
+                string borrowed = (string)WebSession.Scalar("SELECT \"OfficeSuppliesRegistrationID\" FROM \"OfficeSuppliesRegistration\" WHERE \"OfficeSuppliesID\" = $1", item);
+                web.Get("Administrative/OfficeSuppliesRegistrationEdit.aspx?id=" + borrowed);
+                Assert.Matches("<input(?=[^>]*id=\"txtQuantity\")[^>]*value=\"5(\\.0*)?\"", web.Html);
+                web.Post(new Dictionary<string, string> { { "txtQuantity", "5" }, { "txtRemark", "for the office" } }, "btnSave");
+                Assert.Equal("for the office", WebSession.Scalar("SELECT \"Remark\" FROM \"OfficeSuppliesRegistration\" WHERE \"OfficeSuppliesRegistrationID\" = $1", borrowed));
+                Assert.Equal(15m, Inventory(item));
+
+                // A stock-in needs a vendor and a quantity other than zero; a registration needs a
+                // positive quantity.
+                StockIn(web, item, "", "4");
+                Assert.Contains("Please choose the vendor.", Page(web));
+                StockIn(web, item, f.Vendor, "0");
+                Assert.Contains("The quantity cannot be zero.", Page(web));
+                Register(web, f.Category, item, f.Department, f.Staff, 1, "-1");
+                Assert.Contains("The number is out of range.", Page(web));
+                Assert.Equal(15m, Inventory(item));
+                Assert.Equal(1L, WebSession.Scalar("SELECT count(*) FROM \"OfficeSuppliesStorage\" WHERE \"OfficeSuppliesID\" = $1", item));
+            }
+        }
+
+        [Fact]
+        public void OfficeSuppliesNeedNameCategoryAndSubclassAndOneWithoutHistoryIsDeleted()
+        {
+            var web = Admin();
+            using (var f = new SuppliesFixture())
+            {
+                string code = Unique("OS");
+                web.Get("Administrative/OfficeSuppliesEdit.aspx");
+                web.Post(new Dictionary<string, string> { { "txtOfficeSuppliesCode", code }, { "txtOfficeSuppliesName", "" } }, "btnSave");
+                string html = Page(web);
+                Assert.Contains("Please enter the name.", html);
+                Assert.Contains("Please choose the category.", html);
+                Assert.Contains("Please choose the subclass.", html);
+                Assert.Equal(0L, WebSession.Scalar("SELECT count(*) FROM \"OfficeSupplies\" WHERE \"OfficeSuppliesCode\" = $1", code));
+
+                string item = NewOfficeSupplies(web, code, "Stapler", f.Category, f.Subclass);
+                web.Get("Administrative/OfficeSuppliesEdit.aspx?id=" + item);
+                Assert.Contains("id=\"btnDelete\"", web.Html);
+                web.Post(new Dictionary<string, string>(), "btnDeleteTrue");
+                Assert.Contains("parent.location.href='OfficeSuppliesManagement.aspx'", web.Html);
+                Assert.Equal(0L, WebSession.Scalar("SELECT count(*) FROM \"OfficeSupplies\" WHERE \"OfficeSuppliesID\" = $1", item));
+            }
+        }
+
+        // ---------------------------------------------------------------- vehicle usage and maintenance
+
+        private static string NewVehicle(string code)
+        {
+            string id = Guid.NewGuid().ToString();
+            WebSession.Scalar("INSERT INTO \"Vehicle\" (\"VehicleID\", \"VehicleCode\", \"PlateNumber\", \"VehicleStatus\") VALUES ($1, $2, $2, 1)", id, code);
+            return id;
+        }
+
+        private static int VehicleStatusOf(string vehicle)
+        {
+            return (int)WebSession.Scalar("SELECT \"VehicleStatus\" FROM \"Vehicle\" WHERE \"VehicleID\" = $1", vehicle);
+        }
+
+        private static string SearchVehicleRecords(WebSession web, string page, string keyword, string status)
+        {
+            web.Get("Administrative/" + page);
+            return web.Post(new Dictionary<string, string> {
+                { Name(web, "txtKeywords"), keyword }, { Name(web, "dropVehicleStatus"), status } }, Name(web, "btnOK"));
+        }
+
+        [Fact]
+        public void VehicleIsBookedOutReturnedServicedAndItsRecordsDeleted()
+        {
+            var web = Admin();
+            string code = Unique("VU");
+            string vehicle = NewVehicle(code);
+            try
+            {
+                // A booking without an end puts the vehicle out.
+                web.Get("Administrative/VehicleApplication.aspx");
+                Assert.Contains("VehicleUsageEdit.aspx", web.Html);
+                web.Get("Administrative/VehicleUsageEdit.aspx");
+                web.Post(new Dictionary<string, string> {
+                    { "dropVehicle", vehicle }, { "txtStartTime", "2026/04/01" }, { "txtEndTime", "" },
+                    { "txtResponsiblePerson", "Dan" }, { "txtDestination", "Airport" }, { "txtMileage", "40" } }, "btnSave");
+                Assert.Contains("parent.location.href='VehicleApplication.aspx'", web.Html);
+                string usage = (string)WebSession.Scalar("SELECT \"VehicleUsageID\" FROM \"VehicleUsage\" WHERE \"VehicleID\" = $1", vehicle);
+                Assert.Equal(2, VehicleStatusOf(vehicle));
+                Assert.Equal(new DateTime(2026, 4, 1, 9, 0, 0), WebSession.Scalar("SELECT \"StartTime\" FROM \"VehicleUsage\" WHERE \"VehicleUsageID\" = $1", usage));
+
+                // The usage list finds it by the vehicle's code in any case and by the vehicle's status.
+                SearchVehicleRecords(web, "VehicleApplication.aspx", code.ToLowerInvariant(), "2");
+                Assert.Contains("VehicleUsageEdit('" + usage + "')", Page(web));
+                SearchVehicleRecords(web, "VehicleApplication.aspx", code, "1");
+                Assert.DoesNotContain("VehicleUsageEdit('" + usage + "')", Page(web));
+
+                // Giving it an end brings the vehicle back; then the record can be deleted.
+                web.Get("Administrative/VehicleUsageEdit.aspx?id=" + usage);
+                Assert.DoesNotContain("id=\"btnDelete\"", web.Html);
+                web.Post(new Dictionary<string, string> {
+                    { "txtStartTime", "2026/04/01" }, { "txtEndTime", "2026/04/02" },
+                    { "txtResponsiblePerson", "Dan" }, { "txtDestination", "Airport" }, { "txtMileage", "55" } }, "btnSave");
+                Assert.Equal(1, VehicleStatusOf(vehicle));
+                Assert.Equal("55", WebSession.Scalar("SELECT \"Mileage\" FROM \"VehicleUsage\" WHERE \"VehicleUsageID\" = $1", usage));
+                web.Get("Administrative/VehicleUsageEdit.aspx?id=" + usage);
+                Assert.Contains("id=\"btnDelete\"", web.Html);
+                web.Post(new Dictionary<string, string>(), "btnDeleteTrue");
+                Assert.Contains("parent.location.href='VehicleApplication.aspx'", web.Html);
+                Assert.Equal(0L, WebSession.Scalar("SELECT count(*) FROM \"VehicleUsage\" WHERE \"VehicleID\" = $1", vehicle));
+
+                // An open maintenance record puts it into maintenance until it ends.
+                web.Get("Administrative/VehicleMaintenance.aspx");
+                Assert.Contains("VehicleMaintenanceForm.aspx", web.Html);
+                web.Get("Administrative/VehicleMaintenanceForm.aspx");
+                web.Post(new Dictionary<string, string> {
+                    { "dropVehicle", vehicle }, { "txtStartTime", "2026/05/01" }, { "txtEndTime", "" },
+                    { "txtReason", "Oil change" }, { "txtResponsiblePerson", "Eve" }, { "txtCost", "80" } }, "btnSave");
+                Assert.Contains("parent.location.href='VehicleMaintenance.aspx'", web.Html);
+                string maintenance = (string)WebSession.Scalar("SELECT \"VehicleMaintenanceID\" FROM \"VehicleMaintenance\" WHERE \"VehicleID\" = $1", vehicle);
+                Assert.Equal(3, VehicleStatusOf(vehicle));
+                SearchVehicleRecords(web, "VehicleMaintenance.aspx", code, "3");
+                Assert.Contains("VehicleMaintenanceEdit('" + maintenance + "')", Page(web));
+
+                web.Get("Administrative/VehicleMaintenanceForm.aspx?id=" + maintenance);
+                Assert.DoesNotContain("id=\"btnDelete\"", web.Html);
+                web.Post(new Dictionary<string, string> {
+                    { "txtStartTime", "2026/05/01" }, { "txtEndTime", "2026/05/03" },
+                    { "txtReason", "Oil change" }, { "txtResponsiblePerson", "Eve" }, { "txtCost", "95" } }, "btnSave");
+                Assert.Equal(1, VehicleStatusOf(vehicle));
+                web.Get("Administrative/VehicleMaintenanceForm.aspx?id=" + maintenance);
+                web.Post(new Dictionary<string, string>(), "btnDeleteTrue");
+                Assert.Equal(0L, WebSession.Scalar("SELECT count(*) FROM \"VehicleMaintenance\" WHERE \"VehicleID\" = $1", vehicle));
+            }
+            finally
+            {
+                WebSession.Scalar("SELECT \"Vehicle_Delete\"($1)", vehicle);
+            }
+        }
+
+        [Fact]
+        public void UsageNeedsVehicleUserAndDestinationAnOpenRecordStaysAndABusyVehicleIsNotOffered()
+        {
+            var web = Admin();
+            string code = Unique("VU");
+            string vehicle = NewVehicle(code);
+            try
+            {
+                web.Get("Administrative/VehicleUsageEdit.aspx");
+                Assert.Contains("value=\"" + vehicle + "\"", web.Html);
+                web.Post(new Dictionary<string, string> {
+                    { "dropVehicle", "" }, { "txtStartTime", "2026/04/01" }, { "txtResponsiblePerson", "" }, { "txtDestination", "" } }, "btnSave");
+                string html = Page(web);
+                Assert.Contains("Please choose the vehicle.", html);
+                Assert.Contains("Please enter the vehicle user.", html);
+                Assert.Contains("Please enter the destination.", html);
+                Assert.Equal(0L, WebSession.Scalar("SELECT count(*) FROM \"VehicleUsage\" WHERE \"VehicleID\" = $1", vehicle));
+
+                web.Get("Administrative/VehicleUsageEdit.aspx");
+                web.Post(new Dictionary<string, string> {
+                    { "dropVehicle", vehicle }, { "txtStartTime", "2026/04/01" }, { "txtResponsiblePerson", "Dan" }, { "txtDestination", "Port" } }, "btnSave");
+                string usage = (string)WebSession.Scalar("SELECT \"VehicleUsageID\" FROM \"VehicleUsage\" WHERE \"VehicleID\" = $1", vehicle);
+
+                // A vehicle that is out is offered neither for another booking nor for maintenance.
+                web.Get("Administrative/VehicleUsageEdit.aspx");
+                Assert.DoesNotContain("value=\"" + vehicle + "\"", web.Html);
+                web.Get("Administrative/VehicleMaintenanceForm.aspx");
+                Assert.DoesNotContain("value=\"" + vehicle + "\"", web.Html);
+
+                // A delete posted for a record still open leaves it.
+                web.Get("Administrative/VehicleUsageEdit.aspx?id=" + usage);
+                web.Post(new Dictionary<string, string>(), "btnDeleteTrue");
+                Assert.Equal(1L, WebSession.Scalar("SELECT count(*) FROM \"VehicleUsage\" WHERE \"VehicleUsageID\" = $1", usage));
+                Assert.Equal(2, VehicleStatusOf(vehicle));
+            }
+            finally
+            {
+                WebSession.Scalar("SELECT \"Vehicle_Delete\"($1)", vehicle);
+            }
+        }
     }
 }

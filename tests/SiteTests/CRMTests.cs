@@ -219,7 +219,7 @@ namespace SiteTests
         }
 
         [Fact]
-        public void BusinessEventIsAddedFoundByCustomerInTheListAndEdited()
+        public void BusinessEventIsAddedFoundByCustomerInTheListEditedAndDeleted()
         {
             var web = SignedIn();
             web.Get("CRM/BusinessEventList.aspx");
@@ -252,6 +252,11 @@ namespace SiteTests
             Assert.Contains("window.close()", web.Html);
             Assert.Equal(topic + " again", WebSession.Scalar("SELECT \"EventTopic\" FROM \"BusinessEvent\" WHERE \"EventID\" = $1", id));
             Assert.Equal(20m, WebSession.Scalar("SELECT \"ActivityCosts\" FROM \"BusinessEvent\" WHERE \"EventID\" = $1", id));
+
+            web.Get("CRM/BusinessEventEdit.aspx?eventid=" + id);
+            Assert.Contains("id=\"btnDelete\"", web.Html);
+            web.Post(new Dictionary<string, string>(), "btnDeleteTrue");
+            Assert.Equal(0L, WebSession.Scalar("SELECT count(*) FROM \"BusinessEvent\" WHERE \"EventID\" = $1", id));
         }
 
         [Fact]
@@ -315,6 +320,419 @@ namespace SiteTests
 
             string badCost = Unique("Costly event ");
             Assert.Null(AddEvent(web, name, badCost, "txtActivityCosts", "a lot"));
+        }
+
+        /// <summary>Adds a contact to a customer through the contact page and returns its id.</summary>
+        private static string AddContact(WebSession web, string customerId, string person)
+        {
+            web.Get("CRM/ContactEdit.aspx?customerid=" + customerId + "&type=1");
+            web.Post(Fields(web, "txtContactName", person, "dropGender", "1", "txtBirthday", ""), Name(web, "btnSave"));
+            return (string)WebSession.Scalar("SELECT \"ContactID\" FROM \"Contact\" WHERE \"ContactName\" = $1", person);
+        }
+
+        /// <summary>Gives customers a phone number of their own (AddCustomer gives every customer the same one).</summary>
+        private static void SetPhone(string phone, params string[] customerIds)
+        {
+            foreach (string id in customerIds)
+                WebSession.Scalar("UPDATE \"ContactInformation\" SET \"Phone\" = $1 WHERE \"ContactInformationID\" = (SELECT \"ContactInformationID\" FROM \"Customer\" WHERE \"CustomerID\" = $2)", phone ?? Unique("0"), id);
+        }
+
+        [Fact]
+        public void SimilarCustomerIsMergedIntoTheCurrentOneWithItsContactsAndEvents()
+        {
+            var web = SignedIn();
+            string name = Unique("Twin Trading ");
+            string keptCode = Unique("M"), mergedCode = Unique("M");
+            string keptId = AddCustomer(web, keptCode, name, true, false);
+            string mergedId = AddCustomer(web, mergedCode, name.ToUpperInvariant(), true, false);
+            SetPhone(null, keptId);
+            SetPhone(null, mergedId);
+            string contactId = AddContact(web, mergedId, Unique("Ola "));
+            string topic = Unique("Merged event ");
+            AddEvent(web, mergedCode, topic);
+            string eventId = (string)WebSession.Scalar("SELECT \"EventID\" FROM \"BusinessEvent\" WHERE \"EventTopic\" = $1", topic);
+            Assert.Equal(mergedId, WebSession.Scalar("SELECT \"CustomerID\" FROM \"BusinessEvent\" WHERE \"EventID\" = $1", eventId));
+
+            web.Get("CRM/CustomerSupplierEdit.aspx?id=" + keptId + "&type=1");
+            web.Post(new Dictionary<string, string>(), Name(web, "btnRepeatCustomerMerger"));
+            Assert.Contains("CustomerMerger.aspx?id=" + keptId, web.Location.ToString());
+            Assert.Equal(keptCode, web.Text("lblCustomerCodeValue1"));
+            Assert.Equal(mergedCode, web.Text("lblCustomerCodeValue2"));
+            Assert.Contains("value=\"" + mergedId + "\"", web.Html);
+            Assert.Contains("id=\"btnMerger\"", web.Html);
+
+            web.Post(new Dictionary<string, string>(), "btnMergerTrue");
+            Assert.Contains("CustomerSupplierEdit.aspx?id=" + keptId, web.Location.ToString());
+            Assert.Equal(0L, WebSession.Scalar("SELECT count(*) FROM \"Customer\" WHERE \"CustomerID\" = $1", mergedId));
+            Assert.Equal(keptCode, WebSession.Scalar("SELECT \"CustomerCode\" FROM \"Customer\" WHERE \"CustomerID\" = $1", keptId));
+            Assert.Equal(name, WebSession.Scalar("SELECT \"CustomerName\" FROM \"Customer\" WHERE \"CustomerID\" = $1", keptId));
+            Assert.Equal(keptId, WebSession.Scalar("SELECT \"CustomerID\" FROM \"Contact\" WHERE \"ContactID\" = $1", contactId));
+            Assert.Equal(keptId, WebSession.Scalar("SELECT \"CustomerID\" FROM \"BusinessEvent\" WHERE \"EventID\" = $1", eventId));
+        }
+
+        [Fact]
+        public void MergerMergesOnlyTheChosenSimilarCustomerAndOffersNoneForAUniqueOne()
+        {
+            var web = SignedIn();
+            string phone = "0" + Guid.NewGuid().ToString("N").Substring(0, 9);
+            string keptId = AddCustomer(web, Unique("S"), Unique("Phone owner "), true, false);
+            string firstId = AddCustomer(web, Unique("S"), Unique("Phone twin "), true, false);
+            string secondId = AddCustomer(web, Unique("S"), Unique("Phone triplet "), true, false);
+            SetPhone(phone, keptId, firstId, secondId);
+
+            web.Get("CRM/CustomerMerger.aspx?id=" + keptId + "&type=1");
+            Assert.Contains("value=\"" + firstId + "\"", web.Html);
+            Assert.Contains("value=\"" + secondId + "\"", web.Html);
+            web.PostBack("dropCustomer", "", new Dictionary<string, string> { { "dropCustomer", secondId } });
+            Assert.Equal(phone, web.Text("lblPhoneValue2"));
+            web.Post(new Dictionary<string, string> { { "dropCustomer", secondId } }, "btnMergerTrue");
+            Assert.Equal(0L, WebSession.Scalar("SELECT count(*) FROM \"Customer\" WHERE \"CustomerID\" = $1", secondId));
+            Assert.Equal(1L, WebSession.Scalar("SELECT count(*) FROM \"Customer\" WHERE \"CustomerID\" = $1", firstId));
+
+            string loneId = AddCustomer(web, Unique("L"), Unique("Lone customer "), true, false);
+            SetPhone(null, loneId);
+            web.Get("CRM/CustomerMerger.aspx?id=" + loneId + "&type=1");
+            Assert.Equal("No similar customer to combine was found.", web.Text("lblCustomer"));
+            Assert.DoesNotContain("id=\"btnMerger\"", web.Html);
+            web.Post(new Dictionary<string, string>(), "btnMergerTrue");
+            Assert.Equal(1L, WebSession.Scalar("SELECT count(*) FROM \"Customer\" WHERE \"CustomerID\" = $1", loneId));
+        }
+
+        /// <summary>Asks the customer look-up service for at most count names matching the prefix (its answer is a JSON array of names).</summary>
+        private static string[] LookUp(string prefix, int count)
+        {
+            string json = new WebSession().Get("CustomerAutoCompleteService.ashx?prefixText=" + Uri.EscapeDataString(prefix) + "&count=" + count);
+            Assert.StartsWith("[", json);
+            var names = new List<string>();
+            foreach (Match m in Regex.Matches(json, "\"([^\"]*)\"")) names.Add(m.Groups[1].Value);
+            return names.ToArray();
+        }
+
+        [Fact]
+        public void CustomerLookUpServiceAnswersAPrefixWithMatchingCustomerNames()
+        {
+            var web = SignedIn();
+            string tag = Unique("");
+            string byName = "Lookup " + tag + " Alpha", byCode = "Lookup beta";
+            AddCustomer(web, Unique("U"), byName, true, false);
+            AddCustomer(web, "LK" + tag, byCode + " " + Unique(""), true, false);
+
+            string[] names = LookUp(tag.ToUpperInvariant(), 10);
+            Assert.Equal(2, names.Length);
+            Assert.Contains(byName, names);
+            Assert.Contains(names, n => n.StartsWith(byCode));
+
+            Assert.Single(LookUp(tag, 1));
+            Assert.Empty(LookUp("no such " + tag, 10));
+        }
+
+        [Fact]
+        public void SalesOrderListFiltersByStatusDateAndCreator()
+        {
+            var web = SignedIn();
+            string admin = (string)WebSession.Scalar("SELECT \"EndUserID\" FROM \"EndUser\" WHERE \"EndUserCode\" = 'admin'");
+            string tag = Unique("");
+            string draft = "SO-D-" + tag, final = "SO-F-" + tag, old = "SO-O-" + tag, others = "SO-X-" + tag;
+            const string addOrder = "INSERT INTO \"SalesOrder\" (\"SalesOrderID\", \"SalesOrderNo\", \"OrderStatus\", \"Creator\", \"CreateTime\", \"DeliveryDeadline\", \"Quantity\") VALUES ($1, $1, $2, $3, $4, $4, 1)";
+            WebSession.Scalar(addOrder, draft, 1, admin, DateTime.Now);
+            WebSession.Scalar(addOrder, final, 2, admin, DateTime.Now);
+            WebSession.Scalar(addOrder, old, 1, admin, new DateTime(2020, 1, 15, 10, 0, 0));
+            WebSession.Scalar(addOrder, others, 1, Guid.NewGuid().ToString(), DateTime.Now);
+            try
+            {
+                web.Get("CRM/SalesOrderList.aspx");
+                web.Post(new Dictionary<string, string> { { "dropOrderStatus", "1" }, { "dropShow", admin } }, "btnOK");
+                Assert.Contains(draft, web.Html);
+                Assert.Contains("OrderEdit(&#39;" + draft + "&#39;)", web.Html);
+                Assert.DoesNotContain(final, web.Html);
+                Assert.DoesNotContain(old, web.Html);
+                Assert.DoesNotContain(others, web.Html);
+
+                web.Post(new Dictionary<string, string> { { "dropOrderStatus", "0" }, { "dropShow", "" } }, "btnOK");
+                Assert.Contains(draft, web.Html);
+                Assert.Contains(final, web.Html);
+                Assert.Contains(others, web.Html);
+                Assert.DoesNotContain(old, web.Html);
+
+                web.Post(new Dictionary<string, string> { { "dropOrderStatus", "0" }, { "txtStartTime", "2020/01/15" }, { "txtEndTime", "2020/01/15" } }, "btnOK");
+                Assert.Contains(old, web.Html);
+                Assert.DoesNotContain(draft, web.Html);
+
+                web.Post(new Dictionary<string, string> { { "dropOrderStatus", "5" }, { "txtStartTime", "2020/01/15" }, { "txtEndTime", "2020/01/15" } }, "btnOK");
+                Assert.Equal("No data found.", web.Text("lblDataNotFound"));
+            }
+            finally
+            {
+                WebSession.Scalar("DELETE FROM \"SalesOrder\" WHERE \"SalesOrderNo\" LIKE $1", "SO-_-" + tag);
+            }
+        }
+
+        /// <summary>Makes the administrator a salesman (a role of type "sal") while the action runs.</summary>
+        private static void AsSalesman(Action action)
+        {
+            string admin = (string)WebSession.Scalar("SELECT \"EndUserID\" FROM \"EndUser\" WHERE \"EndUserCode\" = 'admin'");
+            string role = Guid.NewGuid().ToString();
+            WebSession.Scalar("INSERT INTO \"Role\" (\"RoleID\", \"RoleName1\", \"RoleName2\", \"RoleName3\", \"RoleName4\", \"RoleName5\", \"RoleType\") VALUES ($1, 'Sales', 'Sales', 'Sales', 'Sales', 'Sales', 'sal')", role);
+            WebSession.Scalar("INSERT INTO \"RoleMember\" (\"RoleID\", \"EndUserID\") VALUES ($1, $2)", role, admin);
+            try
+            {
+                action();
+            }
+            finally
+            {
+                WebSession.Scalar("DELETE FROM \"RoleMember\" WHERE \"RoleID\" = $1", role);
+                WebSession.Scalar("DELETE FROM \"Role\" WHERE \"RoleID\" = $1", role);
+            }
+        }
+
+        /// <summary>Opens a new sales order, picks the customer through the page's customer search and saves it with the given fields.</summary>
+        private static void SaveNewOrder(WebSession web, string customerName, params string[] idValues)
+        {
+            web.Get("CRM/SalesOrderEdit.aspx");
+            web.Post(new Dictionary<string, string> { { "txtKeywords", customerName } }, "btnSearch");
+            Assert.Contains(customerName, web.Html);
+            web.PostBack("__Page", "GridViewClick:0");
+            Assert.Contains("value=\"" + customerName + "\"", web.Html);
+            web.Post(Fields(web, idValues), "btnSave");
+        }
+
+        /// <summary>Gives an order one line of a new product (an order without lines cannot be set final).</summary>
+        private static void AddOrderLine(string orderId, decimal quantity, decimal price)
+        {
+            string product = Guid.NewGuid().ToString();
+            WebSession.Scalar("INSERT INTO \"Product\" (\"ProductID\", \"ProductCode\", \"ProductName\", \"SalesPrice\") VALUES ($1, $2, $2, $3)", product, Unique("L"), price);
+            WebSession.Scalar("INSERT INTO \"SalesOrderContent\" (\"SalesOrderContentID\", \"SalesOrderID\", \"ProductID\", \"Quantity\", \"SystemPrice\", \"SalesPrice\", \"Amount\") VALUES ($1, $2, $3, $4, $5, $5, $4 * $5)", Guid.NewGuid().ToString(), orderId, product, quantity, price);
+        }
+
+        [Fact]
+        public void SalesOrderIsCreatedForACustomerAndGoesFromDraftToFinalAuditedAndBack()
+        {
+            AsSalesman(() =>
+            {
+                var web = SignedIn();
+                string admin = (string)WebSession.Scalar("SELECT \"EndUserID\" FROM \"EndUser\" WHERE \"EndUserCode\" = 'admin'");
+                string name = Unique("Order customer ");
+                string customerId = AddCustomer(web, Unique("O"), name, true, false);
+                web.Get("CRM/SalesOrderCreate.aspx");
+                Assert.Contains("src=\"SalesOrderEdit.aspx\"", web.Html);
+
+                SaveNewOrder(web, name, "dropSalesman", admin, "txtPaidAmount", "15.5", "txtRemark", "Rush " + name);
+                Assert.Contains("parent.location.href='SalesOrderList.aspx'", web.Html);
+                string id = (string)WebSession.Scalar("SELECT \"SalesOrderID\" FROM \"SalesOrder\" WHERE \"ClientCompany\" = $1", customerId);
+                Assert.NotNull(id);
+                string number = (string)WebSession.Scalar("SELECT \"SalesOrderNo\" FROM \"SalesOrder\" WHERE \"SalesOrderID\" = $1", id);
+                Assert.StartsWith("SO-", number);
+                Assert.Equal(15.5m, WebSession.Scalar("SELECT \"PaidAmount\" FROM \"SalesOrder\" WHERE \"SalesOrderID\" = $1", id));
+                Assert.Equal(1, WebSession.Scalar("SELECT \"OrderStatus\" FROM \"SalesOrder\" WHERE \"SalesOrderID\" = $1", id));
+
+                web.Get("CRM/SalesOrderList.aspx");
+                web.Post(new Dictionary<string, string> { { "dropOrderStatus", "1" } }, "btnOK");
+                Assert.Contains(number, web.Html);
+                Assert.Contains(name, web.Html);
+
+                web.Get("CRM/SalesOrderEdit.aspx?id=" + id);
+                Assert.Contains(number, web.Html);
+                Assert.Contains("Rush " + name, web.Html);
+                web.Post(Fields(web, "txtRemark", "Not so rush", "dropSalesman", admin, "txtPaidAmount", "20"), "btnSave");
+                Assert.Equal("Not so rush", WebSession.Scalar("SELECT \"Remark\" FROM \"SalesOrder\" WHERE \"SalesOrderID\" = $1", id));
+                Assert.Equal(number, WebSession.Scalar("SELECT \"SalesOrderNo\" FROM \"SalesOrder\" WHERE \"SalesOrderID\" = $1", id));
+
+                web.Get("CRM/SalesOrderEdit.aspx?id=" + id);
+                Assert.DoesNotContain("name=\"btnSetFinal\"", web.Html);
+                string product = Unique("Order lamp ");
+                WebSession.Scalar("INSERT INTO \"Product\" (\"ProductID\", \"ProductCode\", \"ProductName\", \"SalesPrice\") VALUES ($1, $2, $3, 2.5)", Guid.NewGuid().ToString(), Unique("L"), product);
+                web.Post(new Dictionary<string, string>(), "btnAddSaleItems");
+                Assert.Contains("SalesOrderContentEdit.aspx?soid=" + id, web.Location.ToString());
+                Assert.Contains(number, web.Html);
+                web.Post(new Dictionary<string, string> { { "txtKeywords", product.ToUpperInvariant() } }, "btnSearch");
+                web.PostBack("__Page", "GridViewClick:0");
+                Assert.Contains("value=\"" + product + "\"", web.Html);
+                web.Post(new Dictionary<string, string> { { "txtQuantity", "3" }, { "txtAmount", "7.5" }, { "txtRemak", "Blue" } }, "btnSave");
+                Assert.Equal(2.5m, WebSession.Scalar("SELECT \"SalesPrice\" FROM \"SalesOrderContent\" WHERE \"SalesOrderID\" = $1", id));
+                Assert.Equal(3m, WebSession.Scalar("SELECT \"Quantity\" FROM \"SalesOrder\" WHERE \"SalesOrderID\" = $1", id));
+                Assert.Equal(7.5m, WebSession.Scalar("SELECT \"Amount\" FROM \"SalesOrder\" WHERE \"SalesOrderID\" = $1", id));
+                Assert.Contains(product, web.Html);
+                web.Post(new Dictionary<string, string>(), "btnReturn");
+                Assert.Contains("SalesOrderEdit.aspx?id=" + id, web.Location.ToString());
+                Assert.Contains(product, web.Html);
+                web.Post(new Dictionary<string, string>(), "btnSetFinal");
+                Assert.Equal(2, WebSession.Scalar("SELECT \"OrderStatus\" FROM \"SalesOrder\" WHERE \"SalesOrderID\" = $1", id));
+                Assert.DoesNotContain("name=\"btnSave\"", web.Html);
+                web.Post(new Dictionary<string, string>(), "btnAudit");
+                Assert.Equal(3, WebSession.Scalar("SELECT \"OrderStatus\" FROM \"SalesOrder\" WHERE \"SalesOrderID\" = $1", id));
+                Assert.Equal(admin, WebSession.Scalar("SELECT \"Audit\" FROM \"SalesOrder\" WHERE \"SalesOrderID\" = $1", id));
+                Assert.Contains("name=\"btnAntiaudit\"", web.Html);
+                web.Post(new Dictionary<string, string>(), "btnAntiaudit");
+                Assert.Equal(2, WebSession.Scalar("SELECT \"OrderStatus\" FROM \"SalesOrder\" WHERE \"SalesOrderID\" = $1", id));
+                web.Post(new Dictionary<string, string>(), "btnRestoreDraft");
+                Assert.Equal(1, WebSession.Scalar("SELECT \"OrderStatus\" FROM \"SalesOrder\" WHERE \"SalesOrderID\" = $1", id));
+                Assert.Contains("name=\"btnSave\"", web.Html);
+            });
+        }
+
+        [Fact]
+        public void SalesOrderSaveNeedsACustomerASalesmanAndANumericPaidAmountAndAnAuditedOrderWithAReceiptStaysAudited()
+        {
+            AsSalesman(() =>
+            {
+                var web = SignedIn();
+                string admin = (string)WebSession.Scalar("SELECT \"EndUserID\" FROM \"EndUser\" WHERE \"EndUserCode\" = 'admin'");
+                string name = Unique("Rule order customer ");
+                string customerId = AddCustomer(web, Unique("R"), name, true, false);
+
+                web.Get("CRM/SalesOrderEdit.aspx");
+                string remark = Unique("No customer ");
+                web.Post(Fields(web, "dropSalesman", admin, "txtPaidAmount", "0", "txtRemark", remark), "btnSave");
+                Assert.Equal(0L, WebSession.Scalar("SELECT count(*) FROM \"SalesOrder\" WHERE \"Remark\" = $1", remark));
+                Assert.Contains("Please choose a customer.", web.Html);
+
+                SaveNewOrder(web, name, "dropSalesman", "", "txtPaidAmount", "0");
+                Assert.Contains("Please choose the salesman.", web.Html);
+                SaveNewOrder(web, name, "dropSalesman", admin, "txtPaidAmount", "a lot");
+                Assert.Contains("Please enter a number.", web.Html);
+                Assert.Equal(0L, WebSession.Scalar("SELECT count(*) FROM \"SalesOrder\" WHERE \"ClientCompany\" = $1", customerId));
+
+                SaveNewOrder(web, name, "dropSalesman", admin, "txtPaidAmount", "0");
+                string id = (string)WebSession.Scalar("SELECT \"SalesOrderID\" FROM \"SalesOrder\" WHERE \"ClientCompany\" = $1", customerId);
+                AddOrderLine(id, 1, 5);
+                web.Get("CRM/SalesOrderEdit.aspx?id=" + id);
+                web.Post(new Dictionary<string, string>(), "btnSetFinal");
+                web.Post(new Dictionary<string, string>(), "btnAudit");
+                WebSession.Scalar("INSERT INTO \"SalesReceipt\" (\"SalesReceiptID\", \"SalesOrderID\", \"Amount\", \"OrderStatus\", \"Creator\") VALUES ($1, $2, 5, 1, $3)", Guid.NewGuid().ToString(), id, admin);
+                web.Get("CRM/SalesOrderEdit.aspx?id=" + id);
+                Assert.Equal(3, WebSession.Scalar("SELECT \"OrderStatus\" FROM \"SalesOrder\" WHERE \"SalesOrderID\" = $1", id));
+                Assert.DoesNotContain("name=\"btnAntiaudit\"", web.Html);
+                Assert.DoesNotContain("name=\"btnSave\"", web.Html);
+                Assert.Contains("name=\"btnDelivery\"", web.Html);
+                Assert.Contains("name=\"btnCreateReceipt\"", web.Html);
+            });
+        }
+
+        [Fact]
+        public void SalesOrderLineNeedsAProductAndANumericPrice()
+        {
+            var web = SignedIn();
+            string admin = (string)WebSession.Scalar("SELECT \"EndUserID\" FROM \"EndUser\" WHERE \"EndUserCode\" = 'admin'");
+            string order = Guid.NewGuid().ToString(), product = Unique("Rule lamp ");
+            WebSession.Scalar("INSERT INTO \"SalesOrder\" (\"SalesOrderID\", \"SalesOrderNo\", \"OrderStatus\", \"Creator\", \"CreateTime\", \"SaleDate\", \"DeliveryDeadline\", \"AuditTime\", \"DeliveryTime\") VALUES ($1, $2, 1, $3, now(), now(), now(), now(), now())", order, Unique("SO-R-"), admin);
+            WebSession.Scalar("INSERT INTO \"Product\" (\"ProductID\", \"ProductCode\", \"ProductName\", \"SalesPrice\") VALUES ($1, $2, $3, 4)", Guid.NewGuid().ToString(), Unique("L"), product);
+
+            web.Get("CRM/SalesOrderContentEdit.aspx?soid=" + order);
+            web.Post(new Dictionary<string, string> { { "txtQuantity", "1" }, { "txtSalesPrice", "4" }, { "txtAmount", "4" } }, "btnSave");
+            Assert.Equal(0L, WebSession.Scalar("SELECT count(*) FROM \"SalesOrderContent\" WHERE \"SalesOrderID\" = $1", order));
+
+            web.Post(new Dictionary<string, string> { { "txtKeywords", product } }, "btnSearch");
+            web.PostBack("__Page", "GridViewClick:0");
+            web.Post(new Dictionary<string, string> { { "txtQuantity", "1" }, { "txtSalesPrice", "four" }, { "txtAmount", "4" } }, "btnSave");
+            Assert.Equal(0L, WebSession.Scalar("SELECT count(*) FROM \"SalesOrderContent\" WHERE \"SalesOrderID\" = $1", order));
+            Assert.Contains("Please enter a number.", web.Html);
+
+            web.Post(new Dictionary<string, string> { { "txtQuantity", "2" }, { "txtSalesPrice", "4" }, { "txtAmount", "8" } }, "btnSave");
+            Assert.Equal(8m, WebSession.Scalar("SELECT \"Amount\" FROM \"SalesOrder\" WHERE \"SalesOrderID\" = $1", order));
+        }
+
+        [Fact]
+        public void DeliveriesOfAnAuditedOrderCountOnceAuditedAndShipTheOrderWhenAllIsDelivered()
+        {
+            var web = SignedIn();
+            string admin = (string)WebSession.Scalar("SELECT \"EndUserID\" FROM \"EndUser\" WHERE \"EndUserCode\" = 'admin'");
+            string order = Guid.NewGuid().ToString(), number = Unique("SO-V-");
+            WebSession.Scalar("INSERT INTO \"SalesOrder\" (\"SalesOrderID\", \"SalesOrderNo\", \"OrderStatus\", \"Creator\", \"CreateTime\", \"SaleDate\", \"DeliveryDeadline\", \"AuditTime\", \"DeliveryTime\") VALUES ($1, $2, 3, $3, now(), now(), now(), now(), now())", order, number, admin);
+            AddOrderLine(order, 3, 4);
+            string line = (string)WebSession.Scalar("SELECT \"SalesOrderContentID\" FROM \"SalesOrderContent\" WHERE \"SalesOrderID\" = $1", order);
+
+            web.Get("CRM/SalesOrderEdit.aspx?id=" + order);
+            web.Post(new Dictionary<string, string>(), "btnDelivery");
+            Assert.Contains("SalesDeliveryEdit.aspx?soid=" + order, web.Location.ToString());
+            Assert.Contains(number, web.Html);
+            web.PostBack("__Page", "GridViewClick:0");
+            web.Post(new Dictionary<string, string> { { "txtDeliveryQuantity", "two" } }, "btnSave");
+            Assert.Equal(0L, WebSession.Scalar("SELECT count(*) FROM \"SalesDelivery\" WHERE \"SalesOrderContentID\" = $1", line));
+            web.Post(new Dictionary<string, string> { { "txtDeliveryQuantity", "2" }, { "txtRemark", "First box" } }, "btnSave");
+            string first = (string)WebSession.Scalar("SELECT \"SalesDeliveryID\" FROM \"SalesDelivery\" WHERE \"SalesOrderContentID\" = $1", line);
+            Assert.NotNull(first);
+            Assert.Equal(0m, WebSession.Scalar("SELECT \"QuantityDelivered\" FROM \"SalesOrderContent\" WHERE \"SalesOrderContentID\" = $1", line));
+
+            web.Get("CRM/SalesDeliveryEdit.aspx?soid=" + order + "&id=" + first);
+            Assert.Contains("name=\"btnDelete\"", web.Html);
+            web.Post(new Dictionary<string, string>(), "btnAudit");
+            Assert.Equal(2m, WebSession.Scalar("SELECT \"QuantityDelivered\" FROM \"SalesOrderContent\" WHERE \"SalesOrderContentID\" = $1", line));
+            Assert.Equal(3, WebSession.Scalar("SELECT \"OrderStatus\" FROM \"SalesOrder\" WHERE \"SalesOrderID\" = $1", order));
+            Assert.DoesNotContain("name=\"btnDelete\"", web.Html);
+            Assert.DoesNotContain("name=\"btnAudit\"", web.Html);
+
+            web.Post(new Dictionary<string, string>(), "btnContinuedDelivery");
+            web.PostBack("__Page", "GridViewClick:0");
+            web.Post(new Dictionary<string, string> { { "txtDeliveryQuantity", "1" } }, "btnSave");
+            string second = (string)WebSession.Scalar("SELECT \"SalesDeliveryID\" FROM \"SalesDelivery\" WHERE \"SalesOrderContentID\" = $1 AND NOT \"IsAudited\"", line);
+            web.Get("CRM/SalesDeliveryEdit.aspx?soid=" + order + "&id=" + second);
+            web.Post(new Dictionary<string, string>(), "btnAudit");
+            Assert.Equal(3m, WebSession.Scalar("SELECT \"QuantityDelivered\" FROM \"SalesOrderContent\" WHERE \"SalesOrderContentID\" = $1", line));
+            Assert.Equal(4, WebSession.Scalar("SELECT \"OrderStatus\" FROM \"SalesOrder\" WHERE \"SalesOrderID\" = $1", order));
+            web.Get("CRM/SalesOrderEdit.aspx?id=" + order);
+            Assert.Contains("Shipped", web.Text("lblOrderStatus"));
+            Assert.DoesNotContain("name=\"btnAntiaudit\"", web.Html);
+
+            web.Get("CRM/SalesDeliveryEdit.aspx?soid=" + order + "&id=" + second);
+            web.Post(new Dictionary<string, string>(), "btnAntiaudit");
+            Assert.Equal(2m, WebSession.Scalar("SELECT \"QuantityDelivered\" FROM \"SalesOrderContent\" WHERE \"SalesOrderContentID\" = $1", line));
+            Assert.Equal(3, WebSession.Scalar("SELECT \"OrderStatus\" FROM \"SalesOrder\" WHERE \"SalesOrderID\" = $1", order));
+        }
+
+        [Fact]
+        public void SalesReceiptGoesFromDraftToReceivedIntoTheCompanyAccountAndCollectsTheOrder()
+        {
+            var web = SignedIn();
+            string admin = (string)WebSession.Scalar("SELECT \"EndUserID\" FROM \"EndUser\" WHERE \"EndUserCode\" = 'admin'");
+            string customer = AddCustomer(web, Unique("P"), Unique("Paying customer "), true, false);
+            string order = Guid.NewGuid().ToString(), own = Guid.NewGuid().ToString(), theirs = Guid.NewGuid().ToString();
+            WebSession.Scalar("INSERT INTO \"SalesOrder\" (\"SalesOrderID\", \"SalesOrderNo\", \"OrderStatus\", \"ClientCompany\", \"Creator\", \"CreateTime\", \"SaleDate\", \"DeliveryDeadline\", \"AuditTime\", \"DeliveryTime\", \"PaidAmount\") VALUES ($1, $2, 3, $3, $4, now(), now(), now(), now(), now(), 10)", order, Unique("SO-P-"), customer, admin);
+            const string addAccount = "INSERT INTO \"BankAccount\" (\"BankAccountID\", \"AccountNumber\", \"DepositBank\", \"CustomerName\", \"AccountStatus\", \"ParentID\", \"CorporateAccount\") VALUES ($1, $2, 'Test bank', 'Test', 1, $3, true)";
+            WebSession.Scalar(addAccount, own, Unique("A"), "00000000-0000-0000-0000-000000000000");
+            WebSession.Scalar(addAccount, theirs, Unique("B"), customer);
+            try
+            {
+                web.Get("CRM/SalesOrderEdit.aspx?id=" + order);
+                web.Post(new Dictionary<string, string>(), "btnCreateReceipt");
+                Assert.Contains("SalesReceiptEdit.aspx?soid=" + order, web.Location.ToString());
+                web.Post(new Dictionary<string, string> { { "txtAmount", "ten" }, { "dropAccountReceivable", own }, { "dropOtherBankAccount", theirs } }, "btnSave");
+                Assert.Equal(0L, WebSession.Scalar("SELECT count(*) FROM \"SalesReceipt\" WHERE \"SalesOrderID\" = $1", order));
+                Assert.Contains("Please enter a number.", web.Html);
+
+                web.Post(new Dictionary<string, string> { { "txtAmount", "10" }, { "dropAccountReceivable", own }, { "dropOtherBankAccount", theirs } }, "btnSave");
+                string receipt = (string)WebSession.Scalar("SELECT \"SalesReceiptID\" FROM \"SalesReceipt\" WHERE \"SalesOrderID\" = $1", order);
+                Assert.NotNull(receipt);
+                Assert.Equal(1, WebSession.Scalar("SELECT \"OrderStatus\" FROM \"SalesReceipt\" WHERE \"SalesReceiptID\" = $1", receipt));
+                Assert.Equal(own, WebSession.Scalar("SELECT \"AccountReceivable\" FROM \"SalesReceipt\" WHERE \"SalesReceiptID\" = $1", receipt));
+
+                web.Post(new Dictionary<string, string> { { "txtAmount", "10" } }, "btnSaveAsFinal");
+                Assert.Equal(2, WebSession.Scalar("SELECT \"OrderStatus\" FROM \"SalesReceipt\" WHERE \"SalesReceiptID\" = $1", receipt));
+                Assert.DoesNotContain("name=\"btnSave\"", web.Html);
+                web.Post(new Dictionary<string, string>(), "btnAudit");
+                Assert.Equal(3, WebSession.Scalar("SELECT \"OrderStatus\" FROM \"SalesReceipt\" WHERE \"SalesReceiptID\" = $1", receipt));
+                web.Post(new Dictionary<string, string>(), "btnReceiving");
+                Assert.Equal(5, WebSession.Scalar("SELECT \"OrderStatus\" FROM \"SalesReceipt\" WHERE \"SalesReceiptID\" = $1", receipt));
+                Assert.Equal(10m, WebSession.Scalar("SELECT \"AccountBalance\" FROM \"BankAccount\" WHERE \"BankAccountID\" = $1", own));
+                Assert.Equal(10m, WebSession.Scalar("SELECT \"ReceivedAmount\" FROM \"SalesOrder\" WHERE \"SalesOrderID\" = $1", order));
+                Assert.Equal(true, WebSession.Scalar("SELECT \"CompleteCollection\" FROM \"SalesOrder\" WHERE \"SalesOrderID\" = $1", order));
+                Assert.Equal("SREC", WebSession.Scalar("SELECT \"BusinessType\" FROM \"BankStatement\" WHERE \"BusinessID\" = $1", receipt));
+                Assert.DoesNotContain("name=\"btnAntiaudit\"", web.Html);
+
+                web.Get("CRM/SalesOrderEdit.aspx?id=" + order);
+                Assert.Contains("Get receivables", web.Text("lblOrderStatus"));
+
+                web.Get("CRM/SalesReceiptEdit.aspx?soid=" + order + "&id=" + receipt);
+                web.Post(new Dictionary<string, string>(), "btnAntireceiving");
+                Assert.Equal(3, WebSession.Scalar("SELECT \"OrderStatus\" FROM \"SalesReceipt\" WHERE \"SalesReceiptID\" = $1", receipt));
+                Assert.Equal(0m, WebSession.Scalar("SELECT \"AccountBalance\" FROM \"BankAccount\" WHERE \"BankAccountID\" = $1", own));
+                Assert.Equal(0m, WebSession.Scalar("SELECT \"ReceivedAmount\" FROM \"SalesOrder\" WHERE \"SalesOrderID\" = $1", order));
+                Assert.Equal(false, WebSession.Scalar("SELECT \"CompleteCollection\" FROM \"SalesOrder\" WHERE \"SalesOrderID\" = $1", order));
+            }
+            finally
+            {
+                WebSession.Scalar("DELETE FROM \"BankStatement\" WHERE \"BankAccountID\" IN ($1, $2)", own, theirs);
+                WebSession.Scalar("DELETE FROM \"BankAccount\" WHERE \"BankAccountID\" IN ($1, $2)", own, theirs);
+            }
         }
     }
 }

@@ -5,8 +5,21 @@ using Xunit;
 namespace SiteTests
 {
     /// <summary>The finance pages under CRM/: bank accounts, receipts, payments, month-end and reports.</summary>
-    public class FinanceTests
+    public class FinanceTests : IDisposable
     {
+        /// <summary>The staff members a test made (they fill the payer and payee pickers of every page).</summary>
+        private readonly List<string> staffMade = new List<string>();
+
+        /// <summary>Removes the staff members the test made, with their accounts; their documents stay.</summary>
+        public void Dispose()
+        {
+            foreach (string staff in staffMade)
+            {
+                WebSession.Scalar("DELETE FROM \"BankAccount\" WHERE \"ParentID\" = $1", staff);
+                WebSession.Scalar("DELETE FROM \"Staff\" WHERE \"StaffID\" = $1", staff);
+            }
+        }
+
         private const string Company = "00000000-0000-0000-0000-000000000000";
 
         /// <summary>A currency of the data dictionary (type 15) for the account pages' list, made by the test.</summary>
@@ -98,10 +111,11 @@ namespace SiteTests
         }
 
         /// <summary>A staff member with a bank account of their own (the payer), made by the test.</summary>
-        private static string[] StaffWithAccount(string currency)
+        private string[] StaffWithAccount(string currency)
         {
             string staff = Guid.NewGuid().ToString();
             string name = "Payer " + staff.Substring(0, 8);
+            staffMade.Add(staff);
             WebSession.Scalar("INSERT INTO \"Staff\" (\"StaffID\", \"StaffCode\", \"EmployeeName\", \"Gender\", \"EmployeeStatus\", \"Birthday\", \"EntryDate\", \"RegularizedDate\", \"DepartureDate\", \"CreateTime\", \"ModifyTime\") VALUES ($1, $2, $3, 1, 1, now(), now(), now(), now(), now(), now())", staff, "F" + staff.Substring(0, 8), name);
             return new[] { staff, name, Account(staff, currency, 0m) };
         }
@@ -354,6 +368,332 @@ namespace SiteTests
             // Once the month is open again the same step goes through.
             WebSession.Scalar("SELECT \"Receipt_UpdateAudit\"($1, 3, 'x', now()::timestamp)", receipt);
             Assert.Equal(3, (int)Receipt("OrderStatus", receipt));
+        }
+            [Fact]
+        public void TheCashJournalListsAnAccountsLinesAndALineJumpsToItsDocument()
+        {
+            const string J = "TabContainer1$tpTransactionRecord$";
+            var web = Admin();
+            string currency = Currency();
+            string account = Account(Company, currency, 100m);
+            string receipt = Guid.NewGuid().ToString();
+            string receiptNo = "T" + receipt.Substring(0, 8);
+            WebSession.Scalar("INSERT INTO \"Receipt\" (\"ReceiptID\", \"ReceiptNo\", \"ReceiptDate\", \"Amount\", \"OrderStatus\", \"CustomerClass\", \"OriginalDocument\", \"CreateTime\") VALUES ($1, $2, now(), 25.5, 5, 2, 'N', now())", receipt, receiptNo);
+            string line = (string)WebSession.Scalar("SELECT finance_post_statement($1, 25.5, true, 'REC', $2, now()::timestamp, 'Journal payer', $3)", account, receipt, "93b35c21-cbbe-465f-84fe-a06db03d0143");
+            string revoked = (string)WebSession.Scalar("SELECT finance_post_statement($1, 7, false, 'PAY', '', now()::timestamp, 'Journal payee', 'x')", account);
+            WebSession.Scalar("SELECT finance_revoke_statement($1, 'x', now()::timestamp)", revoked);
+
+            // The journal of the account for today: both lines, the income and the revoked expense.
+            web.Get("CRM/BankStatementsManagement.aspx");
+            Assert.Contains("value=\"" + account + "\"", web.Html);
+            web.Post(new Dictionary<string, string> { { J + "dropAccount", account }, { J + "txtStartTime", DateTime.Now.AddDays(-1).ToString("yyyy/MM/dd") }, { J + "txtEndTime", DateTime.Now.ToString("yyyy/MM/dd") } }, J + "btnOK");
+            Assert.Contains("Journal payer", web.Html);
+            Assert.Contains("Journal payee", web.Html);
+            Assert.Contains("125.5", web.Html);
+            Assert.Contains("Revoked", web.Html);
+            Assert.Contains("BankStatementEdit(&#39;" + line + "&#39;)", web.Html);
+
+            // A day with no lines shows the no-data note.
+            web.Post(new Dictionary<string, string> { { J + "dropAccount", account }, { J + "txtStartTime", "2001/01/01" }, { J + "txtEndTime", "2001/01/02" } }, J + "btnOK");
+            Assert.DoesNotContain("Journal payer", web.Html);
+
+            // The line's page names the account, the amount and links the receipt it came from.
+            web.Get("CRM/BankStatementEdit.aspx?id=" + line);
+            Assert.Contains("ACC" + account.Substring(0, 8), web.Text("lblBankAccountValue"));
+            Assert.Equal("25.5", web.Text("lblRevenueAmountValue"));
+            Assert.Equal("Normal", web.Text("lblBankStatementStatusValue"));
+            Assert.Contains("href=\"ReceiptEdit.aspx?id=" + receipt + "\"", web.Html);
+            Assert.Contains(receiptNo, web.Html);
+            web.Get("CRM/BankStatementEdit.aspx?id=" + revoked);
+            Assert.Equal("Revoked", web.Text("lblBankStatementStatusValue"));
+
+            // A salary's line links its payroll sheet, named by month and employee.
+            string[] staff = StaffWithAccount(currency);
+            string salary = Guid.NewGuid().ToString();
+            WebSession.Scalar("INSERT INTO \"Salary\" (\"SalaryID\", \"SalaryMonth\", \"StaffID\", \"RealWages\", \"PaymentStatus\", \"PaymentDate\", \"PaymentAccount\", \"AuditStatus\", \"CreateTime\") VALUES ($1, '2001-02', $2, 9, true, now(), $3, true, now())", salary, staff[0], account);
+            string wages = (string)WebSession.Scalar("SELECT finance_post_statement($1, 9, false, 'SAL', $2, now()::timestamp, $3, 'x')", account, salary, staff[1]);
+            web.Get("CRM/BankStatementEdit.aspx?id=" + wages);
+            Assert.Equal("9", web.Text("lblExpenditureAmountValue"));
+            Assert.Contains("href=\"../HR/PayrollEdit.aspx?id=" + salary + "\"", web.Html);
+            Assert.Contains("2001-02 " + staff[1], web.Html);
+        }
+            /// <summary>A month long before any other test's documents ("yyyy-MM"), with no settlement yet.</summary>
+        private static string OldMonth()
+        {
+            var random = new Random();
+            return (1950 + random.Next(0, 40)) + "-" + random.Next(1, 12).ToString("00");
+        }
+
+        private static string NextMonth(string month)
+        {
+            return DateTime.Parse(month + "-01").AddMonths(1).ToString("yyyy-MM");
+        }
+
+        [Fact]
+        public void AMonthIsSettledOnceItsDocumentsAreFinishedAndReopened()
+        {
+            var web = Admin();
+            string month = OldMonth();
+            string account = Account(Company, Currency(), 0m);
+            string receipt = Guid.NewGuid().ToString();
+            string payment = Guid.NewGuid().ToString();
+            Assert.Equal(0L, (long)WebSession.Scalar("SELECT count(*) FROM \"MonthlySettlement\""));
+            WebSession.Scalar("INSERT INTO \"Receipt\" (\"ReceiptID\", \"ReceiptNo\", \"ReceiptDate\", \"Amount\", \"OrderStatus\", \"CustomerClass\", \"OriginalDocument\", \"AccountReceivable\", \"CreateTime\") VALUES ($1, $2, $3, 80, 2, 2, 'N', $4, now())", receipt, "T" + receipt.Substring(0, 8), DateTime.Parse(month + "-10"), account);
+            WebSession.Scalar("INSERT INTO \"Payment\" (\"PaymentID\", \"PaymentNo\", \"PaymentDate\", \"Amount\", \"OrderStatus\", \"CustomerClass\", \"OriginalDocument\", \"PaymentAccount\", \"CreateTime\") VALUES ($1, $2, $3, 30, 6, 2, 'N', $4, now())", payment, "T" + payment.Substring(0, 8), DateTime.Parse(month + "-12"), account);
+            try
+            {
+                // The first month with documents is proposed; its unfinished receipt keeps it open.
+                web.Get("CRM/MonthlySettlementEdit.aspx");
+                Assert.Contains("value=\"" + month + "\"", web.Html);
+                Assert.Contains("Unfinished receipts:1<br", web.Html);
+                Assert.DoesNotContain("name=\"btnMonthlySettlement\"", web.Html);
+
+                // Received, the month settles with what its documents hold.
+                WebSession.Scalar("UPDATE \"Receipt\" SET \"OrderStatus\" = 5 WHERE \"ReceiptID\" = $1", receipt);
+                web.Get("CRM/MonthlySettlementEdit.aspx");
+                Assert.DoesNotContain("Unfinished", web.Html);
+                web.Post(new Dictionary<string, string> { { "txtMonth", month } }, "btnMonthlySettlement");
+                Assert.Contains("MonthlySettlement.aspx", web.Html);
+                string id = (string)WebSession.Scalar("SELECT \"MonthlySettlementID\" FROM \"MonthlySettlement\" WHERE \"TargetMonth\" = $1", month);
+                Assert.NotNull(id);
+                Assert.Equal(80m, (decimal)WebSession.Scalar("SELECT \"Income\" FROM \"MonthlySettlement\" WHERE \"MonthlySettlementID\" = $1", id));
+                Assert.Equal(30m, (decimal)WebSession.Scalar("SELECT \"Expenditure\" FROM \"MonthlySettlement\" WHERE \"MonthlySettlementID\" = $1", id));
+
+                // The list shows it and opens it; the next settlement proposes the following month.
+                web.Get("CRM/MonthlySettlement.aspx");
+                Assert.Contains(month, web.Html);
+                Assert.Contains("MonthlySettlementEdit(&#39;" + id + "&#39;)", web.Html);
+                web.Get("CRM/MonthlySettlementEdit.aspx");
+                Assert.Contains("value=\"" + NextMonth(month) + "\"", web.Html);
+
+                // Reopened from its page, the month is open again.
+                web.Get("CRM/MonthlySettlementEdit.aspx?id=" + id);
+                Assert.Contains("value=\"" + month + "\"", web.Html);
+                Assert.Contains("Administrator", web.Text("lblCreatorValue"));
+                Assert.DoesNotContain("name=\"btnMonthlySettlement\"", web.Html);
+                web.Post(new Dictionary<string, string>(), "btnAntimonthlySettlementTrue");
+                Assert.Null(WebSession.Scalar("SELECT \"MonthlySettlementID\" FROM \"MonthlySettlement\" WHERE \"MonthlySettlementID\" = $1", id));
+            }
+            finally
+            {
+                WebSession.Scalar("DELETE FROM \"MonthlySettlement\" WHERE \"TargetMonth\" IN ($1, $2)", month, NextMonth(month));
+                WebSession.Scalar("DELETE FROM \"Receipt\" WHERE \"ReceiptID\" = $1", receipt);
+                WebSession.Scalar("DELETE FROM \"Payment\" WHERE \"PaymentID\" = $1", payment);
+            }
+        }
+
+        [Fact]
+        public void OnlyTheLatestSettledMonthCanBeReopenedAndItsDocumentsStayClosed()
+        {
+            var web = Admin();
+            string month = OldMonth();
+            string older = Guid.NewGuid().ToString();
+            string latest = Guid.NewGuid().ToString();
+            string receipt = Guid.NewGuid().ToString();
+            WebSession.Scalar("INSERT INTO \"Receipt\" (\"ReceiptID\", \"ReceiptNo\", \"ReceiptDate\", \"Amount\", \"OrderStatus\", \"CustomerClass\", \"OriginalDocument\", \"CreateTime\") VALUES ($1, $2, $3, 10, 2, 2, 'N', now())", receipt, "T" + receipt.Substring(0, 8), DateTime.Parse(month + "-15"));
+            WebSession.Scalar("INSERT INTO \"MonthlySettlement\" (\"MonthlySettlementID\", \"TargetMonth\", \"Creator\", \"CreateTime\") VALUES ($1, $2, '93b35c21-cbbe-465f-84fe-a06db03d0143', now())", older, month);
+            WebSession.Scalar("INSERT INTO \"MonthlySettlement\" (\"MonthlySettlementID\", \"TargetMonth\", \"Creator\", \"CreateTime\") VALUES ($1, $2, '93b35c21-cbbe-465f-84fe-a06db03d0143', now())", latest, NextMonth(month));
+            try
+            {
+                // The older month's page hides its reopen button; the latest one's shows it.
+                web.Get("CRM/MonthlySettlementEdit.aspx?id=" + older);
+                Assert.Matches("id=\"btnAntimonthlySettlement\"[^>]*display:none|display:none[^>]*id=\"btnAntimonthlySettlement\"", web.Html);
+                web.Get("CRM/MonthlySettlementEdit.aspx?id=" + latest);
+                Assert.DoesNotMatch("id=\"btnAntimonthlySettlement\"[^>]*display:none|display:none[^>]*id=\"btnAntimonthlySettlement\"", web.Html);
+
+                // While settled, the month's receipt takes no step; a page without an id of a month
+                // that does not exist says so.
+                WebSession.Scalar("SELECT \"Receipt_UpdateAudit\"($1, 3, 'x', now()::timestamp)", receipt);
+                Assert.Equal(2, (int)Receipt("OrderStatus", receipt));
+                web.Get("CRM/MonthlySettlementEdit.aspx?id=" + Guid.NewGuid());
+                Assert.Equal("The record does not exist.", web.Text("lblMonthlySettlementEditTitle"));
+            }
+            finally
+            {
+                WebSession.Scalar("DELETE FROM \"MonthlySettlement\" WHERE \"MonthlySettlementID\" IN ($1, $2)", older, latest);
+                WebSession.Scalar("DELETE FROM \"Receipt\" WHERE \"ReceiptID\" = $1", receipt);
+            }
+        }
+            /// <summary>A category of the data dictionary (16 income, 17 expenditure) with one sub-category;
+        /// returns the sub-category's id.</summary>
+        private static string Subcategory(int type, string text)
+        {
+            string category = Guid.NewGuid().ToString();
+            string sub = Guid.NewGuid().ToString();
+            WebSession.Scalar("INSERT INTO \"DataDictionary\" (\"ID\", \"DataType\", \"DataValue1\", \"DataValue2\", \"DataValue3\", \"DataValue4\", \"DataValue5\", \"Sequence\") VALUES ($1, $2, $3, $3, $3, $3, $3, 1)", category, type, "Cat " + text);
+            WebSession.Scalar("INSERT INTO \"SubDictionary\" (\"ID\", \"DataDictionaryID\", \"DataValue1\", \"DataValue2\", \"DataValue3\", \"DataValue4\", \"DataValue5\") VALUES ($1, $2, $3, $3, $3, $3, $3)", sub, category, "Sub " + text);
+            return sub;
+        }
+
+        /// <summary>A receipt (status 5: received; 1: draft) on the account in a sub-category, dated today;
+        /// a received one also moves the account. Returns its number.</summary>
+        private static string ReportReceipt(string account, string sub, decimal amount, int status)
+        {
+            string id = Guid.NewGuid().ToString();
+            string no = "T" + id.Substring(0, 8);
+            WebSession.Scalar("INSERT INTO \"Receipt\" (\"ReceiptID\", \"ReceiptNo\", \"ReceiptDate\", \"Amount\", \"OrderStatus\", \"CustomerClass\", \"OriginalDocument\", \"AccountReceivable\", \"IncomeCategory\", \"IncomeSubcategory\", \"CreateTime\") VALUES ($1, $2, current_date, $3, $4, 2, 'N', $5, (SELECT \"DataDictionaryID\" FROM \"SubDictionary\" WHERE \"ID\" = $6), $6, now())", id, no, amount, status, account, sub);
+            if (status == 5) WebSession.Scalar("SELECT finance_post_statement($1, $2, true, 'REC', $3, now()::timestamp, 'x', 'x')", account, amount, id);
+            return no;
+        }
+
+        [Fact]
+        public void TheReportAddsUpWhatTheReceiptsPaymentsAndSalariesOfItsPeriodHold()
+        {
+            const string T = "TabContainer1$tpIncomeExpenditureReport$";
+            var web = Admin();
+            string tag = Guid.NewGuid().ToString().Substring(0, 8);
+            string account = Account(Company, Currency(), 0m);
+            string income = Subcategory(16, "in " + tag);
+            string spending = Subcategory(17, "out " + tag);
+            string first = ReportReceipt(account, income, 100m, 5);
+            string second = ReportReceipt(account, income, 50m, 5);
+            string draft = ReportReceipt(account, income, 999m, 1);
+            string payment = Guid.NewGuid().ToString();
+            WebSession.Scalar("INSERT INTO \"Payment\" (\"PaymentID\", \"PaymentNo\", \"PaymentDate\", \"Amount\", \"OrderStatus\", \"CustomerClass\", \"OriginalDocument\", \"PaymentAccount\", \"ExpenditureCategory\", \"ExpenditureSubcategory\", \"CreateTime\") VALUES ($1, $2, current_date, 30, 6, 2, 'N', $3, (SELECT \"DataDictionaryID\" FROM \"SubDictionary\" WHERE \"ID\" = $4), $4, now())", payment, "T" + payment.Substring(0, 8), account, spending);
+            WebSession.Scalar("SELECT finance_post_statement($1, 30, false, 'PAY', $2, now()::timestamp, 'x', 'x')", account, payment);
+            string salary = Guid.NewGuid().ToString();
+            WebSession.Scalar("INSERT INTO \"Salary\" (\"SalaryID\", \"SalaryMonth\", \"RealWages\", \"PaymentStatus\", \"PaymentDate\", \"PaymentAccount\", \"ExpenditureCategory\", \"ExpenditureSubcategory\", \"AuditStatus\", \"CreateTime\") VALUES ($1, to_char(now(), 'YYYY-MM'), 20, true, current_date, $2, (SELECT \"DataDictionaryID\" FROM \"SubDictionary\" WHERE \"ID\" = $3), $3, true, now())", salary, account, spending);
+            WebSession.Scalar("SELECT finance_post_statement($1, 20, false, 'SAL', $2, now()::timestamp, 'x', 'x')", account, salary);
+
+            // This month's report of the account: opening 0, income 150 (the draft is left out),
+            // expenditure 50 (payment and salary), closing 100.
+            web.Get("CRM/FinancialStatement.aspx");
+            var fields = new Dictionary<string, string> { { T + "txtDate", DateTime.Now.ToString("yyyy/MM/dd") }, { T + "dropStatisticsCycle", "1" }, { T + "dropOurBankAccount", account } };
+            web.Post(fields, T + "btnOK");
+            string report = System.Text.RegularExpressions.Regex.Replace(web.Html.Substring(web.Html.IndexOf("divControls")), "(\\s*(<[^>]*>|&nbsp;)\\s*)+", "|");
+            Assert.Matches("1\\.Beginning fund balance\\|+0\\|", report);
+            Assert.Matches("2\\.Income\\|+150\\|", report);
+            Assert.Matches("Cat in " + tag + "\\|+150\\|+--Sub in " + tag + "\\|+150\\|", report);
+            Assert.Matches("3\\.Expenditure\\|+50\\|", report);
+            Assert.Matches("--Sub out " + tag + "\\|+50\\|", report);
+            Assert.Matches("4\\.Ending fund balance\\|+100\\|", report);
+            Assert.Contains("IncomeExpenditureList(&#39;" + income + "&#39;", web.Html);
+
+            // The year's report of the account holds the same documents.
+            web.Get("CRM/FinancialStatement.aspx");
+            web.Post(new Dictionary<string, string>(fields) { [T + "dropStatisticsCycle"] = "3" }, T + "btnOK");
+            report = System.Text.RegularExpressions.Regex.Replace(web.Html.Substring(web.Html.IndexOf("divControls")), "(\\s*(<[^>]*>|&nbsp;)\\s*)+", "|");
+            Assert.Contains("|" + DateTime.Now.Year + "/01/01 - " + (DateTime.Now.Year + 1) + "/01/01|", web.Html.Replace("<span id=\"TabContainer1_tpIncomeExpenditureReport_lblStatisticsCycle1Value\">", "|").Replace("</span>", "|"));
+            Assert.Matches("2\\.Income\\|+150\\|", report);
+            Assert.Matches("3\\.Expenditure\\|+50\\|", report);
+
+            // The sub-category's detail lists its two received receipts, not the draft.
+            DateTime next = DateTime.Now.AddMonths(1);
+            web.Get("CRM/IncomeExpenditureList.aspx?id=" + income + "&year1=" + DateTime.Now.Year + "&month1=" + DateTime.Now.Month + "&year2=" + next.Year + "&month2=" + next.Month);
+            Assert.Contains(first, web.Html);
+            Assert.Contains(second, web.Html);
+            Assert.DoesNotContain(draft, web.Html);
+
+            // The export sends the same figures as a spreadsheet.
+            web.Get("CRM/FinancialStatement.aspx");
+            web.Post(fields, T + "btnExport");
+            Assert.Contains("Sub out " + tag, web.Html);
+            Assert.Matches("150", web.Html);
+        }
+            [Fact]
+        public void AStaffMembersAccountsAreListedAddedEditedAndDeleted()
+        {
+            var web = Admin();
+            string currency = Currency();
+            string[] staff = StaffWithAccount(currency);
+            string number = "OWN" + Guid.NewGuid().ToString("N").Substring(0, 10);
+
+            // The owner's list shows the account they have; "new" opens the editor for that owner.
+            web.Get("CRM/BankAccountList.aspx?pid=" + staff[0]);
+            Assert.Contains("ACC" + staff[2].Substring(0, 8), web.Html);
+            Assert.Contains("BankAccountEdit(&#39;" + staff[2] + "&#39;)", web.Html);
+            web.Post(new Dictionary<string, string>(), "btnNewBankAccount");
+            Assert.Contains("BankAccountEdit2.aspx?pid=" + staff[0], web.Location.ToString());
+            Assert.Equal("New bank account", web.Text("lblBankAccountEditTitle"));
+            Assert.DoesNotContain("checked=\"checked\"", web.Html);
+
+            // Saved, it belongs to the staff member as a private account with no balance.
+            web.Post(new Dictionary<string, string> { { "txtAccountNumber", number }, { "txtDepositBank", "Staff Bank" }, { "txtCustomerName", staff[1] }, { "dropCurrency", currency }, { "txtRemark", "own" } }, "btnSave");
+            Assert.Contains("BankAccountList.aspx?pid=" + staff[0], web.Location.ToString());
+            Assert.Contains(number, web.Html);
+            string id = (string)WebSession.Scalar("SELECT \"BankAccountID\" FROM \"BankAccount\" WHERE \"AccountNumber\" = $1", number);
+            Assert.Equal(staff[0], (string)WebSession.Scalar("SELECT \"ParentID\" FROM \"BankAccount\" WHERE \"BankAccountID\" = $1", id));
+            Assert.False((bool)WebSession.Scalar("SELECT \"CorporateAccount\" FROM \"BankAccount\" WHERE \"BankAccountID\" = $1", id));
+
+            // Edited from its page, then deleted.
+            web.Get("CRM/BankAccountEdit2.aspx?pid=" + staff[0] + "&id=" + id);
+            Assert.Equal("Bank account information", web.Text("lblBankAccountEditTitle"));
+            Assert.Contains("value=\"" + number + "\"", web.Html);
+            web.Post(new Dictionary<string, string> { { "txtAccountNumber", number }, { "txtDepositBank", "Other Staff Bank" }, { "txtCustomerName", staff[1] }, { "dropCurrency", currency }, { "txtRemark", "own" } }, "btnSave");
+            Assert.Equal("Other Staff Bank", (string)WebSession.Scalar("SELECT \"DepositBank\" FROM \"BankAccount\" WHERE \"BankAccountID\" = $1", id));
+            web.Get("CRM/BankAccountEdit2.aspx?pid=" + staff[0] + "&id=" + id);
+            web.Post(new Dictionary<string, string>(), "btnDeleteTrue");
+            Assert.Null(WebSession.Scalar("SELECT \"BankAccountID\" FROM \"BankAccount\" WHERE \"BankAccountID\" = $1", id));
+            Assert.DoesNotContain(number, web.Html);
+        }
+
+        [Fact]
+        public void AnOwnersAccountNeedsItsFieldsAndAPageWithoutOwnerSaysTheRecordIsMissing()
+        {
+            var web = Admin();
+            string currency = Currency();
+            string customer = Guid.NewGuid().ToString();
+
+            // For an owner who is not staff (a customer) the new account is corporate by default.
+            web.Get("CRM/BankAccountEdit2.aspx?pid=" + customer);
+            Assert.Contains("checked=\"checked\"", web.Html);
+
+            // Missing bank and holder: nothing is saved.
+            string number = "OWN" + Guid.NewGuid().ToString("N").Substring(0, 10);
+            web.Post(new Dictionary<string, string> { { "txtAccountNumber", number }, { "txtDepositBank", "" }, { "txtCustomerName", "" }, { "dropCurrency", currency } }, "btnSave");
+            Assert.Contains("Please enter the bank of deposit.", web.Html);
+            Assert.Contains("Please enter the account holder's name.", web.Html);
+            Assert.Null(WebSession.Scalar("SELECT \"BankAccountID\" FROM \"BankAccount\" WHERE \"AccountNumber\" = $1", number));
+
+            // Without an owner there is nothing to add to; without one the list offers no "new".
+            web.Get("CRM/BankAccountEdit2.aspx");
+            Assert.Equal("The record does not exist.", web.Text("lblBankAccountEditTitle"));
+            Assert.DoesNotContain("name=\"btnSave\"", web.Html);
+            web.Get("CRM/BankAccountList.aspx");
+            Assert.DoesNotContain("name=\"btnNewBankAccount\"", web.Html);
+        }
+            [Fact]
+        public void TheProfitChartsShowTheSettledMonthsAndYearsWhilePrivateAccountsAreEnabled()
+        {
+            var web = Admin();
+            string year = (1950 + new Random().Next(0, 40)).ToString();
+            string march = Guid.NewGuid().ToString();
+            string april = Guid.NewGuid().ToString();
+            WebSession.Scalar("INSERT INTO \"MonthlySettlement\" (\"MonthlySettlementID\", \"TargetMonth\", \"Income\", \"Expenditure\", \"CreateTime\") VALUES ($1, $2, 500, 200, now())", march, year + "-03");
+            WebSession.Scalar("INSERT INTO \"MonthlySettlement\" (\"MonthlySettlementID\", \"TargetMonth\", \"Income\", \"Expenditure\", \"CreateTime\") VALUES ($1, $2, 100, 300, now())", april, year + "-04");
+            const string Shared = "UPDATE \"Setting\" SET \"EnablePrivateBankAccount\" = $1 WHERE \"EndUserID\" = '00000000-0000-0000-0000-000000000000'";
+            bool enabled = (bool)WebSession.Scalar("SELECT \"EnablePrivateBankAccount\" FROM \"Setting\" WHERE \"EndUserID\" = '00000000-0000-0000-0000-000000000000'");
+            try
+            {
+                // With private accounts off the profit tabs are not shown.
+                WebSession.Scalar(Shared, false);
+                web.Get("CRM/FinancialStatement.aspx");
+                Assert.DoesNotContain("ChartProfit", web.Html);
+
+                WebSession.Scalar(Shared, true);
+                web.Get("CRM/FinancialStatement.aspx");
+                string Chart(string id)
+                {
+                    int start = web.Html.IndexOf("id=\"TabContainer1_" + id + "\"");
+                    Assert.True(start >= 0, id + " is shown");
+                    string table = web.Html.Substring(start, web.Html.IndexOf("</table>", start) - start);
+                    return System.Text.RegularExpressions.Regex.Replace(table, "(\\s*<[^>]*>\\s*)+", "|");
+                }
+                // Monthly: each month's income, expenditure and profit; yearly: the year's sums.
+                string monthly = Chart("tpProfit_ChartProfit");
+                Assert.Contains("|Income|" + year + "-03|500|", monthly);
+                Assert.Contains("|Income|" + year + "-04|100|", monthly);
+                Assert.Matches("\\|Expenditure\\|\\d+\\|200\\|", monthly);
+                Assert.Matches("\\|Profit\\|\\d+\\|-200\\|", monthly);
+                string yearly = Chart("tpProfit2_ChartProfit2");
+                Assert.Contains("|Income|" + year + "|600|", yearly);
+                Assert.Matches("\\|Profit\\|\\d+\\|100\\|", yearly);
+            }
+            finally
+            {
+                WebSession.Scalar(Shared, enabled);
+                WebSession.Scalar("DELETE FROM \"MonthlySettlement\" WHERE \"MonthlySettlementID\" IN ($1, $2)", march, april);
+            }
         }
     }
 }

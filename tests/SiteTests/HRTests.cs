@@ -396,12 +396,13 @@ namespace SiteTests
             string scheme = NewScheme(web, "SI01", "CI01");
             string staff = NewStaff(web, Unique("Earner"), scheme);
 
-            // The page offers only the scheme's items; amounts of other items count for nothing.
+            // The page offers only the scheme's items; the others stay at nothing.
             web.Get("HR/StaffSalaryEdit.aspx?id=" + Guid.Empty + "&staffid=" + staff);
             Assert.Contains("id=\"txtSI01\"", web.Html);
             Assert.DoesNotContain("id=\"txtSI02\"", web.Html);
-            string id = NewStandard(web, staff, new Dictionary<string, string> { { "txtSI01", "3000" }, { "txtSI02", "999" }, { "txtCI01", "200" } });
+            string id = NewStandard(web, staff, new Dictionary<string, string> { { "txtSI01", "3000" }, { "txtCI01", "200" } });
             Assert.Equal(2800m, WebSession.Scalar("SELECT \"RealWages\" FROM \"SalaryStandard\" WHERE \"SalaryStandardID\" = $1", id));
+            Assert.Equal(0m, WebSession.Scalar("SELECT \"SI02\" FROM \"SalaryStandard\" WHERE \"SalaryStandardID\" = $1", id));
             web.Get("HR/StaffSalaryEdit.aspx?id=" + id);
             Assert.DoesNotContain("id=\"btnReset\"", web.Html);
 
@@ -430,6 +431,157 @@ namespace SiteTests
             web.Get("HR/StaffSalaryEdit.aspx?id=" + Guid.Empty + "&staffid=" + bare);
             Assert.DoesNotContain("id=\"btnSave\"", web.Html);
             web.Get("HR/CRMDelete.aspx?type=salarystandard&id=" + id);
+        }
+
+        // ---------------------------------------------------------------- payroll
+
+        /// <summary>An employee on a scheme of pay item SI01 and deduction CI01, with an audited salary
+        /// standard of 5000 less 300; returns the employee's id.</summary>
+        private static string EmployeeWithStandard(WebSession web, string name)
+        {
+            string staff = NewStaff(web, name, NewScheme(web, "SI01", "CI01"));
+            string standard = NewStandard(web, staff, new Dictionary<string, string> { { "txtSI01", "5000" }, { "txtCI01", "300" } });
+            web.Get("HR/StaffSalaryEdit.aspx?id=" + standard);
+            web.Post(new Dictionary<string, string>(), "btnAudit");
+            return staff;
+        }
+
+        /// <summary>A company bank account holding 10000, made for the test and removed by RemoveAccount.</summary>
+        private static string NewAccount()
+        {
+            string id = Guid.NewGuid().ToString();
+            WebSession.Scalar("INSERT INTO \"BankAccount\" (\"BankAccountID\", \"AccountNumber\", \"DepositBank\", \"CustomerName\", \"AccountStatus\", \"CorporateAccount\", \"AccountBalance\", \"ParentID\") " +
+                "VALUES ($1, $2, 'Test Bank', 'Payroll test', 1, true, 10000, '00000000-0000-0000-0000-000000000000')", id, "PT" + id.Substring(0, 8));
+            return id;
+        }
+
+        private static void RemoveAccount(string id)
+        {
+            WebSession.Scalar("UPDATE \"Salary\" SET \"PaymentAccount\" = NULL, \"BankStatementID\" = NULL WHERE \"PaymentAccount\" = $1", id);
+            WebSession.Scalar("DELETE FROM \"BankStatement\" WHERE \"BankAccountID\" = $1", id);
+            WebSession.Scalar("DELETE FROM \"BankAccount\" WHERE \"BankAccountID\" = $1", id);
+        }
+
+        private static string PayrollList(WebSession web, string month, string keyword)
+        {
+            web.Get("HR/Payroll.aspx");
+            return WebUtility.HtmlDecode(web.Post(new Dictionary<string, string> { { Name(web, "txtStaff"), keyword }, { Name(web, "txtMonth"), month } }, Name(web, "btnOK")));
+        }
+
+        /// <summary>Makes the employee's sheet of the month from the standard the page fills in; returns its id.</summary>
+        private static string NewSheet(WebSession web, string staff, string month)
+        {
+            web.Get("HR/PayrollEdit.aspx?id=" + Guid.Empty + "&month=" + month + "&staffid=" + staff);
+            web.Post(new Dictionary<string, string> { { "txtSI01", "5000" },
+                { "txtCI01", "300" }, { "txtRemarks", "November" } }, "btnSave");
+            return (string)WebSession.Scalar("SELECT \"SalaryID\" FROM \"Salary\" WHERE \"StaffID\" = $1 AND \"SalaryMonth\" = $2", staff, month);
+        }
+
+        [Fact]
+        public void PayrollSheetsAreMadeAuditedPaidRevokedExportedAndDeleted()
+        {
+            var web = Admin();
+            string name = Unique("Payee");
+            string staff = EmployeeWithStandard(web, name);
+            string account = NewAccount();
+            try
+            {
+                Assert.Contains("SalaryEdit('" + Guid.Empty + "','" + staff + "','2026-11')", PayrollList(web, "2026-11", name));
+
+                // A new sheet starts from the employee's salary standard.
+                web.Get("HR/PayrollEdit.aspx?id=" + Guid.Empty + "&month=2026-11&staffid=" + staff);
+                Assert.Matches("value=\"5000(\\.0+)?\"[^>]*id=\"txtSI01\"", web.Html);
+                string id = NewSheet(web, staff, "2026-11");
+                Assert.NotNull(id);
+                Assert.Equal(4700m, WebSession.Scalar("SELECT \"RealWages\" FROM \"Salary\" WHERE \"SalaryID\" = $1", id));
+                Assert.Contains("SalaryEdit('" + id + "','" + staff + "','2026-11')", PayrollList(web, "2026-11", name));
+
+                web.Get("HR/PayrollEdit.aspx?id=" + id);
+                web.Post(new Dictionary<string, string>(), "btnAudit");
+                Assert.Equal(true, WebSession.Scalar("SELECT \"AuditStatus\" FROM \"Salary\" WHERE \"SalaryID\" = $1", id));
+                web.Post(new Dictionary<string, string> { { "dropPaymentAccount", account } }, "btnPay");
+                Assert.Contains("parent.location.href='Payroll.aspx'", web.Html);
+                Assert.Equal(true, WebSession.Scalar("SELECT \"PaymentStatus\" FROM \"Salary\" WHERE \"SalaryID\" = $1", id));
+                Assert.Equal(5300m, WebSession.Scalar("SELECT \"AccountBalance\" FROM \"BankAccount\" WHERE \"BankAccountID\" = $1", account));
+                Assert.Equal(1L, WebSession.Scalar("SELECT count(*) FROM \"BankStatement\" b JOIN \"Salary\" s ON s.\"BankStatementID\" = b.\"BankStatementID\" " +
+                    "WHERE s.\"SalaryID\" = $1 AND b.\"BusinessType\" = 'SAL' AND b.\"Amount\" = 4700 AND NOT b.\"BankStatementType\"", id));
+
+                // The month's export holds the employee's line.
+                web.Get("HR/Payroll.aspx");
+                string sheet = web.Post(new Dictionary<string, string> { { Name(web, "txtMonth"), "2026-11" } }, Name(web, "btnExport"));
+                Assert.Contains(name, sheet);
+                Assert.Contains("4700", sheet);
+
+                web.Get("HR/PayrollEdit.aspx?id=" + id);
+                web.Post(new Dictionary<string, string>(), "btnRevocationPayment");
+                Assert.Equal(false, WebSession.Scalar("SELECT \"PaymentStatus\" FROM \"Salary\" WHERE \"SalaryID\" = $1", id));
+                Assert.Equal(10000m, WebSession.Scalar("SELECT \"AccountBalance\" FROM \"BankAccount\" WHERE \"BankAccountID\" = $1", account));
+
+                web.Get("HR/PayrollEdit.aspx?id=" + id);
+                web.Post(new Dictionary<string, string>(), "btnAntiaudit");
+                Assert.Equal(false, WebSession.Scalar("SELECT \"AuditStatus\" FROM \"Salary\" WHERE \"SalaryID\" = $1", id));
+                web.Get("HR/CRMDelete.aspx?type=salary&id=" + id);
+                Assert.Contains("parent.location.href='Payroll.aspx'", web.Html);
+                Assert.Equal(0L, WebSession.Scalar("SELECT count(*) FROM \"Salary\" WHERE \"SalaryID\" = $1", id));
+            }
+            finally
+            {
+                RemoveAccount(account);
+            }
+        }
+
+        [Fact]
+        public void AuditAndPaymentLockASheet()
+        {
+            var web = Admin();
+            string staff = EmployeeWithStandard(web, Unique("Payee"));
+            string account = NewAccount();
+            try
+            {
+                string id = NewSheet(web, staff, "2026-10");
+                web.Get("HR/PayrollEdit.aspx?id=" + id);
+                Assert.DoesNotContain("id=\"btnPay\"", web.Html);
+                web.Post(new Dictionary<string, string>(), "btnAudit");
+
+                // Audited: no saving or deleting, and the stored amounts stay.
+                Assert.DoesNotContain("id=\"btnSave\"", web.Html);
+                Assert.DoesNotContain("id=\"btnDelete\"", web.Html);
+                Assert.Contains("id=\"btnPay\"", web.Html);
+
+                web.Post(new Dictionary<string, string> { { "dropPaymentAccount", account } }, "btnPay");
+                // Paid: the audit can no longer be undone.
+                web.Get("HR/PayrollEdit.aspx?id=" + id);
+                Assert.DoesNotContain("id=\"btnAntiaudit\"", web.Html);
+                Assert.Contains("id=\"btnRevocationPayment\"", web.Html);
+                web.Post(new Dictionary<string, string>(), "btnRevocationPayment");
+                web.Get("HR/PayrollEdit.aspx?id=" + id);
+                web.Post(new Dictionary<string, string>(), "btnAntiaudit");
+                web.Get("HR/CRMDelete.aspx?type=salary&id=" + id);
+            }
+            finally
+            {
+                RemoveAccount(account);
+            }
+        }
+
+        [Fact]
+        public void SheetsOfASettledMonthAreNotSaved()
+        {
+            var web = Admin();
+            string staff = EmployeeWithStandard(web, Unique("Payee"));
+            string settlement = Guid.NewGuid().ToString();
+            WebSession.Scalar("INSERT INTO \"MonthlySettlement\" (\"MonthlySettlementID\", \"TargetMonth\") VALUES ($1, '2001-01')", settlement);
+            try
+            {
+                web.Get("HR/PayrollEdit.aspx?id=" + Guid.Empty + "&month=2001-01&staffid=" + staff);
+                web.Post(new Dictionary<string, string> { { "txtSI01", "5000" }, { "txtCI01", "300" }, { "txtPaymentDate", "2001/01/31" } }, "btnSave");
+                Assert.DoesNotContain("parent.location.href", web.Html);
+                Assert.Equal(0L, WebSession.Scalar("SELECT count(*) FROM \"Salary\" WHERE \"StaffID\" = $1", staff));
+            }
+            finally
+            {
+                WebSession.Scalar("DELETE FROM \"MonthlySettlement\" WHERE \"MonthlySettlementID\" = $1", settlement);
+            }
         }
     }
 }

@@ -497,7 +497,7 @@ namespace SiteTests
                 Assert.False((bool)WebSession.Scalar("SELECT \"IsComplete\" FROM \"Affair\" WHERE \"AffairID\" = $1", id));
 
                 web.Get("PersonalOffice/AffairEdit.aspx?id=" + id);
-                web.Post(new Dictionary<string, string>(), "btnDeleteTrue");
+                web.Post(new Dictionary<string, string> { { "WorkgroupType", "radUserGroup" } }, "btnDeleteTrue");
                 Assert.Equal(0, Count("SELECT count(*) FROM \"Affair\" WHERE \"AffairID\" = $1", id));
                 Assert.Equal(0, Count("SELECT count(*) FROM \"AffairPerson\" WHERE \"AffairID\" = $1", id));
                 Assert.DoesNotContain(link, web.Get("PersonalOffice/Schedule.aspx"));
@@ -583,6 +583,211 @@ namespace SiteTests
             {
                 RemoveAffair(theirs);
                 RemoveAffair(nextYear);
+                RemoveUser(colleague);
+            }
+        }
+
+        // ---- Workgroups (Workgroup, WorkgroupAdd) ----
+
+        private static void RemoveWorkgroup(string id)
+        {
+            WebSession.Scalar("SELECT \"WorkGroup_Delete\"($1)", id);
+        }
+
+        [Fact]
+        public void WorkgroupIsAddedListedWithItsMembersEditedAndDeleted()
+        {
+            var web = Admin();
+            string a = User("Member A"), b = User("Member B");
+            string name = "group " + Guid.NewGuid().ToString("N");
+            string id = null;
+            try
+            {
+                web.Get("PersonalOffice/Workgroup.aspx");
+                Assert.Contains("href=\"WorkgroupAdd.aspx\"", web.Html);
+                web.Get("PersonalOffice/WorkgroupAdd.aspx");
+                web.Post(new Dictionary<string, string> { { "txtWorkgroupName", name }, { "txtAddressee", a + "," + b + "," }, { "WorkgroupType", "radUserGroup" } }, "btnSave");
+                Assert.EndsWith("PersonalOffice/Workgroup.aspx", web.Location.AbsolutePath);
+                id = (string)WebSession.Scalar("SELECT \"WorkgroupID\" FROM \"Workgroup\" WHERE \"WorkgroupName\" = $1 AND \"OwnerID\" = $2 AND \"WorkgroupType\" = 2", name, AdminID);
+                Assert.NotNull(id);
+                Assert.Contains("<td>" + name + "</td><td><span>User group</span></td><td>Member A,Member B</td>", web.Html);
+                Assert.Contains("WorkgroupAdd.aspx?id=" + id, web.Html);
+
+                web.Get("PersonalOffice/WorkgroupAdd.aspx?id=" + id);
+                Assert.Equal(name, Value(web.Html, "txtWorkgroupName"));
+                Assert.Contains(a + ",Member A;", web.Html);
+                Assert.Contains(b + ",Member B;", web.Html);
+                web.Post(new Dictionary<string, string> { { "txtWorkgroupName", name + " renamed" }, { "txtAddressee", b + "," }, { "WorkgroupType", "radUserGroup" } }, "btnSave");
+                Assert.Contains("<td>" + name + " renamed</td><td><span>User group</span></td><td>Member B</td>", web.Html);
+                Assert.Equal(0, Count("SELECT count(*) FROM \"WorkgroupMember\" WHERE \"WorkgroupID\" = $1 AND \"EndUserID\" = $2", id, a));
+                Assert.Equal(1, Count("SELECT count(*) FROM \"WorkgroupMember\" WHERE \"WorkgroupID\" = $1 AND \"EndUserID\" = $2", id, b));
+
+                web.Get("PersonalOffice/WorkgroupAdd.aspx?id=" + id);
+                web.Post(new Dictionary<string, string> { { "WorkgroupType", "radUserGroup" } }, "btnDeleteTrue");
+                Assert.DoesNotContain(id, web.Html);
+                Assert.Equal(0, Count("SELECT count(*) FROM \"Workgroup\" WHERE \"WorkgroupID\" = $1", id));
+                Assert.Equal(0, Count("SELECT count(*) FROM \"WorkgroupMember\" WHERE \"WorkgroupID\" = $1", id));
+            }
+            finally
+            {
+                if (id != null) RemoveWorkgroup(id);
+                RemoveUser(a);
+                RemoveUser(b);
+            }
+        }
+
+        [Fact]
+        public void WorkgroupWithoutNameOrMembersIsNotSaved()
+        {
+            var web = Admin();
+            string a = User("Lonely Member");
+            string name = "group " + Guid.NewGuid().ToString("N");
+            try
+            {
+                web.Get("PersonalOffice/WorkgroupAdd.aspx");
+                web.Post(new Dictionary<string, string> { { "txtWorkgroupName", name }, { "txtAddressee", "" }, { "WorkgroupType", "radUserGroup" } }, "btnSave");
+                Assert.Contains("WorkgroupAdd.aspx", web.Location.AbsolutePath);
+                web.Get("PersonalOffice/WorkgroupAdd.aspx");
+                web.Post(new Dictionary<string, string> { { "txtWorkgroupName", "" }, { "txtAddressee", a + "," }, { "WorkgroupType", "radUserGroup" } }, "btnSave");
+                Assert.Contains("WorkgroupAdd.aspx", web.Location.AbsolutePath);
+                Assert.Equal(0, Count("SELECT count(*) FROM \"Workgroup\" WHERE \"WorkgroupName\" = $1 OR \"WorkgroupMember\" LIKE $2", name, "%" + a + "%"));
+            }
+            finally
+            {
+                WebSession.Scalar("DELETE FROM \"WorkgroupMember\" WHERE \"EndUserID\" = $1", a);
+                RemoveUser(a);
+            }
+        }
+
+        // ---- Work log (AddJournal, WorkLog, WorkLogInfo, WorkLogEdit, WorkLogOpinionEdit, DepartmentWorkLog, CommonDelete) ----
+
+        private static string WorkLogOf(string creator, string title, DateTime day)
+        {
+            string id = Guid.NewGuid().ToString();
+            WebSession.Scalar("SELECT \"WorkLog_Update\"($1, $2, $3, $4, now()::timestamp, now()::timestamp, true, $5)", id, title, "<p>" + title + "</p>", creator, day);
+            return id;
+        }
+
+        private static void RemoveWorkLog(string id)
+        {
+            WebSession.Scalar("DELETE FROM \"Message\" WHERE \"ObjectID\" = $1", id);
+            WebSession.Scalar("SELECT \"WorkLog_Delete\"($1)", id);
+        }
+
+        [Fact]
+        public void WorkLogIsWrittenShownEditedCommentedAndDeleted()
+        {
+            var web = Admin();
+            string title = "log " + Guid.NewGuid().ToString("N");
+            string id = null;
+            try
+            {
+                web.Get("PersonalOffice/WorkLog.aspx");
+                Assert.Contains("href=\"AddJournal.aspx\"", web.Html);
+                web.Get("PersonalOffice/AddJournal.aspx");
+                web.Post(new Dictionary<string, string> { { "txtDate", DateTime.Today.ToString("yyyy/MM/dd") }, { "txtTitle", title }, { "txtContent", "<p>done today</p>" } }, "btnSave");
+                Assert.EndsWith("PersonalOffice/WorkLog.aspx", web.Location.AbsolutePath);
+                id = (string)WebSession.Scalar("SELECT \"WorkLogID\" FROM \"WorkLog\" WHERE \"WorkLogTitle\" = $1 AND \"Creator\" = $2 AND \"WorkLogDate\" = $3", title, AdminID, DateTime.Today);
+                Assert.NotNull(id);
+                Assert.Contains("WorkLogEdit(\"" + id + "\")", web.Html);
+
+                web.Get("PersonalOffice/WorkLogInfo.aspx?id=" + id);
+                Assert.Equal(title, web.Text("lblTitleValue"));
+                Assert.Contains("done today", web.Html);
+                Assert.Contains("href=\"WorkLogEdit.aspx?id=" + id + "\"", web.Html);
+
+                web.Get("PersonalOffice/WorkLogEdit.aspx?id=" + id);
+                Assert.Equal(title, Value(web.Html, "txtTitle"));
+                web.Post(new Dictionary<string, string> { { "txtDate", DateTime.Today.ToString("yyyy/MM/dd") }, { "txtTitle", title + " edited" }, { "txtContent", "<p>done and edited</p>" } }, "btnSave");
+                Assert.Contains("WorkLogInfo.aspx", web.Location.AbsolutePath);
+                Assert.Equal(title + " edited", web.Text("lblTitleValue"));
+                Assert.Equal(1, Count("SELECT count(*) FROM \"WorkLog\" WHERE \"WorkLogID\" = $1 AND \"Creator\" = $2 AND \"CanModify\" AND \"ModifyTime\" > \"CreateTime\"", id, AdminID));
+
+                web.Post(new Dictionary<string, string> { { "txtComment", "<p>well done</p>" } }, "btnSave");
+                string opinion = (string)WebSession.Scalar("SELECT \"WorkLogOpinionID\" FROM \"WorkLogOpinion\" WHERE \"WorkLogID\" = $1 AND \"Creator\" = $2", id, AdminID);
+                Assert.NotNull(opinion);
+                Assert.Contains("well done", web.Html);
+                Assert.Contains("WorkLogOpinionEdit.aspx?id=" + opinion, web.Html);
+                Assert.Equal(1, Count("SELECT count(*) FROM \"Message\" WHERE \"ObjectID\" = $1 AND \"ReceiverID\" = $2 AND \"MessageType\" = 4", id, AdminID));
+
+                web.Get("PersonalOffice/WorkLogOpinionEdit.aspx?id=" + opinion);
+                Assert.Contains("well done", web.Html);
+                web.Post(new Dictionary<string, string> { { "txtComment", "<p>very well done</p>" } }, "btnSave");
+                Assert.Contains("WorkLogInfo.aspx", web.Location.AbsolutePath);
+                Assert.Contains("very well done", web.Html);
+                Assert.Equal(1, Count("SELECT count(*) FROM \"WorkLogOpinion\" WHERE \"WorkLogOpinionID\" = $1 AND \"WorkLogID\" = $2 AND \"Creator\" = $3", opinion, id, AdminID));
+
+                web.Get("PersonalOffice/CommonDelete.aspx?type=worklogopinion&id=" + opinion + "&logid=" + id);
+                Assert.Contains("WorkLogInfo.aspx", web.Location.AbsolutePath);
+                Assert.Equal(0, Count("SELECT count(*) FROM \"WorkLogOpinion\" WHERE \"WorkLogOpinionID\" = $1", opinion));
+
+                web.Get("PersonalOffice/CommonDelete.aspx?type=worklog&id=" + id);
+                Assert.Contains("WorkLog.aspx", web.Html);
+                Assert.Equal(0, Count("SELECT count(*) FROM \"WorkLog\" WHERE \"WorkLogID\" = $1", id));
+            }
+            finally
+            {
+                if (id != null) RemoveWorkLog(id);
+            }
+        }
+
+        [Fact]
+        public void ACommentThatBansChangesClosesTheLogAndOnlyItsWriterMayEditIt()
+        {
+            var web = Admin();
+            string mine = WorkLogOf(AdminID, "mine " + Guid.NewGuid().ToString("N"), DateTime.Today);
+            string writer = DepartmentUser("Log Writer");
+            string theirs = WorkLogOf(writer, "theirs " + Guid.NewGuid().ToString("N"), DateTime.Today);
+            try
+            {
+                web.Get("PersonalOffice/WorkLogInfo.aspx?id=" + mine);
+                web.Post(new Dictionary<string, string> { { "txtComment", "<p>closed</p>" }, { "chkBan", "on" } }, "btnSave");
+                Assert.Equal(0, Count("SELECT count(*) FROM \"WorkLog\" WHERE \"WorkLogID\" = $1 AND \"CanModify\"", mine));
+                Assert.DoesNotContain("WorkLogEdit.aspx?id=" + mine, web.Html);
+
+                web.Get("PersonalOffice/WorkLogEdit.aspx?id=" + theirs);
+                Assert.DoesNotContain("name=\"btnSave\"", web.Html);
+                // The page renders no save button for another's log, and a forged post of it is refused.
+                Assert.Throws<InvalidOperationException>(() => web.Post(new Dictionary<string, string> { { "txtDate", DateTime.Today.ToString("yyyy/MM/dd") }, { "txtTitle", "taken over" }, { "txtContent", "x" } }, "btnSave"));
+                Assert.Equal(0, Count("SELECT count(*) FROM \"WorkLog\" WHERE \"WorkLogID\" = $1 AND \"WorkLogTitle\" = 'taken over'", theirs));
+
+                string opinion = Guid.NewGuid().ToString();
+                WebSession.Scalar("SELECT \"WorkLogOpinion_Update\"($1, $2, 'their comment', $3, now()::timestamp, now()::timestamp, true)", opinion, mine, writer);
+                web.Get("PersonalOffice/WorkLogOpinionEdit.aspx?id=" + opinion);
+                Assert.DoesNotContain("name=\"btnSave\"", web.Html);
+            }
+            finally
+            {
+                RemoveWorkLog(mine);
+                RemoveWorkLog(theirs);
+                RemoveUser(writer);
+            }
+        }
+
+        [Fact]
+        public void CalendarsShowTheUsersOwnLogsAndTheDepartmentsOfTheMonth()
+        {
+            var web = Admin();
+            string colleague = DepartmentUser("Log Colleague");
+            string theirs = WorkLogOf(colleague, "theirs " + Guid.NewGuid().ToString("N"), DateTime.Today);
+            string mine = WorkLogOf(AdminID, "mine " + Guid.NewGuid().ToString("N"), DateTime.Today);
+            string later = WorkLogOf(AdminID, "later " + Guid.NewGuid().ToString("N"), DateTime.Today.AddYears(1));
+            try
+            {
+                web.Get("PersonalOffice/WorkLog.aspx");
+                Assert.Contains("WorkLogEdit(\"" + mine + "\")", web.Html);
+                Assert.DoesNotContain(theirs, web.Html);
+                Assert.DoesNotContain(later, web.Html);
+                web.Get("PersonalOffice/DepartmentWorkLog.aspx");
+                Assert.Contains("WorkLogEdit(\"" + theirs + "\")", web.Html);
+                Assert.Contains("WorkLogEdit(\"" + mine + "\")", web.Html);
+                Assert.DoesNotContain(later, web.Html);
+            }
+            finally
+            {
+                RemoveWorkLog(theirs);
+                RemoveWorkLog(mine);
+                RemoveWorkLog(later);
                 RemoveUser(colleague);
             }
         }

@@ -43,7 +43,14 @@ namespace SiteTests
             }
             foreach (var field in fields) form[field.Key] = field.Value;
             if (button != null) form[button] = "x";
-            var request = new HttpRequestMessage(HttpMethod.Post, lastUrl) { Content = new FormUrlEncodedContent(form) };
+            var body = new System.Text.StringBuilder();
+            foreach (var field in form)
+            {
+                if (body.Length > 0) body.Append('&');
+                body.Append(System.Web.HttpUtility.UrlEncode(field.Key)).Append('=').Append(System.Web.HttpUtility.UrlEncode(field.Value));
+            }
+            // Written by hand: FormUrlEncodedContent refuses a field (a big view state) longer than about 65K characters.
+            var request = new HttpRequestMessage(HttpMethod.Post, lastUrl) { Content = new StringContent(body.ToString(), System.Text.Encoding.UTF8, "application/x-www-form-urlencoded") };
             return Send(request);
         }
 

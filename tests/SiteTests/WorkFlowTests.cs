@@ -468,7 +468,11 @@ namespace SiteTests
                 // It is in my started work and waits for me; opened again it shows the saved values.
                 string workNo = (string)WebSession.Scalar("SELECT \"WorkNo\" FROM \"Work\" WHERE \"WorkID\" = $1", workId);
                 Assert.Contains(workNo, web.Get("WorkFlow/MyWork.aspx"));
+                Assert.Contains("WorkEdit(&#39;" + workId + "&#39;,&#39;" + flowId + "&#39;)", web.Html);
+                // The Desktop's link (ApprovalWork.aspx?id=) preselects the item for the page's script to open.
                 Assert.Contains("WorkEdit(&#39;" + workId + "&#39;,&#39;" + flowId + "&#39;,&#39;startStep&#39;)", web.Get("WorkFlow/ApprovalWork.aspx?id=" + workId));
+                Assert.Contains("value=\"startStep\"", Input(web, "txtStepID"));
+                Assert.Contains("value=\"" + flowId + "\"", Input(web, "txtWorkFlowID"));
                 OpenStep(web, flowId, workId, "startStep");
                 Assert.Contains("value=\"150\"", Input(web, Amount));
                 Assert.Contains("selected=\"selected\" value=\"Office\"", web.Html);
@@ -521,6 +525,76 @@ namespace SiteTests
                     { Name(web, "txtStartTime"), DateTime.Now.AddDays(-1).ToString("yyyy/MM/dd") },
                     { Name(web, "txtEndTime"), DateTime.Now.AddDays(1).ToString("yyyy/MM/dd") } }, Name(web, "btnOK"));
                 Assert.Contains(workNo, web.Html);
+            }
+            finally
+            {
+                RemoveWork(flowId);
+            }
+        }
+
+        [Fact]
+        public void AStepReachesTheMembersOfItsRolesAndNobodyElse()
+        {
+            var web = Admin();
+            string role = (string)WebSession.Scalar("SELECT \"RoleID\" FROM \"RoleMember\" WHERE \"EndUserID\" = $1 LIMIT 1", AdminID());
+            string byRole = WorkStepPanel("check", "IntermediateStep", "[startStep,l1]", "[approve,l2]", "Reason")
+                .Replace("RoleList=\"\"", "RoleList=\"[" + role + ",r1,r2,r3,r4,r5,True,adm,False]\"");
+            string flowId = PublishedFlow(web, Flow(
+                WorkStepPanel("startStep", "StartStep", "", "[check,l1]", "Amount", AdminID()),
+                byRole,
+                WorkStepPanel("approve", "EndStep", "[check,l2]", "", "", Guid.NewGuid().ToString())));
+            try
+            {
+                string workId = StartWork(web, flowId, new Dictionary<string, string> { { Amount, "150" } });
+
+                // The check step names no user, only a role: its members are offered.
+                OpenStep(web, flowId, workId, "startStep");
+                Assert.Equal(new[] { AdminID() }, Options(web, "dropResponsible"));
+                Advance(web, flowId, workId, "startStep", "check");
+
+                // The approve step names only a user who does not exist: nobody is offered, and the
+                // work cannot be handed on.
+                OpenStep(web, flowId, workId, "check");
+                Assert.Empty(Options(web, "dropResponsible"));
+                web.Post(new Dictionary<string, string> { { "dropStep", "approve" } }, "btnSubmitNextStep");
+                Assert.Contains("Please select the next step and its responsible person.", web.Html);
+                Assert.Equal(1, StepValue(workId, "check", "StepStatus"));
+                Assert.Equal(3, StepValue(workId, "approve", "StepStatus"));
+            }
+            finally
+            {
+                RemoveWork(flowId);
+            }
+        }
+
+        [Fact]
+        public void ACountersignStartStaysInProgressUntilEveryParallelStepHasItsPerson()
+        {
+            var web = Admin();
+            string admin = AdminID();
+            string flowId = PublishedFlow(web, Flow(
+                WorkStepPanel("startStep", "StartStep", "", "[a,l1][b,l2]", "Amount", admin).Replace("CountersignType=\"NormalStep\"", "CountersignType=\"StartStep\""),
+                WorkStepPanel("a", "IntermediateStep", "[startStep,l1]", "[approve,l3]", "Reason", admin),
+                WorkStepPanel("b", "IntermediateStep", "[startStep,l2]", "[approve,l4]", "Reason", admin),
+                WorkStepPanel("approve", "EndStep", "[a,l3][b,l4]", "", "", admin).Replace("CountersignType=\"NormalStep\"", "CountersignType=\"EndStep\"")));
+            try
+            {
+                string workId = StartWork(web, flowId, new Dictionary<string, string> { { Amount, "150" } });
+                OpenStep(web, flowId, workId, "startStep");
+                Assert.Equal(new[] { "a", "b" }, Options(web, "dropStep"));
+                Advance(web, flowId, workId, "startStep", "a");
+                Assert.Equal(1, StepValue(workId, "startStep", "StepStatus"));
+                Assert.Equal(1, StepValue(workId, "a", "StepStatus"));
+                Assert.Equal(3, StepValue(workId, "b", "StepStatus"));
+
+                // The step already handed out cannot be chosen again; the other one can.
+                OpenStep(web, flowId, workId, "startStep");
+                Assert.Contains("disabled", Input(web, "btnSubmitNextStep"));
+                web.PostBack("dropStep", "", new Dictionary<string, string> { { "dropStep", "b" } });
+                Assert.DoesNotContain("disabled", Input(web, "btnSubmitNextStep"));
+                web.Post(new Dictionary<string, string> { { "dropStep", "b" }, { "dropResponsible", admin } }, "btnSubmitNextStep");
+                Assert.Equal(2, StepValue(workId, "startStep", "StepStatus"));
+                Assert.Equal(1, StepValue(workId, "b", "StepStatus"));
             }
             finally
             {

@@ -75,7 +75,6 @@ namespace ASP {
         /// To modify move field declaration from designer file to code-behind file.
         /// </remarks>
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Diagnostics.DebuggerBrowsableAttribute(global::System.Diagnostics.DebuggerBrowsableState.Never)]
         [global::System.CodeDom.Compiler.GeneratedCodeAttribute("ResourceGenerator", "2.1.0.0")]
         private global::System.Web.UI.HtmlControls.HtmlTitle __BuildControl__control3() {
             global::System.Web.UI.HtmlControls.HtmlTitle __ctrl;
@@ -95,7 +94,6 @@ namespace ASP {
         /// To modify move field declaration from designer file to code-behind file.
         /// </remarks>
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Diagnostics.DebuggerBrowsableAttribute(global::System.Diagnostics.DebuggerBrowsableState.Never)]
         [global::System.CodeDom.Compiler.GeneratedCodeAttribute("ResourceGenerator", "2.1.0.0")]
         private global::System.Web.UI.HtmlControls.HtmlLink __BuildControl__control4() {
             global::System.Web.UI.HtmlControls.HtmlLink __ctrl;
@@ -130,7 +128,6 @@ namespace ASP {
         /// To modify move field declaration from designer file to code-behind file.
         /// </remarks>
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Diagnostics.DebuggerBrowsableAttribute(global::System.Diagnostics.DebuggerBrowsableState.Never)]
         [global::System.CodeDom.Compiler.GeneratedCodeAttribute("ResourceGenerator", "2.1.0.0")]
         private global::System.Web.UI.HtmlControls.HtmlLink __BuildControl__control5() {
             global::System.Web.UI.HtmlControls.HtmlLink __ctrl;
@@ -165,7 +162,6 @@ namespace ASP {
         /// To modify move field declaration from designer file to code-behind file.
         /// </remarks>
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Diagnostics.DebuggerBrowsableAttribute(global::System.Diagnostics.DebuggerBrowsableState.Never)]
         [global::System.CodeDom.Compiler.GeneratedCodeAttribute("ResourceGenerator", "2.1.0.0")]
         private global::System.Web.UI.HtmlControls.HtmlHead __BuildControl__control2() {
             global::System.Web.UI.HtmlControls.HtmlHead __ctrl;
@@ -207,7 +203,6 @@ namespace ASP {
         /// To modify move field declaration from designer file to code-behind file.
         /// </remarks>
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Diagnostics.DebuggerBrowsableAttribute(global::System.Diagnostics.DebuggerBrowsableState.Never)]
         [global::System.CodeDom.Compiler.GeneratedCodeAttribute("ResourceGenerator", "2.1.0.0")]
         private global::System.Web.UI.WebControls.Label __BuildControllblNewGroup() {
             global::System.Web.UI.WebControls.Label __ctrl;
@@ -244,7 +239,6 @@ namespace ASP {
         /// To modify move field declaration from designer file to code-behind file.
         /// </remarks>
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Diagnostics.DebuggerBrowsableAttribute(global::System.Diagnostics.DebuggerBrowsableState.Never)]
         [global::System.CodeDom.Compiler.GeneratedCodeAttribute("ResourceGenerator", "2.1.0.0")]
         private global::System.Web.UI.HtmlControls.HtmlAnchor __BuildControllnkAdd() {
             global::System.Web.UI.HtmlControls.HtmlAnchor __ctrl;
@@ -293,7 +287,6 @@ namespace ASP {
         /// To modify move field declaration from designer file to code-behind file.
         /// </remarks>
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Diagnostics.DebuggerBrowsableAttribute(global::System.Diagnostics.DebuggerBrowsableState.Never)]
         [global::System.CodeDom.Compiler.GeneratedCodeAttribute("ResourceGenerator", "2.1.0.0")]
         private global::System.Web.UI.WebControls.Label __BuildControllblWorkgroupList() {
             global::System.Web.UI.WebControls.Label __ctrl;
@@ -330,7 +323,6 @@ namespace ASP {
         /// To modify move field declaration from designer file to code-behind file.
         /// </remarks>
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Diagnostics.DebuggerBrowsableAttribute(global::System.Diagnostics.DebuggerBrowsableState.Never)]
         [global::System.CodeDom.Compiler.GeneratedCodeAttribute("ResourceGenerator", "2.1.0.0")]
         private global::System.Web.UI.WebControls.GridView __BuildControlgridviewWorkgroup() {
             global::System.Web.UI.WebControls.GridView __ctrl;
@@ -372,7 +364,6 @@ namespace ASP {
         /// To modify move field declaration from designer file to code-behind file.
         /// </remarks>
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Diagnostics.DebuggerBrowsableAttribute(global::System.Diagnostics.DebuggerBrowsableState.Never)]
         [global::System.CodeDom.Compiler.GeneratedCodeAttribute("ResourceGenerator", "2.1.0.0")]
         private global::System.Web.UI.WebControls.Label __BuildControllblWorkgroupNotFound() {
             global::System.Web.UI.WebControls.Label __ctrl;
@@ -409,7 +400,6 @@ namespace ASP {
         /// To modify move field declaration from designer file to code-behind file.
         /// </remarks>
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Diagnostics.DebuggerBrowsableAttribute(global::System.Diagnostics.DebuggerBrowsableState.Never)]
         [global::System.CodeDom.Compiler.GeneratedCodeAttribute("ResourceGenerator", "2.1.0.0")]
         private global::System.Web.UI.HtmlControls.HtmlForm __BuildControlform1() {
             global::System.Web.UI.HtmlControls.HtmlForm __ctrl;

@@ -7,7 +7,6 @@ namespace ASP {
     using FenlaNor.Common;
     using FenlaNor.BusinessLogic;
     using System.Web.UI.WebControls.Expressions;
-    using FenlaNor.BusinessLogic.SystemLogLogic;
     using FenlaNor.Permission;
     using System.Linq.Expressions;
     using System.Web;

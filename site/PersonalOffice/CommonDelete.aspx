@@ -1,0 +1,1 @@
+<%@ Page Language="C#" AutoEventWireup="true" CodeBehind="CommonDelete.aspx.cs" Inherits="PersonalOffice_CommonDelete" %>

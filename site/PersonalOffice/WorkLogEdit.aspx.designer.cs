@@ -1,0 +1,23 @@
+// The WorkLogEdit page (WorkLogInfo links WorkLogEdit.aspx?id=): its code is 014_ASP/src/AddJournal.aspx.cs,
+// written under the repeated class name PersonalOffice_AddJournal (the 004 copy is the AddJournal page); the
+// build compiles a copy of it under this page's name (see site/modules/PersonalOffice.props). The controls
+// are the ones 014's WorkLogEdit.aspx.cs builds for the same page.
+public partial class PersonalOffice_WorkLogEdit
+{
+    protected global::System.Web.UI.WebControls.Label lblEditWorkLog;
+    protected global::System.Web.UI.WebControls.Label lblDate;
+    protected global::System.Web.UI.WebControls.TextBox txtDate;
+    protected global::System.Web.UI.WebControls.Label lblTitle;
+    protected global::System.Web.UI.WebControls.TextBox txtTitle;
+    protected global::System.Web.UI.WebControls.HiddenField hidWorkLogID;
+    protected global::System.Web.UI.WebControls.RequiredFieldValidator valrTitle;
+    protected global::System.Web.UI.WebControls.Label lblContent;
+    protected global::System.Web.UI.WebControls.TextBox txtContent;
+    protected global::AjaxControlToolkit.HtmlEditorExtender HtmlEditorExtender1;
+    protected global::System.Web.UI.WebControls.RequiredFieldValidator valrContent;
+    protected global::System.Web.UI.WebControls.Button btnSave;
+    protected global::System.Web.UI.WebControls.Button btnReturn;
+    protected global::AjaxControlToolkit.CalendarExtender CalendarExtender1;
+    protected global::System.Web.UI.ScriptManager ScriptManager1;
+    protected global::System.Web.UI.HtmlControls.HtmlForm form1;
+}
