@@ -220,11 +220,12 @@ RETURNS void LANGUAGE sql AS $$
     UPDATE "Mail" SET "RemoveMark" = p_RemoveMark WHERE "MailID" = p_MailID;
 $$;
 
--- MailAccess.DeleteDraft: a draft is removed for good.
+-- MailAccess.DeleteDraft: the mail is removed for good with its recipients (a draft from MailEdit, a junk
+-- mail from CleanupSystem).
 CREATE OR REPLACE FUNCTION "Mail_Delete_Draft"(p_MailID text)
 RETURNS void LANGUAGE sql AS $$
-    DELETE FROM "Recipient" WHERE "MailID" = p_MailID AND EXISTS (SELECT 1 FROM "Mail" WHERE "MailID" = p_MailID AND "IsDraft");
-    DELETE FROM "Mail" WHERE "MailID" = p_MailID AND "IsDraft";
+    DELETE FROM "Recipient" WHERE "MailID" = p_MailID;
+    DELETE FROM "Mail" WHERE "MailID" = p_MailID;
 $$;
 
 -- The batch forms of the three marks above, over a comma-separated list of mail ids.

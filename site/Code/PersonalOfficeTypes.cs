@@ -89,8 +89,15 @@ public class FileTypeDescription
 }
 
 /// <summary>
-/// The base of the personal file cabinet page: a plain page that uses session state.
+/// The base of the personal file cabinet page: a plain page that uses session state. The page is served
+/// by its compiled class, whose markup (and so its script include) is a blank resource; the module's
+/// script, which its body's Load_Init and its delete links need, is registered here.
 /// </summary>
 public class BasePage_management : System.Web.UI.Page, System.Web.SessionState.IRequiresSessionState
 {
+    protected override void OnPreRender(System.EventArgs e)
+    {
+        base.OnPreRender(e);
+        ClientScript.RegisterClientScriptInclude(typeof(BasePage_management), "personaloffice", ResolveUrl("~/Scripts/personaloffice.js"));
+    }
 }

@@ -226,6 +226,7 @@ function EV_closeAlert() {
 }
 function Load_Init() {
     if (document.getElementById('txtRecipientID')) EV_closeAlert();
+    if (FileCabinetInput()) FileCabinet_Init();
 }
 
 // Schedule, DepartmentSchedule, AddAffair: the affair frame fits the window; a calendar opened
@@ -331,4 +332,47 @@ function WorkLogDeleteConfirm(url) {
     if (confirm(document.getElementById('hidTitle').value + '\n' + document.getElementById('hidMessage').value)) {
         window.location.href = url;
     }
+}
+
+// File cabinets (PersonalFileCabinet, PublicFileCabinet): each file's delete link (class delete, id = the
+// file's name) asks first, then deletes through CommonDelete.aspx; the chosen file's name shows in the
+// text box "textfield" beside the file input.
+function FileCabinet_Init() {
+    var type = /PublicFileCabinet/i.test(window.location.pathname) ? 'publicfile' : 'file';
+    var links = document.getElementsByTagName('a');
+    for (var i = 0; i < links.length; i++) {
+        if (!/\bdelete\b/.test(links[i].className)) continue;
+        links[i].href = '#';
+        links[i].onclick = function () {
+            if (confirm(document.getElementById('hidTitle').value + '\n' + document.getElementById('hidMessage').value)) {
+                window.location.href = 'CommonDelete.aspx?type=' + type + '&id=' + encodeURIComponent(this.id);
+            }
+            return false;
+        };
+    }
+    var input = FileCabinetInput();
+    if (input && !document.getElementById('textfield')) {
+        var shown = document.createElement('input');
+        shown.type = 'text';
+        shown.id = 'textfield';
+        shown.readOnly = true;
+        input.parentNode.insertBefore(shown, input);
+    }
+}
+// The cabinet's file input (its id ends in fuFile: the tab panel prefixes it).
+function FileCabinetInput() {
+    var inputs = document.getElementsByTagName('input');
+    for (var i = 0; i < inputs.length; i++) {
+        if (inputs[i].type == 'file' && /fuFile$/.test(inputs[i].id)) return inputs[i];
+    }
+    return null;
+}
+function FileBrowse() {
+    var input = FileCabinetInput();
+    if (input) input.click();
+}
+function getfilename() {
+    var input = FileCabinetInput();
+    var shown = document.getElementById('textfield');
+    if (input && shown) shown.value = input.value.replace(/^.*[\\\/]/, '');
 }

@@ -717,7 +717,7 @@ namespace SiteTests
         }
 
         [Fact]
-        public void CleanupSystemCountsJunkMailAndRemovesOrphanAttachmentFolders()
+        public void CleanupSystemRemovesJunkMailAndOrphanAttachmentFolders()
         {
             var web = Admin();
             string junk = Guid.NewGuid().ToString(), kept = Guid.NewGuid().ToString(), orphan = Guid.NewGuid().ToString();
@@ -734,6 +734,9 @@ namespace SiteTests
                 Assert.Equal(1L, WebSession.Scalar("SELECT count(*) FROM \"TempMailRec\" WHERE \"MailID\" = $1", junk));
                 Assert.Equal(0L, WebSession.Scalar("SELECT count(*) FROM \"TempMailRec\" WHERE \"MailID\" = $1", kept));
                 Assert.Equal(WebSession.Scalar("SELECT count(*)::text FROM \"TempMailRec\""), web.Text("lblSpamAmountValue"));
+                web.Post(new Dictionary<string, string> { { "dropMonth", "209901" } }, "btnBeginCleanup1");
+                Assert.Equal(0L, WebSession.Scalar("SELECT count(*) FROM \"Mail\" WHERE \"MailID\" = $1", junk));
+                Assert.Equal(1L, WebSession.Scalar("SELECT count(*) FROM \"Mail\" WHERE \"MailID\" = $1", kept));
 
                 web.Post(new Dictionary<string, string> { { "dropMonth", "209901" } }, "btnStartAnalysis2");
                 Assert.Equal("1", web.Text("lblTemporaryFileNumberValue"));

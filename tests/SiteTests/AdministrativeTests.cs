@@ -220,6 +220,9 @@ namespace SiteTests
 
         private static string NewRoom()
         {
+            // Rooms an earlier test left would push the new one off the first page of the room lists.
+            WebSession.Scalar("DELETE FROM \"MeetingApplication\" WHERE \"MeetingRoomID\" IN (SELECT \"MeetingRoomID\" FROM \"MeetingRoom\" WHERE \"MeetingRoomName\" LIKE 'Room %')");
+            WebSession.Scalar("DELETE FROM \"MeetingRoom\" WHERE \"MeetingRoomName\" LIKE 'Room %'");
             string id = Guid.NewGuid().ToString();
             WebSession.Scalar("INSERT INTO \"MeetingRoom\" (\"MeetingRoomID\", \"MeetingRoomName\", \"MeetingRoomStatus\") VALUES ($1, $2, 1)", id, Unique("Room"));
             return id;

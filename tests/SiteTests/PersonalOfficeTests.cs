@@ -62,6 +62,15 @@ namespace SiteTests
             return Convert.ToInt64(WebSession.Scalar(sql, values));
         }
 
+        /// <summary>Removes a mail the test sent or saved, with its receivers' rows and reminders.</summary>
+        private static void RemoveMail(string mailID)
+        {
+            if (mailID == null) return;
+            WebSession.Scalar("DELETE FROM \"Message\" WHERE \"ObjectID\" = $1", mailID);
+            WebSession.Scalar("DELETE FROM \"Recipient\" WHERE \"MailID\" = $1", mailID);
+            WebSession.Scalar("DELETE FROM \"Mail\" WHERE \"MailID\" = $1", mailID);
+        }
+
         [Fact]
         public void MailIsSentListedAndRead()
         {
@@ -72,26 +81,35 @@ namespace SiteTests
 
             string other = User("Mail Reader");
             string topic = "mail " + Guid.NewGuid().ToString("N");
-            string mailID = Compose(web, AdminID + "," + other + ",", topic, "btnSendTrue");
-            Assert.Contains("MailList.aspx?type=2", web.Location.ToString());
-            Assert.Contains(topic, web.Html);
-            Assert.Equal(2, Count("SELECT count(*) FROM \"Recipient\" WHERE \"MailID\" = $1 AND NOT \"IsRead\"", mailID));
-            Assert.Equal(1, Count("SELECT count(*) FROM \"Message\" WHERE \"ObjectID\" = $1 AND \"ReceiverID\" = $2 AND \"MessageType\" = 2", mailID, other));
+            string mailID = null;
+            try
+            {
+                mailID = Compose(web, AdminID + "," + other + ",", topic, "btnSendTrue");
+                Assert.Contains("MailList.aspx?type=2", web.Location.ToString());
+                Assert.Contains(topic, web.Html);
+                Assert.Equal(2, Count("SELECT count(*) FROM \"Recipient\" WHERE \"MailID\" = $1 AND NOT \"IsRead\"", mailID));
+                Assert.Equal(1, Count("SELECT count(*) FROM \"Message\" WHERE \"ObjectID\" = $1 AND \"ReceiverID\" = $2 AND \"MessageType\" = 2", mailID, other));
 
-            web.Get("PersonalOffice/MailList.aspx?type=1");
-            Assert.Contains(topic, web.Html);
-            Assert.Contains("MailDetails.aspx?id=" + mailID + "&amp;boxtype=1&amp;isread=0&amp;boxcode=1", web.Html);
+                web.Get("PersonalOffice/MailList.aspx?type=1");
+                Assert.Contains(topic, web.Html);
+                Assert.Contains("MailDetails.aspx?id=" + mailID + "&amp;boxtype=1&amp;isread=0&amp;boxcode=1", web.Html);
 
-            web.Get("PersonalOffice/MailDetails.aspx?id=" + mailID + "&boxtype=1&isread=0&boxcode=1");
-            Assert.Equal(topic, web.Text("lblTitle"));
-            Assert.Contains("body of " + topic, web.Html);
-            Assert.Contains("Mail Reader", web.Text("lblToValue"));
-            Assert.True((bool)WebSession.Scalar("SELECT \"IsRead\" FROM \"Recipient\" WHERE \"MailID\" = $1 AND \"ObjectID\" = $2", mailID, AdminID));
-            Assert.False((bool)WebSession.Scalar("SELECT \"IsRead\" FROM \"Recipient\" WHERE \"MailID\" = $1 AND \"ObjectID\" = $2", mailID, other));
+                web.Get("PersonalOffice/MailDetails.aspx?id=" + mailID + "&boxtype=1&isread=0&boxcode=1");
+                Assert.Equal(topic, web.Text("lblTitle"));
+                Assert.Contains("body of " + topic, web.Html);
+                Assert.Contains("Mail Reader", web.Text("lblToValue"));
+                Assert.True((bool)WebSession.Scalar("SELECT \"IsRead\" FROM \"Recipient\" WHERE \"MailID\" = $1 AND \"ObjectID\" = $2", mailID, AdminID));
+                Assert.False((bool)WebSession.Scalar("SELECT \"IsRead\" FROM \"Recipient\" WHERE \"MailID\" = $1 AND \"ObjectID\" = $2", mailID, other));
 
-            web.Post(new Dictionary<string, string>(), "btnReply");
-            Assert.Contains("MailEdit.aspx", web.Location.ToString());
-            Assert.Contains("Re:" + topic, web.Html);
+                web.Post(new Dictionary<string, string>(), "btnReply");
+                Assert.Contains("MailEdit.aspx", web.Location.ToString());
+                Assert.Contains("Re:" + topic, web.Html);
+            }
+            finally
+            {
+                RemoveMail(mailID);
+                RemoveUser(other);
+            }
         }
 
         [Fact]
@@ -100,12 +118,22 @@ namespace SiteTests
             var web = Admin();
             string a = User("Group A"), b = User("Group B"), outsider = User("Outsider"), copied = User("Copied");
             string group = Workgroup(a, b);
-            string mailID = Compose(web, group + "-g,", "group " + Guid.NewGuid().ToString("N"), "btnSendTrue", copied + ",");
-            Assert.Equal(1, Count("SELECT count(*) FROM \"Recipient\" WHERE \"MailID\" = $1 AND \"ObjectID\" = $2", mailID, a));
-            Assert.Equal(1, Count("SELECT count(*) FROM \"Recipient\" WHERE \"MailID\" = $1 AND \"ObjectID\" = $2", mailID, b));
-            Assert.Equal(1, Count("SELECT count(*) FROM \"Recipient\" WHERE \"MailID\" = $1 AND \"ObjectID\" = $2", mailID, copied));
-            Assert.Equal(0, Count("SELECT count(*) FROM \"Recipient\" WHERE \"MailID\" = $1 AND \"ObjectID\" = $2", mailID, outsider));
-            Assert.Equal(0, Count("SELECT count(*) FROM \"Recipient\" WHERE \"MailID\" = $1 AND \"ObjectID\" = $2", mailID, AdminID));
+            string mailID = null;
+            try
+            {
+                mailID = Compose(web, group + "-g,", "group " + Guid.NewGuid().ToString("N"), "btnSendTrue", copied + ",");
+                Assert.Equal(1, Count("SELECT count(*) FROM \"Recipient\" WHERE \"MailID\" = $1 AND \"ObjectID\" = $2", mailID, a));
+                Assert.Equal(1, Count("SELECT count(*) FROM \"Recipient\" WHERE \"MailID\" = $1 AND \"ObjectID\" = $2", mailID, b));
+                Assert.Equal(1, Count("SELECT count(*) FROM \"Recipient\" WHERE \"MailID\" = $1 AND \"ObjectID\" = $2", mailID, copied));
+                Assert.Equal(0, Count("SELECT count(*) FROM \"Recipient\" WHERE \"MailID\" = $1 AND \"ObjectID\" = $2", mailID, outsider));
+                Assert.Equal(0, Count("SELECT count(*) FROM \"Recipient\" WHERE \"MailID\" = $1 AND \"ObjectID\" = $2", mailID, AdminID));
+            }
+            finally
+            {
+                RemoveMail(mailID);
+                WebSession.Scalar("SELECT \"WorkGroup_Delete\"($1)", group);
+                foreach (string user in new[] { a, b, outsider, copied }) RemoveUser(user);
+            }
         }
 
         [Fact]
@@ -124,17 +152,26 @@ namespace SiteTests
             var web = Admin();
             string other = User("Draft Reader");
             string topic = "draft " + Guid.NewGuid().ToString("N");
-            string mailID = Compose(web, other + ",", topic, "btnSaveDraft");
-            Assert.Contains("MailList.aspx?type=3", web.Location.ToString());
-            Assert.Contains(topic, web.Html);
-            Assert.Contains("MailEdit.aspx?id=" + mailID + "&amp;edittype=0", web.Html);
-            Assert.Equal(0, Count("SELECT count(*) FROM \"Recipient\" WHERE \"MailID\" = $1", mailID));
+            string mailID = null;
+            try
+            {
+                mailID = Compose(web, other + ",", topic, "btnSaveDraft");
+                Assert.Contains("MailList.aspx?type=3", web.Location.ToString());
+                Assert.Contains(topic, web.Html);
+                Assert.Contains("MailEdit.aspx?id=" + mailID + "&amp;edittype=0", web.Html);
+                Assert.Equal(0, Count("SELECT count(*) FROM \"Recipient\" WHERE \"MailID\" = $1", mailID));
 
-            web.Get("PersonalOffice/MailEdit.aspx?id=" + mailID + "&edittype=0");
-            Assert.Contains(topic, web.Html);
-            Assert.Contains("Draft Reader", web.Html);
-            web.Post(new Dictionary<string, string> { { "hidMailID", mailID } }, "btnDelete");
-            Assert.Equal(0, Count("SELECT count(*) FROM \"Mail\" WHERE \"MailID\" = $1", mailID));
+                web.Get("PersonalOffice/MailEdit.aspx?id=" + mailID + "&edittype=0");
+                Assert.Contains(topic, web.Html);
+                Assert.Contains("Draft Reader", web.Html);
+                web.Post(new Dictionary<string, string> { { "hidMailID", mailID } }, "btnDelete");
+                Assert.Equal(0, Count("SELECT count(*) FROM \"Mail\" WHERE \"MailID\" = $1", mailID));
+            }
+            finally
+            {
+                RemoveMail(mailID);
+                RemoveUser(other);
+            }
         }
 
         [Fact]
@@ -168,6 +205,7 @@ namespace SiteTests
             web.Post(new Dictionary<string, string>(), "btnDelete");
             Assert.DoesNotContain(topic, web.Get("PersonalOffice/MailList.aspx?type=2"));
             Assert.Contains("boxtype=4&amp;isread=1&amp;boxcode=2", web.Get("PersonalOffice/MailList.aspx?type=4"));
+            RemoveMail(mailID);
         }
 
         [Fact]
@@ -204,6 +242,7 @@ namespace SiteTests
             Assert.DoesNotContain(name, web.Get("PersonalOffice/DeleteFindAttachment.ashx?dir1=" + yearMonth + "&dir2=" + mailID + "&tfilename=" + name));
             Assert.DoesNotContain(name, web.Get("PersonalOffice/FindAttachment.ashx?dir1=" + yearMonth + "&dir2=" + mailID));
             Assert.Equal("", web.Get("PersonalOffice/FindAttachment.ashx?dir1=..&dir2=.."));
+            RemoveMail(mailID);
         }
 
         [Fact]
@@ -213,7 +252,7 @@ namespace SiteTests
             WebSession.Scalar("INSERT INTO \"Setting\" SELECT $1, \"MailboxCapacity\", \"FileCabinetCapacity\", \"MailNumberPerPage\", \"MaxMailNumberPerPage\", \"RecordNumberPerPage\", \"MaxRecordNumberPerPage\", \"DefaultSearchDateRange\", \"EnablePrivateBankAccount\", \"NameMode\", \"WeatherLink\", \"MailAttachmentSizeLimit\" FROM \"Setting\" WHERE \"EndUserID\" = '00000000-0000-0000-0000-000000000000' ON CONFLICT DO NOTHING", AdminID);
             var web = Admin();
             long inbox = Count("SELECT \"MailSize\" FROM \"Mails_Select_SumSize\"($1)", AdminID);
-            Compose(web, AdminID + ",", "size " + Guid.NewGuid().ToString("N"), "btnSendTrue");
+            string mailID = Compose(web, AdminID + ",", "size " + Guid.NewGuid().ToString("N"), "btnSendTrue");
             long after = Count("SELECT \"MailSize\" FROM \"Mails_Select_SumSize\"($1)", AdminID);
             Assert.True(after > inbox);
             long sent = Count("SELECT \"MailSize\" FROM \"Mails_Out_Select_SumSize\"($1, false)", AdminID);
@@ -222,6 +261,7 @@ namespace SiteTests
             Assert.Equal("Mail centre", web.Text("lblMailCentre"));
             Assert.Equal(FileSize(after), web.Text("lblInboxValue"));
             Assert.Equal(FileSize(sent), web.Text("lblOutboxValue"));
+            RemoveMail(mailID);
         }
 
         [Fact]
@@ -356,6 +396,7 @@ namespace SiteTests
             finally
             {
                 RemoveMessages(content);
+                RemoveUser(other);
             }
         }
 
@@ -391,6 +432,7 @@ namespace SiteTests
             finally
             {
                 RemoveMessages(content);
+                RemoveUser(other);
             }
         }
 
@@ -421,6 +463,8 @@ namespace SiteTests
         private static void RemoveUser(string id)
         {
             WebSession.Scalar("DELETE FROM \"Message\" WHERE \"ReceiverID\" = $1 OR \"SenderID\" = $1", id);
+            WebSession.Scalar("DELETE FROM \"Recipient\" WHERE \"ObjectID\" = $1", id);
+            WebSession.Scalar("DELETE FROM \"WorkgroupMember\" WHERE \"EndUserID\" = $1", id);
             WebSession.Scalar("DELETE FROM \"EndUser\" WHERE \"EndUserID\" = $1", id);
         }
 
@@ -789,6 +833,126 @@ namespace SiteTests
                 RemoveWorkLog(mine);
                 RemoveWorkLog(later);
                 RemoveUser(colleague);
+            }
+        }
+
+        // ---- File cabinets (PersonalFileCabinet, PublicFileCabinet, CommonDelete) ----
+
+        /// <summary>The site's UserData folder: site/UserData in the work tree that holds the tests.</summary>
+        private static string UserData
+        {
+            get
+            {
+                foreach (string start in new[] { AppDomain.CurrentDomain.BaseDirectory, Environment.CurrentDirectory, new Uri(typeof(PersonalOfficeTests).Assembly.CodeBase).LocalPath })
+                {
+                    for (string dir = start; !string.IsNullOrEmpty(dir); dir = System.IO.Path.GetDirectoryName(dir))
+                    {
+                        if (System.IO.File.Exists(System.IO.Path.Combine(dir, "site", "Web.config"))) return System.IO.Path.Combine(dir, "site", "UserData");
+                    }
+                }
+                throw new InvalidOperationException("site/ not found above the tests");
+            }
+        }
+
+        /// <summary>
+        /// Signs in as the admin and posts a cabinet page's upload form as a browser does (multipart, with the
+        /// page's hidden fields, the chosen file and the upload button); returns the page it lands on.
+        /// </summary>
+        private static string UploadToCabinet(string page, string fileName, byte[] bytes, out System.Net.Http.HttpClient client)
+        {
+            var handler = new System.Net.Http.HttpClientHandler { CookieContainer = new System.Net.CookieContainer() };
+            client = new System.Net.Http.HttpClient(handler) { BaseAddress = new Uri(WebSession.Root) };
+            string html = client.GetStringAsync("Login.aspx").Result;
+            var login = new Dictionary<string, string> { { "txtUserCode", "admin" }, { "txtPassword", "admin" }, { "ddlLanguage", "3" }, { "btnSignin", "x" } };
+            foreach (Match m in Regex.Matches(html, "<input[^>]*type=\"hidden\"[^>]*>"))
+                login[Regex.Match(m.Value, "name=\"([^\"]*)\"").Groups[1].Value] = System.Net.WebUtility.HtmlDecode(Regex.Match(m.Value, "value=\"([^\"]*)\"").Groups[1].Value);
+            client.PostAsync("Login.aspx", new System.Net.Http.FormUrlEncodedContent(login)).Result.EnsureSuccessStatusCode();
+
+            html = client.GetStringAsync("PersonalOffice/" + page).Result;
+            var content = new System.Net.Http.MultipartFormDataContent();
+            foreach (Match m in Regex.Matches(html, "<input[^>]*type=\"hidden\"[^>]*>"))
+            {
+                string name = Regex.Match(m.Value, "name=\"([^\"]*)\"").Groups[1].Value;
+                if (name != "") content.Add(new System.Net.Http.StringContent(System.Net.WebUtility.HtmlDecode(Regex.Match(m.Value, "value=\"([^\"]*)\"").Groups[1].Value)), name);
+            }
+            string fileInput = Regex.Match(html, "<input type=\"file\" name=\"([^\"]*)\"").Groups[1].Value;
+            string button = Regex.Match(html, "<input type=\"submit\" name=\"([^\"]*btnUpload)\"").Groups[1].Value;
+            Assert.NotEqual("", fileInput);
+            Assert.NotEqual("", button);
+            content.Add(new System.Net.Http.ByteArrayContent(bytes), fileInput, fileName);
+            content.Add(new System.Net.Http.StringContent("x"), button);
+            var response = client.PostAsync("PersonalOffice/" + page, content).Result;
+            Assert.Equal(System.Net.HttpStatusCode.OK, response.StatusCode);
+            Assert.EndsWith(page, response.RequestMessage.RequestUri.AbsolutePath);
+            return response.Content.ReadAsStringAsync().Result;
+        }
+
+        [Fact]
+        public void FileIsUploadedToThePersonalCabinetListedAndDeleted()
+        {
+            string name = "cab" + Guid.NewGuid().ToString("N").Substring(0, 8) + ".txt";
+            string path = System.IO.Path.Combine(UserData, AdminID, "files", name);
+            System.Net.Http.HttpClient client;
+            try
+            {
+                string html = UploadToCabinet("PersonalFileCabinet.aspx", name, System.Text.Encoding.ASCII.GetBytes(new string('y', 2048)), out client);
+                Assert.True(System.IO.File.Exists(path));
+                Assert.Contains("<td>" + name + "</td><td>2.00 KB</td>", html);
+                Assert.Contains("id=\"" + name + "\"", html);
+                Assert.Contains("href=\"../UserData/" + AdminID + "/files/" + name + "\"", html);
+
+                html = client.GetStringAsync("PersonalOffice/CommonDelete.aspx?type=file&id=" + Uri.EscapeDataString(name)).Result;
+                Assert.False(System.IO.File.Exists(path));
+                Assert.DoesNotContain(name, html);
+            }
+            finally
+            {
+                if (System.IO.File.Exists(path)) System.IO.File.Delete(path);
+            }
+        }
+
+        [Fact]
+        public void FileIsUploadedToThePublicCabinetListedAndDeleted()
+        {
+            string name = "pub" + Guid.NewGuid().ToString("N").Substring(0, 8) + ".txt";
+            string path = System.IO.Path.Combine(UserData, "public", "files", name);
+            System.Net.Http.HttpClient client;
+            try
+            {
+                string html = UploadToCabinet("PublicFileCabinet.aspx", name, System.Text.Encoding.ASCII.GetBytes("public"), out client);
+                Assert.True(System.IO.File.Exists(path));
+                Assert.Contains("<td>" + name + "</td><td>6.00 Byte</td>", html);
+                Assert.Contains("id=\"" + name + "\"", html);
+
+                html = client.GetStringAsync("PersonalOffice/CommonDelete.aspx?type=publicfile&id=" + Uri.EscapeDataString(name)).Result;
+                Assert.False(System.IO.File.Exists(path));
+                Assert.DoesNotContain(name, html);
+            }
+            finally
+            {
+                if (System.IO.File.Exists(path)) System.IO.File.Delete(path);
+            }
+        }
+
+        [Fact]
+        public void CabinetDeleteReachesNothingOutsideTheCabinet()
+        {
+            var web = Admin();
+            string keep = "keep" + Guid.NewGuid().ToString("N").Substring(0, 8) + ".txt";
+            string outside = System.IO.Path.Combine(UserData, AdminID, keep);
+            System.IO.Directory.CreateDirectory(System.IO.Path.Combine(UserData, AdminID, "files"));
+            System.IO.File.WriteAllText(outside, "keep");
+            try
+            {
+                web.Get("PersonalOffice/CommonDelete.aspx?type=file&id=" + Uri.EscapeDataString("../" + keep));
+                Assert.EndsWith("PersonalOffice/PersonalFileCabinet.aspx", web.Location.AbsolutePath);
+                web.Get("PersonalOffice/CommonDelete.aspx?type=publicfile&id=" + Uri.EscapeDataString("../../" + AdminID + "/" + keep));
+                Assert.EndsWith("PersonalOffice/PublicFileCabinet.aspx", web.Location.AbsolutePath);
+                Assert.True(System.IO.File.Exists(outside));
+            }
+            finally
+            {
+                System.IO.File.Delete(outside);
             }
         }
 
