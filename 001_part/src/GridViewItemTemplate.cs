@@ -714,7 +714,7 @@ public class GridViewItemTemplate : ITemplate
         DateTime StartDate = DateTime.Parse(DataBinder.Eval(row.DataItem, "StartDate").ToString());
         DateTime EndDate = DateTime.Parse(DataBinder.Eval(row.DataItem, "EndDate").ToString());
         lblProjectCycle.Text = StartDate.ToString("yyyy/MM/dd") + "-";
-        if (EndDate != System.Data.SqlTypes.SqlDateTime.Null)
+        if (EndDate != System.Data.SqlTypes.SqlDateTime.MinValue.Value)
         {
             lblProjectCycle.Text += EndDate.ToString("yyyy/MM/dd");
         }
@@ -759,7 +759,7 @@ public class GridViewItemTemplate : ITemplate
         Label lblBirthday = (Label)sender;
         GridViewRow row = (GridViewRow)lblBirthday.NamingContainer;
         DateTime Birthday = DateTime.Parse(DataBinder.Eval(row.DataItem, "Birthday").ToString());
-        if (Birthday != System.Data.SqlTypes.SqlDateTime.Null)
+        if (Birthday != System.Data.SqlTypes.SqlDateTime.MinValue.Value)
         {
             lblBirthday.Text = Birthday.ToString("yyyy/MM/dd");
         }
@@ -1572,7 +1572,7 @@ public class GridViewItemTemplate : ITemplate
         Label lblEntryDate = (Label)sender;
         GridViewRow row = (GridViewRow)lblEntryDate.NamingContainer;
         DateTime EntryDate = DateTime.Parse(DataBinder.Eval(row.DataItem, "EntryDate").ToString());
-        if (EntryDate != System.Data.SqlTypes.SqlDateTime.Null)
+        if (EntryDate != System.Data.SqlTypes.SqlDateTime.MinValue.Value)
         {
             lblEntryDate.Text = EntryDate.ToString("yyyy/MM/dd");
         }

@@ -379,7 +379,7 @@ public partial class CRM_SalesReceiptEdit : System.Web.UI.Page
             salesReceipt.IncomeCategory = dropIncomeCategory.SelectedValue;
             salesReceipt.IncomeSubcategory = dropIncomeSubcategory.SelectedValue;
             salesReceipt.Remark = txtRemark.Text;
-            salesReceipt.OrderStatus = 0;
+            salesReceipt.OrderStatus = 1;
             salesReceipt.Creator = Session["oaUserID"].ToString();
             salesReceipt.CreateTime = System.DateTime.Now;
             salesReceipt.Audit = Session["oaUserID"].ToString();

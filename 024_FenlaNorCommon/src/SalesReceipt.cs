@@ -8,9 +8,9 @@ namespace FenlaNor.Common
     public class SalesReceipt
     {
         /// <summary>
-        /// Abstract
+        /// Abstract: the page and ProcessSalesReceiptFind use this name, SalesReceiptAccess the other; both hold one value
         /// </summary>
-        public string _Abstract { get; set; }
+        public string _Abstract { get { return Abstract; } set { Abstract = value; } }
 
         /// <summary>
         /// Abstract

@@ -202,7 +202,7 @@ BEGIN
         "IncomeCategory", "IncomeSubcategory", "Remark", "OrderStatus", "Creator", "CreateTime",
         "AccountReceivable", "OtherBankAccount", "OriginalDocument")
     VALUES (p_SalesReceiptID, p_SalesOrderID, p_ReceiptDate, p_Abstract, p_Amount, p_IncomeCategory,
-        p_IncomeSubcategory, p_Remark, CASE WHEN p_OrderStatus = 0 THEN 1 ELSE p_OrderStatus END, p_Creator,
+        p_IncomeSubcategory, p_Remark, p_OrderStatus, p_Creator,
         p_CreateTime, p_AccountReceivable, p_OtherBankAccount, p_OriginalDocument)
     ON CONFLICT ("SalesReceiptID") DO UPDATE SET
         "ReceiptDate" = EXCLUDED."ReceiptDate", "Abstract" = EXCLUDED."Abstract", "Amount" = EXCLUDED."Amount",

@@ -699,10 +699,11 @@ namespace SiteTests
                 Assert.Equal(0L, WebSession.Scalar("SELECT count(*) FROM \"SalesReceipt\" WHERE \"SalesOrderID\" = $1", order));
                 Assert.Contains("Please enter a number.", web.Html);
 
-                web.Post(new Dictionary<string, string> { { "txtAmount", "10" }, { "dropAccountReceivable", own }, { "dropOtherBankAccount", theirs } }, "btnSave");
+                web.Post(new Dictionary<string, string> { { "txtAmount", "10" }, { "comboAbstract", "First instalment" }, { "dropAccountReceivable", own }, { "dropOtherBankAccount", theirs } }, "btnSave");
                 string receipt = (string)WebSession.Scalar("SELECT \"SalesReceiptID\" FROM \"SalesReceipt\" WHERE \"SalesOrderID\" = $1", order);
                 Assert.NotNull(receipt);
                 Assert.Equal(1, WebSession.Scalar("SELECT \"OrderStatus\" FROM \"SalesReceipt\" WHERE \"SalesReceiptID\" = $1", receipt));
+                Assert.Equal("First instalment", WebSession.Scalar("SELECT \"Abstract\" FROM \"SalesReceipt\" WHERE \"SalesReceiptID\" = $1", receipt));
                 Assert.Equal(own, WebSession.Scalar("SELECT \"AccountReceivable\" FROM \"SalesReceipt\" WHERE \"SalesReceiptID\" = $1", receipt));
 
                 web.Post(new Dictionary<string, string> { { "txtAmount", "10" } }, "btnSaveAsFinal");

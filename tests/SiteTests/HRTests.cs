@@ -68,6 +68,7 @@ namespace SiteTests
 
             Assert.Contains(name, web.Get("HR/OrganizationalStructure.aspx"));
             Assert.Contains("StaffEdit('" + id + "')", WebUtility.HtmlDecode(SearchStaff(web, name)));
+            Assert.Contains("2020/03/15", web.Html);
 
             web.Get("HR/StaffEdit.aspx?id=" + id + "&nw=1");
             Assert.Contains(name, web.Html);
