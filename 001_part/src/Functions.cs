@@ -1217,4 +1217,57 @@ public class Functions
         }
         return true;
     }
+
+    // ---- Added (not in the first commit): the members CRM/MonthlySettlementList.aspx.cs calls. ----
+
+    /// <summary>
+    /// Starts the current request's progress bar at step 0.
+    /// </summary>
+    public static void SetProcessBar(object sender, EventArgs e)
+    {
+        HttpContext.Current.Items["ProcessBar"] = 0;
+    }
+
+    /// <summary>
+    /// Moves the current request's progress bar on by one step.
+    /// </summary>
+    public static void Increase()
+    {
+        object step = HttpContext.Current.Items["ProcessBar"];
+        HttpContext.Current.Items["ProcessBar"] = (step == null ? 0 : (int)step) + 1;
+    }
+
+    /// <summary>
+    /// Ends the current request's progress bar and puts it on the page as the hidden field
+    /// "ProcessBar" holding the steps done.
+    /// </summary>
+    public static void AddProgressBar(object sender, EventArgs e)
+    {
+        object step = HttpContext.Current.Items["ProcessBar"];
+        Page page = HttpContext.Current.Handler as Page;
+        if (page != null)
+        {
+            page.ClientScript.RegisterHiddenField("ProcessBar", (step == null ? 0 : (int)step).ToString());
+        }
+        HttpContext.Current.Items.Remove("ProcessBar");
+    }
+
+    /// <summary>
+    /// The date a text box holds (2026-03-15, 2026/3/15, 20260315 ...) as "yyyy-MM-dd"; an empty
+    /// string when the text holds no date.
+    /// </summary>
+    public static string DateStringFromString(string strDate)
+    {
+        DateTime dt;
+        if (strDate == null || strDate.Trim().Length == 0)
+        {
+            return string.Empty;
+        }
+        if (DateTime.TryParseExact(strDate.Trim(), "yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.None, out dt)
+            || DateTime.TryParse(strDate.Trim(), System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.None, out dt))
+        {
+            return dt.ToString("yyyy-MM-dd");
+        }
+        return string.Empty;
+    }
 }

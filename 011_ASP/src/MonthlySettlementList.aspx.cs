@@ -209,7 +209,7 @@ public partial class CRM_MonthlySettlementList : System.Web.UI.Page
     //Event of New Button
     protected void btnNew_Click(object sender, EventArgs e)
     {
-        Response.Redirect("MonthlySettlementNew.aspx");
+        Response.Redirect("MonthlySettlementEdit.aspx");
     }
 
     //Perform after changed page

@@ -16,6 +16,12 @@ namespace FenlaNor.BusinessLogic
         #region isfound
         public bool IsFound { get; set; }
         #endregion
+
+        // The settlement list's search (used when MonthlySettlement is not set).
+        public string CreateDateFrom { get; set; }
+        public string CreateDateTo { get; set; }
+        public string CreateUser { get; set; }
+        public string CheckResult { get; set; }
        
         public ProcessMonthlySettlementFind()
         {
@@ -23,6 +29,18 @@ namespace FenlaNor.BusinessLogic
 
         public void Invoke()
         {
+            if (MonthlySettlement == null)
+            {
+                MonthlySettlementSearchAccess searchAccess = new MonthlySettlementSearchAccess();
+                searchAccess.CreateDateFrom = CreateDateFrom;
+                searchAccess.CreateDateTo = CreateDateTo;
+                searchAccess.CreateUser = CreateUser;
+                searchAccess.CheckResult = CheckResult;
+                ResultSet = searchAccess.Gets();
+                IsFound = ResultSet != null && ResultSet.Tables[0].Rows.Count != 0;
+                return;
+            }
+
             MonthlySettlementAccess monthlySettlementAccess = new MonthlySettlementAccess();
             monthlySettlementAccess.MonthlySettlement = MonthlySettlement;
             ResultSet = monthlySettlementAccess.Get();

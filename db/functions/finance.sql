@@ -587,6 +587,29 @@ LANGUAGE sql STABLE AS $$
     ORDER BY m."TargetMonth" DESC;
 $$;
 
+-- MonthlySettlements_Select with four conditions (ProcessMonthlySettlementFind through
+-- MonthlySettlementSearchAccess, the search of CRM/MonthlySettlementList.aspx): the settled months
+-- ('yyyy-MM') from the month of the first date to the month of the second, whose creator's name holds
+-- the given text (whatever its case); an empty condition is left out. No settlement records a check
+-- result (a month is saved only once its checks pass), so a non-empty check result matches none. The
+-- columns are those the list's grid binds: the month, its creator's name and its profit; the criterion,
+-- sales target and completed rate, which a settlement does not hold, and the check result stay empty.
+CREATE OR REPLACE FUNCTION "MonthlySettlements_Select"(p_CreateDateFrom text, p_CreateDateTo text,
+    p_CreateUser text, p_CheckResult text)
+RETURNS TABLE ("MonthlySettlementID" text, "Month" text, "citerioncal" text, "SalesSum" numeric,
+    "SalesPercentageComplete" text, "Profit" numeric, "UserName" text, "DataName" text)
+LANGUAGE sql STABLE AS $$
+    SELECT m."MonthlySettlementID", m."TargetMonth", NULL::text, NULL::numeric, NULL::text,
+        COALESCE(m."Income", 0) - COALESCE(m."Expenditure", 0), COALESCE(u."EndUserName", m."Creator"), NULL::text
+    FROM "MonthlySettlement" m
+    LEFT JOIN "EndUser" u ON u."EndUserID" = m."Creator"
+    WHERE (COALESCE(p_CreateDateFrom, '') = '' OR m."TargetMonth" >= left(p_CreateDateFrom, 7))
+      AND (COALESCE(p_CreateDateTo, '') = '' OR m."TargetMonth" <= left(p_CreateDateTo, 7))
+      AND (COALESCE(p_CreateUser, '') = '' OR COALESCE(u."EndUserName", m."Creator", '') ILIKE '%' || p_CreateUser || '%')
+      AND COALESCE(p_CheckResult, '') = ''
+    ORDER BY m."TargetMonth" DESC;
+$$;
+
 -- MonthlySettlements_Select_byYear (ProcessMonthlySettlementsFindbyYear, the report's yearly profit chart):
 -- the settled months summed by year ("TargetMonth" holds the year), the latest year first.
 DROP FUNCTION IF EXISTS "MonthlySettlements_Select_byYear"();

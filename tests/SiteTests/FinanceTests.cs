@@ -514,6 +514,38 @@ namespace SiteTests
                 WebSession.Scalar("DELETE FROM \"Receipt\" WHERE \"ReceiptID\" = $1", receipt);
             }
         }
+
+        [Fact]
+        public void SettledMonthIsListedAndTheCreatorFilterLeavesItOutForAnotherName()
+        {
+            var web = Admin();
+            string month = OldMonth();
+            string settlement = Guid.NewGuid().ToString();
+            WebSession.Scalar("INSERT INTO \"MonthlySettlement\" (\"MonthlySettlementID\", \"TargetMonth\", \"Income\", \"Expenditure\", \"Creator\", \"CreateTime\") VALUES ($1, $2, 500, 200, '93b35c21-cbbe-465f-84fe-a06db03d0143', now())", settlement, month);
+            try
+            {
+                // The month's range and part of its creator's name in another case find it, with its profit.
+                web.Get("CRM/MonthlySettlementList.aspx");
+                web.Post(new Dictionary<string, string> { { "txtMonthFrom", month + "-1" }, { "txtMonthTo", month + "-28" }, { "txtMonthlySettlementCreator", "ADMINIS" } }, "btnOK");
+                Assert.Contains(">" + month + "<", web.Html);
+                Assert.Contains(">300<", web.Html);
+                Assert.Contains("ShowDetail(&#39;" + settlement + "&#39;)", web.Html);
+
+                // Another creator's name leaves it out.
+                web.Get("CRM/MonthlySettlementList.aspx");
+                web.Post(new Dictionary<string, string> { { "txtMonthFrom", month + "-1" }, { "txtMonthTo", month + "-28" }, { "txtMonthlySettlementCreator", "N" + Guid.NewGuid().ToString("N") } }, "btnOK");
+                Assert.DoesNotContain(">" + month + "<", web.Html);
+                Assert.Equal("No data found.", web.Text("lblDataNotFound"));
+
+                // "New" opens the page that settles a month.
+                web.Post(new Dictionary<string, string>(), "btnNew");
+                Assert.EndsWith("/CRM/MonthlySettlementEdit.aspx", web.Location.AbsolutePath);
+            }
+            finally
+            {
+                WebSession.Scalar("DELETE FROM \"MonthlySettlement\" WHERE \"MonthlySettlementID\" = $1", settlement);
+            }
+        }
             /// <summary>A category of the data dictionary (16 income, 17 expenditure) with one sub-category;
         /// returns the sub-category's id.</summary>
         private static string Subcategory(int type, string text)

@@ -1,4 +1,4 @@
-<%@ Page Language="C#" AutoEventWireup="true" CodeFile="MonthlySettlementList.aspx.cs" Inherits="CRM_MonthlySettlementList" %>
+<%@ Page Language="C#" AutoEventWireup="true" CodeBehind="MonthlySettlementList.aspx.cs" Inherits="CRM_MonthlySettlementList" %>
 
 <!DOCTYPE html PUBLIC "-//W3C//DTD XHTML 1.0 Transitional//EN" "http://www.w3.org/TR/xhtml1/DTD/xhtml1-transitional.dtd">
 
@@ -42,11 +42,11 @@
                                 <div class="float-left">
                                     <asp:TextBox ID="txtMonthFrom" runat="server" CssClass="date"></asp:TextBox>
                                     <asp:RegularExpressionValidator ID="txtCreateDateFrom" runat="server" ControlToValidate="txtMonthFrom"
-                                        ErrorMessage="格式不正确！" ValidationExpression="^(((((1[6-9]|[2-9]\d)\d{2})|(19|20)00)([/-\s]?)((((0?[13578])|(1[02]))([/-\s]?)(([1-9])|([1-2][0-9])|(3[01])))|((((0?[469])|(11))(([/-\s]?)(([1-9])|([1-2][0-9])|30)))|(0?2([/-\s]?)(([1-9])|([1-2][0-9]))))))|(((1[6-9]|[2-9]\d)((0[48])|([2468][048])|([13579][26]))|((16|[2468][048]|[3579][26])00))([/-\s]?)(((02)([/-\s]?)(29))|(((0?[13578])|(1[02]))([/-\s]?)(([1-9])|([1-2][0-9])|(3[01])))|((((0?[469])|(11))(([/-\s]?)(([1-9])|([1-2][0-9])|30)))|(0?2([/-\s]?)(([1-9])|([1-2][0-9])))))))$">*</asp:RegularExpressionValidator>
+                                        ErrorMessage="格式不正确！" ValidationExpression="^(((((1[6-9]|[2-9]\d)\d{2})|(19|20)00)([/\-\s]?)((((0?[13578])|(1[02]))([/\-\s]?)(([1-9])|([1-2][0-9])|(3[01])))|((((0?[469])|(11))(([/\-\s]?)(([1-9])|([1-2][0-9])|30)))|(0?2([/\-\s]?)(([1-9])|([1-2][0-9]))))))|(((1[6-9]|[2-9]\d)((0[48])|([2468][048])|([13579][26]))|((16|[2468][048]|[3579][26])00))([/\-\s]?)(((02)([/\-\s]?)(29))|(((0?[13578])|(1[02]))([/\-\s]?)(([1-9])|([1-2][0-9])|(3[01])))|((((0?[469])|(11))(([/\-\s]?)(([1-9])|([1-2][0-9])|30)))|(0?2([/\-\s]?)(([1-9])|([1-2][0-9])))))))$">*</asp:RegularExpressionValidator>
                                     &nbsp;-&nbsp;
                                     <asp:TextBox ID="txtMonthTo" runat="server" CssClass="date"></asp:TextBox>
                                     <asp:RegularExpressionValidator ID="txtMonthTo0" runat="server" ControlToValidate="txtMonthTo"
-                                       ErrorMessage="格式不正确！" ValidationExpression="^(((((1[6-9]|[2-9]\d)\d{2})|(19|20)00)([/-\s]?)((((0?[13578])|(1[02]))([/-\s]?)(([1-9])|([1-2][0-9])|(3[01])))|((((0?[469])|(11))(([/-\s]?)(([1-9])|([1-2][0-9])|30)))|(0?2([/-\s]?)(([1-9])|([1-2][0-9]))))))|(((1[6-9]|[2-9]\d)((0[48])|([2468][048])|([13579][26]))|((16|[2468][048]|[3579][26])00))([/-\s]?)(((02)([/-\s]?)(29))|(((0?[13578])|(1[02]))([/-\s]?)(([1-9])|([1-2][0-9])|(3[01])))|((((0?[469])|(11))(([/-\s]?)(([1-9])|([1-2][0-9])|30)))|(0?2([/-\s]?)(([1-9])|([1-2][0-9])))))))$">*</asp:RegularExpressionValidator>
+                                       ErrorMessage="格式不正确！" ValidationExpression="^(((((1[6-9]|[2-9]\d)\d{2})|(19|20)00)([/\-\s]?)((((0?[13578])|(1[02]))([/\-\s]?)(([1-9])|([1-2][0-9])|(3[01])))|((((0?[469])|(11))(([/\-\s]?)(([1-9])|([1-2][0-9])|30)))|(0?2([/\-\s]?)(([1-9])|([1-2][0-9]))))))|(((1[6-9]|[2-9]\d)((0[48])|([2468][048])|([13579][26]))|((16|[2468][048]|[3579][26])00))([/\-\s]?)(((02)([/\-\s]?)(29))|(((0?[13578])|(1[02]))([/\-\s]?)(([1-9])|([1-2][0-9])|(3[01])))|((((0?[469])|(11))(([/\-\s]?)(([1-9])|([1-2][0-9])|30)))|(0?2([/\-\s]?)(([1-9])|([1-2][0-9])))))))$">*</asp:RegularExpressionValidator>
                                 </div>
                                 <div class="float-left">
                                     <asp:Label ID="lblCreator" runat="server" Text=""></asp:Label>：
@@ -84,7 +84,7 @@
                     BorderColor="White" BorderStyle="None" BorderWidth="1px"  
                     CellPadding="3" CellSpacing="1" GridLines="None" 
                     AllowPaging="True" onpageindexchanging="sgvMonthlySettlementList_PageIndexChanging" 
-                    onrowdatabound="sgvMonthlySettlementList_RowDataBound" onrowcommand="sgvMonthlySettlementList_RowCommand" 
+                    onrowdatabound="sgvMonthlySettlementList_RowDataBound" ondatabound="sgvMonthlySettlementList_DataBound" onrowcommand="sgvMonthlySettlementList_RowCommand" 
                     >
 				<FooterStyle CssClass="tfoot" />
 				<RowStyle CssClass="trow" />
