@@ -9,16 +9,18 @@ PGPORT=5433
 WEBPORT=8080
 FCGIPORT=9000
 PGBIN=/usr/lib/postgresql/15/bin
+# The data folder lies under /tmp, which the postgres user can always reach, whatever folder holds the checkout.
+PGDATA="/tmp/office-pgdata-$(echo "$ROOT" | md5sum | cut -c1-8)"
 mkdir -p "$RUN/nginx"
 as_pg() { runuser -u postgres -- "$@"; }
 
 # The database
-if [ ! -s "$RUN/pgdata/PG_VERSION" ]; then
-    install -d -o postgres -m 700 "$RUN/pgdata"
-    as_pg $PGBIN/initdb -D "$RUN/pgdata" -A trust -U postgres -E UTF8 --locale=C.UTF-8 >/dev/null
+if [ ! -s "$PGDATA/PG_VERSION" ]; then
+    install -d -o postgres -m 700 "$PGDATA"
+    as_pg $PGBIN/initdb -D "$PGDATA" -A trust -U postgres -E UTF8 --locale=C.UTF-8 >/dev/null
 fi
-if ! as_pg $PGBIN/pg_ctl -D "$RUN/pgdata" status >/dev/null 2>&1; then
-    as_pg $PGBIN/pg_ctl -D "$RUN/pgdata" -l "$RUN/pgdata/server.log" -w \
+if ! as_pg $PGBIN/pg_ctl -D "$PGDATA" status >/dev/null 2>&1; then
+    as_pg $PGBIN/pg_ctl -D "$PGDATA" -l "$PGDATA/server.log" -w \
         -o "-p $PGPORT -k /tmp -c listen_addresses=127.0.0.1" start >/dev/null
 fi
 PSQL="psql -h 127.0.0.1 -p $PGPORT -U postgres -v ON_ERROR_STOP=1 -q"
@@ -41,6 +43,7 @@ if [ ! -f "$RUN/fastcgi.pid" ] || ! kill -0 "$(cat "$RUN/fastcgi.pid")" 2>/dev/n
 fi
 cat > "$RUN/nginx.conf" <<CONF
 daemon on;
+user root;
 pid $RUN/nginx.pid;
 error_log $RUN/nginx/error.log;
 events {}

@@ -7,5 +7,6 @@ if [ -f "$RUN/fastcgi.pid" ]; then
     kill -- -"$(cat "$RUN/fastcgi.pid")" 2>/dev/null || kill "$(cat "$RUN/fastcgi.pid")" 2>/dev/null
     rm -f "$RUN/fastcgi.pid"
 fi
-[ -d "$RUN/pgdata" ] && runuser -u postgres -- /usr/lib/postgresql/15/bin/pg_ctl -D "$RUN/pgdata" -m fast stop >/dev/null 2>&1
+PGDATA="/tmp/office-pgdata-$(echo "$ROOT" | md5sum | cut -c1-8)"
+[ -d "$PGDATA" ] && runuser -u postgres -- /usr/lib/postgresql/15/bin/pg_ctl -D "$PGDATA" -m fast stop >/dev/null 2>&1
 exit 0
