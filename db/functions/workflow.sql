@@ -137,39 +137,6 @@ RETURNS void LANGUAGE sql AS $$
     DELETE FROM "Work" WHERE "WorkID" = p_WorkID;
 $$;
 
--- Work_Update: upsert of one Work row (the same call creates or modifies); the values arrive in the
--- order WorkAccess builds them.
-CREATE OR REPLACE FUNCTION "Work_Update"(p_WorkID text,
-    p_WorkNo text,
-    p_WorkFlowID text,
-    p_FormID text,
-    p_FormVersion integer,
-    p_WorkContent text,
-    p_WorkStatus integer,
-    p_Creator text,
-    p_CreateTime timestamp,
-    p_Modifier text,
-    p_ModifyTime timestamp,
-    p_WorkFlowContent text,
-    p_WorkFLowType integer)
-RETURNS void LANGUAGE sql AS $$
-    INSERT INTO "Work" ("WorkID", "WorkNo", "WorkFlowID", "FormID", "FormVersion", "WorkContent", "WorkStatus", "Creator", "CreateTime", "Modifier", "ModifyTime", "WorkFlowContent", "WorkFLowType")
-    VALUES (p_WorkID, p_WorkNo, p_WorkFlowID, p_FormID, p_FormVersion, p_WorkContent, p_WorkStatus, p_Creator, p_CreateTime, p_Modifier, p_ModifyTime, p_WorkFlowContent, p_WorkFLowType)
-    ON CONFLICT ("WorkID") DO UPDATE SET
-        "WorkNo" = EXCLUDED."WorkNo",
-        "WorkFlowID" = EXCLUDED."WorkFlowID",
-        "FormID" = EXCLUDED."FormID",
-        "FormVersion" = EXCLUDED."FormVersion",
-        "WorkContent" = EXCLUDED."WorkContent",
-        "WorkStatus" = EXCLUDED."WorkStatus",
-        "Creator" = EXCLUDED."Creator",
-        "CreateTime" = EXCLUDED."CreateTime",
-        "Modifier" = EXCLUDED."Modifier",
-        "ModifyTime" = EXCLUDED."ModifyTime",
-        "WorkFlowContent" = EXCLUDED."WorkFlowContent",
-        "WorkFLowType" = EXCLUDED."WorkFLowType";
-$$;
-
 -- ===== Module functions of the workflow pages (forms, flows, work items). =====
 
 -- FormGroupAccess.GetAll (ProcessFormGroupFindAll): every form group, the preset one first.
