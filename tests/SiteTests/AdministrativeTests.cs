@@ -2,27 +2,14 @@ using System;
 using System.Collections.Generic;
 using System.Text.RegularExpressions;
 using Xunit;
+using static SiteTests.WebSession;
 
 namespace SiteTests
 {
     /// <summary>The administrative pages: notices, meeting rooms and meetings, and the delete dispatcher.</summary>
     public class AdministrativeTests
     {
-        private static WebSession Admin()
-        {
-            var web = new WebSession();
-            web.SignIn("admin", "admin");
-            return web;
-        }
-
         /// <summary>The posted name of the control whose id is (or ends with) this id on the last page.</summary>
-        private static string Name(WebSession web, string id)
-        {
-            Match m = Regex.Match(web.Html, "<(?:input|select|textarea)[^>]*\\bid=\"(?:[A-Za-z0-9_]*_)?" + id + "\"[^>]*>", RegexOptions.IgnoreCase);
-            Assert.True(m.Success, id + " is not on the page");
-            return Regex.Match(m.Value, "\\bname=\"([^\"]*)\"").Groups[1].Value;
-        }
-
         /// <summary>The last page's text with its HTML entities decoded (row scripts come encoded).</summary>
         private static string Page(WebSession web)
         {
@@ -34,11 +21,6 @@ namespace SiteTests
             string id = Guid.NewGuid().ToString();
             WebSession.Scalar("INSERT INTO \"DataDictionary\" (\"ID\", \"DataType\", \"DataValue1\", \"DataValue2\", \"DataValue3\", \"DataValue4\", \"DataValue5\", \"DefaultValue\", \"SystemPreset\", \"Sequence\") VALUES ($1, $2, $3, $3, $3, $3, $3, false, false, 0)", id, type, text);
             return id;
-        }
-
-        private static string Unique(string prefix)
-        {
-            return prefix + " " + Guid.NewGuid().ToString("N").Substring(0, 10);
         }
 
         // ---------------------------------------------------------------- notices

@@ -2,19 +2,13 @@ using System;
 using System.Collections.Generic;
 using System.Text.RegularExpressions;
 using Xunit;
+using static SiteTests.WebSession;
 
 namespace SiteTests
 {
     /// <summary>CRM: customers and suppliers, their contacts, products, business events and sales orders.</summary>
     public class CRMTests
     {
-        private static WebSession SignedIn()
-        {
-            var web = new WebSession();
-            web.SignIn("admin", "admin");
-            return web;
-        }
-
         /// <summary>The posted name of the control with this id on the last page (controls in tabs carry their containers' names).</summary>
         private static string Name(WebSession web, string id)
         {
@@ -49,7 +43,7 @@ namespace SiteTests
         [Fact]
         public void CustomerIsAddedFoundByKeywordEditedAndDeletedFromTheCustomerShell()
         {
-            var web = SignedIn();
+            var web = Admin();
             web.Get("CRM/CustomerManagement.aspx");
             Assert.Contains("CustomersList.aspx?id=0&amp;type=1", web.Html);
             Assert.Contains("All customers", web.Html);
@@ -78,7 +72,7 @@ namespace SiteTests
         [Fact]
         public void SupplierShellListsSuppliersOnlyAndSearchMatchesCityAndPhone()
         {
-            var web = SignedIn();
+            var web = Admin();
             web.Get("CRM/SupplierManagement.aspx");
             Assert.Contains("CustomersList.aspx?id=0&amp;type=2", web.Html);
 
@@ -101,7 +95,7 @@ namespace SiteTests
         [Fact]
         public void SaveRefusesATakenCodeAndARecordThatIsNeitherCustomerNorSupplier()
         {
-            var web = SignedIn();
+            var web = Admin();
             string code = Unique("D");
             AddCustomer(web, code, "First " + code, true, false);
 
@@ -121,7 +115,7 @@ namespace SiteTests
         [Fact]
         public void ContactOfACustomerIsAddedEditedAndDeleted()
         {
-            var web = SignedIn();
+            var web = Admin();
             string code = Unique("K");
             string customerId = AddCustomer(web, code, "Contact owner " + code, true, false);
 
@@ -148,7 +142,7 @@ namespace SiteTests
         [Fact]
         public void ContactNeedsAName()
         {
-            var web = SignedIn();
+            var web = Admin();
             string code = Unique("N");
             string customerId = AddCustomer(web, code, "Nameless " + code, true, false);
             web.Get("CRM/ContactEdit.aspx?customerid=" + customerId + "&type=1");
@@ -158,7 +152,7 @@ namespace SiteTests
         [Fact]
         public void ProductIsAddedFoundInItsListEditedAndDeleted()
         {
-            var web = SignedIn();
+            var web = Admin();
             web.Get("CRM/ProductManagement.aspx");
             Assert.Contains("ProductsList.aspx?id=0", web.Html);
             web.Get("CRM/ProductAdd.aspx");
@@ -188,7 +182,7 @@ namespace SiteTests
         [Fact]
         public void ProductSaveRefusesATakenCodeAndAPriceThatIsNotANumber()
         {
-            var web = SignedIn();
+            var web = Admin();
             string code = Unique("Q");
             web.Get("CRM/ProductEdit.aspx");
             web.Post(Fields(web, "txtProductCode", code, "txtProductName", "First " + code), Name(web, "btnSave"));
@@ -221,7 +215,7 @@ namespace SiteTests
         [Fact]
         public void BusinessEventIsAddedFoundByCustomerInTheListEditedAndDeleted()
         {
-            var web = SignedIn();
+            var web = Admin();
             web.Get("CRM/BusinessEventList.aspx");
             Assert.Contains("BusinessEventManagement.aspx", web.Html);
             web.Get("CRM/BusinessEventManagement.aspx");
@@ -262,7 +256,7 @@ namespace SiteTests
         [Fact]
         public void BusinessEventListFiltersByActivityTypeAndDate()
         {
-            var web = SignedIn();
+            var web = Admin();
             string visitType = Guid.NewGuid().ToString(), callType = Guid.NewGuid().ToString();
             string visitName = Unique("Visit "), callName = Unique("Call ");
             const string addType = "INSERT INTO \"DataDictionary\" (\"ID\", \"DataType\", \"DataValue1\", \"DataValue2\", \"DataValue3\", \"DataValue4\", \"DataValue5\") VALUES ($1, 8, $2, $2, $2, $2, $2)";
@@ -303,7 +297,7 @@ namespace SiteTests
         [Fact]
         public void BusinessEventSaveNeedsATopicACustomerAndANumericCost()
         {
-            var web = SignedIn();
+            var web = Admin();
             string name = Unique("Rule customer ");
             AddCustomer(web, Unique("G"), name, true, false);
 
@@ -340,7 +334,7 @@ namespace SiteTests
         [Fact]
         public void SimilarCustomerIsMergedIntoTheCurrentOneWithItsContactsAndEvents()
         {
-            var web = SignedIn();
+            var web = Admin();
             string name = Unique("Twin Trading ");
             string keptCode = Unique("M"), mergedCode = Unique("M");
             string keptId = AddCustomer(web, keptCode, name, true, false);
@@ -373,7 +367,7 @@ namespace SiteTests
         [Fact]
         public void MergerMergesOnlyTheChosenSimilarCustomerAndOffersNoneForAUniqueOne()
         {
-            var web = SignedIn();
+            var web = Admin();
             string phone = "0" + Guid.NewGuid().ToString("N").Substring(0, 9);
             string keptId = AddCustomer(web, Unique("S"), Unique("Phone owner "), true, false);
             string firstId = AddCustomer(web, Unique("S"), Unique("Phone twin "), true, false);
@@ -411,7 +405,7 @@ namespace SiteTests
         [Fact]
         public void CustomerLookUpServiceAnswersAPrefixWithMatchingCustomerNames()
         {
-            var web = SignedIn();
+            var web = Admin();
             string tag = Unique("");
             string byName = "Lookup " + tag + " Alpha", byCode = "Lookup beta";
             AddCustomer(web, Unique("U"), byName, true, false);
@@ -429,7 +423,7 @@ namespace SiteTests
         [Fact]
         public void SalesOrderListFiltersByStatusDateAndCreator()
         {
-            var web = SignedIn();
+            var web = Admin();
             string admin = (string)WebSession.Scalar("SELECT \"EndUserID\" FROM \"EndUser\" WHERE \"EndUserCode\" = 'admin'");
             string tag = Unique("");
             string draft = "SO-D-" + tag, final = "SO-F-" + tag, old = "SO-O-" + tag, others = "SO-X-" + tag;
@@ -509,7 +503,7 @@ namespace SiteTests
         {
             AsSalesman(() =>
             {
-                var web = SignedIn();
+                var web = Admin();
                 string admin = (string)WebSession.Scalar("SELECT \"EndUserID\" FROM \"EndUser\" WHERE \"EndUserCode\" = 'admin'");
                 string name = Unique("Order customer ");
                 string customerId = AddCustomer(web, Unique("O"), name, true, false);
@@ -575,7 +569,7 @@ namespace SiteTests
         {
             AsSalesman(() =>
             {
-                var web = SignedIn();
+                var web = Admin();
                 string admin = (string)WebSession.Scalar("SELECT \"EndUserID\" FROM \"EndUser\" WHERE \"EndUserCode\" = 'admin'");
                 string name = Unique("Rule order customer ");
                 string customerId = AddCustomer(web, Unique("R"), name, true, false);
@@ -611,7 +605,7 @@ namespace SiteTests
         [Fact]
         public void SalesOrderLineNeedsAProductAndANumericPrice()
         {
-            var web = SignedIn();
+            var web = Admin();
             string admin = (string)WebSession.Scalar("SELECT \"EndUserID\" FROM \"EndUser\" WHERE \"EndUserCode\" = 'admin'");
             string order = Guid.NewGuid().ToString(), product = Unique("Rule lamp ");
             WebSession.Scalar("INSERT INTO \"SalesOrder\" (\"SalesOrderID\", \"SalesOrderNo\", \"OrderStatus\", \"Creator\", \"CreateTime\", \"SaleDate\", \"DeliveryDeadline\", \"AuditTime\", \"DeliveryTime\") VALUES ($1, $2, 1, $3, now(), now(), now(), now(), now())", order, Unique("SO-R-"), admin);
@@ -634,7 +628,7 @@ namespace SiteTests
         [Fact]
         public void DeliveriesOfAnAuditedOrderCountOnceAuditedAndShipTheOrderWhenAllIsDelivered()
         {
-            var web = SignedIn();
+            var web = Admin();
             string admin = (string)WebSession.Scalar("SELECT \"EndUserID\" FROM \"EndUser\" WHERE \"EndUserCode\" = 'admin'");
             string order = Guid.NewGuid().ToString(), number = Unique("SO-V-");
             WebSession.Scalar("INSERT INTO \"SalesOrder\" (\"SalesOrderID\", \"SalesOrderNo\", \"OrderStatus\", \"Creator\", \"CreateTime\", \"SaleDate\", \"DeliveryDeadline\", \"AuditTime\", \"DeliveryTime\") VALUES ($1, $2, 3, $3, now(), now(), now(), now(), now())", order, number, admin);
@@ -682,7 +676,7 @@ namespace SiteTests
         [Fact]
         public void SalesReceiptGoesFromDraftToReceivedIntoTheCompanyAccountAndCollectsTheOrder()
         {
-            var web = SignedIn();
+            var web = Admin();
             string admin = (string)WebSession.Scalar("SELECT \"EndUserID\" FROM \"EndUser\" WHERE \"EndUserCode\" = 'admin'");
             string customer = AddCustomer(web, Unique("P"), Unique("Paying customer "), true, false);
             string order = Guid.NewGuid().ToString(), own = Guid.NewGuid().ToString(), theirs = Guid.NewGuid().ToString();

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Text.RegularExpressions;
 using Xunit;
+using static SiteTests.WebSession;
 
 namespace SiteTests
 {
@@ -13,13 +14,6 @@ namespace SiteTests
     {
         private const string AdminID = "93b35c21-cbbe-465f-84fe-a06db03d0143";
         private const string Today = "2024/03/01";
-
-        private static WebSession Admin()
-        {
-            var web = new WebSession();
-            web.SignIn("admin", "admin");
-            return web;
-        }
 
         /// <summary>A second, plain user (made once, then reused so the active-user count stays small).</summary>
         private static string Viewer()

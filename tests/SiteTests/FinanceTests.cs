@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using Xunit;
+using static SiteTests.WebSession;
 
 namespace SiteTests
 {
@@ -28,13 +29,6 @@ namespace SiteTests
             string id = Guid.NewGuid().ToString();
             WebSession.Scalar("INSERT INTO \"DataDictionary\" (\"ID\", \"DataType\", \"DataValue1\", \"DataValue2\", \"DataValue3\", \"DataValue4\", \"DataValue5\", \"Sequence\") VALUES ($1, 15, $2, $2, $2, $2, $2, 1)", id, "CUR" + id.Substring(0, 4));
             return id;
-        }
-
-        private static WebSession Admin()
-        {
-            var web = new WebSession();
-            web.SignIn("admin", "admin");
-            return web;
         }
 
         private static Dictionary<string, string> AccountFields(string number, string currency, bool corporate)

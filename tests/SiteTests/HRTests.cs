@@ -3,32 +3,14 @@ using System.Collections.Generic;
 using System.Net;
 using System.Text.RegularExpressions;
 using Xunit;
+using static SiteTests.WebSession;
 
 namespace SiteTests
 {
     /// <summary>The HR pages: staff, résumés, salary items, schemes, standards, payroll and the delete dispatcher.</summary>
     public class HRTests
     {
-        private static WebSession Admin()
-        {
-            var web = new WebSession();
-            web.SignIn("admin", "admin");
-            return web;
-        }
-
         /// <summary>The posted name of the control whose id is (or ends with) this id on the last page.</summary>
-        private static string Name(WebSession web, string id)
-        {
-            Match m = Regex.Match(web.Html, "<(?:input|select|textarea)[^>]*\\bid=\"(?:[A-Za-z0-9_]*_)?" + id + "\"[^>]*>", RegexOptions.IgnoreCase);
-            Assert.True(m.Success, id + " is not on the page");
-            return Regex.Match(m.Value, "\\bname=\"([^\"]*)\"").Groups[1].Value;
-        }
-
-        private static string Unique(string prefix)
-        {
-            return prefix + " " + Guid.NewGuid().ToString("N").Substring(0, 10);
-        }
-
         private static string RootDepartment()
         {
             return (string)WebSession.Scalar("SELECT \"DepartmentID\" FROM \"Department\" WHERE \"ParentID\" = '00000000-0000-0000-0000-000000000000' LIMIT 1");

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Text.RegularExpressions;
 using Xunit;
+using static SiteTests.WebSession;
 
 namespace SiteTests
 {
@@ -9,13 +10,6 @@ namespace SiteTests
     public class PersonalOfficeTests
     {
         private const string AdminID = "93b35c21-cbbe-465f-84fe-a06db03d0143";
-
-        private static WebSession Admin()
-        {
-            var web = new WebSession();
-            web.SignIn("admin", "admin");
-            return web;
-        }
 
         /// <summary>A user made by the test (it cannot sign in; it only receives).</summary>
         private static string User(string name)

@@ -4,6 +4,7 @@ using System.Net;
 using System.Net.Http;
 using System.Text.RegularExpressions;
 using Npgsql;
+using Xunit;
 
 namespace SiteTests
 {
@@ -95,6 +96,28 @@ namespace SiteTests
         {
             Get("Login.aspx");
             return Post(new Dictionary<string, string> { { "txtUserCode", code }, { "txtPassword", password }, { "ddlLanguage", "3" } }, "btnSignin");
+        }
+
+        /// <summary>A new session signed in as the preset administrator.</summary>
+        public static WebSession Admin()
+        {
+            var web = new WebSession();
+            web.SignIn("admin", "admin");
+            return web;
+        }
+
+        /// <summary>The posted name of the input, select or text area of the last page whose id ends with this control id.</summary>
+        public static string Name(WebSession web, string id)
+        {
+            Match m = Regex.Match(web.Html, "<(?:input|select|textarea)[^>]*\\bid=\"(?:[A-Za-z0-9_]*_)?" + id + "\"[^>]*>", RegexOptions.IgnoreCase);
+            Assert.True(m.Success, id + " is not on the page");
+            return Regex.Match(m.Value, "\\bname=\"([^\"]*)\"").Groups[1].Value;
+        }
+
+        /// <summary>A name no other test uses: the prefix, a space and ten hex digits.</summary>
+        public static string Unique(string prefix)
+        {
+            return prefix + " " + Guid.NewGuid().ToString("N").Substring(0, 10);
         }
 
         public static object Scalar(string sql, params object[] values)

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Text.RegularExpressions;
 using Xunit;
+using static SiteTests.WebSession;
 
 namespace SiteTests
 {
@@ -32,25 +33,6 @@ namespace SiteTests
             "<TextBox xName=\"22222222-2222-2222-2222-222222222222\" Tag=\"Amount\" Width=\"100\" Height=\"20\" Margin=\"1,1,1,1\" Text=\"\"/>" +
             "<TextBox xName=\"33333333-3333-3333-3333-333333333333\" Tag=\"Reason\" Width=\"100\" Height=\"20\" Margin=\"1,1,1,1\" Text=\"\"/>" +
             "</StackPanel></Border>";
-
-        private static WebSession Admin()
-        {
-            var web = new WebSession();
-            web.SignIn("admin", "admin");
-            return web;
-        }
-
-        private static string Name(WebSession web, string id)
-        {
-            Match m = Regex.Match(web.Html, "<(?:input|select|textarea)[^>]*\\bid=\"(?:[A-Za-z0-9_]*_)?" + id + "\"[^>]*>", RegexOptions.IgnoreCase);
-            Assert.True(m.Success, id + " is not on the page");
-            return Regex.Match(m.Value, "\\bname=\"([^\"]*)\"").Groups[1].Value;
-        }
-
-        private static string Unique(string prefix)
-        {
-            return prefix + " " + Guid.NewGuid().ToString("N").Substring(0, 10);
-        }
 
         private static string NewFormGroup(WebSession web, string name)
         {
