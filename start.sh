@@ -60,6 +60,7 @@ http {
         listen 127.0.0.1:$WEBPORT;
         root $ROOT/site;
         index Login.aspx;
+        charset utf-8;
         location ~* \.(js|css|png|gif|jpg|ico|htm|html)$ { }
         location / {
             include /etc/nginx/fastcgi_params;

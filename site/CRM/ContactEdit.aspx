@@ -1,4 +1,5 @@
 <%@ Page Language="C#" AutoEventWireup="true" CodeBehind="ContactEdit.aspx.cs" Inherits="CRM_ContactEdit" %>
+<%@ Register Assembly="AjaxControlToolkit" Namespace="AjaxControlToolkit" TagPrefix="ajaxToolkit" %>
 <!DOCTYPE html>
 <html>
 <head runat="server">
@@ -41,7 +42,7 @@
                 <ContentTemplate>
                     <table>
                         <tr><td><asp:Label ID="lblHomePhone" runat="server"></asp:Label></td><td><asp:TextBox ID="txtHomePhone" runat="server"></asp:TextBox></td></tr>
-                        <tr><td><asp:Label ID="lblBirthday" runat="server"></asp:Label></td><td><asp:TextBox ID="txtBirthday" runat="server"></asp:TextBox></td></tr>
+                        <tr><td><asp:Label ID="lblBirthday" runat="server"></asp:Label></td><td><asp:TextBox ID="txtBirthday" runat="server"></asp:TextBox><ajaxToolkit:CalendarExtender ID="CalendarExtenderBirthday" runat="server" TargetControlID="txtBirthday" Format="yyyy/MM/dd"></ajaxToolkit:CalendarExtender></td></tr>
                         <tr><td><asp:Label ID="lblMicroblog" runat="server"></asp:Label></td><td><asp:TextBox ID="txtMicroblog" runat="server"></asp:TextBox></td></tr>
                         <tr><td><asp:Label ID="lblAddress" runat="server"></asp:Label></td><td><asp:TextBox ID="txtAddressLine" runat="server"></asp:TextBox></td></tr>
                         <tr><td><asp:Label ID="lblForeignAddress" runat="server"></asp:Label></td><td><asp:TextBox ID="txtForeignAddressLine" runat="server"></asp:TextBox></td></tr>

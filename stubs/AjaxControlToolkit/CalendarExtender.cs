@@ -1,7 +1,9 @@
 // Stand-in for AjaxControlToolkit.CalendarExtender: a date-picker extender for a TextBox.
-// The target text box keeps working as a plain text box; nothing extra is rendered.
+// No picker is drawn: the target takes the date typed in the extender's Format (shown as its placeholder),
+// even where the page made the box read-only for the picker's sake.
 using System.ComponentModel;
 using System.Web.UI;
+using System.Web.UI.WebControls;
 
 namespace AjaxControlToolkit
 {
@@ -28,6 +30,16 @@ namespace AjaxControlToolkit
         {
             get { return (string)ViewState["CssClass"] ?? ""; }
             set { ViewState["CssClass"] = value; }
+        }
+
+        protected override void OnPreRenderExtender()
+        {
+            WebControl box = TargetControl as WebControl;
+            if (box == null)
+                return;
+            box.Attributes.Remove("readonly");
+            if (box.Attributes["placeholder"] == null)
+                box.Attributes["placeholder"] = Format;
         }
     }
 }

@@ -130,6 +130,10 @@ namespace SiteTests
 
             web.Get("CRM/ContactEdit.aspx?id=" + contactId + "&customerid=" + customerId + "&type=1");
             Assert.Contains("mia@example.com", web.Html);
+            // The birthday's calendar box takes a typed date: no longer read-only, its format shown.
+            string birthday = System.Text.RegularExpressions.Regex.Match(web.Html, "<input[^>]*id=\"[^\"]*txtBirthday\"[^>]*>").Value;
+            Assert.DoesNotContain("readonly", birthday);
+            Assert.Contains("placeholder=\"yyyy/MM/dd\"", birthday);
             web.Post(Fields(web, "txtContactName", person, "dropGender", "0", "txtPosition", "Buyer", "txtBirthday", "1990/05/17"), Name(web, "btnSave"));
             Assert.Equal("Buyer", WebSession.Scalar("SELECT \"Position\" FROM \"Contact\" WHERE \"ContactID\" = $1", contactId));
             Assert.Equal(new DateTime(1990, 5, 17), WebSession.Scalar("SELECT \"birthday\" FROM \"Contact\" WHERE \"ContactID\" = $1", contactId));

@@ -12,6 +12,7 @@ namespace SiteTests
             var web = new WebSession();
             web.SignIn("admin", "admin");
             Assert.EndsWith("/Main.aspx", web.Location.AbsolutePath);
+            Assert.Equal("utf-8", web.Charset);
             Assert.Contains("name=\"desktopFrame\"", web.Html);
 
             web.Get("left.aspx");

@@ -21,6 +21,7 @@ namespace SiteTests
         private string lastUrl;
         public string Html { get; private set; }
         public Uri Location { get; private set; }
+        public string Charset { get; private set; }
 
         public WebSession()
         {
@@ -69,6 +70,7 @@ namespace SiteTests
             HttpResponseMessage response = client.SendAsync(request).Result;
             Html = response.Content.ReadAsStringAsync().Result;
             Location = response.RequestMessage.RequestUri;
+            Charset = response.Content.Headers.ContentType?.CharSet;
             lastUrl = Location.ToString();
             if (response.StatusCode != HttpStatusCode.OK)
             {
