@@ -61,6 +61,16 @@ VALUES ('00000000-0000-0000-0000-000000000000', 100, 100, 10,
     50, 10, 50, 7,
     false, false, '', 1);
 
+-- The administrator's own settings row, with the public row's values: MailCentre and the personal
+-- file cabinet read the user's own mailbox and file-cabinet capacities (EndUser_Update gives a user
+-- added later a row like it).
+INSERT INTO "Setting" ("EndUserID", "MailboxCapacity", "FileCabinetCapacity", "MailNumberPerPage",
+    "MaxMailNumberPerPage", "RecordNumberPerPage", "MaxRecordNumberPerPage", "DefaultSearchDateRange",
+    "EnablePrivateBankAccount", "NameMode", "WeatherLink", "MailAttachmentSizeLimit")
+VALUES ('93b35c21-cbbe-465f-84fe-a06db03d0143', 100, 100, 10,
+    50, 10, 50, 7,
+    false, false, '', 1);
+
 -- The preset form group and workflow group (SystemPreset): the workflow pages list them first
 -- under the label "Ungrouped", offer them as the default group and never rename or delete them.
 INSERT INTO "FormGroup" ("FormGroupID", "FormGroupName", "SystemPreset")

@@ -197,7 +197,9 @@ $$;
 -- EndUserAccess.Update (UserAdd / UserEdit / personal settings): upsert of a user with its
 -- Address and ContactInformation rows, and membership of the role chosen on the page (other
 -- role memberships are kept; RoleMembers_Update manages them). SystemPreset is never changed
--- here. An empty or null Password keeps the stored one.
+-- here. An empty or null Password keeps the stored one. A user without a settings row gets one
+-- taken from the public row (EndUserID = Constants.EMPTYGUID): MailCentre and the personal file
+-- cabinet read the user's own mailbox and file-cabinet capacities.
 CREATE OR REPLACE FUNCTION "EndUser_Update"(
     p_EndUserID text, p_EndUserCode text, p_EndUserName text, p_ForeignName text, p_Gender integer,
     p_AddressID text, p_AddressLine text, p_ForeignAddressLine text, p_City text, p_State text,
@@ -243,6 +245,14 @@ BEGIN
         INSERT INTO "RoleMember" ("RoleID", "EndUserID") VALUES (p_RoleID, p_EndUserID)
         ON CONFLICT DO NOTHING;
     END IF;
+    INSERT INTO "Setting" ("EndUserID", "MailboxCapacity", "FileCabinetCapacity", "MailNumberPerPage",
+        "MaxMailNumberPerPage", "RecordNumberPerPage", "MaxRecordNumberPerPage", "DefaultSearchDateRange",
+        "EnablePrivateBankAccount", "NameMode", "WeatherLink", "MailAttachmentSizeLimit")
+    SELECT p_EndUserID, "MailboxCapacity", "FileCabinetCapacity", "MailNumberPerPage",
+        "MaxMailNumberPerPage", "RecordNumberPerPage", "MaxRecordNumberPerPage", "DefaultSearchDateRange",
+        "EnablePrivateBankAccount", "NameMode", "WeatherLink", "MailAttachmentSizeLimit"
+    FROM "Setting" WHERE "EndUserID" = '00000000-0000-0000-0000-000000000000'
+    ON CONFLICT ("EndUserID") DO NOTHING;
 END;
 $$;
 

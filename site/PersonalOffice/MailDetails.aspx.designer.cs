@@ -1,7 +1,15 @@
 // Fields of the controls that the compiled page class ASP.personaloffice_maildetails_aspx builds and
-// assigns; the page uses session state, as its generated class would declare.
+// assigns; the page uses session state, as its generated class would declare. Its markup, which held
+// the page's script (the body's onload calls findattachment()), is a blank resource, so the module's
+// script is registered here.
 public partial class PersonalOffice_MailDetails : System.Web.SessionState.IRequiresSessionState
 {
+    protected override void OnPreRender(System.EventArgs e)
+    {
+        base.OnPreRender(e);
+        ClientScript.RegisterClientScriptInclude(typeof(PersonalOffice_MailDetails), "personaloffice", ResolveUrl("~/Scripts/personaloffice.js"));
+    }
+
     protected global::System.Web.UI.WebControls.Button btnReturn;
     protected global::System.Web.UI.WebControls.Button btnDelete;
     protected global::System.Web.UI.WebControls.Button btnRestore;
