@@ -10,22 +10,54 @@ namespace SiteTests
     public class PersonalOfficeTests
     {
         private const string AdminID = "93b35c21-cbbe-465f-84fe-a06db03d0143";
+        // The seed's root department (the admin's) and its regular users' role.
+        private const string RootDepartmentID = "0bc516b2-dac6-44eb-b545-5cb8d0419d66";
+        private const string RegularRoleID = "e1fad47a-eeba-449c-9d08-7e8df6a9bf06";
 
-        /// <summary>A user made by the test (it cannot sign in; it only receives).</summary>
-        private static string User(string name)
+        /// <summary>
+        /// A user the admin adds on Administration's UserAdd page, in the root department, with this role and
+        /// status (by default a regular user with status 3, Forbid: it counts as no active user and does not sign in).
+        /// </summary>
+        private static string User(WebSession admin, string name, string role = RegularRoleID, string status = "3")
         {
-            string id = Guid.NewGuid().ToString();
-            WebSession.Scalar("INSERT INTO \"EndUser\" (\"EndUserID\", \"EndUserCode\", \"EndUserName\", \"EndUserStatus\") VALUES ($1, $2, $3, 2)",
-                id, "u" + id.Substring(0, 8), name);
-            return id;
+            string code = "u" + Guid.NewGuid().ToString("N").Substring(0, 10);
+            admin.Get("Administration/UserAdd.aspx?id=" + RootDepartmentID);
+            admin.Post(new Dictionary<string, string> {
+                { "txtEndUserCode", code }, { "txtPassword", "secret1" }, { "txtConfirmPassword", "secret1" }, { "txtUserName", name },
+                { "dropGender", "1" }, { "dropDepartment", RootDepartmentID }, { "dropEndUserRole", role }, { "dropEndUserStatus", status } }, "btnSave");
+            Assert.Contains("parent.location.href='UserManagement.aspx'", admin.Html);
+            return (string)WebSession.Scalar("SELECT \"EndUserID\" FROM \"EndUser\" WHERE \"EndUserCode\" = $1", code);
         }
 
-        /// <summary>A workgroup of the admin with these members, made through the workgroup procedure.</summary>
-        private static string Workgroup(params string[] members)
+        /// <summary>
+        /// A colleague who signs in: a user the admin adds (status 1, Normal) in a role of its own, made on RoleEdit and
+        /// given every personal-office right on PermissionEidt. Returns the colleague's session.
+        /// </summary>
+        private static WebSession Colleague(WebSession admin, string name, out string id)
         {
-            string id = Guid.NewGuid().ToString();
-            WebSession.Scalar("SELECT \"WorkGroup_Update\"($1, $2, 2, $3, $4)", id, "wg" + id.Substring(0, 6), AdminID, string.Join(",", members));
-            return id;
+            string roleName = "po" + Guid.NewGuid().ToString("N").Substring(0, 10);
+            admin.Get("Administration/RoleEdit.aspx");
+            admin.Post(new Dictionary<string, string> {
+                { "txtSequence", "9" }, { "txtRoleName1", roleName }, { "txtRoleName2", roleName }, { "txtRoleName3", roleName },
+                { "txtRoleName4", roleName }, { "txtRoleName5", roleName } }, "btnSave");
+            string role = (string)WebSession.Scalar("SELECT \"RoleID\" FROM \"Role\" WHERE \"RoleName3\" = $1", roleName);
+            admin.Get("Administration/PermissionEidt.aspx?id=" + role + "&type=2");
+            var rights = new Dictionary<string, string>();
+            foreach (Match box in Regex.Matches(admin.Html, "name=\"(chk1[0-9]{2})\"")) rights[box.Groups[1].Value] = "on";
+            admin.Post(rights, "btnSave");
+
+            id = User(admin, name, role, "1");
+            var web = new WebSession();
+            web.SignIn((string)WebSession.Scalar("SELECT \"EndUserCode\" FROM \"EndUser\" WHERE \"EndUserID\" = $1", id), "secret1");
+            return web;
+        }
+
+        /// <summary>A user group of the admin with these members, saved on WorkgroupAdd; returns its id.</summary>
+        private static string Workgroup(WebSession web, string name, params string[] members)
+        {
+            web.Get("PersonalOffice/WorkgroupAdd.aspx");
+            web.Post(new Dictionary<string, string> { { "txtWorkgroupName", name }, { "txtAddressee", string.Join("", Array.ConvertAll(members, m => m + ",")) }, { "WorkgroupType", "radUserGroup" } }, "btnSave");
+            return (string)WebSession.Scalar("SELECT \"WorkgroupID\" FROM \"Workgroup\" WHERE \"WorkgroupName\" = $1 AND \"OwnerID\" = $2", name, AdminID);
         }
 
         private static string Value(string html, string id)
@@ -36,8 +68,8 @@ namespace SiteTests
             return v.Success ? System.Net.WebUtility.HtmlDecode(v.Groups[1].Value) : "";
         }
 
-        /// <summary>Opens the compose page and posts it with these addressees and topic through the given button.</summary>
-        private static string Compose(WebSession web, string to, string topic, string button, string cc = null)
+        /// <summary>Opens the compose page and posts it with these addressees, topic and other fields through the given button.</summary>
+        private static string Compose(WebSession web, string to, string topic, string button, IDictionary<string, string> more = null)
         {
             web.Get("PersonalOffice/MailEdit.aspx");
             string mailID = Value(web.Html, "hidMailID");
@@ -46,7 +78,7 @@ namespace SiteTests
                 { "hidMailID", mailID }, { "hidYearMonth", Value(web.Html, "hidYearMonth") }, { "hidFileSize", Value(web.Html, "hidFileSize") },
                 { "txtAddressee", to }, { "txtTopic", topic }, { "txtBody", "<p>body of " + topic + "</p>" }, { "txtToMember", "" }
             };
-            if (cc != null) { fields["txtCc"] = cc; fields["chkCc"] = "on"; }
+            if (more != null) foreach (var field in more) fields[field.Key] = field.Value;
             web.Post(fields, button);
             return mailID;
         }
@@ -73,7 +105,7 @@ namespace SiteTests
             Assert.Contains("MailList.aspx?type=1", web.Html);
             Assert.Equal("Inbox", web.Text("lblInbox"));
 
-            string other = User("Mail Reader");
+            string other = User(web, "Mail Reader");
             string topic = "mail " + Guid.NewGuid().ToString("N");
             string mailID = null;
             try
@@ -110,12 +142,25 @@ namespace SiteTests
         public void MailToAWorkgroupReachesItsMembersAndCcOnlyWhenChecked()
         {
             var web = Admin();
-            string a = User("Group A"), b = User("Group B"), outsider = User("Outsider"), copied = User("Copied");
-            string group = Workgroup(a, b);
+            string copiedName = Unique("Copied");
+            string a = User(web, "Group A"), b = User(web, "Group B"), outsider = User(web, "Outsider"), copied = User(web, copiedName);
+            string name = Unique("group");
+            string group = Workgroup(web, name, a, b);
             string mailID = null;
             try
             {
-                mailID = Compose(web, group + "-g,", "group " + Guid.NewGuid().ToString("N"), "btnSendTrue", copied + ",");
+                // Picked as a user does: the workgroup's row of the To picker hands its name and (hidden) id cells to
+                // workgroupselect('1', name, id), which adds "id-g" to txtAddressee and the name to txtToMember; the
+                // user's check box in the Cc tree adds the id its link holds to txtCc, the name to txtCcMember, and
+                // ticks chkCc.
+                web.Get("PersonalOffice/MailEdit.aspx");
+                string picker = Regex.Match(web.Html, "<table[^>]*id=\"gridviewWorkgroup\".*?</table>", RegexOptions.Singleline).Value;
+                Match row = Regex.Match(picker, "<tr[^>]*>\\s*<td>" + name + "</td>.*?<td[^>]*>([^<]*)</td>\\s*</tr>", RegexOptions.Singleline);
+                Assert.True(row.Success, "no row of " + name);
+                Match user = Regex.Match(web.Html, "<a id=\"tvwDepartment2_[0-9_]+_txt\"[^>]*href=\"([^\"]*)\">" + copiedName + "</a>");
+                Assert.True(user.Success, "no node of " + copiedName);
+                mailID = Compose(web, row.Groups[1].Value + "-g,", "group " + Guid.NewGuid().ToString("N"), "btnSendTrue", new Dictionary<string, string> {
+                    { "txtToMember", name + ";" }, { "txtCc", user.Groups[1].Value + "," }, { "txtCcMember", copiedName + ";" }, { "chkCc", "on" } });
                 Assert.Equal(1, Count("SELECT count(*) FROM \"Recipient\" WHERE \"MailID\" = $1 AND \"ObjectID\" = $2", mailID, a));
                 Assert.Equal(1, Count("SELECT count(*) FROM \"Recipient\" WHERE \"MailID\" = $1 AND \"ObjectID\" = $2", mailID, b));
                 Assert.Equal(1, Count("SELECT count(*) FROM \"Recipient\" WHERE \"MailID\" = $1 AND \"ObjectID\" = $2", mailID, copied));
@@ -125,7 +170,7 @@ namespace SiteTests
             finally
             {
                 RemoveMail(mailID);
-                WebSession.Scalar("SELECT \"WorkGroup_Delete\"($1)", group);
+                if (group != null) WebSession.Scalar("SELECT \"WorkGroup_Delete\"($1)", group);
                 foreach (string user in new[] { a, b, outsider, copied }) RemoveUser(user);
             }
         }
@@ -144,7 +189,7 @@ namespace SiteTests
         public void DraftIsSavedReachesNobodyAndIsDeleted()
         {
             var web = Admin();
-            string other = User("Draft Reader");
+            string other = User(web, "Draft Reader");
             string topic = "draft " + Guid.NewGuid().ToString("N");
             string mailID = null;
             try
@@ -203,23 +248,27 @@ namespace SiteTests
         }
 
         [Fact]
-        public void AttachmentIsUploadedListedCountedWithTheMailAndDeleted()
+        public void AttachmentsAreUploadedListedCountedWithTheMailShownToItsReaderAndDeleted()
         {
             var web = Admin();
             web.Get("PersonalOffice/MailEdit.aspx");
             string mailID = Value(web.Html, "hidMailID"), yearMonth = Value(web.Html, "hidYearMonth"), limit = Value(web.Html, "hidFileSize");
-            string name = "att" + Guid.NewGuid().ToString("N").Substring(0, 8) + ".txt";
-            byte[] bytes = System.Text.Encoding.ASCII.GetBytes(new string('x', 300));
-            using (var client = new System.Net.Http.HttpClient { BaseAddress = new Uri(WebSession.Root) })
+            string name = "att" + Guid.NewGuid().ToString("N").Substring(0, 8) + ".txt", second = "second" + Guid.NewGuid().ToString("N").Substring(0, 8) + ".txt";
+            // As UploadAttachment() sends each chosen file: field FileData, to Upload.aspx with the mail's folder.
+            foreach (var file in new[] { Tuple.Create(name, 300), Tuple.Create(second, 100) })
             {
-                var content = new System.Net.Http.MultipartFormDataContent();
-                content.Add(new System.Net.Http.ByteArrayContent(bytes), "FileData", name);
-                string folder = Uri.EscapeDataString("~/MailAttachment/" + yearMonth + "/" + mailID);
-                var answer = client.PostAsync("PersonalOffice/Upload.aspx?folder=" + folder, content).Result.Content.ReadAsStringAsync().Result;
-                Assert.StartsWith("1", answer);
+                using (var client = new System.Net.Http.HttpClient { BaseAddress = new Uri(WebSession.Root) })
+                {
+                    var content = new System.Net.Http.MultipartFormDataContent();
+                    content.Add(new System.Net.Http.ByteArrayContent(System.Text.Encoding.ASCII.GetBytes(new string('x', file.Item2))), "FileData", file.Item1);
+                    string folder = Uri.EscapeDataString("~/MailAttachment/" + yearMonth + "/" + mailID);
+                    var answer = client.PostAsync("PersonalOffice/Upload.aspx?folder=" + folder, content).Result.Content.ReadAsStringAsync().Result;
+                    Assert.StartsWith("1", answer);
+                }
             }
             string list = web.Get("PersonalOffice/FindAttachment.ashx?dir1=" + yearMonth + "&dir2=" + mailID);
             Assert.Contains(name, list);
+            Assert.Contains(second, list);
             Assert.Contains("deleteattachment(", list);
 
             string topic = "attached " + Guid.NewGuid().ToString("N");
@@ -230,8 +279,17 @@ namespace SiteTests
             };
             web.Get("PersonalOffice/MailEdit.aspx");
             web.Post(fields, "btnSendTrue");
-            Assert.Equal(303, Count("SELECT \"MailSize\" FROM \"Mail\" WHERE \"MailID\" = $1", mailID));
-            Assert.Contains(name, web.Get("PersonalOffice/FindAttachment2.ashx?dir1=" + yearMonth + "&dir2=" + mailID));
+            Assert.Equal(403, Count("SELECT \"MailSize\" FROM \"Mail\" WHERE \"MailID\" = $1", mailID));
+
+            // The reader's page lists them on load (findattachment() of the module's script, through FindAttachment2).
+            web.Get("PersonalOffice/MailDetails.aspx?id=" + mailID + "&boxtype=1&isread=0&boxcode=1");
+            Assert.Contains("onload=\"findattachment()\"", web.Html);
+            Assert.Contains("src=\"/Scripts/personaloffice.js\"", web.Html);
+            Assert.Equal(yearMonth, Value(web.Html, "hidYearMonth"));
+            Assert.Contains("id=\"divAttachment\"", web.Html);
+            list = web.Get("PersonalOffice/FindAttachment2.ashx?dir1=" + yearMonth + "&dir2=" + mailID);
+            Assert.Contains(name, list);
+            Assert.Contains(second, list);
 
             Assert.DoesNotContain(name, web.Get("PersonalOffice/DeleteFindAttachment.ashx?dir1=" + yearMonth + "&dir2=" + mailID + "&tfilename=" + name));
             Assert.DoesNotContain(name, web.Get("PersonalOffice/FindAttachment.ashx?dir1=" + yearMonth + "&dir2=" + mailID));
@@ -242,8 +300,6 @@ namespace SiteTests
         [Fact]
         public void MailCentreCountsTheBoxesOfTheUser()
         {
-            // The page reads the user's own settings row (its mailbox capacity); the admin gets one like the public row.
-            WebSession.Scalar("INSERT INTO \"Setting\" SELECT $1, \"MailboxCapacity\", \"FileCabinetCapacity\", \"MailNumberPerPage\", \"MaxMailNumberPerPage\", \"RecordNumberPerPage\", \"MaxRecordNumberPerPage\", \"DefaultSearchDateRange\", \"EnablePrivateBankAccount\", \"NameMode\", \"WeatherLink\", \"MailAttachmentSizeLimit\" FROM \"Setting\" WHERE \"EndUserID\" = '00000000-0000-0000-0000-000000000000' ON CONFLICT DO NOTHING", AdminID);
             var web = Admin();
             long inbox = Count("SELECT \"MailSize\" FROM \"Mails_Select_SumSize\"($1)", AdminID);
             string mailID = Compose(web, AdminID + ",", "size " + Guid.NewGuid().ToString("N"), "btnSendTrue");
@@ -255,7 +311,28 @@ namespace SiteTests
             Assert.Equal("Mail centre", web.Text("lblMailCentre"));
             Assert.Equal(FileSize(after), web.Text("lblInboxValue"));
             Assert.Equal(FileSize(sent), web.Text("lblOutboxValue"));
+            Assert.Equal("（" + Count("SELECT \"MailboxCapacity\" FROM \"Setting\" WHERE \"EndUserID\" = $1", AdminID) + "M）", web.Text("lblTotal"));
             RemoveMail(mailID);
+        }
+
+        [Fact]
+        public void AUserAddedInAdministrationHasTheMailboxAndCabinetSpaceOfThePublicSettings()
+        {
+            var web = Admin();
+            string id = null;
+            try
+            {
+                var user = Colleague(web, "Space Owner", out id);
+                user.Get("PersonalOffice/MailCentre.aspx");
+                Assert.Equal("（" + Count("SELECT \"MailboxCapacity\" FROM \"Setting\" WHERE \"EndUserID\" = '00000000-0000-0000-0000-000000000000'") + "M）", user.Text("lblTotal"));
+                Assert.Equal("0%", user.Text("lblPercent"));
+                user.Get("PersonalOffice/PersonalFileCabinet.aspx");
+                Assert.Equal(Count("SELECT \"FileCabinetCapacity\" FROM \"Setting\" WHERE \"EndUserID\" = '00000000-0000-0000-0000-000000000000'") + "M", user.Text("TabContainer1_tpFileList_lblAvailableSpaceValue"));
+            }
+            finally
+            {
+                RemoveUser(id);
+            }
         }
 
         [Fact]
@@ -363,7 +440,7 @@ namespace SiteTests
         public void ShortMessageReachesEachRecipientAndIsMarkedReadFromTheList()
         {
             var web = Admin();
-            string other = User("Message Reader");
+            string other = User(web, "Message Reader");
             string content = "two " + Guid.NewGuid().ToString("N");
             try
             {
@@ -398,12 +475,13 @@ namespace SiteTests
         public void ReplyIsAddressedToTheSenderAndMessageInfoDeletesOnlyTheReceiversCopy()
         {
             var web = Admin();
-            string other = User("Message Writer");
+            string other;
+            var writer = Colleague(web, "Message Writer", out other);
             string content = "reply " + Guid.NewGuid().ToString("N");
             try
             {
-                // A message from another user to the admin, as SendMessage stores it.
-                WebSession.Scalar("SELECT \"Message_Update\"($1, $2, false, $3, now()::timestamp, now()::timestamp, 1, '')", other, AdminID, content);
+                // A message from another user to the admin.
+                SendMessage(writer, AdminID + ",", "Administrator;", content);
                 string id = MessageID(content, AdminID);
                 web.Get("PersonalOffice/SendMessage.aspx?id=" + id);
                 Assert.Equal(other + ",", Value(web.Html, "txtRecipientID"));
@@ -444,22 +522,15 @@ namespace SiteTests
             Assert.Equal(0, Count("SELECT count(*) FROM \"Message\" WHERE \"MessageContent\" LIKE $1", content + "%"));
         }
 
-        /// <summary>A user of the admin's department, shown in the pickers' department trees (status 3, disabled: it
-        /// counts as no active user).</summary>
-        private static string DepartmentUser(string name)
-        {
-            string id = Guid.NewGuid().ToString();
-            WebSession.Scalar("INSERT INTO \"EndUser\" (\"EndUserID\", \"EndUserCode\", \"EndUserName\", \"EndUserStatus\", \"DepartmentID\") SELECT $1, $2, $3, 3, \"DepartmentID\" FROM \"EndUser\" WHERE \"EndUserID\" = $4",
-                id, "u" + id.Substring(0, 8), name, AdminID);
-            return id;
-        }
-
+        /// <summary>Removes a user the test added, with its messages, mail rows, workgroup places and the roles made for it.</summary>
         private static void RemoveUser(string id)
         {
+            if (id == null) return;
             WebSession.Scalar("DELETE FROM \"Message\" WHERE \"ReceiverID\" = $1 OR \"SenderID\" = $1", id);
             WebSession.Scalar("DELETE FROM \"Recipient\" WHERE \"ObjectID\" = $1", id);
             WebSession.Scalar("DELETE FROM \"WorkgroupMember\" WHERE \"EndUserID\" = $1", id);
-            WebSession.Scalar("DELETE FROM \"EndUser\" WHERE \"EndUserID\" = $1", id);
+            WebSession.Scalar("SELECT \"Role_Delete\"(r.\"RoleID\") FROM \"Role\" r JOIN \"RoleMember\" m ON m.\"RoleID\" = r.\"RoleID\" WHERE m.\"EndUserID\" = $1 AND NOT r.\"SystemPreset\"", id);
+            WebSession.Scalar("SELECT \"EndUser_Delete\"($1)", id);
         }
 
         /// <summary>The name of the department tree's check box of this user on the last page.</summary>
@@ -490,11 +561,19 @@ namespace SiteTests
             web.Post(fields, "btnSave");
         }
 
+        /// <summary>An affair of the session's user alone, added on AffairEdit; returns its id.</summary>
+        private static string AddAffair(WebSession web, string name, DateTime start, DateTime end)
+        {
+            web.Get("PersonalOffice/AffairEdit.aspx");
+            SaveAffair(web, name, start, end);
+            return (string)WebSession.Scalar("SELECT \"AffairID\" FROM \"Affair\" WHERE \"AffairName\" = $1", name);
+        }
+
         [Fact]
         public void AffairIsAddedWithParticipantsShownCompletedReopenedAndDeleted()
         {
             var web = Admin();
-            string helper = DepartmentUser("Affair Helper");
+            string helper = User(web, "Affair Helper");
             string name = "affair " + Guid.NewGuid().ToString("N").Substring(0, 10);
             string id = null;
             try
@@ -551,7 +630,7 @@ namespace SiteTests
         public void AffairEditKeepsItsParticipantsAndEndsNoEarlierThanItStarts()
         {
             var web = Admin();
-            string helper = DepartmentUser("Affair Editor");
+            string helper = User(web, "Affair Editor");
             string name = "edit " + Guid.NewGuid().ToString("N").Substring(0, 10);
             string id = null;
             try
@@ -600,15 +679,14 @@ namespace SiteTests
         public void CalendarsShowTheUsersOwnAffairsAndTheDepartmentsOfTheMonth()
         {
             var web = Admin();
-            string colleague = DepartmentUser("Colleague");
-            string theirs = Guid.NewGuid().ToString(), nextYear = Guid.NewGuid().ToString();
+            string colleague;
+            var other = Colleague(web, "Colleague", out colleague);
+            string theirs = null, nextYear = null;
             try
             {
                 DateTime day = DateTime.Today;
-                WebSession.Scalar("SELECT \"Affair_Update\"($1, 'theirs', '', $2, $3, false, false, $4, now()::timestamp, $4, now()::timestamp, false, $4)",
-                    theirs, day.AddHours(9), day.AddHours(10), colleague);
-                WebSession.Scalar("SELECT \"Affair_Update\"($1, 'later', '', $2, $3, false, false, $4, now()::timestamp, $4, now()::timestamp, false, $4)",
-                    nextYear, day.AddYears(1), day.AddYears(1).AddHours(1), AdminID);
+                theirs = AddAffair(other, Unique("theirs"), day.AddHours(9), day.AddHours(10));
+                nextYear = AddAffair(web, Unique("later"), day.AddYears(1), day.AddYears(1).AddHours(1));
 
                 web.Get("PersonalOffice/Schedule.aspx");
                 Assert.DoesNotContain(theirs, web.Html);
@@ -636,7 +714,7 @@ namespace SiteTests
         public void WorkgroupIsAddedListedWithItsMembersEditedAndDeleted()
         {
             var web = Admin();
-            string a = User("Member A"), b = User("Member B");
+            string a = User(web, "Member A"), b = User(web, "Member B");
             string name = "group " + Guid.NewGuid().ToString("N");
             string id = null;
             try
@@ -678,7 +756,7 @@ namespace SiteTests
         public void WorkgroupWithoutNameOrMembersIsNotSaved()
         {
             var web = Admin();
-            string a = User("Lonely Member");
+            string a = User(web, "Lonely Member");
             string name = "group " + Guid.NewGuid().ToString("N");
             try
             {
@@ -699,11 +777,12 @@ namespace SiteTests
 
         // ---- Work log (AddJournal, WorkLog, WorkLogInfo, WorkLogEdit, WorkLogOpinionEdit, DepartmentWorkLog, CommonDelete) ----
 
-        private static string WorkLogOf(string creator, string title, DateTime day)
+        /// <summary>A work log of the session's user for this day, written on AddJournal; returns its id.</summary>
+        private static string WriteLog(WebSession web, string title, DateTime day)
         {
-            string id = Guid.NewGuid().ToString();
-            WebSession.Scalar("SELECT \"WorkLog_Update\"($1, $2, $3, $4, now()::timestamp, now()::timestamp, true, $5)", id, title, "<p>" + title + "</p>", creator, day);
-            return id;
+            web.Get("PersonalOffice/AddJournal.aspx");
+            web.Post(new Dictionary<string, string> { { "txtDate", day.ToString("yyyy/MM/dd") }, { "txtTitle", title }, { "txtContent", "<p>" + title + "</p>" } }, "btnSave");
+            return (string)WebSession.Scalar("SELECT \"WorkLogID\" FROM \"WorkLog\" WHERE \"WorkLogTitle\" = $1", title);
         }
 
         private static void RemoveWorkLog(string id)
@@ -773,11 +852,19 @@ namespace SiteTests
         public void ACommentThatBansChangesClosesTheLogAndOnlyItsWriterMayEditIt()
         {
             var web = Admin();
-            string mine = WorkLogOf(AdminID, "mine " + Guid.NewGuid().ToString("N"), DateTime.Today);
-            string writer = DepartmentUser("Log Writer");
-            string theirs = WorkLogOf(writer, "theirs " + Guid.NewGuid().ToString("N"), DateTime.Today);
+            string writer;
+            var other = Colleague(web, "Log Writer", out writer);
+            string mine = WriteLog(web, Unique("mine"), DateTime.Today);
+            string theirs = WriteLog(other, Unique("theirs"), DateTime.Today);
             try
             {
+                // Another's comment without the ban leaves the log open.
+                other.Get("PersonalOffice/WorkLogInfo.aspx?id=" + mine);
+                other.Post(new Dictionary<string, string> { { "txtComment", "<p>their comment</p>" } }, "btnSave");
+                string opinion = (string)WebSession.Scalar("SELECT \"WorkLogOpinionID\" FROM \"WorkLogOpinion\" WHERE \"WorkLogID\" = $1 AND \"Creator\" = $2", mine, writer);
+                Assert.NotNull(opinion);
+                Assert.Equal(1, Count("SELECT count(*) FROM \"WorkLog\" WHERE \"WorkLogID\" = $1 AND \"CanModify\"", mine));
+
                 web.Get("PersonalOffice/WorkLogInfo.aspx?id=" + mine);
                 web.Post(new Dictionary<string, string> { { "txtComment", "<p>closed</p>" }, { "chkBan", "on" } }, "btnSave");
                 Assert.Equal(0, Count("SELECT count(*) FROM \"WorkLog\" WHERE \"WorkLogID\" = $1 AND \"CanModify\"", mine));
@@ -789,8 +876,6 @@ namespace SiteTests
                 Assert.Throws<InvalidOperationException>(() => web.Post(new Dictionary<string, string> { { "txtDate", DateTime.Today.ToString("yyyy/MM/dd") }, { "txtTitle", "taken over" }, { "txtContent", "x" } }, "btnSave"));
                 Assert.Equal(0, Count("SELECT count(*) FROM \"WorkLog\" WHERE \"WorkLogID\" = $1 AND \"WorkLogTitle\" = 'taken over'", theirs));
 
-                string opinion = Guid.NewGuid().ToString();
-                WebSession.Scalar("SELECT \"WorkLogOpinion_Update\"($1, $2, 'their comment', $3, now()::timestamp, now()::timestamp, true)", opinion, mine, writer);
                 web.Get("PersonalOffice/WorkLogOpinionEdit.aspx?id=" + opinion);
                 Assert.DoesNotContain("name=\"btnSave\"", web.Html);
             }
@@ -806,10 +891,10 @@ namespace SiteTests
         public void CalendarsShowTheUsersOwnLogsAndTheDepartmentsOfTheMonth()
         {
             var web = Admin();
-            string colleague = DepartmentUser("Log Colleague");
-            string theirs = WorkLogOf(colleague, "theirs " + Guid.NewGuid().ToString("N"), DateTime.Today);
-            string mine = WorkLogOf(AdminID, "mine " + Guid.NewGuid().ToString("N"), DateTime.Today);
-            string later = WorkLogOf(AdminID, "later " + Guid.NewGuid().ToString("N"), DateTime.Today.AddYears(1));
+            string colleague;
+            string theirs = WriteLog(Colleague(web, "Log Colleague", out colleague), Unique("theirs"), DateTime.Today);
+            string mine = WriteLog(web, Unique("mine"), DateTime.Today);
+            string later = WriteLog(web, Unique("later"), DateTime.Today.AddYears(1));
             try
             {
                 web.Get("PersonalOffice/WorkLog.aspx");
@@ -882,10 +967,10 @@ namespace SiteTests
         }
 
         [Fact]
-        public void FileIsUploadedToThePersonalCabinetListedAndDeleted()
+        public void FilesAreUploadedToThePersonalCabinetListedAndDeleted()
         {
-            string name = "cab" + Guid.NewGuid().ToString("N").Substring(0, 8) + ".txt";
-            string path = System.IO.Path.Combine(UserData, AdminID, "files", name);
+            string name = "cab" + Guid.NewGuid().ToString("N").Substring(0, 8) + ".txt", second = "2nd" + name;
+            string path = System.IO.Path.Combine(UserData, AdminID, "files", name), secondPath = System.IO.Path.Combine(UserData, AdminID, "files", second);
             System.Net.Http.HttpClient client;
             try
             {
@@ -894,14 +979,20 @@ namespace SiteTests
                 Assert.Contains("<td>" + name + "</td><td>2.00 KB</td>", html);
                 Assert.Contains("id=\"" + name + "\"", html);
                 Assert.Contains("href=\"../UserData/" + AdminID + "/files/" + name + "\"", html);
+                Assert.Equal(Count("SELECT \"FileCabinetCapacity\" FROM \"Setting\" WHERE \"EndUserID\" = $1", AdminID) + "M", Regex.Match(html, "lblAvailableSpaceValue\">([^<]*)<").Groups[1].Value);
+
+                // The cabinet's space (the user's own settings row) lets a second file in.
+                html = UploadToCabinet("PersonalFileCabinet.aspx", second, System.Text.Encoding.ASCII.GetBytes("second"), out client);
+                Assert.Contains("<td>" + name + "</td><td>2.00 KB</td>", html);
+                Assert.Contains("<td>" + second + "</td><td>6.00 Byte</td>", html);
 
                 html = client.GetStringAsync("PersonalOffice/CommonDelete.aspx?type=file&id=" + Uri.EscapeDataString(name)).Result;
                 Assert.False(System.IO.File.Exists(path));
-                Assert.DoesNotContain(name, html);
+                Assert.DoesNotContain(">" + name + "<", html);
             }
             finally
             {
-                if (System.IO.File.Exists(path)) System.IO.File.Delete(path);
+                foreach (string file in new[] { path, secondPath }) if (System.IO.File.Exists(file)) System.IO.File.Delete(file);
             }
         }
 
