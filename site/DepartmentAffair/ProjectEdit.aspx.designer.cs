@@ -1,5 +1,6 @@
 // Fields of the controls that the compiled page class ASP.departmentaffair_projectedit_aspx builds and
-// assigns; the page uses session state, as its generated class would declare.
+// assigns; the page uses session state, as its generated class would declare. Its markup text (with its script)
+// is a blank placeholder, so the page's client script comes from Scripts/departmentaffair.js.
 public partial class DepartmentAffair_ProjectEdit : System.Web.SessionState.IRequiresSessionState
 {
     protected global::System.Web.UI.WebControls.Label lblProjectEditTitle;
@@ -74,4 +75,10 @@ public partial class DepartmentAffair_ProjectEdit : System.Web.SessionState.IReq
     protected global::System.Web.UI.HtmlControls.HtmlInputButton btnOK2;
     protected global::System.Web.UI.ScriptManager ScriptManager1;
     protected global::System.Web.UI.HtmlControls.HtmlForm form1;
+
+    protected override void OnPreRender(System.EventArgs e)
+    {
+        base.OnPreRender(e);
+        ClientScript.RegisterClientScriptInclude(typeof(DepartmentAffair_ProjectEdit), "departmentaffair", ResolveUrl("~/Scripts/departmentaffair.js"));
+    }
 }

@@ -66,6 +66,12 @@
                                             <td>
                                                 <div class="buttons">
                                                     <asp:Button ID="btnOK" runat="server" class="regular" OnClick="btnOK_Click" />
+                                                </div>
+                                            </td>
+                                        </tr>
+                                    </table>
+                                </fieldset>
+                                <div>
                                                 <asp:GridView ID="gridviewResource" runat="server" AutoGenerateColumns="False" 
                                                     BorderWidth="0px" onrowcommand="GridViewResource_RowCommand" 
                                                     onrowdatabound="gridviewResource_RowDataBound" AllowPaging="True" 

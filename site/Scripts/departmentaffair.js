@@ -9,12 +9,13 @@ function frmTabContainer_Load_Init() {
     }
 }
 
-// Shows the tab panel holding the element with this id (tabs of the TabContainer stand-in).
+// Shows the tab panel holding the element with this id (tabs of the TabContainer stand-in, whose panels
+// sit in the container's body, two levels below it).
 function ShowTabOf(id) {
     var element = document.getElementById(id);
     while (element && element.parentNode) {
-        var container = element.parentNode;
-        var tabs = container.getAttribute ? container.getAttribute('data-tabs') : null;
+        var container = element.parentNode.parentNode;
+        var tabs = container && container.getAttribute ? container.getAttribute('data-tabs') : null;
         if (tabs) {
             var ids = tabs.split(',');
             for (var i = 0; i < ids.length; i++) {
@@ -24,7 +25,7 @@ function ShowTabOf(id) {
                 }
             }
         }
-        element = container;
+        element = element.parentNode;
     }
 }
 
@@ -70,6 +71,16 @@ function DeleteConfirm() {
     }
 }
 
+// The project and plan pages build their Delete button without a click (their markup's script gave it one).
+if (window.addEventListener) {
+    window.addEventListener('load', function () {
+        var button = document.getElementById('btnDelete');
+        if (button && !button.onclick && document.getElementById('btnDeleteTrue')) {
+            button.onclick = DeleteConfirm;
+        }
+    });
+}
+
 // User picker (a hidden box with the department tree): show and hide it.
 function EV_modeAlert(id) {
     var box = document.getElementById(id);
@@ -83,6 +94,32 @@ function EV_closeAlert() {
     if (box) {
         box.style.display = 'none';
     }
+}
+
+// Project page (body onload): the leader picker's box 'envon' was in the page's markup, which is a blank
+// placeholder, so its parts (left inside the customer popup) are put into a closed box of that id beside
+// the leader's box.
+function evon_click() {
+    var leader = document.getElementById('txtProjectLeader');
+    var tree = document.getElementById('tvwDepartment');
+    if (!leader || !tree) {
+        return;
+    }
+    var box = document.createElement('div');
+    box.id = 'envon';
+    box.style.display = 'none';
+    var parts = [document.getElementById('lblSelectStaff'), document.getElementById('lblSelectByDepartment'), tree.parentNode, document.getElementById('btnOK2')];
+    for (var i = 0; i < parts.length; i++) {
+        if (parts[i]) {
+            box.appendChild(parts[i]);
+        }
+    }
+    leader.parentNode.appendChild(box);
+}
+
+// Project page: the customer list popup's OK button; nothing to carry back, the popup only closes.
+function onOK() {
+    return true;
 }
 
 // The EndUserID of a user node in the department tree: its link's value after the last '\'.
@@ -102,7 +139,8 @@ function OnClientTreeNodeChecked(e) {
     while (link && link.tagName != 'A') {
         link = link.parentNode;
     }
-    if (!link || link.getAttribute('href') == null) {
+    // A department's expand/collapse link is left to the tree.
+    if (!link || link.getAttribute('href') == null || link.getAttribute('href').indexOf('javascript:TreeView_') == 0) {
         return;
     }
     var id = TreeNodeUserID(link);

@@ -15,15 +15,23 @@ namespace SiteTests
         private const string AdminID = "93b35c21-cbbe-465f-84fe-a06db03d0143";
         private const string Today = "2024/03/01";
 
-        /// <summary>A second, plain user (made once, then reused so the active-user count stays small).</summary>
+        /// <summary>A second, plain user, added through the user page (once, then reused so the active-user count stays small).</summary>
         private static string Viewer()
         {
-            WebSession.Scalar("INSERT INTO \"EndUser\" (\"EndUserID\", \"EndUserCode\", \"EndUserName\", \"Password\", \"EndUserStatus\", \"Gender\", \"SystemPreset\", \"DepartmentID\") " +
-                "SELECT $1, 'daviewer', 'Project Viewer', '21232F297A57A5A743894A0E4A801FC3', 1, 1, false, (SELECT \"DepartmentID\" FROM \"Department\" ORDER BY \"SortNumber\" LIMIT 1) " +
-                "WHERE NOT EXISTS (SELECT 1 FROM \"EndUser\" WHERE \"EndUserCode\" = 'daviewer')", Guid.NewGuid().ToString());
             string id = (string)WebSession.Scalar("SELECT \"EndUserID\" FROM \"EndUser\" WHERE \"EndUserCode\" = 'daviewer'");
-            // The department section of the menu, without the right to create projects.
-            WebSession.Scalar("INSERT INTO \"PermissionTable\" (\"PermissionTableID\", \"DARight\") VALUES ($1, 536870912) ON CONFLICT DO NOTHING", id);
+            if (id != null) return id;
+            var web = Admin();
+            string department = (string)WebSession.Scalar("SELECT \"DepartmentID\" FROM \"Department\" ORDER BY \"SortNumber\" LIMIT 1");
+            web.Get("Administration/UserAdd.aspx?id=" + department);
+            web.Post(new Dictionary<string, string> {
+                { "txtEndUserCode", "daviewer" }, { "txtPassword", "secret1" }, { "txtConfirmPassword", "secret1" },
+                { "txtUserName", "Project Viewer" }, { "txtForeignName", "" }, { "dropGender", "1" }, { "dropDepartment", department },
+                { "dropEndUserRole", (string)WebSession.Scalar("SELECT \"RoleID\" FROM \"Role\" WHERE \"RoleType\" = 'gen'") },
+                { "dropEndUserStatus", "1" }, { "txtEmail", "daviewer@example.com" } }, "btnSave");
+            id = (string)WebSession.Scalar("SELECT \"EndUserID\" FROM \"EndUser\" WHERE \"EndUserCode\" = 'daviewer'");
+            // The department section of the menu (its first right), without the right to create projects.
+            web.Get("Administration/PermissionEidt.aspx?id=" + id + "&type=1");
+            web.Post(new Dictionary<string, string> { { "chk211", "on" } }, "btnSave");
             return id;
         }
 
@@ -37,11 +45,23 @@ namespace SiteTests
         private static string NewProject(WebSession web, string name)
         {
             web.Get("DepartmentAffair/ProjectEdit.aspx");
+            // The leader as the leader picker sets it: a user node of the department tree, its text and the id its link holds.
+            Match leader = Regex.Match(web.Html, "id=\"tvwDepartment_[0-9_]+_txt\"[^>]*href=\"([^\"]+)\">(Administrator)</a>");
+            Assert.True(leader.Success, "the leader picker lists no Administrator");
             web.Post(new Dictionary<string, string> {
                 { "txtProjectTitle", name }, { "dropDepartment", FirstOption(web.Html, "dropDepartment") },
-                { "txtProjectLeader", "Administrator" }, { "txtProjectLeaderHid", AdminID },
+                { "txtProjectLeader", leader.Groups[2].Value }, { "txtProjectLeaderHid", leader.Groups[1].Value },
                 { "txtStartDate", Today }, { "txtEndDate", "2024/12/31" }, { "txtProjectContent", "content of " + name } }, "btnSave");
             return (string)WebSession.Scalar("SELECT \"ProjectID\" FROM \"Project\" WHERE \"ProjectName\" = $1", name);
+        }
+
+        /// <summary>Adds a customer through the CRM customer page and returns its id.</summary>
+        private static string NewCustomer(WebSession web, string name)
+        {
+            web.Get("CRM/CustomerSupplierEdit.aspx?type=1");
+            web.Post(new Dictionary<string, string> { { Name(web, "txtCustomerCode"), name }, { Name(web, "txtCustomerName"), name },
+                { Name(web, "chkCustomer"), "on" } }, "btnSave");
+            return (string)WebSession.Scalar("SELECT \"CustomerID\" FROM \"Customer\" WHERE \"CustomerName\" = $1", name);
         }
 
         private static string Search(WebSession web, string title)
@@ -63,20 +83,21 @@ namespace SiteTests
 
             Assert.Contains("<td>" + name + "</td>", Search(web, name.Substring(5).ToUpperInvariant()));
 
-            string customer = Guid.NewGuid().ToString();
-            string customerName = "Cust " + customer.Substring(0, 8);
-            WebSession.Scalar("INSERT INTO \"Customer\" (\"CustomerID\", \"CustomerCode\", \"CustomerName\", \"IsClient\") VALUES ($1, $2, $3, true)", customer, customer.Substring(0, 8), customerName);
+            string tag = Unique("Cust");
+            string[] customers = { NewCustomer(web, tag + " A"), NewCustomer(web, tag + " B") };
             web.Get("DepartmentAffair/ProjectEdit.aspx?id=" + id);
             Assert.Contains("value=\"" + name + "\"", web.Html);
-            web.Post(new Dictionary<string, string> { { "txtKeywords", customerName } }, "btnSearch");
-            Assert.Contains(customerName, web.Html);
+            Assert.Contains("Scripts/departmentaffair.js", web.Html);
+            web.Post(new Dictionary<string, string> { { "txtKeywords", tag } }, "btnSearch");
+            Assert.Contains(tag + " A", web.Html);
             web.PostBack("__Page", "GridViewClick:0");
-            Assert.Contains("<option value=\"" + customer + "\">" + customerName, web.Html);
-            web.Post(new Dictionary<string, string> { { "txtProjectTitle", name + " v2" }, { "lstCustomer", customer } }, "btnSave");
+            web.PostBack("__Page", "GridViewClick:1");
+            foreach (string customer in customers) Assert.Contains("<option value=\"" + customer + "\">" + tag, web.Html);
+            web.Post(new Dictionary<string, string> { { "txtProjectTitle", name + " v2" }, { "lstCustomer", customers[0] } }, "btnSave");
             Assert.Contains("/DepartmentAffair/ProjectEdit.aspx", web.Location.AbsolutePath);
             Assert.Equal(name + " v2", WebSession.Scalar("SELECT \"ProjectName\" FROM \"Project\" WHERE \"ProjectID\" = $1", id));
-            Assert.Equal(customer, WebSession.Scalar("SELECT \"CustomerID\" FROM \"ProjectCustomer\" WHERE \"ProjectID\" = $1", id));
-            Assert.Contains(customerName, web.Html);
+            Assert.Equal(2L, WebSession.Scalar("SELECT count(*) FROM \"ProjectCustomer\" WHERE \"ProjectID\" = $1 AND \"CustomerID\" IN ($2, $3)", id, customers[0], customers[1]));
+            Assert.Contains(tag + " B", web.Html);
 
             web.Post(new Dictionary<string, string>(), "btnDeleteTrue");
             Assert.Contains("ProjectManagement.aspx", web.Html);
@@ -101,7 +122,7 @@ namespace SiteTests
             string id = NewProject(admin, name);
 
             var other = new WebSession();
-            other.SignIn("daviewer", "admin");
+            other.SignIn("daviewer", "secret1");
             Assert.DoesNotContain("<td>" + name + "</td>", Search(other, name));
 
             admin.Get("DepartmentAffair/ProjectEndUser.aspx?id=" + id);
@@ -138,6 +159,7 @@ namespace SiteTests
 
             web.Get("DepartmentAffair/ProjectPlanEdit.aspx?id=" + plan);
             Assert.Contains("value=\"Design\"", web.Html);
+            Assert.Contains("Scripts/departmentaffair.js", web.Html);
             web.Post(new Dictionary<string, string> { { "txtPlanName", "Design 2" } }, "btnSave");
             Assert.Equal("Design 2", WebSession.Scalar("SELECT \"PlanName\" FROM \"ProjectPlan\" WHERE \"ProjectPlanID\" = $1", plan));
 
@@ -203,12 +225,14 @@ namespace SiteTests
 
         // ---- Shared resources ----
 
-        /// <summary>A resource category of the data dictionary (type 33) for the resource pages' lists, made by the test.</summary>
-        private static string NewCategory()
+        /// <summary>A resource category (basic data of type 33) for the resource pages' lists, added through the basic-data pages.</summary>
+        private static string NewCategory(WebSession web, string name)
         {
-            string id = Guid.NewGuid().ToString();
-            WebSession.Scalar("INSERT INTO \"DataDictionary\" (\"ID\", \"DataType\", \"DataValue1\", \"DataValue2\", \"DataValue3\", \"DataValue4\", \"DataValue5\", \"DefaultValue\", \"SystemPreset\", \"Sequence\") VALUES ($1, 33, $2, $2, $2, $2, $2, false, false, 0)", id, "Cat " + id.Substring(0, 8));
-            return id;
+            web.Get("Administration/BasicInfoList.aspx?datatype=33");
+            web.Post(new Dictionary<string, string>(), "btnAdd");
+            web.Post(new Dictionary<string, string> { { "txtSequence", "1" }, { "txtDataValue1", name }, { "txtDataValue2", name },
+                { "txtDataValue3", name }, { "txtDataValue4", name }, { "txtDataValue5", name } }, "btnSave");
+            return (string)WebSession.Scalar("SELECT \"ID\" FROM \"DataDictionary\" WHERE \"DataType\" = 33 AND \"DataValue3\" = $1", name);
         }
 
         /// <summary>Adds a resource through ResourceEdit (use situation 1 in use, 2 unused) and returns its id.</summary>
@@ -256,13 +280,14 @@ namespace SiteTests
         public void ResourcesAreListedAndFoundByPartOfTheirCodeOrName()
         {
             var web = Admin();
-            string category = NewCategory();
+            string categoryName = Unique("Cat");
+            string category = NewCategory(web, categoryName);
             string tag = Guid.NewGuid().ToString("N").Substring(0, 10);
             string id = NewResource(web, "RC-" + tag, "Beamer " + tag, category);
 
             string html = SearchResources(web, "beamer " + tag.ToUpperInvariant());
             Assert.Contains("<td>RC-" + tag + "</td><td>Beamer " + tag + "</td>", html);
-            Assert.Contains("Cat " + category.Substring(0, 8), html);
+            Assert.Contains(categoryName, html);
             Assert.Contains("ResourceEdit(&#39;" + id + "&#39;)", html);
             Assert.Contains("<td>RC-" + tag + "</td>", SearchResources(web, "rc-" + tag));
 
@@ -274,7 +299,7 @@ namespace SiteTests
         public void ResourceIsAddedEditedAndDeleted()
         {
             var web = Admin();
-            string category = NewCategory();
+            string category = NewCategory(web, Unique("Cat"));
             string code = "RE-" + Guid.NewGuid().ToString("N").Substring(0, 10);
             string id = NewResource(web, code, "Camera", category);
             Assert.NotNull(id);
@@ -302,7 +327,7 @@ namespace SiteTests
         public void ResourceWithoutCodeOrNameIsNotSaved()
         {
             var web = Admin();
-            string category = NewCategory();
+            string category = NewCategory(web, Unique("Cat"));
             string name = "Nameless " + Guid.NewGuid().ToString("N").Substring(0, 10);
             web.Get("DepartmentAffair/ResourceEdit.aspx");
             web.Post(new Dictionary<string, string> { { "txtResourceCode", "" }, { "txtResourceName", name },
@@ -318,7 +343,7 @@ namespace SiteTests
         public void ResourceIsLentReturnedAndItsRecordEditedAndDeleted()
         {
             var web = Admin();
-            string id = NewResource(web, "RL-" + Guid.NewGuid().ToString("N").Substring(0, 10), "Laptop", NewCategory());
+            string id = NewResource(web, "RL-" + Guid.NewGuid().ToString("N").Substring(0, 10), "Laptop", NewCategory(web, Unique("Cat")));
             string borrow = Lend(web, id, "Bob Borrower");
             Assert.NotNull(borrow);
             Assert.Contains("<td>Bob Borrower</td><td>03/01/2024 09:30:00</td>", web.Html);
@@ -348,7 +373,7 @@ namespace SiteTests
         {
             var web = Admin();
             string tag = Guid.NewGuid().ToString("N").Substring(0, 10);
-            string id = NewResource(web, "RR-" + tag, "Projector " + tag, NewCategory());
+            string id = NewResource(web, "RR-" + tag, "Projector " + tag, NewCategory(web, Unique("Cat")));
             Assert.Contains("name=\"btnDelete\"", web.Html);
             Assert.DoesNotContain("<td>RR-" + tag + "</td>", SearchResources(web, tag, onlyLent: true));
 
@@ -389,7 +414,7 @@ namespace SiteTests
         public void AnUnusedResourceIsNotOfferedForLendingAndALentOneIsNotLentTwice()
         {
             var web = Admin();
-            string category = NewCategory();
+            string category = NewCategory(web, Unique("Cat"));
             string unused = NewResource(web, "RU-" + Guid.NewGuid().ToString("N").Substring(0, 10), "Old printer", category, "2");
             Assert.DoesNotContain("name=\"btnBorrow\"", web.Html);
 
