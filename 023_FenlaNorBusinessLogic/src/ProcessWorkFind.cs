@@ -32,7 +32,8 @@ namespace FenlaNor.BusinessLogic
                 this.Work.FormVersion = Int32.Parse(dr["FormVersion"].ToString());
                 this.Work.WorkContent = dr["WorkContent"].ToString();
                 this.Work.WorkStatus = Int32.Parse(dr["WorkStatus"].ToString());
-                this.Work.Creator = dr["Creator"].ToString();
+                // WorkEdit shows this as the sponsor: the name; the id stays in the ResultSet's Creator.
+                this.Work.Creator = dr["CreatorName"].ToString();
                 this.Work.CreateTime = DateTime.Parse(dr["CreateTime"].ToString());
                 this.Work.Modifier = dr["Modifier"].ToString();
                 if (dr["ModifyTime"] != DBNull.Value)

@@ -317,8 +317,11 @@ CREATE OR REPLACE FUNCTION "WorkFlow_UpdateStatus"(p_WorkFlowID text, p_WorkFlow
     p_WorkFlowGroupID text, p_WorkFlowType integer, p_FormID text, p_WorkFlowStatus integer,
     p_Modifier text, p_ModifyTime timestamp)
 RETURNS void LANGUAGE sql AS $$
-    UPDATE "WorkFlow" SET "WorkFlowName" = p_WorkFlowName, "WorkFlowGroupID" = p_WorkFlowGroupID,
-        "WorkFlowType" = p_WorkFlowType, "FormID" = p_FormID, "WorkFlowStatus" = p_WorkFlowStatus,
+    -- Restore to draft sends only the id, status and modifier: what is not sent is kept.
+    UPDATE "WorkFlow" SET "WorkFlowName" = coalesce(p_WorkFlowName, "WorkFlowName"),
+        "WorkFlowGroupID" = coalesce(p_WorkFlowGroupID, "WorkFlowGroupID"),
+        "WorkFlowType" = coalesce(nullif(p_WorkFlowType, 0), "WorkFlowType"),
+        "FormID" = coalesce(p_FormID, "FormID"), "WorkFlowStatus" = p_WorkFlowStatus,
         "Modifier" = p_Modifier, "ModifyTime" = p_ModifyTime
     WHERE "WorkFlowID" = p_WorkFlowID;
 $$;

@@ -44,19 +44,22 @@ function DeleteConfirm() {
 
 // WorkFlowAdd / WorkFlowEdit: the form list (dropFormName) shows the final forms of the chosen
 // form group; dropFormNameHid holds all of them with values "FormID,FormGroupID", and the chosen
-// value goes to hidFormName, which the server reads.
+// value goes to hidFormName, which the server reads. The form hidFormName already names (the
+// flow's own form on WorkFlowEdit) stays selected.
 function initDropFormName() {
     var group = document.getElementById('dropFormGroup');
     var names = document.getElementById('dropFormName');
     var all = document.getElementById('dropFormNameHid');
+    var hid = document.getElementById('hidFormName');
     if (!group || !names || !all) return;
     var groupId = group.value;
+    var formId = hid ? hid.value.split(',')[0] : '';
     names.options.length = 0;
     for (var i = 0; i < all.options.length; i++) {
         var o = all.options[i];
         var parts = o.value.split(',');
         if (i == 0 || parts[1] == groupId) {
-            names.options[names.options.length] = new Option(o.text, o.value);
+            names.options[names.options.length] = new Option(o.text, o.value, false, i > 0 && parts[0] == formId);
         }
     }
     SetFormName();

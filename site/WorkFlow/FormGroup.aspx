@@ -11,10 +11,10 @@
         <h3><asp:Label ID="lblFormDesign" runat="server"></asp:Label> | <a href="WorkFlowGroup.aspx"><asp:Label ID="lblFlowDesign" runat="server"></asp:Label></a></h3>
         <h4><asp:Label ID="lblFormGroups" runat="server"></asp:Label></h4>
         <ul id="ulFormGroup" runat="server"></ul>
-        <asp:Button ID="btnNewGroup" runat="server" OnClick="btnNewGroup_Click" CausesValidation="false" />
-        <asp:Button ID="btnNewForm" runat="server" OnClick="btnNewForm_Click" CausesValidation="false" />
+        <asp:Button ID="btnNewGroup" runat="server" OnClick="btnNewGroup_Click" />
+        <asp:Button ID="btnNewForm" runat="server" OnClick="btnNewForm_Click" />
     </div>
-    </form>
     <iframe id="frmCommon" name="frmCommon" src="about:blank" width="100%" height="600" frameborder="0"></iframe>
+    </form>
 </body>
 </html>

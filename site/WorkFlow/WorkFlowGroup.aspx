@@ -12,10 +12,10 @@
         <h4><asp:Label ID="lblWorkFlowGroups" runat="server"></asp:Label></h4>
         <ul id="ulFormGroup" runat="server"></ul>
         <input type="hidden" id="hidGroupAddPage" value="WorkFlowGroupAdd.aspx" />
-        <asp:Button ID="btnNewGroup" runat="server" OnClick="btnNewGroup_Click" CausesValidation="false" />
-        <asp:Button ID="btnNewWorkFlow" runat="server" OnClick="btnNewWorkFlow_Click" CausesValidation="false" />
+        <asp:Button ID="btnNewGroup" runat="server" OnClick="btnNewGroup_Click" />
+        <asp:Button ID="btnNewWorkFlow" runat="server" OnClick="btnNewWorkFlow_Click" />
     </div>
-    </form>
     <iframe id="frmCommon" name="frmCommon" src="about:blank" width="100%" height="600" frameborder="0"></iframe>
+    </form>
 </body>
 </html>

@@ -34,8 +34,18 @@ namespace SiteTests
             "<TextBox xName=\"33333333-3333-3333-3333-333333333333\" Tag=\"Reason\" Width=\"100\" Height=\"20\" Margin=\"1,1,1,1\" Text=\"\"/>" +
             "</StackPanel></Border>";
 
+        /// <summary>Presses a New button of FormGroup or WorkFlowGroup: the answer calls the script that
+        /// opens the add page in frmCommon, after the frame is on the page.</summary>
+        private static void NewButton(WebSession web, string page, string button, string script)
+        {
+            web.Get("WorkFlow/" + page);
+            web.Post(new Dictionary<string, string>(), Name(web, button));
+            Assert.Matches("id=\"frmCommon\"[\\s\\S]*<script>" + script + "\\(\\);</script>", web.Html);
+        }
+
         private static string NewFormGroup(WebSession web, string name)
         {
+            NewButton(web, "FormGroup.aspx", "btnNewGroup", "NewGroupClick");
             web.Get("WorkFlow/FormGroupAdd.aspx");
             web.Post(new Dictionary<string, string> { { Name(web, "txtFormGroupName"), name } }, Name(web, "btnSave"));
             Assert.Contains("parent.location.href='FormGroup.aspx'", web.Html);
@@ -46,6 +56,7 @@ namespace SiteTests
 
         private static string NewForm(WebSession web, string groupId, string name)
         {
+            NewButton(web, "FormGroup.aspx", "btnNewForm", "NewFormClick");
             web.Get("WorkFlow/FormAdd.aspx");
             web.Post(new Dictionary<string, string> { { Name(web, "txtFormName"), name }, { Name(web, "dropFormGroup"), groupId } }, Name(web, "btnSave"));
             string id = (string)WebSession.Scalar("SELECT \"FormID\" FROM \"Form\" WHERE \"FormName\" = $1", name);
@@ -79,6 +90,7 @@ namespace SiteTests
 
         private static string NewWorkFlowGroup(WebSession web, string name)
         {
+            NewButton(web, "WorkFlowGroup.aspx", "btnNewGroup", "NewGroupClick");
             web.Get("WorkFlow/WorkFlowGroupAdd.aspx");
             web.Post(new Dictionary<string, string> { { Name(web, "txtWorkFlowGroupName"), name } }, Name(web, "btnSave"));
             string id = (string)WebSession.Scalar("SELECT \"WorkFlowGroupID\" FROM \"WorkFlowGroup\" WHERE \"WorkFlowGroupName\" = $1", name);
@@ -89,6 +101,7 @@ namespace SiteTests
         private static string NewWorkFlow(WebSession web, string groupId, string formId, string name, string flowType = "1")
         {
             string formGroupId = (string)WebSession.Scalar("SELECT \"FormGroupID\" FROM \"Form\" WHERE \"FormID\" = $1", formId);
+            NewButton(web, "WorkFlowGroup.aspx", "btnNewWorkFlow", "NewWorkFlowClick");
             web.Get("WorkFlow/WorkFlowAdd.aspx");
             web.Post(new Dictionary<string, string> {
                 { Name(web, "txtWorkFlowName"), name }, { Name(web, "dropWorkFlowGroup"), groupId },
@@ -263,9 +276,10 @@ namespace SiteTests
             DesignerSave(web, "FlowDesignerPage.aspx?id=" + flowId + "&lang=3", Flow());
             Assert.Equal(GoodFlow, WebSession.Scalar("SELECT \"WorkFlowContent\" FROM \"WorkFlow\" WHERE \"WorkFlowID\" = $1", flowId));
 
+            // Restored to draft it keeps its name, group, type and form.
             web.Get("WorkFlow/WorkFlowEdit.aspx?id=" + flowId);
             web.Post(new Dictionary<string, string>(), Name(web, "btnRestoreToDraft"));
-            Assert.Equal(1, WebSession.Scalar("SELECT \"WorkFlowStatus\" FROM \"WorkFlow\" WHERE \"WorkFlowID\" = $1", flowId));
+            Assert.Equal("1|" + name + "|" + groupId + "|1|" + formId, WebSession.Scalar("SELECT concat_ws('|', \"WorkFlowStatus\", \"WorkFlowName\", \"WorkFlowGroupID\", \"WorkFlowType\", \"FormID\") FROM \"WorkFlow\" WHERE \"WorkFlowID\" = $1", flowId));
 
             web.Get("WorkFlow/WorkFlowEdit.aspx?id=" + flowId);
             web.Post(new Dictionary<string, string>(), Name(web, "btnDeleteTrue"));
@@ -456,6 +470,7 @@ namespace SiteTests
                 Assert.Contains("value=\"startStep\"", Input(web, "txtStepID"));
                 Assert.Contains("value=\"" + flowId + "\"", Input(web, "txtWorkFlowID"));
                 OpenStep(web, flowId, workId, "startStep");
+                Assert.Equal("Administrator", web.Text("lblSponsorValue"));
                 Assert.Contains("value=\"150\"", Input(web, Amount));
                 Assert.Contains("selected=\"selected\" value=\"Office\"", web.Html);
             }
