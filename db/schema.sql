@@ -1515,3 +1515,12 @@ SELECT c.relname::text, CASE c.relkind WHEN 'v' THEN 'V' ELSE 'U' END
 FROM pg_catalog.pg_class c
 JOIN pg_catalog.pg_namespace n ON n.oid = c.relnamespace
 WHERE n.nspname = 'public' AND c.relkind IN ('r', 'v');
+
+-- ---------------------------------------------------------------------------------------------
+-- setting: the Upgrade page resets the weather code with "UPDATE Setting SET WeatherLink = '…'".
+-- Unquoted, PostgreSQL reads those names as setting and weatherlink; this view gives the Setting
+-- table those names, and as a plain view of one table it is updatable, so that statement changes
+-- the Setting rows as written.
+-- ---------------------------------------------------------------------------------------------
+CREATE VIEW setting AS
+SELECT "EndUserID" AS enduserid, "WeatherLink" AS weatherlink FROM "Setting";

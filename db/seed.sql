@@ -67,3 +67,28 @@ INSERT INTO "FormGroup" ("FormGroupID", "FormGroupName", "SystemPreset")
 VALUES ('00000000-0000-0000-0000-000000000001', 'Ungrouped', true);
 INSERT INTO "WorkFlowGroup" ("WorkFlowGroupID", "WorkFlowGroupName", "SystemPreset")
 VALUES ('00000000-0000-0000-0000-000000000001', 'Ungrouped', true);
+
+-- The preset custom attributes (CustomAttribute.modules = Constants.CUSTOM_ATTR_*). CustomAttrList and
+-- CustomAttrEdit only list and rename them, so each one a page reads is here:
+--   one per CustomValue column of each kind: 1 customer and 2 contact 10 each; 3 business event,
+--   4 product, 5 sales order, 6 staff and 7 fixed asset 6 each (the edit pages show the n-th enabled row,
+--   by SortNumber, as the label of CustomValue n);
+--   for the interview assessment: its three evaluation items (8, system codes EI1-EI3), their weights
+--   (12, WE1-WE3) and the four points of each item (9, 10, 11; SortNumber n labels row n).
+-- The pages skip a row whose name in the reader's language is empty, so all five names are filled.
+-- The rows found by system code are SystemPreset (CustomAttrEdit keeps them enabled).
+INSERT INTO "CustomAttribute" ("ID", "ModuleID", "SortNumber", "SystemCode", "DataValue1", "DataValue2",
+    "DataValue3", "DataValue4", "DataValue5", "IsEnable", "SystemPreset")
+SELECT gen_random_uuid()::text, m, n, NULL, 'Custom field ' || n, 'Custom field ' || n, 'Custom field ' || n,
+    'Custom field ' || n, 'Custom field ' || n, true, false
+FROM (VALUES (1, 10), (2, 10), (3, 6), (4, 6), (5, 6), (6, 6), (7, 6)) AS k(m, c), generate_series(1, c) AS n;
+INSERT INTO "CustomAttribute" ("ID", "ModuleID", "SortNumber", "SystemCode", "DataValue1", "DataValue2",
+    "DataValue3", "DataValue4", "DataValue5", "IsEnable", "SystemPreset")
+SELECT gen_random_uuid()::text, m, n, code, name, name, name, name, name, true, code IS NOT NULL
+FROM (VALUES
+    (8, 1, 'EI1', 'Professional ability'), (8, 2, 'EI2', 'Personal qualities'), (8, 3, 'EI3', 'Fit for the position'),
+    (12, 1, 'WE1', '40%'), (12, 2, 'WE2', '30%'), (12, 3, 'WE3', '30%'),
+    (9, 1, NULL, 'Professional knowledge'), (9, 2, NULL, 'Work experience'), (9, 3, NULL, 'Problem solving'), (9, 4, NULL, 'Learning ability'),
+    (10, 1, NULL, 'Communication'), (10, 2, NULL, 'Teamwork'), (10, 3, NULL, 'Attitude'), (10, 4, NULL, 'Appearance and manner'),
+    (11, 1, NULL, 'Understanding of the position'), (11, 2, NULL, 'Career goals'), (11, 3, NULL, 'Motivation'), (11, 4, NULL, 'Availability')
+) AS k(m, n, code, name);

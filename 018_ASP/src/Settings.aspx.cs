@@ -158,6 +158,7 @@ public partial class Administration_Settings : System.Web.UI.Page
                     lblSettingsTitle.Text = uIMessageManager.get(cL, "common.administration.PublicSettings");
 
                     chkEnablePrivateBankAccount.Text = uIMessageManager.get(cL, "common.administration.EnablePrivateBankAccount");
+                    lnkWCF.Text = uIMessageManager.get(cL, "common.administration.WCFServiceConfiguration");
                 }
                 else
                 {
@@ -166,6 +167,7 @@ public partial class Administration_Settings : System.Web.UI.Page
                     lblSettingsTitle.Text = uIMessageManager.get(cL, "common.administration.PersonalSettings");
 
                     chkEnablePrivateBankAccount.Visible = false;
+                    lnkWCF.Visible = false;
 
                     if (String.IsNullOrEmpty(Request.QueryString["m"]))
                     {

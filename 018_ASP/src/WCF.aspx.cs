@@ -1,4 +1,5 @@
 using System;
+using System.Configuration;
 using System.Web;
 using System.Web.Security;
 using System.Web.UI;
@@ -31,6 +32,9 @@ public partial class Administration_WCF : System.Web.UI.Page
 
             lblCurrentEndpoint.Text = uIMessageManager.get(cL, "common.administration.CurrentEndpointValue") + uIMessageManager.get(cL, "common.label.Colon");
             lblRevisedTo.Text = uIMessageManager.get(cL, "common.label.RevisedTo") + uIMessageManager.get(cL, "common.label.Colon");
+
+            AppSettingsReader appreader = new AppSettingsReader();
+            lblCurrentEndpointValue.Text = appreader.GetValue("WsHttpBinding_IPermissionShipper", typeof(String)).ToString();
         }
     }
 
@@ -38,6 +42,22 @@ public partial class Administration_WCF : System.Web.UI.Page
     {
         if (IsValid)
         {
+            System.IO.StreamReader str = new System.IO.StreamReader(MapPath("/app.config"));
+            string read_contents = str.ReadToEnd();
+            str.Close();
+            int position = read_contents.IndexOf("WsHttpBinding_IPermissionShipper");
+            // The first quote after the key is the one closing the key; the value lies between the next two.
+            int idtChr = read_contents.IndexOf("\"", read_contents.IndexOf("\"", position) + 1);
+            int idtChr2 = read_contents.IndexOf("\"", idtChr + 1);
+            int length = (idtChr2 - 1) - (idtChr + 1);
+            string matching = read_contents.Substring(idtChr + 1, length + 1);
+            read_contents = read_contents.Replace(matching, System.Security.SecurityElement.Escape(txtRevisedTo.Text));
+            System.IO.StreamWriter sw = new System.IO.StreamWriter(MapPath("/app.config"));
+            sw.Write(read_contents);
+            sw.Close();
+            RefreshAppSettings();
+            AppSettingsReader appreader = new AppSettingsReader();
+            lblCurrentEndpointValue.Text = appreader.GetValue("WsHttpBinding_IPermissionShipper", typeof(String)).ToString();
         }
     }
 

@@ -103,6 +103,11 @@
                         <asp:CustomValidator ID="valxMailAttachmentSizeLimitUp" runat="server" Display="Dynamic" CssClass="redtext" OnServerValidate="CheckUpLimit"></asp:CustomValidator>
                     </td>
                 </tr>
+                <tr>
+                    <td>
+                        <asp:HyperLink ID="lnkWCF" runat="server" NavigateUrl="WCF.aspx"></asp:HyperLink>
+                    </td>
+                </tr>
             </table>
             <br />
             <div class="buttons">

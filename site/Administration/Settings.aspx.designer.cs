@@ -45,6 +45,7 @@ public partial class Administration_Settings
     protected global::System.Web.UI.WebControls.RequiredFieldValidator valrMailAttachmentSizeLimit;
     protected global::System.Web.UI.WebControls.CustomValidator valxMailAttachmentSizeLimit;
     protected global::System.Web.UI.WebControls.CustomValidator valxMailAttachmentSizeLimitUp;
+    protected global::System.Web.UI.WebControls.HyperLink lnkWCF;
     protected global::System.Web.UI.WebControls.Button btnSave;
     protected global::System.Web.UI.WebControls.Button btnReturn;
 }
