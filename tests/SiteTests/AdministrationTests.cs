@@ -172,8 +172,7 @@ namespace SiteTests
             {
                 for (long i = active; i < 20; i++)
                 {
-                    WebSession.Scalar("INSERT INTO \"EndUser\" (\"EndUserID\", \"EndUserCode\", \"EndUserName\", \"EndUserStatus\", \"DepartmentID\") VALUES ($1, $2, $2, 1, $3)",
-                        Guid.NewGuid().ToString(), stem + i, RootDepartment());
+                    NewUser(web, stem + i, RootDepartment());
                 }
                 web.Get("Administration/UserAdd.aspx?id=" + RootDepartment());
                 Assert.DoesNotContain("name=\"btnSave\"", web.Html);
@@ -181,6 +180,7 @@ namespace SiteTests
             }
             finally
             {
+                WebSession.Scalar("DELETE FROM \"RoleMember\" WHERE \"EndUserID\" IN (SELECT \"EndUserID\" FROM \"EndUser\" WHERE \"EndUserCode\" LIKE $1)", stem + "%");
                 WebSession.Scalar("DELETE FROM \"EndUser\" WHERE \"EndUserCode\" LIKE $1", stem + "%");
             }
         }
@@ -461,8 +461,9 @@ namespace SiteTests
         {
             var web = Admin();
             string name = Unique("Cert");
-            string dd = Guid.NewGuid().ToString();
-            WebSession.Scalar("INSERT INTO \"DataDictionary\" (\"ID\", \"DataType\", \"DataValue1\", \"DataValue2\", \"DataValue3\", \"DataValue4\", \"DataValue5\", \"Sequence\", \"SystemPreset\") VALUES ($1, 29, $2, $2, $2, $2, $2, 1, false)", dd, name);
+            web.Get("Administration/BasicInfoEdit.aspx?datatype=29");
+            web.Post(Values("1", name), "btnSave");
+            string dd = ValueOf(name);
             try
             {
                 // Category 29 is one of those whose values have sub-types.
@@ -506,10 +507,11 @@ namespace SiteTests
             Assert.Contains("No data found", web.Html);
             Assert.DoesNotContain("id=\"btnSave\"", web.Html);
 
-            string dd = Guid.NewGuid().ToString();
             string id = Guid.NewGuid().ToString();
             string name = Unique("Sub");
-            WebSession.Scalar("INSERT INTO \"DataDictionary\" (\"ID\", \"DataType\", \"DataValue1\", \"DataValue2\", \"DataValue3\", \"DataValue4\", \"DataValue5\", \"Sequence\") VALUES ($1, 45, $2, $2, $2, $2, $2, 1)", dd, name);
+            web.Get("Administration/BasicInfoEdit.aspx?datatype=45");
+            web.Post(Values("1", name), "btnSave");
+            string dd = ValueOf(name);
             WebSession.Scalar("INSERT INTO \"SubDictionary\" (\"ID\", \"DataDictionaryID\", \"DataValue1\", \"DataValue2\", \"DataValue3\", \"DataValue4\", \"DataValue5\", \"Sequence\", \"SystemPreset\") VALUES ($1, $2, $3, $3, $3, $3, $3, 1, true)", id, dd, name);
             try
             {
@@ -527,36 +529,93 @@ namespace SiteTests
 
         // ---------------------------------------------------------------- custom attributes and file types
 
+        private static Dictionary<string, string> AttributeNames(string name)
+        {
+            return new Dictionary<string, string> {
+                { "txtDataValue1", name }, { "txtDataValue2", name }, { "txtDataValue3", name },
+                { "txtDataValue4", name }, { "txtDataValue5", name }, { "chkEnable", "on" } };
+        }
+
         [Fact]
-        public void CustomAttributeIsListedByItsModuleAndRelabelled()
+        public void PresetCustomAttributeIsListedRenamedAndShownOnTheStaffPage()
         {
             var web = Admin();
-            string id = Guid.NewGuid().ToString();
+            web.Get("Administration/CustomAttrManagement.aspx");
+            Assert.Contains("href=\"CustomAttrList.aspx?moduleid=6\"", web.Html);
+            Assert.Contains("name=\"frmCommon\"", web.Html);
+
+            // The staff's second custom field (CustomValue2) is the second preset row of module 6.
+            web.Get("Administration/CustomAttrList.aspx?moduleid=6");
+            Assert.Contains("Custom field 6", web.Html);
+            string id = (string)WebSession.Scalar("SELECT \"ID\" FROM \"CustomAttribute\" WHERE \"ModuleID\" = 6 AND \"SortNumber\" = 2");
+            Assert.Contains("CustomAttrEdit.aspx?id=" + id, web.Html);
             string name = Unique("Attr");
-            WebSession.Scalar("INSERT INTO \"CustomAttribute\" (\"ID\", \"ModuleID\", \"SortNumber\", \"DataValue1\", \"DataValue2\", \"DataValue3\", \"DataValue4\", \"DataValue5\", \"IsEnable\", \"SystemPreset\") VALUES ($1, 4, 99, $2, $2, $2, $2, $2, false, false)", id, name);
             try
             {
-                web.Get("Administration/CustomAttrManagement.aspx");
-                Assert.Contains("href=\"CustomAttrList.aspx?moduleid=4\"", web.Html);
-                Assert.Contains("name=\"frmCommon\"", web.Html);
-
-                web.Get("Administration/CustomAttrList.aspx?moduleid=4");
-                Assert.Contains(name, web.Html);
-                Assert.Contains("CustomAttrEdit.aspx?id=" + id, web.Html);
-
                 web.Get("Administration/CustomAttrEdit.aspx?id=" + id);
-                Assert.Contains("value=\"" + name + "\"", web.Html);
-                web.Post(new Dictionary<string, string> {
-                    { "txtDataValue1", name + "x" }, { "txtDataValue2", name + "x" }, { "txtDataValue3", name + "x" },
-                    { "txtDataValue4", name + "x" }, { "txtDataValue5", name + "x" }, { "chkEnable", "on" } }, "btnSave");
-                Assert.Contains("CustomAttrList.aspx?moduleid=4", web.Location.PathAndQuery);
-                Assert.Equal(name + "x", WebSession.Scalar("SELECT \"DataValue3\" FROM \"CustomAttribute\" WHERE \"ID\" = $1", id));
-                Assert.Equal(true, WebSession.Scalar("SELECT \"IsEnable\" FROM \"CustomAttribute\" WHERE \"ID\" = $1", id));
-                Assert.Equal(99, WebSession.Scalar("SELECT \"SortNumber\" FROM \"CustomAttribute\" WHERE \"ID\" = $1", id));
+                Assert.Contains("value=\"Custom field 2\"", web.Html);
+                web.Post(AttributeNames(name), "btnSave");
+                Assert.Contains("CustomAttrList.aspx?moduleid=6", web.Location.PathAndQuery);
+                Assert.Contains(name, web.Html);
+                Assert.Equal(2, WebSession.Scalar("SELECT \"SortNumber\" FROM \"CustomAttribute\" WHERE \"ID\" = $1", id));
+
+                web.Get("HR/StaffEdit.aspx?depid=" + RootDepartment());
+                Assert.Equal(name, web.Text("TabContainer1_tpCustomAttribute_lblCustom2"));
+                Assert.Equal("Custom field 1", web.Text("TabContainer1_tpCustomAttribute_lblCustom1"));
             }
             finally
             {
-                WebSession.Scalar("DELETE FROM \"CustomAttribute\" WHERE \"ID\" = $1", id);
+                web.Get("Administration/CustomAttrEdit.aspx?id=" + id);
+                web.Post(AttributeNames("Custom field 2"), "btnSave");
+            }
+        }
+
+        [Fact]
+        public void EveryKindOfCustomAttributeHasItsPresetRows()
+        {
+            var web = Admin();
+            // Customer and contact 10, business event, product, sales order, staff and fixed asset 6, then the
+            // interview assessment's items (8), their points (9-11) and weights (12).
+            int[] rows = { 10, 10, 6, 6, 6, 6, 6, 3, 4, 4, 4, 3 };
+            for (int module = 1; module <= rows.Length; module++)
+            {
+                web.Get("Administration/CustomAttrList.aspx?moduleid=" + module);
+                Assert.Equal(rows[module - 1], Regex.Matches(web.Html, "CustomAttrEdit\\.aspx\\?id=").Count);
+            }
+            web.Get("CRM/CustomerSupplierEdit.aspx");
+            Assert.Equal("Custom field 10", web.Text("TabContainer1_tpCustomAttribute_lblCustom10"));
+
+            // The pages skip a row with no name in the reader's language, so each language names every field.
+            var chinese = new WebSession();
+            chinese.Get("Login.aspx");
+            chinese.Post(new Dictionary<string, string> { { "txtUserCode", "admin" }, { "txtPassword", "admin" }, { "ddlLanguage", "1" } }, "btnSignin");
+            chinese.Get("HR/StaffEdit.aspx?depid=" + RootDepartment());
+            Assert.Equal("Custom field 6", chinese.Text("TabContainer1_tpCustomAttribute_lblCustom6"));
+        }
+
+        [Fact]
+        public void InterviewAssessmentOffersItsEvaluationItemsAndWeights()
+        {
+            var web = Admin();
+            string name = Unique("Candidate");
+            web.Get("HR/ResumeEdit.aspx");
+            web.Post(new Dictionary<string, string> { { "txtFullName", name }, { "dropGender", "1" } }, "btnSave");
+            string resume = (string)WebSession.Scalar("SELECT \"ResumeID\" FROM \"Resume\" WHERE \"FullName\" = $1", name);
+            try
+            {
+                web.Get("HR/ResumeEdit.aspx?id=" + resume);
+                web.Post(new Dictionary<string, string>(), "btnAddInterviewNote");
+                Assert.Contains("InterviewAssessmentEdit.aspx?pid=" + resume, web.Location.PathAndQuery);
+                Assert.Equal("Professional ability", web.Text("lblEvaluationItem1"));
+                Assert.Equal("40%", web.Text("lblWeightsValue1"));
+                Assert.Equal("Professional knowledge", web.Text("lblEvaluationItem11"));
+                Assert.Equal("Appearance and manner", web.Text("lblEvaluationItem24"));
+                Assert.Equal("30%", web.Text("lblWeightsValue3"));
+                Assert.Equal("Availability", web.Text("lblEvaluationItem34"));
+            }
+            finally
+            {
+                web.Get("HR/CRMDelete.aspx?type=resume&id=" + resume);
             }
         }
 
@@ -607,8 +666,8 @@ namespace SiteTests
         {
             var web = Admin();
             string extension = "." + Guid.NewGuid().ToString("N").Substring(0, 8);
-            string id = Guid.NewGuid().ToString();
-            WebSession.Scalar("INSERT INTO \"FileType\" (\"FileTypeID\", \"FileExtension\", \"DataValue3\") VALUES ($1, $2, 'x')", id, extension);
+            web.Get("Administration/FileTypeEdit.aspx");
+            web.Post(FileTypeValues(extension, "x"), "btnSave");
             try
             {
                 foreach (string wrong in new[] { extension.Substring(1), extension + ".x", ". x", extension.ToUpper() })
@@ -621,7 +680,7 @@ namespace SiteTests
             }
             finally
             {
-                WebSession.Scalar("DELETE FROM \"FileType\" WHERE \"FileTypeID\" = $1", id);
+                WebSession.Scalar("DELETE FROM \"FileType\" WHERE lower(\"FileExtension\") = $1", extension);
             }
         }
 
@@ -755,6 +814,27 @@ namespace SiteTests
             Assert.Contains(customer ? "Stored procedure 'Customer_Select_byID' modification fails." : "Stored procedure 'Customer_Select_byID' creation fails.", report);
         }
 
+        [Fact]
+        public void WeatherCodeResetWritesTheSettingRows()
+        {
+            var web = Admin();
+            string before = (string)WebSession.Scalar("SELECT json_object_agg(\"EndUserID\", \"WeatherLink\")::text FROM \"Setting\"");
+            string code = "http://weather.example.com/" + Guid.NewGuid().ToString("N");
+            try
+            {
+                web.Get("Administration/Upgrade.aspx");
+                web.Post(new Dictionary<string, string> { { "txtWeatherCode", code } }, "btnOK");
+                Assert.Contains("value=\"Successful operation\"", web.Html);
+                // The given statement has no WHERE: every row, the public one included, takes the code.
+                Assert.Equal(code, WebSession.Scalar("SELECT \"WeatherLink\" FROM \"Setting\" WHERE \"EndUserID\" = $1", EmptyGuid));
+                Assert.Equal(0L, WebSession.Scalar("SELECT count(*) FROM \"Setting\" WHERE \"WeatherLink\" IS DISTINCT FROM $1", code));
+            }
+            finally
+            {
+                WebSession.Scalar("UPDATE \"Setting\" s SET \"WeatherLink\" = j.value FROM json_each_text($1::json) j WHERE s.\"EndUserID\" = j.key", before);
+            }
+        }
+
         private static string WebUtility(string html)
         {
             return System.Net.WebUtility.HtmlDecode(html);
@@ -855,12 +935,33 @@ namespace SiteTests
         }
 
         [Fact]
-        public void ServiceSettingPageShowsItsFormAndReturnsToThePublicSettings()
+        public void ServiceEndpointIsShownAndSavedFromTheLinkOfThePublicSettings()
         {
             var web = Admin();
+            web.Get("Administration/Settings.aspx?id=" + AdminID);
+            Assert.DoesNotContain("WCF.aspx", web.Html);
+            web.Get("Administration/Settings.aspx?id=" + EmptyGuid);
+            Assert.Contains("href=\"WCF.aspx\"", web.Html);
+
             web.Get("Administration/WCF.aspx");
-            Assert.Contains("WCF service configuration", web.Html);
-            Assert.Contains("txtRevisedTo", web.Html);
+            Assert.Equal("WCF service configuration", web.Text("lblWCFTitle"));
+            string endpoint = web.Text("lblCurrentEndpointValue");
+            Assert.StartsWith("http://", endpoint);
+            string revised = "http://127.0.0.1:8080/" + Guid.NewGuid().ToString("N") + ".svc";
+            try
+            {
+                web.Post(new Dictionary<string, string> { { "txtRevisedTo", revised } }, "btnSave");
+                Assert.Equal(revised, web.Text("lblCurrentEndpointValue"));
+                Assert.Contains("value=\"" + revised + "\"", System.IO.File.ReadAllText(System.IO.Path.Combine(SiteFolder(), "app.config")));
+                web.Get("Administration/WCF.aspx");
+                Assert.Equal(revised, web.Text("lblCurrentEndpointValue"));
+            }
+            finally
+            {
+                web.Get("Administration/WCF.aspx");
+                web.Post(new Dictionary<string, string> { { "txtRevisedTo", endpoint } }, "btnSave");
+            }
+            Assert.Equal(endpoint, web.Text("lblCurrentEndpointValue"));
             web.Post(new Dictionary<string, string>(), "btnReturn");
             Assert.Equal("/Administration/Settings.aspx?id=" + EmptyGuid, web.Location.PathAndQuery);
         }
