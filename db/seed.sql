@@ -69,10 +69,11 @@ INSERT INTO "WorkFlowGroup" ("WorkFlowGroupID", "WorkFlowGroupName", "SystemPres
 VALUES ('00000000-0000-0000-0000-000000000001', 'Ungrouped', true);
 
 -- The preset custom attributes (CustomAttribute.modules = Constants.CUSTOM_ATTR_*). CustomAttrList and
--- CustomAttrEdit only list and rename them, so each one a page reads is here:
+-- CustomAttrEdit only list and rename them, so the seed holds every one a page reads (IDs are made at load;
+-- the pages find the rows by module and order, or by system code):
 --   one per CustomValue column of each kind: 1 customer and 2 contact 10 each; 3 business event,
---   4 product, 5 sales order, 6 staff and 7 fixed asset 6 each (the edit pages show the n-th enabled row,
---   by SortNumber, as the label of CustomValue n);
+--   4 product, 5 sales order, 6 staff and 7 fixed asset 6 each (the edit pages label CustomValue n with the
+--   n-th row by SortNumber, and hide it while that row is disabled);
 --   for the interview assessment: its three evaluation items (8, system codes EI1-EI3), their weights
 --   (12, WE1-WE3) and the four points of each item (9, 10, 11; SortNumber n labels row n).
 -- The pages skip a row whose name in the reader's language is empty, so all five names are filled.
