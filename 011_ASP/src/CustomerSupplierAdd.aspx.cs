@@ -6,7 +6,7 @@ using System.Web.UI.WebControls;
 using FenlaNor.Common;
 using FenlaNor.BusinessLogic;
 
-public class CRM_CustomerSupplierAdd : System.Web.UI.Page
+public partial class CRM_CustomerSupplierAdd : System.Web.UI.Page
 {
     protected Label lblCustomerInfo;
     protected HtmlGenericControl tag1;

@@ -61,9 +61,14 @@ RETURNS void LANGUAGE sql AS $$
         "CreateTime" = EXCLUDED."CreateTime";
 $$;
 
--- SalesOrderContent_Delete: delete one SalesOrderContent row by its key.
+-- SalesOrderContent_Delete: delete one SalesOrderContent row by its key; its order's total quantity and amount
+-- are summed anew from the lines left, as SalesOrderContent_Update sums them.
 CREATE OR REPLACE FUNCTION "SalesOrderContent_Delete"(p_SalesOrderContentID text)
 RETURNS void LANGUAGE sql AS $$
+    UPDATE "SalesOrder" o SET
+        "Quantity" = COALESCE((SELECT sum(l."Quantity") FROM "SalesOrderContent" l WHERE l."SalesOrderID" = o."SalesOrderID" AND l."SalesOrderContentID" <> p_SalesOrderContentID), 0),
+        "Amount" = COALESCE((SELECT sum(l."Amount") FROM "SalesOrderContent" l WHERE l."SalesOrderID" = o."SalesOrderID" AND l."SalesOrderContentID" <> p_SalesOrderContentID), 0)
+    WHERE o."SalesOrderID" = (SELECT "SalesOrderID" FROM "SalesOrderContent" WHERE "SalesOrderContentID" = p_SalesOrderContentID);
     DELETE FROM "SalesOrderContent" WHERE "SalesOrderContentID" = p_SalesOrderContentID;
 $$;
 
@@ -391,7 +396,7 @@ RETURNS void LANGUAGE sql AS $$
 $$;
 
 -- Customer_Merger: the surviving customer takes the fields given; the merged customer's contacts,
--- business events and bank accounts move to it, and the merged customer is deleted.
+-- business events, bank accounts and sales orders move to it, and the merged customer is deleted.
 CREATE OR REPLACE FUNCTION "Customer_Merger"(p_CustomerID text, p_NameAbbreviation text, p_TaxpayerID text,
     p_Businesslicense text, p_DepositBank text, p_AccountNumber text, p_WebSite text, p_CustomerSource text,
     p_Remark text, p_PayerName text, p_RegisteredCapital text, p_LegalRepresentative text, p_CompanyType text,
@@ -420,6 +425,7 @@ RETURNS void LANGUAGE sql AS $$
     UPDATE "Contact" SET "CustomerID" = p_CustomerID WHERE "CustomerID" = p_MergedCustomerID;
     UPDATE "BusinessEvent" SET "CustomerID" = p_CustomerID WHERE "CustomerID" = p_MergedCustomerID;
     UPDATE "BankAccount" SET "ParentID" = p_CustomerID WHERE "ParentID" = p_MergedCustomerID;
+    UPDATE "SalesOrder" SET "ClientCompany" = p_CustomerID WHERE "ClientCompany" = p_MergedCustomerID;
     DELETE FROM "Address" WHERE "AddressID" IN (SELECT "AddressID" FROM "Customer" WHERE "CustomerID" = p_MergedCustomerID);
     DELETE FROM "ContactInformation" WHERE "ContactInformationID" IN (SELECT "ContactInformationID" FROM "Customer" WHERE "CustomerID" = p_MergedCustomerID);
     DELETE FROM "Customer" WHERE "CustomerID" = p_MergedCustomerID AND p_MergedCustomerID <> p_CustomerID;

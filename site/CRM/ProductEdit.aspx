@@ -9,6 +9,7 @@
     <link href="../CSS/jquery.confirm.css" type="text/css" rel="Stylesheet" />
     <link href="../CSS/common.css" type="text/css" rel="Stylesheet" />
     <link href="../CSS/gridview.css" type="text/css" rel="Stylesheet" />
+    <script type="text/javascript" src="../Scripts/crm.js"></script>
     <style>
         #ctl00_SubLeftMenu_grdClue{
             width:640px;

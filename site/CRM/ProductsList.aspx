@@ -7,6 +7,7 @@
     <link href="../CSS/common.css" type="text/css" rel="Stylesheet" />
     <link href="../CSS/control.css" type="text/css" rel="Stylesheet" />
     <link href="../CSS/h2.css" type="text/css" rel="Stylesheet" />
+    <script type="text/javascript" src="../Scripts/crm.js"></script>
     <style type="text/css">
         h1,h2 {margin:0;padding:0;font:16px Arial, Helvetica, sans-serif;}
         .datetitle {font:14px Arial, Helvetica, sans-serif;}

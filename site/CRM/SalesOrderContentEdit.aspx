@@ -123,6 +123,7 @@
             <div class="buttons">
                 <asp:Button ID="btnSave" runat="server" CssClass="regular" ValidationGroup="v1" OnClick="btnSave_Click" />
                 <input type="button" value="delete" id="btnDelete" runat="server" class="delete regular" />
+                <asp:Button ID="btnDeleteTrue" runat="server" CausesValidation="false" style="display:none" OnClick="btnDeleteTrue_Click" />
                 <asp:Button ID="btnReturn" runat="server" CssClass="regular" CausesValidation="false" OnClick="btnReturn_Click" />
                 <asp:Button ID="btnClose" runat="server" CssClass="regular" CausesValidation="false" OnClick="btnClose_Click" />
             </div>

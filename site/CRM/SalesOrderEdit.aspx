@@ -112,10 +112,11 @@
             <asp:Button ID="btnDelivery" runat="server" CssClass="regular" CausesValidation="false" OnClick="btnDelivery_Click" />
             <asp:Button ID="btnCreateReceipt" runat="server" CssClass="regular" CausesValidation="false" OnClick="btnCreateReceipt_Click" />
             <input type="button" id="btnDelete" runat="server" class="delete regular" />
+            <asp:Button ID="btnDeleteTrue" runat="server" CausesValidation="false" style="display:none" OnClick="btnDeleteTrue_Click" />
             <asp:Button ID="btnClose" runat="server" CssClass="regular" CausesValidation="false" OnClick="btnClose_Click" />
         </div>
     </div>
-    <asp:Panel ID="pnlCustomerList" runat="server" style="display:none">
+    <asp:Panel ID="pnlCustomerList" runat="server">
         <asp:Label ID="lblSearch" runat="server"></asp:Label> - <asp:Label ID="lblCustomerList" runat="server"></asp:Label><br />
         <asp:Label ID="lblKeywords" runat="server"></asp:Label>
         <asp:TextBox ID="txtKeywords" runat="server"></asp:TextBox>

@@ -102,4 +102,5 @@ public partial class CRM_SalesOrderEdit
     protected global::System.Web.UI.HtmlControls.HtmlAnchor lnkSelect;
     protected global::System.Web.UI.HtmlControls.HtmlGenericControl divTotal;
     protected global::System.Web.UI.HtmlControls.HtmlInputButton btnDelete;
+    protected global::System.Web.UI.WebControls.Button btnDeleteTrue;
 }

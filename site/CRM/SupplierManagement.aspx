@@ -12,7 +12,7 @@
             <ul>
                 <li id="tag1" runat="server"><a href="CustomerManagement.aspx"><asp:Label ID="lblCustomerInfo" runat="server"></asp:Label></a></li>
                 <li id="tag2" runat="server"><a href="SupplierManagement.aspx"><asp:Label ID="lblSupplierInfo" runat="server"></asp:Label></a></li>
-                <li id="tag3" runat="server"><a href="CustomerSupplierAdd.aspx"><asp:Label ID="lblNewCustomersSuppliers" runat="server"></asp:Label></a></li>
+                <li id="tag3" runat="server"><a href="CustomerSupplierAdd.aspx?type=2"><asp:Label ID="lblNewCustomersSuppliers" runat="server"></asp:Label></a></li>
             </ul>
         </div>
         <table width="100%">

@@ -19,7 +19,9 @@ function onOK() {
 }
 
 // Shell pages with an inner frame frmCommon: the frame opens the first link aimed at it (the tree's root);
-// a shell whose markup holds no such frame gets one after its container.
+// a shell whose markup holds no such frame gets one after its container. The new customer-or-supplier tab
+// (CustomerSupplierAdd), which has no such link, opens a blank form of the type in its address (1 customer,
+// 2 supplier).
 function frmCommon_Load_Init() {
     var f = document.getElementById("frmCommon");
     if (!f) {
@@ -32,6 +34,7 @@ function frmCommon_Load_Init() {
         for (var i = 0; i < links.length; i++) {
             if (links[i].target == "frmCommon") { f.src = links[i].href; break; }
         }
+        if (!f.src) f.src = "CustomerSupplierEdit.aspx" + location.search;
         var box = document.getElementById("container") || document.body;
         box.appendChild(f);
     }
@@ -68,4 +71,19 @@ function OrderEdit(id) {
 // The sales order's delivery rows open that delivery of the order.
 function DeliveryEdit(id, soid) {
     window.location.href = "SalesDeliveryEdit.aspx?id=" + encodeURIComponent(id) + "&soid=" + encodeURIComponent(soid);
+}
+
+// The product list's rows open the product in a window of its own.
+function ProductEdit(id) {
+    window.open("ProductEdit.aspx?productid=" + encodeURIComponent(id), "_blank");
+}
+
+// An order line's amount (read-only) is its quantity times its sales price, worked out as either is typed
+// (to as many decimals as the two have together); it stays empty while either is not a number.
+function textChanged() {
+    var quantity = document.getElementById("txtQuantity").value.trim();
+    var price = document.getElementById("txtSalesPrice").value.trim();
+    var places = function (s) { return (s.split(".")[1] || "").length; };
+    var amount = Number(quantity) * Number(price);
+    document.getElementById("txtAmount").value = quantity && price && !isNaN(amount) ? String(Number(amount.toFixed(places(quantity) + places(price)))) : "";
 }
