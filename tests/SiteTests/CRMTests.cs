@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Text.RegularExpressions;
 using Xunit;
 using static SiteTests.WebSession;
@@ -29,11 +30,11 @@ namespace SiteTests
             return prefix + Guid.NewGuid().ToString("N").Substring(0, 8);
         }
 
-        /// <summary>Adds a customer (or supplier) through the edit page and returns its id.</summary>
-        private static string AddCustomer(WebSession web, string code, string name, bool customer, bool supplier)
+        /// <summary>Adds a customer (or supplier) through the edit page, with a phone number of its own unless one is given, and returns its id.</summary>
+        private static string AddCustomer(WebSession web, string code, string name, bool customer, bool supplier, string phone = null)
         {
             web.Get("CRM/CustomerSupplierEdit.aspx?type=" + (customer ? "1" : "2"));
-            var fields = Fields(web, "txtCustomerCode", code, "txtCustomerName", name, "txtPhone", "0755-1234");
+            var fields = Fields(web, "txtCustomerCode", code, "txtCustomerName", name, "txtPhone", phone ?? Unique("0"));
             if (customer) fields[Name(web, "chkCustomer")] = "on";
             if (supplier) fields[Name(web, "chkSupplier")] = "on";
             web.Post(fields, Name(web, "btnSave"));
@@ -47,6 +48,12 @@ namespace SiteTests
             web.Get("CRM/CustomerManagement.aspx");
             Assert.Contains("CustomersList.aspx?id=0&amp;type=1", web.Html);
             Assert.Contains("All customers", web.Html);
+            Assert.Contains("href=\"CustomerSupplierAdd.aspx?type=1\"", web.Html);
+            // The new-customer tab: its compiled page, with the script that opens the blank form of its type under the tabs.
+            web.Get("CRM/CustomerSupplierAdd.aspx?type=1");
+            Assert.Contains("New customer or supplier", web.Html);
+            Assert.Contains("/Scripts/crm.js", web.Html);
+            Assert.Contains("frmCommon_Load_Init();", web.Html);
 
             string code = Unique("C"), name = Unique("Acme Trading ");
             string id = AddCustomer(web, code, name, true, false);
@@ -75,6 +82,7 @@ namespace SiteTests
             var web = Admin();
             web.Get("CRM/SupplierManagement.aspx");
             Assert.Contains("CustomersList.aspx?id=0&amp;type=2", web.Html);
+            Assert.Contains("href=\"CustomerSupplierAdd.aspx?type=2\"", web.Html);
 
             string tag = Unique("");
             string supplier = "Sup " + tag, customer = "Cus " + tag;
@@ -93,7 +101,7 @@ namespace SiteTests
         }
 
         [Fact]
-        public void SaveRefusesATakenCodeAndARecordThatIsNeitherCustomerNorSupplier()
+        public void SaveRefusesATakenCodeAnEmptyNameAndARecordThatIsNeitherCustomerNorSupplier()
         {
             var web = Admin();
             string code = Unique("D");
@@ -110,6 +118,11 @@ namespace SiteTests
             web.Post(Fields(web, "txtCustomerCode", other, "txtCustomerName", "Nobody " + other), Name(web, "btnSave"));
             Assert.Equal(0L, WebSession.Scalar("SELECT count(*) FROM \"Customer\" WHERE \"CustomerCode\" = $1", other));
             Assert.Contains("Please choose customer, supplier or both.", web.Html);
+
+            web.Get("CRM/CustomerSupplierEdit.aspx?type=1");
+            web.Post(Fields(web, "txtCustomerCode", other, "txtCustomerName", "", "chkCustomer", "on"), Name(web, "btnSave"));
+            Assert.Equal(0L, WebSession.Scalar("SELECT count(*) FROM \"Customer\" WHERE \"CustomerCode\" = $1", other));
+            Assert.Contains("Please enter the customer name.", web.Html);
         }
 
         [Fact]
@@ -170,6 +183,7 @@ namespace SiteTests
             Assert.Equal(12.50m, WebSession.Scalar("SELECT \"SalesPrice\" FROM \"Product\" WHERE \"ProductID\" = $1", id));
 
             web.Get("CRM/ProductsList.aspx?id=0");
+            Assert.Contains("../Scripts/crm.js", web.Html);
             web.Post(new Dictionary<string, string> { { Name(web, "txtKeywords"), name.Substring(10).ToUpperInvariant() } }, Name(web, "btnOK"));
             Assert.Contains(name, web.Html);
 
@@ -179,6 +193,7 @@ namespace SiteTests
             Assert.Equal(name + " XL", WebSession.Scalar("SELECT \"ProductName\" FROM \"Product\" WHERE \"ProductID\" = $1", id));
 
             web.Get("CRM/ProductEdit.aspx?productid=" + id);
+            Assert.Contains("../Scripts/crm.js", web.Html);
             web.Post(new Dictionary<string, string>(), Name(web, "btnDeleteTrue"));
             Assert.Equal(0L, WebSession.Scalar("SELECT count(*) FROM \"Product\" WHERE \"ProductID\" = $1", id));
         }
@@ -328,44 +343,40 @@ namespace SiteTests
             return (string)WebSession.Scalar("SELECT \"ContactID\" FROM \"Contact\" WHERE \"ContactName\" = $1", person);
         }
 
-        /// <summary>Gives customers a phone number of their own (AddCustomer gives every customer the same one).</summary>
-        private static void SetPhone(string phone, params string[] customerIds)
-        {
-            foreach (string id in customerIds)
-                WebSession.Scalar("UPDATE \"ContactInformation\" SET \"Phone\" = $1 WHERE \"ContactInformationID\" = (SELECT \"ContactInformationID\" FROM \"Customer\" WHERE \"CustomerID\" = $2)", phone ?? Unique("0"), id);
-        }
-
         [Fact]
-        public void SimilarCustomerIsMergedIntoTheCurrentOneWithItsContactsAndEvents()
+        public void SimilarCustomerIsMergedIntoTheCurrentOneWithItsContactsEventsAndOrders()
         {
-            var web = Admin();
-            string name = Unique("Twin Trading ");
-            string keptCode = Unique("M"), mergedCode = Unique("M");
-            string keptId = AddCustomer(web, keptCode, name, true, false);
-            string mergedId = AddCustomer(web, mergedCode, name.ToUpperInvariant(), true, false);
-            SetPhone(null, keptId);
-            SetPhone(null, mergedId);
-            string contactId = AddContact(web, mergedId, Unique("Ola "));
-            string topic = Unique("Merged event ");
-            AddEvent(web, mergedCode, topic);
-            string eventId = (string)WebSession.Scalar("SELECT \"EventID\" FROM \"BusinessEvent\" WHERE \"EventTopic\" = $1", topic);
-            Assert.Equal(mergedId, WebSession.Scalar("SELECT \"CustomerID\" FROM \"BusinessEvent\" WHERE \"EventID\" = $1", eventId));
+            AsSalesman(() =>
+            {
+                var web = Admin();
+                string name = Unique("Twin Trading ");
+                string keptCode = Unique("M"), mergedCode = Unique("M");
+                string mergedId = AddCustomer(web, mergedCode, name.ToUpperInvariant(), true, false);
+                string orderId = NewOrder(web, mergedId, name.ToUpperInvariant());
+                string keptId = AddCustomer(web, keptCode, name, true, false);
+                string contactId = AddContact(web, mergedId, Unique("Ola "));
+                string topic = Unique("Merged event ");
+                AddEvent(web, mergedCode, topic);
+                string eventId = (string)WebSession.Scalar("SELECT \"EventID\" FROM \"BusinessEvent\" WHERE \"EventTopic\" = $1", topic);
+                Assert.Equal(mergedId, WebSession.Scalar("SELECT \"CustomerID\" FROM \"BusinessEvent\" WHERE \"EventID\" = $1", eventId));
 
-            web.Get("CRM/CustomerSupplierEdit.aspx?id=" + keptId + "&type=1");
-            web.Post(new Dictionary<string, string>(), Name(web, "btnRepeatCustomerMerger"));
-            Assert.Contains("CustomerMerger.aspx?id=" + keptId, web.Location.ToString());
-            Assert.Equal(keptCode, web.Text("lblCustomerCodeValue1"));
-            Assert.Equal(mergedCode, web.Text("lblCustomerCodeValue2"));
-            Assert.Contains("value=\"" + mergedId + "\"", web.Html);
-            Assert.Contains("id=\"btnMerger\"", web.Html);
+                web.Get("CRM/CustomerSupplierEdit.aspx?id=" + keptId + "&type=1");
+                web.Post(new Dictionary<string, string>(), Name(web, "btnRepeatCustomerMerger"));
+                Assert.Contains("CustomerMerger.aspx?id=" + keptId, web.Location.ToString());
+                Assert.Equal(keptCode, web.Text("lblCustomerCodeValue1"));
+                Assert.Equal(mergedCode, web.Text("lblCustomerCodeValue2"));
+                Assert.Contains("value=\"" + mergedId + "\"", web.Html);
+                Assert.Contains("id=\"btnMerger\"", web.Html);
 
-            web.Post(new Dictionary<string, string>(), "btnMergerTrue");
-            Assert.Contains("CustomerSupplierEdit.aspx?id=" + keptId, web.Location.ToString());
-            Assert.Equal(0L, WebSession.Scalar("SELECT count(*) FROM \"Customer\" WHERE \"CustomerID\" = $1", mergedId));
-            Assert.Equal(keptCode, WebSession.Scalar("SELECT \"CustomerCode\" FROM \"Customer\" WHERE \"CustomerID\" = $1", keptId));
-            Assert.Equal(name, WebSession.Scalar("SELECT \"CustomerName\" FROM \"Customer\" WHERE \"CustomerID\" = $1", keptId));
-            Assert.Equal(keptId, WebSession.Scalar("SELECT \"CustomerID\" FROM \"Contact\" WHERE \"ContactID\" = $1", contactId));
-            Assert.Equal(keptId, WebSession.Scalar("SELECT \"CustomerID\" FROM \"BusinessEvent\" WHERE \"EventID\" = $1", eventId));
+                web.Post(new Dictionary<string, string>(), "btnMergerTrue");
+                Assert.Contains("CustomerSupplierEdit.aspx?id=" + keptId, web.Location.ToString());
+                Assert.Equal(0L, WebSession.Scalar("SELECT count(*) FROM \"Customer\" WHERE \"CustomerID\" = $1", mergedId));
+                Assert.Equal(keptCode, WebSession.Scalar("SELECT \"CustomerCode\" FROM \"Customer\" WHERE \"CustomerID\" = $1", keptId));
+                Assert.Equal(name, WebSession.Scalar("SELECT \"CustomerName\" FROM \"Customer\" WHERE \"CustomerID\" = $1", keptId));
+                Assert.Equal(keptId, WebSession.Scalar("SELECT \"CustomerID\" FROM \"Contact\" WHERE \"ContactID\" = $1", contactId));
+                Assert.Equal(keptId, WebSession.Scalar("SELECT \"CustomerID\" FROM \"BusinessEvent\" WHERE \"EventID\" = $1", eventId));
+                Assert.Equal(keptId, WebSession.Scalar("SELECT \"ClientCompany\" FROM \"SalesOrder\" WHERE \"SalesOrderID\" = $1", orderId));
+            });
         }
 
         [Fact]
@@ -373,10 +384,9 @@ namespace SiteTests
         {
             var web = Admin();
             string phone = "0" + Guid.NewGuid().ToString("N").Substring(0, 9);
-            string keptId = AddCustomer(web, Unique("S"), Unique("Phone owner "), true, false);
-            string firstId = AddCustomer(web, Unique("S"), Unique("Phone twin "), true, false);
-            string secondId = AddCustomer(web, Unique("S"), Unique("Phone triplet "), true, false);
-            SetPhone(phone, keptId, firstId, secondId);
+            string keptId = AddCustomer(web, Unique("S"), Unique("Phone owner "), true, false, phone);
+            string firstId = AddCustomer(web, Unique("S"), Unique("Phone twin "), true, false, phone);
+            string secondId = AddCustomer(web, Unique("S"), Unique("Phone triplet "), true, false, phone);
 
             web.Get("CRM/CustomerMerger.aspx?id=" + keptId + "&type=1");
             Assert.Contains("value=\"" + firstId + "\"", web.Html);
@@ -388,7 +398,6 @@ namespace SiteTests
             Assert.Equal(1L, WebSession.Scalar("SELECT count(*) FROM \"Customer\" WHERE \"CustomerID\" = $1", firstId));
 
             string loneId = AddCustomer(web, Unique("L"), Unique("Lone customer "), true, false);
-            SetPhone(null, loneId);
             web.Get("CRM/CustomerMerger.aspx?id=" + loneId + "&type=1");
             Assert.Equal("No similar customer to combine was found.", web.Text("lblCustomer"));
             Assert.DoesNotContain("id=\"btnMerger\"", web.Html);
@@ -465,21 +474,22 @@ namespace SiteTests
             }
         }
 
-        /// <summary>Makes the administrator a salesman (a role of type "sal") while the action runs.</summary>
+        /// <summary>Makes the administrator a member of the preset salesman role (the role of type "sal") through the role's page while the action runs.</summary>
         private static void AsSalesman(Action action)
         {
             string admin = (string)WebSession.Scalar("SELECT \"EndUserID\" FROM \"EndUser\" WHERE \"EndUserCode\" = 'admin'");
-            string role = Guid.NewGuid().ToString();
-            WebSession.Scalar("INSERT INTO \"Role\" (\"RoleID\", \"RoleName1\", \"RoleName2\", \"RoleName3\", \"RoleName4\", \"RoleName5\", \"RoleType\") VALUES ($1, 'Sales', 'Sales', 'Sales', 'Sales', 'Sales', 'sal')", role);
-            WebSession.Scalar("INSERT INTO \"RoleMember\" (\"RoleID\", \"EndUserID\") VALUES ($1, $2)", role, admin);
+            string role = (string)WebSession.Scalar("SELECT \"RoleID\" FROM \"Role\" WHERE \"RoleType\" = 'sal'");
+            var web = Admin();
+            web.Get("Administration/RoleEdit.aspx?id=" + role);
+            web.Post(new Dictionary<string, string> { { "hidRoleMember", admin + "," } }, "btnSave2");
             try
             {
                 action();
             }
             finally
             {
-                WebSession.Scalar("DELETE FROM \"RoleMember\" WHERE \"RoleID\" = $1", role);
-                WebSession.Scalar("DELETE FROM \"Role\" WHERE \"RoleID\" = $1", role);
+                web.Get("Administration/RoleEdit.aspx?id=" + role);
+                web.Post(new Dictionary<string, string> { { "hidRoleMember", "" } }, "btnSave2");
             }
         }
 
@@ -494,12 +504,32 @@ namespace SiteTests
             web.Post(Fields(web, idValues), "btnSave");
         }
 
-        /// <summary>Gives an order one line of a new product (an order without lines cannot be set final).</summary>
-        private static void AddOrderLine(string orderId, decimal quantity, decimal price)
+        /// <summary>Saves a new draft order of the customer through the order page, the administrator its salesman, and returns its id.</summary>
+        private static string NewOrder(WebSession web, string customerId, string customerName, string paidAmount = "0")
         {
-            string product = Guid.NewGuid().ToString();
-            WebSession.Scalar("INSERT INTO \"Product\" (\"ProductID\", \"ProductCode\", \"ProductName\", \"SalesPrice\") VALUES ($1, $2, $2, $3)", product, Unique("L"), price);
-            WebSession.Scalar("INSERT INTO \"SalesOrderContent\" (\"SalesOrderContentID\", \"SalesOrderID\", \"ProductID\", \"Quantity\", \"SystemPrice\", \"SalesPrice\", \"Amount\") VALUES ($1, $2, $3, $4, $5, $5, $4 * $5)", Guid.NewGuid().ToString(), orderId, product, quantity, price);
+            string admin = (string)WebSession.Scalar("SELECT \"EndUserID\" FROM \"EndUser\" WHERE \"EndUserCode\" = 'admin'");
+            SaveNewOrder(web, customerName, "dropSalesman", admin, "txtPaidAmount", paidAmount);
+            return (string)WebSession.Scalar("SELECT \"SalesOrderID\" FROM \"SalesOrder\" WHERE \"ClientCompany\" = $1 ORDER BY \"CreateTime\" DESC LIMIT 1", customerId);
+        }
+
+        /// <summary>Adds a product of this price through the product page and returns its name.</summary>
+        private static string AddProduct(WebSession web, decimal price)
+        {
+            string name = Unique("Line lamp ");
+            web.Get("CRM/ProductEdit.aspx");
+            web.Post(Fields(web, "txtProductCode", Unique("L"), "txtProductName", name, "txtSalesPrice", price.ToString(CultureInfo.InvariantCulture)), Name(web, "btnSave"));
+            return name;
+        }
+
+        /// <summary>Gives a draft order a line of a new product through the order-line page (the amount posted as its script works it out) and returns the line's id.</summary>
+        private static string AddOrderLine(WebSession web, string orderId, decimal quantity, decimal price)
+        {
+            string product = AddProduct(web, price);
+            web.Get("CRM/SalesOrderContentEdit.aspx?soid=" + orderId);
+            web.Post(new Dictionary<string, string> { { "txtKeywords", product } }, "btnSearch");
+            web.PostBack("__Page", "GridViewClick:0");
+            web.Post(new Dictionary<string, string> { { "txtQuantity", quantity.ToString(CultureInfo.InvariantCulture) }, { "txtAmount", (quantity * price).ToString(CultureInfo.InvariantCulture) } }, "btnSave");
+            return (string)WebSession.Scalar("SELECT c.\"SalesOrderContentID\" FROM \"SalesOrderContent\" c JOIN \"Product\" p ON p.\"ProductID\" = c.\"ProductID\" WHERE p.\"ProductName\" = $1", product);
         }
 
         [Fact]
@@ -535,10 +565,9 @@ namespace SiteTests
                 Assert.Equal("Not so rush", WebSession.Scalar("SELECT \"Remark\" FROM \"SalesOrder\" WHERE \"SalesOrderID\" = $1", id));
                 Assert.Equal(number, WebSession.Scalar("SELECT \"SalesOrderNo\" FROM \"SalesOrder\" WHERE \"SalesOrderID\" = $1", id));
 
+                string product = AddProduct(web, 2.5m);
                 web.Get("CRM/SalesOrderEdit.aspx?id=" + id);
                 Assert.DoesNotContain("name=\"btnSetFinal\"", web.Html);
-                string product = Unique("Order lamp ");
-                WebSession.Scalar("INSERT INTO \"Product\" (\"ProductID\", \"ProductCode\", \"ProductName\", \"SalesPrice\") VALUES ($1, $2, $3, 2.5)", Guid.NewGuid().ToString(), Unique("L"), product);
                 web.Post(new Dictionary<string, string>(), "btnAddSaleItems");
                 Assert.Contains("SalesOrderContentEdit.aspx?soid=" + id, web.Location.ToString());
                 Assert.Contains(number, web.Html);
@@ -592,7 +621,7 @@ namespace SiteTests
 
                 SaveNewOrder(web, name, "dropSalesman", admin, "txtPaidAmount", "0");
                 string id = (string)WebSession.Scalar("SELECT \"SalesOrderID\" FROM \"SalesOrder\" WHERE \"ClientCompany\" = $1", customerId);
-                AddOrderLine(id, 1, 5);
+                AddOrderLine(web, id, 1, 5);
                 web.Get("CRM/SalesOrderEdit.aspx?id=" + id);
                 web.Post(new Dictionary<string, string>(), "btnSetFinal");
                 web.Post(new Dictionary<string, string>(), "btnAudit");
@@ -609,129 +638,182 @@ namespace SiteTests
         [Fact]
         public void SalesOrderLineNeedsAProductAndANumericPrice()
         {
-            var web = Admin();
-            string admin = (string)WebSession.Scalar("SELECT \"EndUserID\" FROM \"EndUser\" WHERE \"EndUserCode\" = 'admin'");
-            string order = Guid.NewGuid().ToString(), product = Unique("Rule lamp ");
-            WebSession.Scalar("INSERT INTO \"SalesOrder\" (\"SalesOrderID\", \"SalesOrderNo\", \"OrderStatus\", \"Creator\", \"CreateTime\", \"SaleDate\", \"DeliveryDeadline\", \"AuditTime\", \"DeliveryTime\") VALUES ($1, $2, 1, $3, now(), now(), now(), now(), now())", order, Unique("SO-R-"), admin);
-            WebSession.Scalar("INSERT INTO \"Product\" (\"ProductID\", \"ProductCode\", \"ProductName\", \"SalesPrice\") VALUES ($1, $2, $3, 4)", Guid.NewGuid().ToString(), Unique("L"), product);
+            AsSalesman(() =>
+            {
+                var web = Admin();
+                string name = Unique("Line rule customer ");
+                string order = NewOrder(web, AddCustomer(web, Unique("R"), name, true, false), name);
+                string product = AddProduct(web, 4);
 
-            web.Get("CRM/SalesOrderContentEdit.aspx?soid=" + order);
-            web.Post(new Dictionary<string, string> { { "txtQuantity", "1" }, { "txtSalesPrice", "4" }, { "txtAmount", "4" } }, "btnSave");
-            Assert.Equal(0L, WebSession.Scalar("SELECT count(*) FROM \"SalesOrderContent\" WHERE \"SalesOrderID\" = $1", order));
+                web.Get("CRM/SalesOrderContentEdit.aspx?soid=" + order);
+                web.Post(new Dictionary<string, string> { { "txtQuantity", "1" }, { "txtSalesPrice", "4" }, { "txtAmount", "4" } }, "btnSave");
+                Assert.Equal(0L, WebSession.Scalar("SELECT count(*) FROM \"SalesOrderContent\" WHERE \"SalesOrderID\" = $1", order));
 
-            web.Post(new Dictionary<string, string> { { "txtKeywords", product } }, "btnSearch");
-            web.PostBack("__Page", "GridViewClick:0");
-            web.Post(new Dictionary<string, string> { { "txtQuantity", "1" }, { "txtSalesPrice", "four" }, { "txtAmount", "4" } }, "btnSave");
-            Assert.Equal(0L, WebSession.Scalar("SELECT count(*) FROM \"SalesOrderContent\" WHERE \"SalesOrderID\" = $1", order));
-            Assert.Contains("Please enter a number.", web.Html);
+                web.Post(new Dictionary<string, string> { { "txtKeywords", product } }, "btnSearch");
+                web.PostBack("__Page", "GridViewClick:0");
+                web.Post(new Dictionary<string, string> { { "txtQuantity", "1" }, { "txtSalesPrice", "four" }, { "txtAmount", "4" } }, "btnSave");
+                Assert.Equal(0L, WebSession.Scalar("SELECT count(*) FROM \"SalesOrderContent\" WHERE \"SalesOrderID\" = $1", order));
+                Assert.Contains("Please enter a number.", web.Html);
 
-            web.Post(new Dictionary<string, string> { { "txtQuantity", "2" }, { "txtSalesPrice", "4" }, { "txtAmount", "8" } }, "btnSave");
-            Assert.Equal(8m, WebSession.Scalar("SELECT \"Amount\" FROM \"SalesOrder\" WHERE \"SalesOrderID\" = $1", order));
+                web.Post(new Dictionary<string, string> { { "txtQuantity", "2" }, { "txtSalesPrice", "4" }, { "txtAmount", "8" } }, "btnSave");
+                Assert.Equal(8m, WebSession.Scalar("SELECT \"Amount\" FROM \"SalesOrder\" WHERE \"SalesOrderID\" = $1", order));
+            });
+        }
+
+        [Fact]
+        public void LineAndOrderAreDeletedWhileTheOrderIsADraftOnly()
+        {
+            AsSalesman(() =>
+            {
+                var web = Admin();
+                string name = Unique("Deleting customer ");
+                string order = NewOrder(web, AddCustomer(web, Unique("X"), name, true, false), name);
+                string first = AddOrderLine(web, order, 3, 2.5m);
+                string second = AddOrderLine(web, order, 2, 4);
+                Assert.Equal(15.5m, WebSession.Scalar("SELECT \"Amount\" FROM \"SalesOrder\" WHERE \"SalesOrderID\" = $1", order));
+
+                web.Get("CRM/SalesOrderContentEdit.aspx?id=" + first + "&soid=" + order);
+                Assert.Contains("id=\"btnDelete\"", web.Html);
+                web.Post(new Dictionary<string, string>(), "btnDeleteTrue");
+                Assert.Equal(0L, WebSession.Scalar("SELECT count(*) FROM \"SalesOrderContent\" WHERE \"SalesOrderContentID\" = $1", first));
+                Assert.Equal(2m, WebSession.Scalar("SELECT \"Quantity\" FROM \"SalesOrder\" WHERE \"SalesOrderID\" = $1", order));
+                Assert.Equal(8m, WebSession.Scalar("SELECT \"Amount\" FROM \"SalesOrder\" WHERE \"SalesOrderID\" = $1", order));
+
+                web.Get("CRM/SalesOrderEdit.aspx?id=" + order);
+                web.Post(new Dictionary<string, string>(), "btnSetFinal");
+                Assert.DoesNotContain("id=\"btnDelete\"", web.Html);
+                web.Post(new Dictionary<string, string>(), "btnDeleteTrue");
+                Assert.Equal(1L, WebSession.Scalar("SELECT count(*) FROM \"SalesOrder\" WHERE \"SalesOrderID\" = $1", order));
+                web.Get("CRM/SalesOrderContentEdit.aspx?id=" + second + "&soid=" + order);
+                Assert.DoesNotContain("id=\"btnDelete\"", web.Html);
+                web.Post(new Dictionary<string, string>(), "btnDeleteTrue");
+                Assert.Equal(1L, WebSession.Scalar("SELECT count(*) FROM \"SalesOrderContent\" WHERE \"SalesOrderContentID\" = $1", second));
+
+                web.Get("CRM/SalesOrderEdit.aspx?id=" + order);
+                web.Post(new Dictionary<string, string>(), "btnRestoreDraft");
+                Assert.Contains("id=\"btnDelete\"", web.Html);
+                web.Post(new Dictionary<string, string>(), "btnDeleteTrue");
+                Assert.Contains("window.close()", web.Html);
+                Assert.Equal(0L, WebSession.Scalar("SELECT count(*) FROM \"SalesOrder\" WHERE \"SalesOrderID\" = $1", order));
+                Assert.Equal(0L, WebSession.Scalar("SELECT count(*) FROM \"SalesOrderContent\" WHERE \"SalesOrderID\" = $1", order));
+            });
         }
 
         [Fact]
         public void DeliveriesOfAnAuditedOrderCountOnceAuditedAndShipTheOrderWhenAllIsDelivered()
         {
-            var web = Admin();
-            string admin = (string)WebSession.Scalar("SELECT \"EndUserID\" FROM \"EndUser\" WHERE \"EndUserCode\" = 'admin'");
-            string order = Guid.NewGuid().ToString(), number = Unique("SO-V-");
-            WebSession.Scalar("INSERT INTO \"SalesOrder\" (\"SalesOrderID\", \"SalesOrderNo\", \"OrderStatus\", \"Creator\", \"CreateTime\", \"SaleDate\", \"DeliveryDeadline\", \"AuditTime\", \"DeliveryTime\") VALUES ($1, $2, 3, $3, now(), now(), now(), now(), now())", order, number, admin);
-            AddOrderLine(order, 3, 4);
-            string line = (string)WebSession.Scalar("SELECT \"SalesOrderContentID\" FROM \"SalesOrderContent\" WHERE \"SalesOrderID\" = $1", order);
+            AsSalesman(() =>
+            {
+                var web = Admin();
+                string name = Unique("Delivery customer ");
+                string order = NewOrder(web, AddCustomer(web, Unique("V"), name, true, false), name);
+                string line = AddOrderLine(web, order, 3, 4);
+                string number = (string)WebSession.Scalar("SELECT \"SalesOrderNo\" FROM \"SalesOrder\" WHERE \"SalesOrderID\" = $1", order);
+                web.Get("CRM/SalesOrderEdit.aspx?id=" + order);
+                web.Post(new Dictionary<string, string>(), "btnSetFinal");
+                web.Post(new Dictionary<string, string>(), "btnAudit");
 
-            web.Get("CRM/SalesOrderEdit.aspx?id=" + order);
-            web.Post(new Dictionary<string, string>(), "btnDelivery");
-            Assert.Contains("SalesDeliveryEdit.aspx?soid=" + order, web.Location.ToString());
-            Assert.Contains(number, web.Html);
-            web.PostBack("__Page", "GridViewClick:0");
-            web.Post(new Dictionary<string, string> { { "txtDeliveryQuantity", "two" } }, "btnSave");
-            Assert.Equal(0L, WebSession.Scalar("SELECT count(*) FROM \"SalesDelivery\" WHERE \"SalesOrderContentID\" = $1", line));
-            web.Post(new Dictionary<string, string> { { "txtDeliveryQuantity", "2" }, { "txtRemark", "First box" } }, "btnSave");
-            string first = (string)WebSession.Scalar("SELECT \"SalesDeliveryID\" FROM \"SalesDelivery\" WHERE \"SalesOrderContentID\" = $1", line);
-            Assert.NotNull(first);
-            Assert.Equal(0m, WebSession.Scalar("SELECT \"QuantityDelivered\" FROM \"SalesOrderContent\" WHERE \"SalesOrderContentID\" = $1", line));
+                web.Get("CRM/SalesOrderEdit.aspx?id=" + order);
+                web.Post(new Dictionary<string, string>(), "btnDelivery");
+                Assert.Contains("SalesDeliveryEdit.aspx?soid=" + order, web.Location.ToString());
+                Assert.Contains(number, web.Html);
+                web.PostBack("__Page", "GridViewClick:0");
+                web.Post(new Dictionary<string, string> { { "txtDeliveryQuantity", "two" } }, "btnSave");
+                Assert.Equal(0L, WebSession.Scalar("SELECT count(*) FROM \"SalesDelivery\" WHERE \"SalesOrderContentID\" = $1", line));
+                web.Post(new Dictionary<string, string> { { "txtDeliveryQuantity", "2" }, { "txtRemark", "First box" } }, "btnSave");
+                string first = (string)WebSession.Scalar("SELECT \"SalesDeliveryID\" FROM \"SalesDelivery\" WHERE \"SalesOrderContentID\" = $1", line);
+                Assert.NotNull(first);
+                Assert.Equal(0m, WebSession.Scalar("SELECT \"QuantityDelivered\" FROM \"SalesOrderContent\" WHERE \"SalesOrderContentID\" = $1", line));
 
-            web.Get("CRM/SalesDeliveryEdit.aspx?soid=" + order + "&id=" + first);
-            Assert.Contains("name=\"btnDelete\"", web.Html);
-            web.Post(new Dictionary<string, string>(), "btnAudit");
-            Assert.Equal(2m, WebSession.Scalar("SELECT \"QuantityDelivered\" FROM \"SalesOrderContent\" WHERE \"SalesOrderContentID\" = $1", line));
-            Assert.Equal(3, WebSession.Scalar("SELECT \"OrderStatus\" FROM \"SalesOrder\" WHERE \"SalesOrderID\" = $1", order));
-            Assert.DoesNotContain("name=\"btnDelete\"", web.Html);
-            Assert.DoesNotContain("name=\"btnAudit\"", web.Html);
+                web.Get("CRM/SalesDeliveryEdit.aspx?soid=" + order + "&id=" + first);
+                Assert.Contains("name=\"btnDelete\"", web.Html);
+                web.Post(new Dictionary<string, string>(), "btnAudit");
+                Assert.Equal(2m, WebSession.Scalar("SELECT \"QuantityDelivered\" FROM \"SalesOrderContent\" WHERE \"SalesOrderContentID\" = $1", line));
+                Assert.Equal(3, WebSession.Scalar("SELECT \"OrderStatus\" FROM \"SalesOrder\" WHERE \"SalesOrderID\" = $1", order));
+                Assert.DoesNotContain("name=\"btnDelete\"", web.Html);
+                Assert.DoesNotContain("name=\"btnAudit\"", web.Html);
 
-            web.Post(new Dictionary<string, string>(), "btnContinuedDelivery");
-            web.PostBack("__Page", "GridViewClick:0");
-            web.Post(new Dictionary<string, string> { { "txtDeliveryQuantity", "1" } }, "btnSave");
-            string second = (string)WebSession.Scalar("SELECT \"SalesDeliveryID\" FROM \"SalesDelivery\" WHERE \"SalesOrderContentID\" = $1 AND NOT \"IsAudited\"", line);
-            web.Get("CRM/SalesDeliveryEdit.aspx?soid=" + order + "&id=" + second);
-            web.Post(new Dictionary<string, string>(), "btnAudit");
-            Assert.Equal(3m, WebSession.Scalar("SELECT \"QuantityDelivered\" FROM \"SalesOrderContent\" WHERE \"SalesOrderContentID\" = $1", line));
-            Assert.Equal(4, WebSession.Scalar("SELECT \"OrderStatus\" FROM \"SalesOrder\" WHERE \"SalesOrderID\" = $1", order));
-            web.Get("CRM/SalesOrderEdit.aspx?id=" + order);
-            Assert.Contains("Shipped", web.Text("lblOrderStatus"));
-            Assert.DoesNotContain("name=\"btnAntiaudit\"", web.Html);
+                web.Post(new Dictionary<string, string>(), "btnContinuedDelivery");
+                web.PostBack("__Page", "GridViewClick:0");
+                web.Post(new Dictionary<string, string> { { "txtDeliveryQuantity", "1" } }, "btnSave");
+                string second = (string)WebSession.Scalar("SELECT \"SalesDeliveryID\" FROM \"SalesDelivery\" WHERE \"SalesOrderContentID\" = $1 AND NOT \"IsAudited\"", line);
+                web.Get("CRM/SalesDeliveryEdit.aspx?soid=" + order + "&id=" + second);
+                web.Post(new Dictionary<string, string>(), "btnAudit");
+                Assert.Equal(3m, WebSession.Scalar("SELECT \"QuantityDelivered\" FROM \"SalesOrderContent\" WHERE \"SalesOrderContentID\" = $1", line));
+                Assert.Equal(4, WebSession.Scalar("SELECT \"OrderStatus\" FROM \"SalesOrder\" WHERE \"SalesOrderID\" = $1", order));
+                web.Get("CRM/SalesOrderEdit.aspx?id=" + order);
+                Assert.Contains("Shipped", web.Text("lblOrderStatus"));
+                Assert.DoesNotContain("name=\"btnAntiaudit\"", web.Html);
 
-            web.Get("CRM/SalesDeliveryEdit.aspx?soid=" + order + "&id=" + second);
-            web.Post(new Dictionary<string, string>(), "btnAntiaudit");
-            Assert.Equal(2m, WebSession.Scalar("SELECT \"QuantityDelivered\" FROM \"SalesOrderContent\" WHERE \"SalesOrderContentID\" = $1", line));
-            Assert.Equal(3, WebSession.Scalar("SELECT \"OrderStatus\" FROM \"SalesOrder\" WHERE \"SalesOrderID\" = $1", order));
+                web.Get("CRM/SalesDeliveryEdit.aspx?soid=" + order + "&id=" + second);
+                web.Post(new Dictionary<string, string>(), "btnAntiaudit");
+                Assert.Equal(2m, WebSession.Scalar("SELECT \"QuantityDelivered\" FROM \"SalesOrderContent\" WHERE \"SalesOrderContentID\" = $1", line));
+                Assert.Equal(3, WebSession.Scalar("SELECT \"OrderStatus\" FROM \"SalesOrder\" WHERE \"SalesOrderID\" = $1", order));
+            });
         }
 
         [Fact]
         public void SalesReceiptGoesFromDraftToReceivedIntoTheCompanyAccountAndCollectsTheOrder()
         {
-            var web = Admin();
-            string admin = (string)WebSession.Scalar("SELECT \"EndUserID\" FROM \"EndUser\" WHERE \"EndUserCode\" = 'admin'");
-            string customer = AddCustomer(web, Unique("P"), Unique("Paying customer "), true, false);
-            string order = Guid.NewGuid().ToString(), own = Guid.NewGuid().ToString(), theirs = Guid.NewGuid().ToString();
-            WebSession.Scalar("INSERT INTO \"SalesOrder\" (\"SalesOrderID\", \"SalesOrderNo\", \"OrderStatus\", \"ClientCompany\", \"Creator\", \"CreateTime\", \"SaleDate\", \"DeliveryDeadline\", \"AuditTime\", \"DeliveryTime\", \"PaidAmount\") VALUES ($1, $2, 3, $3, $4, now(), now(), now(), now(), now(), 10)", order, Unique("SO-P-"), customer, admin);
-            const string addAccount = "INSERT INTO \"BankAccount\" (\"BankAccountID\", \"AccountNumber\", \"DepositBank\", \"CustomerName\", \"AccountStatus\", \"ParentID\", \"CorporateAccount\") VALUES ($1, $2, 'Test bank', 'Test', 1, $3, true)";
-            WebSession.Scalar(addAccount, own, Unique("A"), "00000000-0000-0000-0000-000000000000");
-            WebSession.Scalar(addAccount, theirs, Unique("B"), customer);
-            try
+            AsSalesman(() =>
             {
+                var web = Admin();
+                string name = Unique("Paying customer ");
+                string customer = AddCustomer(web, Unique("P"), name, true, false);
+                string order = NewOrder(web, customer, name, "10");
+                string own = Guid.NewGuid().ToString(), theirs = Guid.NewGuid().ToString();
+                AddOrderLine(web, order, 1, 10);
                 web.Get("CRM/SalesOrderEdit.aspx?id=" + order);
-                web.Post(new Dictionary<string, string>(), "btnCreateReceipt");
-                Assert.Contains("SalesReceiptEdit.aspx?soid=" + order, web.Location.ToString());
-                web.Post(new Dictionary<string, string> { { "txtAmount", "ten" }, { "dropAccountReceivable", own }, { "dropOtherBankAccount", theirs } }, "btnSave");
-                Assert.Equal(0L, WebSession.Scalar("SELECT count(*) FROM \"SalesReceipt\" WHERE \"SalesOrderID\" = $1", order));
-                Assert.Contains("Please enter a number.", web.Html);
-
-                web.Post(new Dictionary<string, string> { { "txtAmount", "10" }, { "comboAbstract", "First instalment" }, { "dropAccountReceivable", own }, { "dropOtherBankAccount", theirs } }, "btnSave");
-                string receipt = (string)WebSession.Scalar("SELECT \"SalesReceiptID\" FROM \"SalesReceipt\" WHERE \"SalesOrderID\" = $1", order);
-                Assert.NotNull(receipt);
-                Assert.Equal(1, WebSession.Scalar("SELECT \"OrderStatus\" FROM \"SalesReceipt\" WHERE \"SalesReceiptID\" = $1", receipt));
-                Assert.Equal("First instalment", WebSession.Scalar("SELECT \"Abstract\" FROM \"SalesReceipt\" WHERE \"SalesReceiptID\" = $1", receipt));
-                Assert.Equal(own, WebSession.Scalar("SELECT \"AccountReceivable\" FROM \"SalesReceipt\" WHERE \"SalesReceiptID\" = $1", receipt));
-
-                web.Post(new Dictionary<string, string> { { "txtAmount", "10" } }, "btnSaveAsFinal");
-                Assert.Equal(2, WebSession.Scalar("SELECT \"OrderStatus\" FROM \"SalesReceipt\" WHERE \"SalesReceiptID\" = $1", receipt));
-                Assert.DoesNotContain("name=\"btnSave\"", web.Html);
+                web.Post(new Dictionary<string, string>(), "btnSetFinal");
                 web.Post(new Dictionary<string, string>(), "btnAudit");
-                Assert.Equal(3, WebSession.Scalar("SELECT \"OrderStatus\" FROM \"SalesReceipt\" WHERE \"SalesReceiptID\" = $1", receipt));
-                web.Post(new Dictionary<string, string>(), "btnReceiving");
-                Assert.Equal(5, WebSession.Scalar("SELECT \"OrderStatus\" FROM \"SalesReceipt\" WHERE \"SalesReceiptID\" = $1", receipt));
-                Assert.Equal(10m, WebSession.Scalar("SELECT \"AccountBalance\" FROM \"BankAccount\" WHERE \"BankAccountID\" = $1", own));
-                Assert.Equal(10m, WebSession.Scalar("SELECT \"ReceivedAmount\" FROM \"SalesOrder\" WHERE \"SalesOrderID\" = $1", order));
-                Assert.Equal(true, WebSession.Scalar("SELECT \"CompleteCollection\" FROM \"SalesOrder\" WHERE \"SalesOrderID\" = $1", order));
-                Assert.Equal("SREC", WebSession.Scalar("SELECT \"BusinessType\" FROM \"BankStatement\" WHERE \"BusinessID\" = $1", receipt));
-                Assert.DoesNotContain("name=\"btnAntiaudit\"", web.Html);
+                const string addAccount = "INSERT INTO \"BankAccount\" (\"BankAccountID\", \"AccountNumber\", \"DepositBank\", \"CustomerName\", \"AccountStatus\", \"ParentID\", \"CorporateAccount\") VALUES ($1, $2, 'Test bank', 'Test', 1, $3, true)";
+                WebSession.Scalar(addAccount, own, Unique("A"), "00000000-0000-0000-0000-000000000000");
+                WebSession.Scalar(addAccount, theirs, Unique("B"), customer);
+                try
+                {
+                    web.Get("CRM/SalesOrderEdit.aspx?id=" + order);
+                    web.Post(new Dictionary<string, string>(), "btnCreateReceipt");
+                    Assert.Contains("SalesReceiptEdit.aspx?soid=" + order, web.Location.ToString());
+                    web.Post(new Dictionary<string, string> { { "txtAmount", "ten" }, { "dropAccountReceivable", own }, { "dropOtherBankAccount", theirs } }, "btnSave");
+                    Assert.Equal(0L, WebSession.Scalar("SELECT count(*) FROM \"SalesReceipt\" WHERE \"SalesOrderID\" = $1", order));
+                    Assert.Contains("Please enter a number.", web.Html);
 
-                web.Get("CRM/SalesOrderEdit.aspx?id=" + order);
-                Assert.Contains("Get receivables", web.Text("lblOrderStatus"));
+                    web.Post(new Dictionary<string, string> { { "txtAmount", "10" }, { "comboAbstract", "First instalment" }, { "dropAccountReceivable", own }, { "dropOtherBankAccount", theirs } }, "btnSave");
+                    string receipt = (string)WebSession.Scalar("SELECT \"SalesReceiptID\" FROM \"SalesReceipt\" WHERE \"SalesOrderID\" = $1", order);
+                    Assert.NotNull(receipt);
+                    Assert.Equal(1, WebSession.Scalar("SELECT \"OrderStatus\" FROM \"SalesReceipt\" WHERE \"SalesReceiptID\" = $1", receipt));
+                    Assert.Equal("First instalment", WebSession.Scalar("SELECT \"Abstract\" FROM \"SalesReceipt\" WHERE \"SalesReceiptID\" = $1", receipt));
+                    Assert.Equal(own, WebSession.Scalar("SELECT \"AccountReceivable\" FROM \"SalesReceipt\" WHERE \"SalesReceiptID\" = $1", receipt));
 
-                web.Get("CRM/SalesReceiptEdit.aspx?soid=" + order + "&id=" + receipt);
-                web.Post(new Dictionary<string, string>(), "btnAntireceiving");
-                Assert.Equal(3, WebSession.Scalar("SELECT \"OrderStatus\" FROM \"SalesReceipt\" WHERE \"SalesReceiptID\" = $1", receipt));
-                Assert.Equal(0m, WebSession.Scalar("SELECT \"AccountBalance\" FROM \"BankAccount\" WHERE \"BankAccountID\" = $1", own));
-                Assert.Equal(0m, WebSession.Scalar("SELECT \"ReceivedAmount\" FROM \"SalesOrder\" WHERE \"SalesOrderID\" = $1", order));
-                Assert.Equal(false, WebSession.Scalar("SELECT \"CompleteCollection\" FROM \"SalesOrder\" WHERE \"SalesOrderID\" = $1", order));
-            }
-            finally
-            {
-                WebSession.Scalar("DELETE FROM \"BankStatement\" WHERE \"BankAccountID\" IN ($1, $2)", own, theirs);
-                WebSession.Scalar("DELETE FROM \"BankAccount\" WHERE \"BankAccountID\" IN ($1, $2)", own, theirs);
-            }
+                    web.Post(new Dictionary<string, string> { { "txtAmount", "10" } }, "btnSaveAsFinal");
+                    Assert.Equal(2, WebSession.Scalar("SELECT \"OrderStatus\" FROM \"SalesReceipt\" WHERE \"SalesReceiptID\" = $1", receipt));
+                    Assert.DoesNotContain("name=\"btnSave\"", web.Html);
+                    web.Post(new Dictionary<string, string>(), "btnAudit");
+                    Assert.Equal(3, WebSession.Scalar("SELECT \"OrderStatus\" FROM \"SalesReceipt\" WHERE \"SalesReceiptID\" = $1", receipt));
+                    web.Post(new Dictionary<string, string>(), "btnReceiving");
+                    Assert.Equal(5, WebSession.Scalar("SELECT \"OrderStatus\" FROM \"SalesReceipt\" WHERE \"SalesReceiptID\" = $1", receipt));
+                    Assert.Equal(10m, WebSession.Scalar("SELECT \"AccountBalance\" FROM \"BankAccount\" WHERE \"BankAccountID\" = $1", own));
+                    Assert.Equal(10m, WebSession.Scalar("SELECT \"ReceivedAmount\" FROM \"SalesOrder\" WHERE \"SalesOrderID\" = $1", order));
+                    Assert.Equal(true, WebSession.Scalar("SELECT \"CompleteCollection\" FROM \"SalesOrder\" WHERE \"SalesOrderID\" = $1", order));
+                    Assert.Equal("SREC", WebSession.Scalar("SELECT \"BusinessType\" FROM \"BankStatement\" WHERE \"BusinessID\" = $1", receipt));
+                    Assert.DoesNotContain("name=\"btnAntiaudit\"", web.Html);
+
+                    web.Get("CRM/SalesOrderEdit.aspx?id=" + order);
+                    Assert.Contains("Get receivables", web.Text("lblOrderStatus"));
+
+                    web.Get("CRM/SalesReceiptEdit.aspx?soid=" + order + "&id=" + receipt);
+                    web.Post(new Dictionary<string, string>(), "btnAntireceiving");
+                    Assert.Equal(3, WebSession.Scalar("SELECT \"OrderStatus\" FROM \"SalesReceipt\" WHERE \"SalesReceiptID\" = $1", receipt));
+                    Assert.Equal(0m, WebSession.Scalar("SELECT \"AccountBalance\" FROM \"BankAccount\" WHERE \"BankAccountID\" = $1", own));
+                    Assert.Equal(0m, WebSession.Scalar("SELECT \"ReceivedAmount\" FROM \"SalesOrder\" WHERE \"SalesOrderID\" = $1", order));
+                    Assert.Equal(false, WebSession.Scalar("SELECT \"CompleteCollection\" FROM \"SalesOrder\" WHERE \"SalesOrderID\" = $1", order));
+                }
+                finally
+                {
+                    WebSession.Scalar("DELETE FROM \"BankStatement\" WHERE \"BankAccountID\" IN ($1, $2)", own, theirs);
+                    WebSession.Scalar("DELETE FROM \"BankAccount\" WHERE \"BankAccountID\" IN ($1, $2)", own, theirs);
+                }
+            });
         }
     }
 }
