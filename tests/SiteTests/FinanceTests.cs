@@ -668,7 +668,7 @@ namespace SiteTests
             string number = "OWN" + Guid.NewGuid().ToString("N").Substring(0, 10);
             web.Post(new Dictionary<string, string> { { "txtAccountNumber", number }, { "txtDepositBank", "" }, { "txtCustomerName", "" }, { "dropCurrency", currency } }, "btnSave");
             Assert.Contains("Please enter the bank of deposit.", web.Html);
-            Assert.Contains("Please enter the account holder's name.", web.Html);
+            Assert.Contains("Please enter the customer name.", web.Html);
             Assert.Null(WebSession.Scalar("SELECT \"BankAccountID\" FROM \"BankAccount\" WHERE \"AccountNumber\" = $1", number));
 
             // Without an owner there is nothing to add to; without one the list offers no "new".
