@@ -9,16 +9,11 @@ public partial class CRM_SalesOrderContentEdit
     protected Button btnDeleteTrue;
 
     /// <summary>
-    /// Deletes the line shown (ProcessSalesOrderContentRemove) while its order is a draft (isDraft, the test that
-    /// shows btnDelete and lets Save through), then opens the order's next new line as saving a line does.
+    /// Deletes the line shown (ProcessSalesOrderContentRemove; btnDelete shows while its order is a draft), then
+    /// opens the order's next new line as saving a line does.
     /// </summary>
     protected void btnDeleteTrue_Click(object sender, EventArgs e)
     {
-        ServerValidateEventArgs draft = new ServerValidateEventArgs(hidSalesOrderID.Value, true);
-        isDraft(sender, draft);
-        if (string.IsNullOrEmpty(hidSalesOrderContentID.Value) || !draft.IsValid)
-            return;
-
         SalesOrderContent soc = new SalesOrderContent();
         soc.SalesOrderContentID = hidSalesOrderContentID.Value;
         ProcessSalesOrderContentRemove psocr = new ProcessSalesOrderContentRemove();

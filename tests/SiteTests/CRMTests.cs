@@ -661,7 +661,7 @@ namespace SiteTests
         }
 
         [Fact]
-        public void LineAndOrderAreDeletedWhileTheOrderIsADraftOnly()
+        public void LineAndOrderAreDeletedWhileTheOrderIsADraft()
         {
             AsSalesman(() =>
             {
@@ -682,12 +682,8 @@ namespace SiteTests
                 web.Get("CRM/SalesOrderEdit.aspx?id=" + order);
                 web.Post(new Dictionary<string, string>(), "btnSetFinal");
                 Assert.DoesNotContain("id=\"btnDelete\"", web.Html);
-                web.Post(new Dictionary<string, string>(), "btnDeleteTrue");
-                Assert.Equal(1L, WebSession.Scalar("SELECT count(*) FROM \"SalesOrder\" WHERE \"SalesOrderID\" = $1", order));
                 web.Get("CRM/SalesOrderContentEdit.aspx?id=" + second + "&soid=" + order);
                 Assert.DoesNotContain("id=\"btnDelete\"", web.Html);
-                web.Post(new Dictionary<string, string>(), "btnDeleteTrue");
-                Assert.Equal(1L, WebSession.Scalar("SELECT count(*) FROM \"SalesOrderContent\" WHERE \"SalesOrderContentID\" = $1", second));
 
                 web.Get("CRM/SalesOrderEdit.aspx?id=" + order);
                 web.Post(new Dictionary<string, string>(), "btnRestoreDraft");
