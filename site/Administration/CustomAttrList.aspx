@@ -24,7 +24,7 @@
                 <tr>
                     <td>
                         <div class="gridview3">
-                            <asp:GridView ID="gridviewCustomAttr" runat="server" AutoGenerateColumns="False" BorderWidth="0px" AllowSorting="True" PageSize="1" OnRowDataBound="gridviewCustomAttr_RowDataBound" OnDataBound="gridviewCustomAttr_DataBound"></asp:GridView>                            
+                            <asp:GridView ID="gridviewCustomAttr" runat="server" AutoGenerateColumns="False" BorderWidth="0px" AllowSorting="True" PageSize="1" OnRowDataBound="gridviewCustomAttr_RowDataBound"></asp:GridView>                            
                         </div>
                     </td>
                 </tr>

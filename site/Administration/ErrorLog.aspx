@@ -40,7 +40,7 @@
                     </fieldset>
                     <div class="gridview3">
                         <asp:GridView ID="gridviewCommon" runat="server" AutoGenerateColumns="False" BorderWidth="0px"
-                            AllowPaging="True" PageSize="1" OnRowDataBound="gridviewCommon_RowDataBound" OnDataBound="gridviewCommon_DataBound"
+                            AllowPaging="True" PageSize="1" OnRowDataBound="gridviewCommon_RowDataBound"
                             OnPageIndexChanging="gridviewCommon_PageIndexChanging" OnRowCommand="gridviewCommon_RowCommand">
                             <PagerTemplate>
                                 <asp:Label ID="lblTotalRecords" runat="server"></asp:Label>&nbsp;&nbsp;

@@ -35,7 +35,7 @@
             </fieldset>
             <asp:GridView ID="gridviewCommon" runat="server" AutoGenerateColumns="false" AllowPaging="true" Width="100%"
                 OnPageIndexChanging="gridviewCommon_PageIndexChanging" OnRowDataBound="gridviewCommon_RowDataBound"
-                OnDataBound="gridviewCommon_DataBound" OnRowCommand="gridviewCommon_RowCommand">
+                OnRowCommand="gridviewCommon_RowCommand">
                 <PagerTemplate>
                     <asp:Label ID="lblTotalRecords" runat="server"></asp:Label>&nbsp;&nbsp;
                     <asp:Label ID="lblPage" runat="server"></asp:Label>

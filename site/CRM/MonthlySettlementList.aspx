@@ -84,7 +84,7 @@
                     BorderColor="White" BorderStyle="None" BorderWidth="1px"  
                     CellPadding="3" CellSpacing="1" GridLines="None" 
                     AllowPaging="True" onpageindexchanging="sgvMonthlySettlementList_PageIndexChanging" 
-                    onrowdatabound="sgvMonthlySettlementList_RowDataBound" ondatabound="sgvMonthlySettlementList_DataBound" onrowcommand="sgvMonthlySettlementList_RowCommand" 
+                    onrowdatabound="sgvMonthlySettlementList_RowDataBound" onrowcommand="sgvMonthlySettlementList_RowCommand" 
                     >
 				<FooterStyle CssClass="tfoot" />
 				<RowStyle CssClass="trow" />

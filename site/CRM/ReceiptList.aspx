@@ -62,7 +62,7 @@
                     </fieldset>
                     <asp:GridView ID="gridviewCommon" runat="server" AutoGenerateColumns="False"
                         BorderWidth="0px" AllowPaging="True" AllowSorting="True" PageSize="1" OnRowCommand="gridviewCommon_RowCommand"
-                        OnRowDataBound="gridviewCommon_RowDataBound" OnDataBound="gridviewCommon_DataBound" OnPageIndexChanging="gridviewCommon_PageIndexChanging">
+                        OnRowDataBound="gridviewCommon_RowDataBound" OnPageIndexChanging="gridviewCommon_PageIndexChanging">
                         <PagerTemplate>
                                 <asp:Label ID="lblTotalRecords" runat="server"></asp:Label>&nbsp;&nbsp;
                                 <asp:Label ID="lblPage" runat="server"></asp:Label>

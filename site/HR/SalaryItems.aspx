@@ -30,7 +30,7 @@
                                 <div class="gridview3">
                                     <asp:GridView ID="gridviewSalaryItem" runat="server" AutoGenerateColumns="False"
                                         BorderWidth="0px" AllowSorting="True" PageSize="1"
-                                        OnRowDataBound="gridviewSalaryItem_RowDataBound" OnDataBound="gridviewSalaryItem_DataBound">
+                                        OnRowDataBound="gridviewSalaryItem_RowDataBound">
                                     </asp:GridView>
                                 </div>
                                 <div id="divNodata" runat="server" class="gridview0">

@@ -58,7 +58,7 @@
                                             <td colspan="4"><asp:CheckBox ID="chkLeave" runat="server" />
                                     <asp:GridView ID="gridviewStaff" runat="server" AutoGenerateColumns="False" BorderWidth="0px"
                                         AllowPaging="True" AllowSorting="True" PageSize="1"
-                                        OnRowCommand="GridViewStaff_RowCommand" OnRowDataBound="gridviewStaff_RowDataBound" OnDataBound="gridviewStaff_DataBound"
+                                        OnRowCommand="GridViewStaff_RowCommand" OnRowDataBound="gridviewStaff_RowDataBound"
                                         OnPageIndexChanging="gridviewStaff_PageIndexChanging">
                                         <PagerTemplate>
                                             <asp:Label ID="lblTotalRecords" runat="server"></asp:Label>&nbsp;&nbsp;

@@ -206,7 +206,7 @@ namespace SiteTests
 
             web.Get("Administration/RolesPermissions.aspx");
             Assert.Contains(name, web.Html);
-            Assert.Contains(name, web.Html);
+            Assert.Contains("RoleEdit(&#39;" + id + "&#39;)", web.Html);
 
             string user = NewUser(web, Unique("r"), RootDepartment());
             web.Get("Administration/RoleEdit.aspx?id=" + id);

@@ -172,6 +172,7 @@ namespace SiteTests
             web.Get("CRM/ProductsList.aspx?id=0");
             web.Post(new Dictionary<string, string> { { Name(web, "txtKeywords"), name.Substring(10).ToUpperInvariant() } }, Name(web, "btnOK"));
             Assert.Contains(name, web.Html);
+            Assert.Contains("ProductEdit(&#39;" + id + "&#39;)", web.Html);
 
             web.Get("CRM/ProductEdit.aspx?productid=" + id);
             Assert.Contains(name, web.Html);

@@ -62,6 +62,7 @@ namespace SiteTests
             Assert.Equal(AdminID, WebSession.Scalar("SELECT \"ProjectLeader\" FROM \"Project\" WHERE \"ProjectID\" = $1", id));
 
             Assert.Contains("<td>" + name + "</td>", Search(web, name.Substring(5).ToUpperInvariant()));
+            Assert.Contains("ProjectEdit(&#39;" + id + "&#39;)", web.Html);
 
             string customer = Guid.NewGuid().ToString();
             string customerName = "Cust " + customer.Substring(0, 8);
@@ -135,9 +136,11 @@ namespace SiteTests
             Assert.EndsWith("/DepartmentAffair/ProjectEdit.aspx", web.Location.AbsolutePath);
             Assert.Contains("<td>Design</td>", web.Html);
             string plan = (string)WebSession.Scalar("SELECT \"ProjectPlanID\" FROM \"ProjectPlan\" WHERE \"ProjectID\" = $1", id);
+            Assert.Contains("ProjectPlanEdit(&#39;" + plan + "&#39;)", web.Html);
 
             web.Get("DepartmentAffair/ProjectPlanEdit.aspx?id=" + plan);
             Assert.Contains("value=\"Design\"", web.Html);
+            Assert.Contains("ProjectPlanEdit(&#39;" + plan + "&#39;)", web.Html);
             web.Post(new Dictionary<string, string> { { "txtPlanName", "Design 2" } }, "btnSave");
             Assert.Equal("Design 2", WebSession.Scalar("SELECT \"PlanName\" FROM \"ProjectPlan\" WHERE \"ProjectPlanID\" = $1", plan));
 
@@ -156,6 +159,7 @@ namespace SiteTests
             Assert.EndsWith("/DepartmentAffair/ProjectEdit.aspx", web.Location.AbsolutePath);
             Assert.Contains("<td>Kick-off</td>", web.Html);
             string log = (string)WebSession.Scalar("SELECT \"ProjectLogID\" FROM \"ProjectLog\" WHERE \"ProjectID\" = $1", id);
+            Assert.Contains("ProjectLogEdit(&#39;" + log + "&#39;)", web.Html);
 
             web.Get("DepartmentAffair/ProjectLogEdit.aspx?id=" + log);
             Assert.Contains("we started", web.Html);

@@ -115,6 +115,8 @@ namespace SiteTests
             string mailID = null;
             try
             {
+                web.Get("PersonalOffice/MailEdit.aspx");
+                foreach (string box in new[] { "1", "2", "3" }) Assert.Contains("workgroupselect(&#39;" + box + "&#39;,&#39;wg" + group.Substring(0, 6) + "&#39;,&#39;" + group + "&#39;)", web.Html);
                 mailID = Compose(web, group + "-g,", "group " + Guid.NewGuid().ToString("N"), "btnSendTrue", copied + ",");
                 Assert.Equal(1, Count("SELECT count(*) FROM \"Recipient\" WHERE \"MailID\" = $1 AND \"ObjectID\" = $2", mailID, a));
                 Assert.Equal(1, Count("SELECT count(*) FROM \"Recipient\" WHERE \"MailID\" = $1 AND \"ObjectID\" = $2", mailID, b));

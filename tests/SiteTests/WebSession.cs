@@ -27,6 +27,8 @@ namespace SiteTests
         {
             var handler = new HttpClientHandler { CookieContainer = new CookieContainer(), AllowAutoRedirect = true };
             client = new HttpClient(handler) { BaseAddress = new Uri(Root), Timeout = TimeSpan.FromMinutes(3) };
+            // A browser names itself; the site's browser definitions (App_Browsers) apply only then.
+            client.DefaultRequestHeaders.UserAgent.ParseAdd("SiteTests");
         }
 
         public string Get(string url)
