@@ -7,11 +7,11 @@ using System.Web.UI.Adapters;
 using System.Web.UI.WebControls;
 
 /// <summary>
-/// Lets a GridView's row handlers find the rows bound so far in its Rows, as on MS.NET. Mono's GridView
-/// fills Rows only after the rows' RowDataBound events, so a handler that walks Rows to give the rows
-/// their click finds none. Registered for every GridView in App_Browsers/GridView.browser, so it reaches
-/// the grids of the markup and those the compiled page classes build: as each data row is created it is
-/// put into the grid's Rows (with the rows before it), which Mono then replaces with its own full list.
+/// Lets a GridView's row handlers find in its Rows the rows created so far, this one included. Mono's
+/// GridView fills Rows only after the rows' RowDataBound events, so a handler that walks Rows to give the
+/// rows their click finds none. Registered for every GridView in App_Browsers/GridView.browser, so it
+/// reaches the grids of the markup and those the compiled page classes build: as each data row is created
+/// it is put into the grid's Rows, which Mono then replaces with its own full list. Nothing runs twice.
 /// Where GridView keeps its rows otherwise (MS.NET), the adapter does nothing.
 /// </summary>
 public class GridViewRowsAdapter : ControlAdapter
