@@ -149,13 +149,12 @@ namespace SiteTests
             string mailID = null;
             try
             {
-                // Picked as a user does: the workgroup's row of the To picker hands its name and (hidden) id cells to
-                // workgroupselect('1', name, id), which adds "id-g" to txtAddressee and the name to txtToMember; the
-                // user's check box in the Cc tree adds the id its link holds to txtCc, the name to txtCcMember, and
-                // ticks chkCc.
+                // Picked as a user does: a workgroup's row in the To, Cc and Bcc pickers calls workgroupselect(box, name, id);
+                // for To it adds "id-g" to txtAddressee and the name to txtToMember; the user's check box in the Cc tree
+                // adds the id its link holds to txtCc, the name to txtCcMember, and ticks chkCc.
                 web.Get("PersonalOffice/MailEdit.aspx");
-                string picker = Regex.Match(web.Html, "<table[^>]*id=\"gridviewWorkgroup\".*?</table>", RegexOptions.Singleline).Value;
-                Match row = Regex.Match(picker, "<tr[^>]*>\\s*<td>" + name + "</td>.*?<td[^>]*>([^<]*)</td>\\s*</tr>", RegexOptions.Singleline);
+                foreach (string box in new[] { "2", "3" }) Assert.Contains("workgroupselect(&#39;" + box + "&#39;,&#39;" + name + "&#39;,&#39;", web.Html);
+                Match row = Regex.Match(web.Html, "workgroupselect\\(&#39;1&#39;,&#39;" + Regex.Escape(name) + "&#39;,&#39;([^&]*)&#39;\\)");
                 Assert.True(row.Success, "no row of " + name);
                 Match user = Regex.Match(web.Html, "<a id=\"tvwDepartment2_[0-9_]+_txt\"[^>]*href=\"([^\"]*)\">" + copiedName + "</a>");
                 Assert.True(user.Success, "no node of " + copiedName);
