@@ -54,6 +54,7 @@ public partial class CRM_MonthlySettlement : System.Web.UI.Page
             tpMonthlySettlementRecord.HeaderText = uiMsg.get(iCurrentLanguage, "common.CRM.MonthlySettlementRecord");
             tpMonthlySettlementInfo.HeaderText = uiMsg.get(iCurrentLanguage, "common.CRM.MonthlySettlementInfo");
             tpConductMonthlySettlement.HeaderText = uiMsg.get(iCurrentLanguage, "common.CRM.ConductMonthlySettlement");
+            tpMonthlySettlementList.HeaderText = uiMsg.get(iCurrentLanguage, "common.CRM.MonthlySettlementList");
 
             lblDataNotFound.Text = uiMsg.get(iCurrentLanguage, "common.message.NoDataFound");
 

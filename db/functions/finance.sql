@@ -499,7 +499,7 @@ $$;
 
 -- Payments_Select (ProcessPaymentsFind, the payment list): payments dated in [StartTime, EndTime) of
 -- one status (0: any) and one expenditure category ('' or NULL: any), with the payee's name (a
--- customer's or a staff member's, by CustomerClass), the category's texts and the creator's name.
+-- supplier's (CustomerClass 1) or a staff member's (2)), the category's texts and the creator's name.
 CREATE OR REPLACE FUNCTION "Payments_Select"(p_OrderStatus integer, p_StartTime timestamp,
     p_EndTime timestamp, p_ExpenditureCategory text)
 RETURNS TABLE ("PaymentID" text, "PaymentNo" text, "PaymentDate" timestamp, "Abstract" text,
@@ -515,7 +515,7 @@ LANGUAGE sql STABLE AS $$
         COALESCE(u."EndUserName", p."Creator"), p."CreateTime",
         d."DataValue1", d."DataValue2", d."DataValue3", d."DataValue4", d."DataValue5"
     FROM "Payment" p
-    LEFT JOIN "Customer" c ON p."CustomerClass" = 3 AND c."CustomerID" = p."OtherSide"
+    LEFT JOIN "Customer" c ON p."CustomerClass" = 1 AND c."CustomerID" = p."OtherSide"
     LEFT JOIN "Staff" s ON p."CustomerClass" = 2 AND s."StaffID" = p."OtherSide"
     LEFT JOIN "EndUser" u ON u."EndUserID" = p."Creator"
     LEFT JOIN "DataDictionary" d ON d."ID" = p."ExpenditureCategory"
@@ -691,7 +691,7 @@ LANGUAGE sql STABLE AS $$
     SELECT 'PAY', p."PaymentID", p."PaymentNo", p."PaymentDate", p."ExpenditureCategory", p."ExpenditureSubcategory",
         p."PaymentAccount", COALESCE(c."CustomerName", s."EmployeeName", p."OtherSide"), p."_Abstract", COALESCE(p."Amount", 0)
     FROM "Payment" p
-    LEFT JOIN "Customer" c ON p."CustomerClass" = 3 AND c."CustomerID" = p."OtherSide"
+    LEFT JOIN "Customer" c ON p."CustomerClass" = 1 AND c."CustomerID" = p."OtherSide"
     LEFT JOIN "Staff" s ON p."CustomerClass" = 2 AND s."StaffID" = p."OtherSide"
     WHERE p."OrderStatus" = 6 AND p."PaymentDate" >= p_StartTime AND p."PaymentDate" < p_EndTime
       AND finance_report_account(p."PaymentAccount", p_BankAccountID, p_EnablePrivateAccount)

@@ -52,6 +52,11 @@
                     <iframe id="frmConductMonthlySettlement" name="frmConductMonthlySettlement" src="MonthlySettlementEdit.aspx" width="100%" height="500" frameborder="0"></iframe>
                 </ContentTemplate>
             </ajaxToolkit:TabPanel>
+            <ajaxToolkit:TabPanel ID="tpMonthlySettlementList" runat="server">
+                <ContentTemplate>
+                    <iframe id="frmMonthlySettlementList" name="frmMonthlySettlementList" src="MonthlySettlementList.aspx" width="100%" height="500" frameborder="0"></iframe>
+                </ContentTemplate>
+            </ajaxToolkit:TabPanel>
         </ajaxToolkit:TabContainer>
     </div>
     </form>

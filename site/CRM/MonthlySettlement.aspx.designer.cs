@@ -21,6 +21,7 @@ public partial class CRM_MonthlySettlement
     protected global::AjaxControlToolkit.TabPanel tpMonthlySettlementRecord;
     protected global::AjaxControlToolkit.TabPanel tpMonthlySettlementInfo;
     protected global::AjaxControlToolkit.TabPanel tpConductMonthlySettlement;
+    protected global::AjaxControlToolkit.TabPanel tpMonthlySettlementList;
     protected global::System.Web.UI.WebControls.GridView gridviewCommon;
     protected global::System.Web.UI.HtmlControls.HtmlGenericControl divNodata;
     protected global::System.Web.UI.WebControls.Label lblDataNotFound;

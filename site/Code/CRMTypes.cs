@@ -13,14 +13,16 @@ public static class SystemConstant
     public const string sysSession_RPRight = "RPRight";
 
     /// <summary>
-    /// Language ids.
+    /// Language ids. The payment list reads DataValue1 to DataValue5 under JAPANESE, ENGLISH, CHINESE,
+    /// TAIWAN and KOREAN, so each holds the language id n (Constants.LANGUAGE_*) whose texts are in
+    /// DataValue n, as the data dictionary stores them.
     /// </summary>
     public enum sysEnumLanguage
     {
-        CHINESE = Constants.LANGUAGE_SIMPLE,
-        TAIWAN = Constants.LANGUAGE_TRADITIONAL,
-        ENGLISH = Constants.LANGUAGE_ENGLISH,
-        JAPANESE = Constants.LANGUAGE_JAPANESE,
+        CHINESE = Constants.LANGUAGE_ENGLISH,
+        TAIWAN = Constants.LANGUAGE_JAPANESE,
+        ENGLISH = Constants.LANGUAGE_TRADITIONAL,
+        JAPANESE = Constants.LANGUAGE_SIMPLE,
         KOREAN = Constants.LANGUAGE_KOREAN
     }
 

@@ -83,14 +83,16 @@ public enum ErrorPages
 }
 
 /// <summary>
-/// The receipt list's language ids, each picking the dictionary column DataValue1..5 of that id
-/// (Constants.LANGUAGE_*); the list names them through a using alias.
+/// The receipt list's cases of the session language (the list names them through a using alias). Its
+/// switch reads DataValue1 to DataValue5 under STATE_ENGLISH, STATE_SIMPLIFY_CHINESE,
+/// STATE_TRANDITION_CHINESE, STATE_JAPANESE and STATE_CHT, so each holds the language id n
+/// (Constants.LANGUAGE_*) whose texts are in DataValue n, as the data dictionary stores them.
 /// </summary>
 public static class ReceiptListLanguage
 {
-    public const int STATE_SIMPLIFY_CHINESE = Constants.LANGUAGE_SIMPLE;
-    public const int STATE_TRANDITION_CHINESE = Constants.LANGUAGE_TRADITIONAL;
-    public const int STATE_ENGLISH = Constants.LANGUAGE_ENGLISH;
+    public const int STATE_SIMPLIFY_CHINESE = Constants.LANGUAGE_TRADITIONAL;
+    public const int STATE_TRANDITION_CHINESE = Constants.LANGUAGE_ENGLISH;
+    public const int STATE_ENGLISH = Constants.LANGUAGE_SIMPLE;
     public const int STATE_JAPANESE = Constants.LANGUAGE_JAPANESE;
     public const int STATE_CHT = Constants.LANGUAGE_KOREAN;
 }

@@ -23,12 +23,28 @@ namespace SiteTests
 
         private const string Company = "00000000-0000-0000-0000-000000000000";
 
-        /// <summary>A currency of the data dictionary (type 15) for the account pages' list, made by the test.</summary>
-        private static string Currency()
+        /// <summary>The five language texts of a dictionary value as the basic-info pages take them: the text
+        /// of language n (DataValue n) is marked "Ln".</summary>
+        private static Dictionary<string, string> LanguageTexts(string text)
         {
-            string id = Guid.NewGuid().ToString();
-            WebSession.Scalar("INSERT INTO \"DataDictionary\" (\"ID\", \"DataType\", \"DataValue1\", \"DataValue2\", \"DataValue3\", \"DataValue4\", \"DataValue5\", \"Sequence\") VALUES ($1, 15, $2, $2, $2, $2, $2, 1)", id, "CUR" + id.Substring(0, 4));
-            return id;
+            var fields = new Dictionary<string, string> { { "txtSequence", "1" } };
+            for (int n = 1; n <= 5; n++) fields["txtDataValue" + n] = "L" + n + " " + text;
+            return fields;
+        }
+
+        /// <summary>Adds a value of a data dictionary type (15 currency, 16 income category, 17 expenditure
+        /// category) through the basic-info page; returns its id.</summary>
+        private static string DictionaryValue(WebSession web, int type, string text)
+        {
+            web.Get("Administration/BasicInfoEdit.aspx?datatype=" + type);
+            web.Post(LanguageTexts(text), "btnSave");
+            return (string)WebSession.Scalar("SELECT \"ID\" FROM \"DataDictionary\" WHERE \"DataType\" = $1 AND \"DataValue3\" = $2", type, "L3 " + text);
+        }
+
+        /// <summary>A currency (type 15) for the account pages' list, made by the test.</summary>
+        private static string Currency(WebSession web)
+        {
+            return DictionaryValue(web, 15, "CUR" + Guid.NewGuid().ToString("N").Substring(0, 6));
         }
 
         private static Dictionary<string, string> AccountFields(string number, string currency, bool corporate)
@@ -46,7 +62,7 @@ namespace SiteTests
         public void BankAccountIsAddedListedEditedAndDeleted()
         {
             var web = Admin();
-            string currency = Currency();
+            string currency = Currency(web);
             string number = "ACC" + Guid.NewGuid().ToString("N").Substring(0, 10);
 
             web.Get("CRM/BankAccountEdit.aspx");
@@ -81,7 +97,7 @@ namespace SiteTests
         public void BankAccountSaveChecksItsFieldsAndPrivateAccountsFollowTheSetting()
         {
             var web = Admin();
-            string currency = Currency();
+            string currency = Currency(web);
             string number = "ACC" + Guid.NewGuid().ToString("N").Substring(0, 10);
 
             // A balance that is not a number, or a missing bank, is refused; nothing is saved.
@@ -104,22 +120,49 @@ namespace SiteTests
             Assert.DoesNotContain(number, web.Html);
         }
 
-        /// <summary>A staff member with a bank account of their own (the payer), made by the test.</summary>
-        private string[] StaffWithAccount(string currency)
+        /// <summary>A staff member, added on the department's staff page, with a bank account of their own
+        /// (the payer): { id, name, account }.</summary>
+        private string[] StaffWithAccount(WebSession web, string currency)
         {
-            string staff = Guid.NewGuid().ToString();
-            string name = "Payer " + staff.Substring(0, 8);
+            string name = Unique("Payer");
+            web.Get("HR/StaffEdit.aspx?depid=" + WebSession.Scalar("SELECT \"DepartmentID\" FROM \"Department\" WHERE \"ParentID\" = $1 LIMIT 1", Company));
+            web.Post(new Dictionary<string, string> {
+                { Name(web, "txtStaffCode"), "F" + Guid.NewGuid().ToString("N").Substring(0, 8) }, { Name(web, "txtEmployeeName"), name },
+                { Name(web, "dropGender"), "1" }, { Name(web, "txtEntryDate"), "2020/03/15" }, { Name(web, "dropEmployeeStatus"), "1" } }, Name(web, "btnSave"));
+            string staff = (string)WebSession.Scalar("SELECT \"StaffID\" FROM \"Staff\" WHERE \"EmployeeName\" = $1", name);
             staffMade.Add(staff);
-            WebSession.Scalar("INSERT INTO \"Staff\" (\"StaffID\", \"StaffCode\", \"EmployeeName\", \"Gender\", \"EmployeeStatus\", \"Birthday\", \"EntryDate\", \"RegularizedDate\", \"DepartureDate\", \"CreateTime\", \"ModifyTime\") VALUES ($1, $2, $3, 1, 1, now(), now(), now(), now(), now(), now())", staff, "F" + staff.Substring(0, 8), name);
-            return new[] { staff, name, Account(staff, currency, 0m) };
+            return new[] { staff, name, OwnerAccount(web, staff, name, currency) };
         }
 
-        /// <summary>A bank account of an owner (the company: the empty GUID) with a starting balance.</summary>
-        private static string Account(string owner, string currency, decimal balance)
+        private static string AccountNumbered(string number)
         {
-            string id = Guid.NewGuid().ToString();
-            WebSession.Scalar("INSERT INTO \"BankAccount\" (\"BankAccountID\", \"AccountNumber\", \"DepositBank\", \"CustomerName\", \"Currency\", \"AccountBalance\", \"AccountStatus\", \"ParentID\", \"CorporateAccount\", \"CreateTime\", \"ModifyTime\") VALUES ($1, $2, 'Test Bank', 'Holder', $3, $4, 1, $5, true, now(), now())", id, "ACC" + id.Substring(0, 8), currency, balance, owner);
-            return id;
+            return (string)WebSession.Scalar("SELECT \"BankAccountID\" FROM \"BankAccount\" WHERE \"AccountNumber\" = $1", number);
+        }
+
+        /// <summary>A company account with a starting balance, added on the bank account page.</summary>
+        private static string Account(WebSession web, string currency, decimal balance)
+        {
+            string number = "ACC" + Guid.NewGuid().ToString("N").Substring(0, 10);
+            web.Get("CRM/BankAccountEdit.aspx");
+            var fields = AccountFields(number, currency, true);
+            fields["txtAccountBalance"] = balance.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            web.Post(fields, "btnSave");
+            return AccountNumbered(number);
+        }
+
+        /// <summary>An account of a staff member or a supplier, added on its owner's account page.</summary>
+        private static string OwnerAccount(WebSession web, string owner, string holder, string currency)
+        {
+            string number = "OWN" + Guid.NewGuid().ToString("N").Substring(0, 10);
+            web.Get("CRM/BankAccountEdit2.aspx?pid=" + owner);
+            web.Post(new Dictionary<string, string> { { "txtAccountNumber", number }, { "txtDepositBank", "Test Bank" }, { "txtCustomerName", holder }, { "dropCurrency", currency } }, "btnSave");
+            return AccountNumbered(number);
+        }
+
+        /// <summary>The number of an account.</summary>
+        private static string NumberOf(string account)
+        {
+            return (string)WebSession.Scalar("SELECT \"AccountNumber\" FROM \"BankAccount\" WHERE \"BankAccountID\" = $1", account);
         }
 
         private static object Receipt(string column, string id)
@@ -127,19 +170,32 @@ namespace SiteTests
             return WebSession.Scalar("SELECT \"" + column + "\" FROM \"Receipt\" WHERE \"ReceiptID\" = $1", id);
         }
 
-        /// <summary>Opens a new receipt, picks the staff payer in the picker and saves it as a draft.</summary>
-        private static string NewDraftReceipt(WebSession web, string[] payer, string account, string amount, string remark)
+        /// <summary>Chooses the category of a sub-category in the page's category list (which refills the
+        /// sub-category list) and adds both to the fields.</summary>
+        private static void ChooseCategory(WebSession web, string list, string sub, Dictionary<string, string> fields)
+        {
+            string category = (string)WebSession.Scalar("SELECT \"DataDictionaryID\" FROM \"SubDictionary\" WHERE \"ID\" = $1", sub);
+            web.PostBack(list + "Category", "", new Dictionary<string, string> { { list + "Category", category } });
+            fields[list + "Category"] = category;
+            fields[list + "Subcategory"] = sub;
+        }
+
+        /// <summary>Opens a new receipt, picks the staff payer in the picker (and the sub-category, if given)
+        /// and saves it as a draft.</summary>
+        private static string NewDraftReceipt(WebSession web, string[] payer, string account, string amount, string remark, string sub = null)
         {
             web.Get("CRM/ReceiptEdit.aspx");
             var row = System.Text.RegularExpressions.Regex.Match(web.Html, "GridViewClick2:(\\d+)[^>]*>(?:(?!</tr>).)*" + payer[1], System.Text.RegularExpressions.RegexOptions.Singleline);
             Assert.True(row.Success, "the payer is in the staff picker");
             web.PostBack("__Page", "GridViewClick2:" + row.Groups[1].Value);
             Assert.Contains("value=\"" + payer[1] + "\"", web.Html);
-            web.Post(new Dictionary<string, string>
+            var fields = new Dictionary<string, string>
             {
                 { "txtReceiptDate", DateTime.Now.ToString("yyyy/MM/dd") }, { "comboAbstract", "Refund" }, { "txtAmount", amount },
                 { "dropOtherBankAccount", payer[2] }, { "dropAccountReceivable", account }, { "dropOriginalDocument", "R" }, { "txtRemarks", remark }
-            }, "btnSave");
+            };
+            if (sub != null) ChooseCategory(web, "dropIncome", sub, fields);
+            web.Post(fields, "btnSave");
             Assert.Contains("ReceiptList.aspx", web.Html);
             return (string)WebSession.Scalar("SELECT \"ReceiptID\" FROM \"Receipt\" WHERE \"Remark\" = $1", remark);
         }
@@ -148,9 +204,9 @@ namespace SiteTests
         public void ReceiptGoesFromDraftToFinalAuditedAndReceivedAndIsListed()
         {
             var web = Admin();
-            string currency = Currency();
-            string[] payer = StaffWithAccount(currency);
-            string account = Account(Company, currency, 100m);
+            string currency = Currency(web);
+            string[] payer = StaffWithAccount(web, currency);
+            string account = Account(web, currency, 100m);
             string remark = "receipt " + Guid.NewGuid();
 
             string id = NewDraftReceipt(web, payer, account, "250.75", remark);
@@ -191,9 +247,9 @@ namespace SiteTests
         public void ReceiptStepsFollowItsStatusAndUndoingTheReceivingTakesTheMoneyBack()
         {
             var web = Admin();
-            string currency = Currency();
-            string[] payer = StaffWithAccount(currency);
-            string account = Account(Company, currency, 0m);
+            string currency = Currency(web);
+            string[] payer = StaffWithAccount(web, currency);
+            string account = Account(web, currency, 0m);
             string remark = "receipt " + Guid.NewGuid();
             string id = NewDraftReceipt(web, payer, account, "40", remark);
 
@@ -248,9 +304,9 @@ namespace SiteTests
         public void PaymentGoesFromDraftToFinalAuditedPaidAndRevoked()
         {
             var web = Admin();
-            string currency = Currency();
-            string[] payee = StaffWithAccount(currency);
-            string account = Account(Company, currency, 1000m);
+            string currency = Currency(web);
+            string[] payee = StaffWithAccount(web, currency);
+            string account = Account(web, currency, 1000m);
             string remark = "payment " + Guid.NewGuid();
             var fields = new Dictionary<string, string>
             {
@@ -309,9 +365,9 @@ namespace SiteTests
         public void TheListShowsANewDraftPaymentWithItsPayeeAndOpensIt()
         {
             var web = Admin();
-            string currency = Currency();
-            string[] payee = StaffWithAccount(currency);
-            string account = Account(Company, currency, 0m);
+            string currency = Currency(web);
+            string[] payee = StaffWithAccount(web, currency);
+            string account = Account(web, currency, 0m);
             string remark = "payment " + Guid.NewGuid();
 
             web.Get("CRM/PaymentEdit.aspx");
@@ -335,6 +391,93 @@ namespace SiteTests
             // Among the final ones it is not listed.
             web.Post(new Dictionary<string, string> { { "txtStartTime", DateTime.Now.AddDays(-1).ToString("yyyy/MM/dd") }, { "txtEndTime", DateTime.Now.ToString("yyyy/MM/dd") }, { "dropOrderStatus", "2" }, { "dropExpenditureCategory", "" } }, "btnOK");
             Assert.DoesNotContain((string)Payment("PaymentNo", id), web.Html);
+        }
+
+        /// <summary>The fields of a new payment of today to the payee's account out of the company's.</summary>
+        private static Dictionary<string, string> PaymentFields(string payee, string payeeAccount, string account, string amount, string remark)
+        {
+            return new Dictionary<string, string>
+            {
+                { "txtPaymentDate", DateTime.Now.ToString("yyyy/MM/dd") }, { "comboAbstract", "Goods" }, { "txtAmount", amount }, { "txtOtherSide", payee },
+                { "dropOtherBankAccount", payeeAccount }, { "dropPaymentAccount", account }, { "dropOriginalDocument", "I" }, { "txtRemarks", remark }
+            };
+        }
+
+        /// <summary>Opens a new payment, picks the payee in the picker (a supplier found by its name, or a
+        /// staff member) and the sub-category, and saves it as a draft with the fields; returns its id.</summary>
+        private static string NewDraftPayment(WebSession web, string payee, bool supplier, string sub, Dictionary<string, string> fields)
+        {
+            web.Get("CRM/PaymentEdit.aspx");
+            if (supplier) web.Post(new Dictionary<string, string> { { "txtKeywords", payee } }, "btnSearch");
+            string click = supplier ? "GridViewClick:" : "GridViewClick2:";
+            var row = System.Text.RegularExpressions.Regex.Match(web.Html, click + "(\\d+)[^>]*>(?:(?!</tr>).)*" + payee, System.Text.RegularExpressions.RegexOptions.Singleline);
+            Assert.True(row.Success, "the payee is in the picker");
+            web.PostBack("__Page", click + row.Groups[1].Value);
+            ChooseCategory(web, "dropExpenditure", sub, fields);
+            web.Post(fields, "btnSave");
+            return (string)WebSession.Scalar("SELECT \"PaymentID\" FROM \"Payment\" WHERE \"Remark\" = $1", fields["txtRemarks"]);
+        }
+
+        /// <summary>Searches a receipt or payment list for this week's documents of any status.</summary>
+        private static string SearchList(WebSession web, string list, string categoryList)
+        {
+            web.Get(list);
+            return web.Post(new Dictionary<string, string> { { "txtStartTime", DateTime.Now.AddDays(-1).ToString("yyyy/MM/dd") }, { "txtEndTime", DateTime.Now.ToString("yyyy/MM/dd") }, { "dropOrderStatus", "0" }, { categoryList, "" } }, "btnOK");
+        }
+
+        [Fact]
+        public void TheReceiptAndPaymentListsShowTheCategoriesInTheSessionsLanguage()
+        {
+            var web = Admin();
+            string currency = Currency(web);
+            string[] staff = StaffWithAccount(web, currency);
+            string account = Account(web, currency, 100m);
+            string tag = Guid.NewGuid().ToString("N").Substring(0, 8);
+            NewDraftReceipt(web, staff, account, "10", "receipt " + tag, Subcategory(web, 16, "in " + tag));
+            Assert.NotNull(NewDraftPayment(web, staff[1], false, Subcategory(web, 17, "out " + tag), PaymentFields(staff[1], staff[2], account, "10", "payment " + tag)));
+
+            // Each sign-in language reads its own text: English (3) DataValue3, Simplified Chinese (1) DataValue1.
+            foreach (string language in new[] { "3", "1" })
+            {
+                var session = new WebSession();
+                session.Get("Login.aspx");
+                session.Post(new Dictionary<string, string> { { "txtUserCode", "admin" }, { "txtPassword", "admin" }, { "ddlLanguage", language } }, "btnSignin");
+                Assert.Contains("<td>L" + language + " Cat in " + tag + "</td>", SearchList(session, "CRM/ReceiptList.aspx", "dropIncomeCategory"));
+                Assert.Contains("<td>L" + language + " Cat out " + tag + "</td>", SearchList(session, "CRM/PaymentList.aspx", "dropExpenditureCategory"));
+            }
+        }
+
+        [Fact]
+        public void APaymentToASupplierNamesTheSupplierInTheListAndTheExpenditureDetail()
+        {
+            var web = Admin();
+            string currency = Currency(web);
+            string account = Account(web, currency, 1000m);
+            string tag = Guid.NewGuid().ToString("N").Substring(0, 8);
+            string sub = Subcategory(web, 17, "goods " + tag);
+
+            // The supplier is added on the customer page, its account on the supplier's account page.
+            string name = Unique("Supplier");
+            web.Get("CRM/CustomerSupplierEdit.aspx?type=2");
+            web.Post(new Dictionary<string, string> { { Name(web, "txtCustomerCode"), "S" + tag }, { Name(web, "txtCustomerName"), name }, { Name(web, "chkSupplier"), "on" } }, Name(web, "btnSave"));
+            string supplier = (string)WebSession.Scalar("SELECT \"CustomerID\" FROM \"Customer\" WHERE \"CustomerCode\" = $1", "S" + tag);
+            var fields = PaymentFields(name, OwnerAccount(web, supplier, name, currency), account, "75", "payment " + tag);
+            string id = NewDraftPayment(web, name, true, sub, fields);
+            Assert.Equal(supplier, (string)Payment("OtherSide", id));
+            Assert.Equal(1, (int)Payment("CustomerClass", id));
+
+            // Paid, it is listed, and detailed under its sub-category, with the supplier's name.
+            web.Get("CRM/PaymentEdit.aspx?id=" + id);
+            web.Post(fields, "btnSaveAsFinal");
+            web.Get("CRM/PaymentEdit.aspx?id=" + id);
+            web.Post(new Dictionary<string, string>(), "btnAudit");
+            web.Post(new Dictionary<string, string>(), "btnPayment");
+            Assert.Equal(6, (int)Payment("OrderStatus", id));
+            Assert.Contains("<td>" + name + "</td>", SearchList(web, "CRM/PaymentList.aspx", "dropExpenditureCategory"));
+            DateTime next = DateTime.Now.AddMonths(1);
+            web.Get("CRM/IncomeExpenditureList.aspx?id=" + sub + "&year1=" + DateTime.Now.Year + "&month1=" + DateTime.Now.Month + "&year2=" + next.Year + "&month2=" + next.Month);
+            Assert.Contains((string)Payment("PaymentNo", id), web.Html);
+            Assert.Contains(name, web.Html);
         }
 
         [Fact]
@@ -368,8 +511,8 @@ namespace SiteTests
         {
             const string J = "TabContainer1$tpTransactionRecord$";
             var web = Admin();
-            string currency = Currency();
-            string account = Account(Company, currency, 100m);
+            string currency = Currency(web);
+            string account = Account(web, currency, 100m);
             string receipt = Guid.NewGuid().ToString();
             string receiptNo = "T" + receipt.Substring(0, 8);
             WebSession.Scalar("INSERT INTO \"Receipt\" (\"ReceiptID\", \"ReceiptNo\", \"ReceiptDate\", \"Amount\", \"OrderStatus\", \"CustomerClass\", \"OriginalDocument\", \"CreateTime\") VALUES ($1, $2, now(), 25.5, 5, 2, 'N', now())", receipt, receiptNo);
@@ -393,7 +536,7 @@ namespace SiteTests
 
             // The line's page names the account, the amount and links the receipt it came from.
             web.Get("CRM/BankStatementEdit.aspx?id=" + line);
-            Assert.Contains("ACC" + account.Substring(0, 8), web.Text("lblBankAccountValue"));
+            Assert.Contains(NumberOf(account), web.Text("lblBankAccountValue"));
             Assert.Equal("25.5", web.Text("lblRevenueAmountValue"));
             Assert.Equal("Normal", web.Text("lblBankStatementStatusValue"));
             Assert.Contains("href=\"ReceiptEdit.aspx?id=" + receipt + "\"", web.Html);
@@ -402,7 +545,7 @@ namespace SiteTests
             Assert.Equal("Revoked", web.Text("lblBankStatementStatusValue"));
 
             // A salary's line links its payroll sheet, named by month and employee.
-            string[] staff = StaffWithAccount(currency);
+            string[] staff = StaffWithAccount(web, currency);
             string salary = Guid.NewGuid().ToString();
             WebSession.Scalar("INSERT INTO \"Salary\" (\"SalaryID\", \"SalaryMonth\", \"StaffID\", \"RealWages\", \"PaymentStatus\", \"PaymentDate\", \"PaymentAccount\", \"AuditStatus\", \"CreateTime\") VALUES ($1, '2001-02', $2, 9, true, now(), $3, true, now())", salary, staff[0], account);
             string wages = (string)WebSession.Scalar("SELECT finance_post_statement($1, 9, false, 'SAL', $2, now()::timestamp, $3, 'x')", account, salary, staff[1]);
@@ -428,7 +571,7 @@ namespace SiteTests
         {
             var web = Admin();
             string month = OldMonth();
-            string account = Account(Company, Currency(), 0m);
+            string account = Account(web, Currency(web), 0m);
             string receipt = Guid.NewGuid().ToString();
             string payment = Guid.NewGuid().ToString();
             Assert.Equal(0L, (long)WebSession.Scalar("SELECT count(*) FROM \"MonthlySettlement\""));
@@ -518,6 +661,11 @@ namespace SiteTests
             WebSession.Scalar("INSERT INTO \"MonthlySettlement\" (\"MonthlySettlementID\", \"TargetMonth\", \"Income\", \"Expenditure\", \"Creator\", \"CreateTime\") VALUES ($1, $2, 500, 200, '93b35c21-cbbe-465f-84fe-a06db03d0143', now())", settlement, month);
             try
             {
+                // The month-end page holds the list in a tab of its own.
+                web.Get("CRM/MonthlySettlement.aspx");
+                Assert.Contains(">Monthly settlement list<", web.Html);
+                Assert.Contains("src=\"MonthlySettlementList.aspx\"", web.Html);
+
                 // The month's range and part of its creator's name in another case find it, with its profit.
                 web.Get("CRM/MonthlySettlementList.aspx");
                 web.Post(new Dictionary<string, string> { { "txtMonthFrom", month + "-1" }, { "txtMonthTo", month + "-28" }, { "txtMonthlySettlementCreator", "ADMINIS" } }, "btnOK");
@@ -540,15 +688,15 @@ namespace SiteTests
                 WebSession.Scalar("DELETE FROM \"MonthlySettlement\" WHERE \"MonthlySettlementID\" = $1", settlement);
             }
         }
-            /// <summary>A category of the data dictionary (16 income, 17 expenditure) with one sub-category;
-        /// returns the sub-category's id.</summary>
-        private static string Subcategory(int type, string text)
+        /// <summary>A category of the data dictionary (16 income, 17 expenditure) with one sub-category, added
+        /// on the basic-info pages ("Ln Cat text" and "Ln Sub text" in language n); returns the sub-category's id.</summary>
+        private static string Subcategory(WebSession web, int type, string text)
         {
-            string category = Guid.NewGuid().ToString();
-            string sub = Guid.NewGuid().ToString();
-            WebSession.Scalar("INSERT INTO \"DataDictionary\" (\"ID\", \"DataType\", \"DataValue1\", \"DataValue2\", \"DataValue3\", \"DataValue4\", \"DataValue5\", \"Sequence\") VALUES ($1, $2, $3, $3, $3, $3, $3, 1)", category, type, "Cat " + text);
-            WebSession.Scalar("INSERT INTO \"SubDictionary\" (\"ID\", \"DataDictionaryID\", \"DataValue1\", \"DataValue2\", \"DataValue3\", \"DataValue4\", \"DataValue5\") VALUES ($1, $2, $3, $3, $3, $3, $3)", sub, category, "Sub " + text);
-            return sub;
+            string category = DictionaryValue(web, type, "Cat " + text);
+            web.Get("Administration/BasicInfoEdit.aspx?id=" + category);
+            web.Post(LanguageTexts("Cat " + text), "btnAddSubtype");
+            web.Post(LanguageTexts("Sub " + text), "btnSave");
+            return (string)WebSession.Scalar("SELECT \"ID\" FROM \"SubDictionary\" WHERE \"DataDictionaryID\" = $1", category);
         }
 
         /// <summary>A receipt (status 5: received; 1: draft) on the account in a sub-category, dated today;
@@ -568,9 +716,9 @@ namespace SiteTests
             const string T = "TabContainer1$tpIncomeExpenditureReport$";
             var web = Admin();
             string tag = Guid.NewGuid().ToString().Substring(0, 8);
-            string account = Account(Company, Currency(), 0m);
-            string income = Subcategory(16, "in " + tag);
-            string spending = Subcategory(17, "out " + tag);
+            string account = Account(web, Currency(web), 0m);
+            string income = Subcategory(web, 16, "in " + tag);
+            string spending = Subcategory(web, 17, "out " + tag);
             string first = ReportReceipt(account, income, 100m, 5);
             string second = ReportReceipt(account, income, 50m, 5);
             string draft = ReportReceipt(account, income, 999m, 1);
@@ -589,9 +737,9 @@ namespace SiteTests
             string report = System.Text.RegularExpressions.Regex.Replace(web.Html.Substring(web.Html.IndexOf("divControls")), "(\\s*(<[^>]*>|&nbsp;)\\s*)+", "|");
             Assert.Matches("1\\.Beginning fund balance\\|+0\\|", report);
             Assert.Matches("2\\.Income\\|+150\\|", report);
-            Assert.Matches("Cat in " + tag + "\\|+150\\|+--Sub in " + tag + "\\|+150\\|", report);
+            Assert.Matches("L3 Cat in " + tag + "\\|+150\\|+--L3 Sub in " + tag + "\\|+150\\|", report);
             Assert.Matches("3\\.Expenditure\\|+50\\|", report);
-            Assert.Matches("--Sub out " + tag + "\\|+50\\|", report);
+            Assert.Matches("--L3 Sub out " + tag + "\\|+50\\|", report);
             Assert.Matches("4\\.Ending fund balance\\|+100\\|", report);
             Assert.Contains("IncomeExpenditureList(&#39;" + income + "&#39;", web.Html);
 
@@ -620,13 +768,13 @@ namespace SiteTests
         public void AStaffMembersAccountsAreListedAddedEditedAndDeleted()
         {
             var web = Admin();
-            string currency = Currency();
-            string[] staff = StaffWithAccount(currency);
+            string currency = Currency(web);
+            string[] staff = StaffWithAccount(web, currency);
             string number = "OWN" + Guid.NewGuid().ToString("N").Substring(0, 10);
 
             // The owner's list shows the account they have; "new" opens the editor for that owner.
             web.Get("CRM/BankAccountList.aspx?pid=" + staff[0]);
-            Assert.Contains("ACC" + staff[2].Substring(0, 8), web.Html);
+            Assert.Contains(NumberOf(staff[2]), web.Html);
             Assert.Contains("BankAccountEdit(&#39;" + staff[2] + "&#39;)", web.Html);
             web.Post(new Dictionary<string, string>(), "btnNewBankAccount");
             Assert.Contains("BankAccountEdit2.aspx?pid=" + staff[0], web.Location.ToString());
@@ -657,7 +805,7 @@ namespace SiteTests
         public void AnOwnersAccountNeedsItsFieldsAndAPageWithoutOwnerSaysTheRecordIsMissing()
         {
             var web = Admin();
-            string currency = Currency();
+            string currency = Currency(web);
             string customer = Guid.NewGuid().ToString();
 
             // For an owner who is not staff (a customer) the new account is corporate by default.
