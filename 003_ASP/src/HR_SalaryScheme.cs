@@ -13,7 +13,7 @@ using FenlaNor.BusinessLogic;
 /// Page code behind the salary-scheme list; session state is required because the language and HR
 /// rights are read from Session.
 /// </summary>
-public class HR_SalaryScheme : System.Web.UI.Page, System.Web.SessionState.IRequiresSessionState
+public partial class HR_SalaryScheme : System.Web.UI.Page, System.Web.SessionState.IRequiresSessionState
 {
     protected Label lblPayroll;
     protected HtmlGenericControl tag1;

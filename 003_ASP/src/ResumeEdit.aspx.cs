@@ -409,7 +409,7 @@ public partial class HR_ResumeEdit : System.Web.UI.Page
             processResumeModify.Resume = resume;
             processResumeModify.ContactInformation = contactInformation;
             processResumeModify.Invoke();
-            Response.Redirect("ResumeEdit.aspx?id=" + hidResumeID.Value);
+            Response.Redirect("ResumeEdit.aspx?id=" + resume.ResumeID);
         }
     }
 

@@ -70,7 +70,9 @@ namespace SiteTests
             string tag = Unique("Search");
             string current = NewStaff(web, tag + " current");
             string left = NewStaff(web, tag + " left");
-            WebSession.Scalar("UPDATE \"Staff\" SET \"EmployeeStatus\" = 2 WHERE \"StaffID\" = $1", left);
+            web.Get("HR/StaffEdit.aspx?id=" + left + "&nw=1");
+            web.Post(new Dictionary<string, string> { { Name(web, "dropEmployeeStatus"), "2" } }, Name(web, "btnSave"));
+            Assert.Equal(2, WebSession.Scalar("SELECT \"EmployeeStatus\" FROM \"Staff\" WHERE \"StaffID\" = $1", left));
 
             string html = SearchStaff(web, tag);
             Assert.Contains(current, html);
@@ -144,6 +146,9 @@ namespace SiteTests
             Assert.Equal(true, WebSession.Scalar("SELECT \"SI01\" AND \"CI02\" AND NOT \"SI02\" FROM \"SalaryScheme\" WHERE \"SalarySchemeID\" = $1", id));
 
             Assert.Contains("SalarySchemeEdit('" + id + "')", WebUtility.HtmlDecode(web.Get("HR/SalaryScheme.aspx")));
+            // The list's rows and body call the HR script, which the page loads.
+            Assert.Contains("src=\"/Scripts/hr.js\"", web.Html);
+            Assert.Contains("onload=\"frmTabContainer_Load_Init()\"", web.Html);
 
             web.Get("HR/SalarySchemeEdit.aspx?id=" + id);
             Assert.Contains(name, web.Html);
@@ -195,6 +200,8 @@ namespace SiteTests
             string name = Unique("Candidate");
             string id = NewResume(web, name);
             Assert.NotNull(id);
+            // Saved, the new résumé opens as its own record.
+            Assert.EndsWith("/HR/ResumeEdit.aspx?id=" + id, web.Location.PathAndQuery);
             Assert.Contains("ResumeEdit('" + id + "')", SearchResumes(web, new Dictionary<string, string> { { "txtKeyword", name } }));
 
             web.Get("HR/ResumeEdit.aspx?id=" + id);
@@ -399,9 +406,10 @@ namespace SiteTests
             // offers the reset, which works the wage out again under the scheme and cancels the audit.
             web.Get("HR/StaffSalaryEdit.aspx?id=" + id);
             web.Post(new Dictionary<string, string>(), "btnAudit");
-            WebSession.Scalar("UPDATE \"SalaryScheme\" SET \"SI01\" = false, \"SI02\" = true WHERE \"SalarySchemeID\" = $1", scheme);
+            web.Get("HR/SalarySchemeEdit.aspx?id=" + scheme);
+            web.Post(new Dictionary<string, string> { { "txtSalarySchemeName", (string)WebSession.Scalar("SELECT \"SalarySchemeName\" FROM \"SalaryScheme\" WHERE \"SalarySchemeID\" = $1", scheme) }, { "chkSI02", "on" }, { "chkCI01", "on" } }, Name(web, "btnSave"));
             web.Get("HR/StaffSalaryEdit.aspx?id=" + id);
-            Assert.False(string.IsNullOrEmpty(web.Text("lblCheckMessage")));
+            Assert.Equal("The salary standard no longer matches its salary scheme; please reset it.", web.Text("lblCheckMessage"));
             web.Get("HR/CRMDelete.aspx?type=salarystandardreset&id=" + id);
             Assert.Contains("parent.location.href='StaffSalary.aspx'", web.Html);
             Assert.Equal(-200m, WebSession.Scalar("SELECT \"RealWages\" FROM \"SalaryStandard\" WHERE \"SalaryStandardID\" = $1", id));
@@ -429,13 +437,19 @@ namespace SiteTests
             return staff;
         }
 
-        /// <summary>A company bank account holding 10000, made for the test and removed by RemoveAccount.</summary>
-        private static string NewAccount()
+        /// <summary>A company bank account holding 10000 in a new currency, added on the basic-info and bank
+        /// account pages and removed by RemoveAccount.</summary>
+        private static string NewAccount(WebSession web)
         {
-            string id = Guid.NewGuid().ToString();
-            WebSession.Scalar("INSERT INTO \"BankAccount\" (\"BankAccountID\", \"AccountNumber\", \"DepositBank\", \"CustomerName\", \"AccountStatus\", \"CorporateAccount\", \"AccountBalance\", \"ParentID\") " +
-                "VALUES ($1, $2, 'Test Bank', 'Payroll test', 1, true, 10000, '00000000-0000-0000-0000-000000000000')", id, "PT" + id.Substring(0, 8));
-            return id;
+            string currency = "PT" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            web.Get("Administration/BasicInfoEdit.aspx?datatype=15");
+            web.Post(new Dictionary<string, string> { { "txtSequence", "1" }, { "txtDataValue1", currency }, { "txtDataValue2", currency },
+                { "txtDataValue3", currency }, { "txtDataValue4", currency }, { "txtDataValue5", currency } }, "btnSave");
+            web.Get("CRM/BankAccountEdit.aspx");
+            web.Post(new Dictionary<string, string> { { "txtAccountNumber", currency }, { "txtDepositBank", "Test Bank" }, { "txtCustomerName", "Payroll test" },
+                { "dropCurrency", (string)WebSession.Scalar("SELECT \"ID\" FROM \"DataDictionary\" WHERE \"DataValue3\" = $1", currency) },
+                { "txtAccountBalance", "10000" }, { "dropAccountStatus", "1" }, { "chkCorporateAccount", "on" } }, "btnSave");
+            return (string)WebSession.Scalar("SELECT \"BankAccountID\" FROM \"BankAccount\" WHERE \"AccountNumber\" = $1", currency);
         }
 
         private static void RemoveAccount(string id)
@@ -466,7 +480,7 @@ namespace SiteTests
             var web = Admin();
             string name = Unique("Payee");
             string staff = EmployeeWithStandard(web, name);
-            string account = NewAccount();
+            string account = NewAccount(web);
             try
             {
                 Assert.Contains("SalaryEdit('" + Guid.Empty + "','" + staff + "','2026-11')", PayrollList(web, "2026-11", name));
@@ -518,7 +532,7 @@ namespace SiteTests
         {
             var web = Admin();
             string staff = EmployeeWithStandard(web, Unique("Payee"));
-            string account = NewAccount();
+            string account = NewAccount(web);
             try
             {
                 string id = NewSheet(web, staff, "2026-10");
