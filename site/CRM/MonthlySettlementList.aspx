@@ -9,6 +9,8 @@
     <link href="../CSS/common.css" type="text/css" rel="Stylesheet" />
     <link href="../CSS/control.css" type="text/css" rel="Stylesheet" />
     <link href="../CSS/h2.css" type="text/css" rel="Stylesheet" />
+    <script src="../ControlScript/Calendar_cn.js" type="text/javascript"></script>
+	<script type="text/javascript" src="../JS/jquery.confirm.js"></script>
 	
 	<style type="text/css">
         h1,h2 {margin:0;padding:0;font:16px Arial, Helvetica, sans-serif;}
@@ -39,12 +41,10 @@
                                 </div>
                                 <div class="float-left">
                                     <asp:TextBox ID="txtMonthFrom" runat="server" CssClass="date"></asp:TextBox>
-                                    <ajaxToolkit:CalendarExtender ID="CalendarExtenderMonthFrom" runat="server" TargetControlID="txtMonthFrom" Format="yyyy/M/d"></ajaxToolkit:CalendarExtender>
                                     <asp:RegularExpressionValidator ID="txtCreateDateFrom" runat="server" ControlToValidate="txtMonthFrom"
                                         ErrorMessage="格式不正确！" ValidationExpression="^(((((1[6-9]|[2-9]\d)\d{2})|(19|20)00)([/\-\s]?)((((0?[13578])|(1[02]))([/\-\s]?)(([1-9])|([1-2][0-9])|(3[01])))|((((0?[469])|(11))(([/\-\s]?)(([1-9])|([1-2][0-9])|30)))|(0?2([/\-\s]?)(([1-9])|([1-2][0-9]))))))|(((1[6-9]|[2-9]\d)((0[48])|([2468][048])|([13579][26]))|((16|[2468][048]|[3579][26])00))([/\-\s]?)(((02)([/\-\s]?)(29))|(((0?[13578])|(1[02]))([/\-\s]?)(([1-9])|([1-2][0-9])|(3[01])))|((((0?[469])|(11))(([/\-\s]?)(([1-9])|([1-2][0-9])|30)))|(0?2([/\-\s]?)(([1-9])|([1-2][0-9])))))))$">*</asp:RegularExpressionValidator>
                                     &nbsp;-&nbsp;
                                     <asp:TextBox ID="txtMonthTo" runat="server" CssClass="date"></asp:TextBox>
-                                    <ajaxToolkit:CalendarExtender ID="CalendarExtenderMonthTo" runat="server" TargetControlID="txtMonthTo" Format="yyyy/M/d"></ajaxToolkit:CalendarExtender>
                                     <asp:RegularExpressionValidator ID="txtMonthTo0" runat="server" ControlToValidate="txtMonthTo"
                                        ErrorMessage="格式不正确！" ValidationExpression="^(((((1[6-9]|[2-9]\d)\d{2})|(19|20)00)([/\-\s]?)((((0?[13578])|(1[02]))([/\-\s]?)(([1-9])|([1-2][0-9])|(3[01])))|((((0?[469])|(11))(([/\-\s]?)(([1-9])|([1-2][0-9])|30)))|(0?2([/\-\s]?)(([1-9])|([1-2][0-9]))))))|(((1[6-9]|[2-9]\d)((0[48])|([2468][048])|([13579][26]))|((16|[2468][048]|[3579][26])00))([/\-\s]?)(((02)([/\-\s]?)(29))|(((0?[13578])|(1[02]))([/\-\s]?)(([1-9])|([1-2][0-9])|(3[01])))|((((0?[469])|(11))(([/\-\s]?)(([1-9])|([1-2][0-9])|30)))|(0?2([/\-\s]?)(([1-9])|([1-2][0-9])))))))$">*</asp:RegularExpressionValidator>
                                 </div>
@@ -151,6 +151,30 @@
     </form>
     
     <script type="text/javascript">
+        $(function () {
+            $("#txtMonthFrom").datepicker({
+                showOn: "button",
+                buttonImage: "../images/calendar_small.gif",
+                buttonImageOnly: true,
+                showButtonPanel: true,
+                changeMonth: true,
+                changeYear: true,
+                yearRange: "-50:+10"
+            });
+        });
+
+        $(function () {
+            $("#txtMonthTo").datepicker({
+                showOn: "button",
+                buttonImage: "../images/calendar_small.gif",
+                buttonImageOnly: true,
+                showButtonPanel: true,
+                changeMonth: true,
+                changeYear: true,
+                yearRange: "-50:+10"
+            });
+        });
+
         function ShowDetail(id) {
             window.location.href = "MonthlySettlementEdit.aspx?id=" + id;
         }
