@@ -8,7 +8,6 @@
     <link href="../CSS/desktop.css" type="text/css" rel="Stylesheet" />
     <link href="../CSS/gridview.css" type="text/css" rel="Stylesheet" />
     <link href="../CSS/control.css" type="text/css" rel="Stylesheet" />
-    <script type="text/javascript" src="../Scripts/administrative.js"></script>
     <style type="text/css">
         .tabcss1
         {
@@ -453,6 +452,7 @@ function closeTip(divId){
 }
 
 </script>
+    <script type="text/javascript" src="../Scripts/administrative.js"></script>
 
 </head>
 <body onload="LoadNotice();frmTabContainer_Load_Init()">

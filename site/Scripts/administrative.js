@@ -1,16 +1,36 @@
 /* Client script of the administrative pages (notices, fixed assets, office supplies, meetings,
    vehicles): the functions that their markup and code call. */
 
-// Loads a page into the page's detail frame (frmTabContainer), or into the window when there is none.
+// Loads a page into the page's detail frame (frmTabContainer) and shows the tab that holds it, or
+// into the window when there is none.
 function AdmOpenInFrame(url) {
     var frame = document.getElementById('frmTabContainer');
     if (frame) {
         frame.src = url;
+        var container = document.getElementById('TabContainer1');
+        var ids = container ? (container.getAttribute('data-tabs') || '').split(',') : [];
+        for (var i = 0; i < ids.length; i++) {
+            var panel = document.getElementById(ids[i]);
+            if (panel && panel.contains(frame)) __tabContainerSelect('TabContainer1', i);
+        }
         if (frame.scrollIntoView) frame.scrollIntoView();
     } else {
         window.location.href = url;
     }
 }
+
+// Notice management: the closing tags of the list tab were in the page's (blank) markup, so the
+// information tab lands inside it, hidden with it; it goes back beside it.
+function AdmTabPanelsApart() {
+    var divs = document.getElementsByTagName('div');
+    for (var i = 0; i < divs.length; i++) {
+        if (!/\bajax__tab_panel\b/.test(divs[i].className)) continue;
+        for (var outer = divs[i].parentNode; outer && outer.parentNode; outer = outer.parentNode) {
+            if (/\bajax__tab_panel\b/.test(outer.className)) { outer.parentNode.insertBefore(divs[i], outer.nextSibling); break; }
+        }
+    }
+}
+if (window.addEventListener) window.addEventListener('load', AdmTabPanelsApart);
 
 // Notice management: the first tab is shown as the page opens.
 function frmTabContainer_Load_Init() {
