@@ -91,8 +91,8 @@ function MeetingAppEdit2(id) {
 }
 
 // Meeting application: the attendees (txtAddressee holds "id," per user or "id-g," per workgroup,
-// txtToMember "id,name;" for showing) are rebuilt from the checked user nodes of the department
-// tree, keeping the workgroups already chosen.
+// txtToMember "id,name;" for showing). The department tree has no check boxes: a click on a user (a
+// link to the user's id) adds that user instead of following the link.
 function AdmAttendeeAdd(id, name) {
     var ids = document.getElementById('txtAddressee');
     var names = document.getElementById('txtToMember');
@@ -101,33 +101,20 @@ function AdmAttendeeAdd(id, name) {
     ids.value += id + ',';
     if (names) names.value += id + ',' + name + ';';
 }
-function OnClientTreeNodeChecked() {
-    var ids = document.getElementById('txtAddressee');
-    var names = document.getElementById('txtToMember');
-    var tree = document.getElementById('tvwDepartment');
-    if (!ids || !tree) return;
-    var keepIds = '', keepNames = '';
-    var oldIds = ids.value.split(','), oldNames = names ? names.value.split(';') : [];
-    for (var i = 0; i < oldIds.length; i++) {
-        if (/-g$/.test(oldIds[i])) {
-            keepIds += oldIds[i] + ',';
-            for (var k = 0; k < oldNames.length; k++) {
-                if (oldNames[k].indexOf(oldIds[i] + ',') == 0) keepNames += oldNames[k] + ';';
-            }
-        }
+function OnClientTreeNodeChecked(e) {
+    e = e || window.event;
+    var link = e ? (e.target || e.srcElement) : null;
+    while (link && link.tagName != 'A') link = link.parentNode;
+    if (!link) return;
+    var id = link.getAttribute('href') || '';
+    if (!/^[0-9a-fA-F]{8}-[0-9a-fA-F]{4}-[0-9a-fA-F]{4}-[0-9a-fA-F]{4}-[0-9a-fA-F]{12}$/.test(id)) return;
+    if (e.preventDefault) e.preventDefault(); else e.returnValue = false;
+    var name = link.innerText || link.textContent;
+    var links = document.getElementById('tvwDepartment').getElementsByTagName('a');
+    for (var i = 0; !name && i < links.length; i++) {
+        if (links[i].getAttribute('href') == id) name = links[i].innerText || links[i].textContent;
     }
-    ids.value = keepIds;
-    if (names) names.value = keepNames;
-    var boxes = tree.getElementsByTagName('input');
-    for (var j = 0; j < boxes.length; j++) {
-        if (boxes[j].type != 'checkbox' || !boxes[j].checked) continue;
-        var link = document.getElementById(boxes[j].id.replace(/n(\d+)CheckBox$/, 't$1'));
-        if (!link) continue;
-        var id = link.getAttribute('href') || '';
-        if (/^[0-9a-fA-F]{8}-[0-9a-fA-F]{4}-[0-9a-fA-F]{4}-[0-9a-fA-F]{4}-[0-9a-fA-F]{12}$/.test(id)) {
-            AdmAttendeeAdd(id, link.innerText || link.textContent);
-        }
-    }
+    AdmAttendeeAdd(id, name);
 }
 
 // Meeting application: a workgroup row picked as attendees.
