@@ -16,13 +16,6 @@ namespace SiteTests
             return System.Net.WebUtility.HtmlDecode(web.Html);
         }
 
-        private static string NewDictionaryEntry(int type, string text)
-        {
-            string id = Guid.NewGuid().ToString();
-            WebSession.Scalar("INSERT INTO \"DataDictionary\" (\"ID\", \"DataType\", \"DataValue1\", \"DataValue2\", \"DataValue3\", \"DataValue4\", \"DataValue5\", \"DefaultValue\", \"SystemPreset\", \"Sequence\") VALUES ($1, $2, $3, $3, $3, $3, $3, false, false, 0)", id, type, text);
-            return id;
-        }
-
         // ---------------------------------------------------------------- notices
 
         private static string NewNotice(WebSession web, string title, string type, string contents)
@@ -53,7 +46,7 @@ namespace SiteTests
         public void NoticeIsWrittenPublishedReadOnTheBoardAndWithdrawn()
         {
             var web = Admin();
-            string type = NewDictionaryEntry(32, Unique("Type"));
+            string type = NewDictionaryEntry(web, 32, Unique("Type"));
             string title = Unique("Notice");
 
             web.Get("Administrative/NewNotice.aspx");
@@ -98,7 +91,7 @@ namespace SiteTests
         public void ManagementFiltersByAuditStatusAndMatchesTitleOrCreatorIgnoringCase()
         {
             var web = Admin();
-            string type = NewDictionaryEntry(32, Unique("Type"));
+            string type = NewDictionaryEntry(web, 32, Unique("Type"));
             string stem = Unique("Filter");
             string draft = NewNotice(web, stem + " draft", type, "a");
             string published = NewNotice(web, stem + " published", type, "b");
@@ -124,7 +117,7 @@ namespace SiteTests
         public void NoticeNeedsTitleAndContentsAndAPublishedOneIsLocked()
         {
             var web = Admin();
-            string type = NewDictionaryEntry(32, Unique("Type"));
+            string type = NewDictionaryEntry(web, 32, Unique("Type"));
             web.Get("Administrative/NoticeEdit.aspx");
             int before = Convert.ToInt32(WebSession.Scalar("SELECT count(*) FROM \"Notice\""));
             web.Post(new Dictionary<string, string> {
@@ -151,7 +144,7 @@ namespace SiteTests
         public void DeleteDispatcherRemovesANotice()
         {
             var web = Admin();
-            string type = NewDictionaryEntry(32, Unique("Type"));
+            string type = NewDictionaryEntry(web, 32, Unique("Type"));
             string id = NewNotice(web, Unique("Doomed"), type, "x");
             web.Get("Administrative/CommonDelete.aspx?type=notice&id=" + id);
             Assert.Contains("parent.location.href='NoticeManagement.aspx'", web.Html);
@@ -200,14 +193,14 @@ namespace SiteTests
         }
             // ---------------------------------------------------------------- meetings
 
-        private static string NewRoom()
+        /// <summary>Adds a room in use through MeetingRoomEdit and returns its id; the test deletes it (with its
+        /// applications) through the dispatcher, so that no room is left to push a later one off the room lists' first page.</summary>
+        private static string NewRoom(WebSession web)
         {
-            // Rooms an earlier test left would push the new one off the first page of the room lists.
-            WebSession.Scalar("DELETE FROM \"MeetingApplication\" WHERE \"MeetingRoomID\" IN (SELECT \"MeetingRoomID\" FROM \"MeetingRoom\" WHERE \"MeetingRoomName\" LIKE 'Room %')");
-            WebSession.Scalar("DELETE FROM \"MeetingRoom\" WHERE \"MeetingRoomName\" LIKE 'Room %'");
-            string id = Guid.NewGuid().ToString();
-            WebSession.Scalar("INSERT INTO \"MeetingRoom\" (\"MeetingRoomID\", \"MeetingRoomName\", \"MeetingRoomStatus\") VALUES ($1, $2, 1)", id, Unique("Room"));
-            return id;
+            string name = Unique("Room");
+            web.Get("Administrative/MeetingRoomEdit.aspx");
+            web.Post(new Dictionary<string, string> { { "txtMeetingRoomName", name }, { "dropMeetingRoomStatus", "1" } }, "btnSave");
+            return (string)WebSession.Scalar("SELECT \"MeetingRoomID\" FROM \"MeetingRoom\" WHERE \"MeetingRoomName\" = $1", name);
         }
 
         /// <summary>Applies for a meeting in the room on the given day and hours; returns the new application's id (or null).</summary>
@@ -247,7 +240,7 @@ namespace SiteTests
         public void MeetingIsAppliedForApprovedAndShownOnTheRoomCalendar()
         {
             var web = Admin();
-            string room = NewRoom();
+            string room = NewRoom(web);
             string name = Unique("Meeting");
 
             // The room list opens a new application for the room.
@@ -280,13 +273,14 @@ namespace SiteTests
             // The room calendar shows approved meetings.
             web.Get("Administrative/ApplicationMeeting.aspx");
             Assert.Contains("MeetingAppEdit2(\"" + id + "\")", Page(web));
+            web.Get("Administrative/CommonDelete.aspx?type=meetingroom&id=" + room);
         }
 
         [Fact]
         public void ApprovalNeedsAResultCanBeUndoneAndAMeetingCannotEndBeforeItStarts()
         {
             var web = Admin();
-            string room = NewRoom();
+            string room = NewRoom(web);
 
             string backwards = Unique("Backwards");
             Assert.Null(Apply(web, room, backwards, DateTime.Today, 15, 9));
@@ -312,6 +306,7 @@ namespace SiteTests
             web.Get("Administrative/CommonDelete.aspx?type=meetingapplication&id=" + id + "&win=2");
             Assert.Contains("parent.location.href='MeetingManagement.aspx'", web.Html);
             Assert.Equal(0L, WebSession.Scalar("SELECT count(*) FROM \"MeetingApplication\" WHERE \"MeetingApplicationID\" = $1", id));
+            web.Get("Administrative/CommonDelete.aspx?type=meetingroom&id=" + room);
         }
             // ---------------------------------------------------------------- vehicles
 
@@ -326,7 +321,7 @@ namespace SiteTests
         public void VehicleIsAddedFoundEditedAndDeleted()
         {
             var web = Admin();
-            string type = NewDictionaryEntry(25, Unique("Van"));
+            string type = NewDictionaryEntry(web, 25, Unique("Van"));
             string code = Unique("VC");
             string plate = Unique("PL");
 
@@ -378,9 +373,11 @@ namespace SiteTests
             Assert.Equal(0L, WebSession.Scalar("SELECT count(*) FROM \"Vehicle\" WHERE \"PlateNumber\" = $1", plate));
 
             // A vehicle with usage records offers no delete and shows their count.
-            string id = Guid.NewGuid().ToString();
-            WebSession.Scalar("INSERT INTO \"Vehicle\" (\"VehicleID\", \"VehicleCode\", \"PlateNumber\", \"VehicleStatus\") VALUES ($1, $2, $3, 1)", id, Unique("VC"), plate);
-            WebSession.Scalar("INSERT INTO \"VehicleUsage\" (\"VehicleUsageID\", \"VehicleID\", \"StartTime\", \"EndTime\") VALUES ($1, $2, now(), now())", Guid.NewGuid().ToString(), id);
+            string id = NewVehicle(web, Unique("VC"));
+            web.Get("Administrative/VehicleUsageEdit.aspx");
+            web.Post(new Dictionary<string, string> {
+                { "dropVehicle", id }, { "txtStartTime", "2026/04/01" }, { "txtEndTime", "2026/04/02" },
+                { "txtResponsiblePerson", "Dan" }, { "txtDestination", "Port" } }, "btnSave");
             web.Get("Administrative/VehicleEdit.aspx?id=" + id);
             Assert.Equal("1", web.Text("lblUsageCountValue"));
             Assert.Equal("0", web.Text("lblMaintenanceCountValue"));
@@ -389,11 +386,15 @@ namespace SiteTests
 
         // ---------------------------------------------------------------- fixed assets
 
-        private static string NewSubDictionaryEntry(string parent, string text)
+        /// <summary>Adds a subtype to a basic-data value on Administration's SubtypeEdit page (the value's Add
+        /// subtype button) and returns its id.</summary>
+        private static string NewSubDictionaryEntry(WebSession web, string parent, string text)
         {
-            string id = Guid.NewGuid().ToString();
-            WebSession.Scalar("INSERT INTO \"SubDictionary\" (\"ID\", \"DataDictionaryID\", \"DataValue1\", \"DataValue2\", \"DataValue3\", \"DataValue4\", \"DataValue5\", \"DefaultValue\", \"SystemPreset\", \"Sequence\") VALUES ($1, $2, $3, $3, $3, $3, $3, false, false, 0)", id, parent, text);
-            return id;
+            web.Get("Administration/SubtypeEdit.aspx?ddid=" + parent);
+            web.Post(new Dictionary<string, string> {
+                { "txtSequence", "1" }, { "txtDataValue1", text }, { "txtDataValue2", text }, { "txtDataValue3", text },
+                { "txtDataValue4", text }, { "txtDataValue5", text } }, "btnSave");
+            return (string)WebSession.Scalar("SELECT \"ID\" FROM \"SubDictionary\" WHERE \"DataDictionaryID\" = $1 AND \"DataValue3\" = $2", parent, text);
         }
 
         /// <summary>Adds an asset through FixedAssetEdit (the classification's postback fills the types) and returns its id.</summary>
@@ -422,10 +423,10 @@ namespace SiteTests
             WebSession.Scalar("DELETE FROM \"DataDictionary\" WHERE \"ID\" = $1", id);
         }
 
-        private static string AssetClassification(out string type)
+        private static string AssetClassification(WebSession web, out string type)
         {
-            string classification = NewDictionaryEntry(29, Unique("Class"));
-            type = NewSubDictionaryEntry(classification, Unique("Type"));
+            string classification = NewDictionaryEntry(web, 29, Unique("Class"));
+            type = NewSubDictionaryEntry(web, classification, Unique("Type"));
             return classification;
         }
 
@@ -434,7 +435,7 @@ namespace SiteTests
         {
             var web = Admin();
             string type;
-            string classification = AssetClassification(out type);
+            string classification = AssetClassification(web, out type);
             try
             {
                 string code = Unique("FA");
@@ -514,7 +515,7 @@ namespace SiteTests
         {
             var web = Admin();
             string type;
-            string classification = AssetClassification(out type);
+            string classification = AssetClassification(web, out type);
             try
             {
                 string code = Unique("FA");
@@ -577,13 +578,14 @@ namespace SiteTests
 
             // An asset with ancillary equipment offers no delete.
             string type;
-            string classification = AssetClassification(out type);
+            string classification = AssetClassification(web, out type);
             try
             {
                 string id = NewFixedAsset(web, code, "Desk", classification, type);
                 web.Get("Administrative/FixedAssetEdit.aspx?id=" + id);
                 Assert.Contains("id=\"btnDelete\"", web.Html);
-                WebSession.Scalar("INSERT INTO \"AncillaryEquipment\" (\"AncillaryEquipmentID\", \"FixedAssetID\", \"EquipmentCode\", \"StartUsingDate\") VALUES ($1, $2, 'E', now())", Guid.NewGuid().ToString(), id);
+                web.Post(new Dictionary<string, string>(), "btnAddAncillaryEquipment");
+                web.Post(new Dictionary<string, string> { { "txtEquipmentCode", "E" }, { "txtEquipmentName", "Cable" }, { "txtQuantity", "1" }, { "txtStartUsingDate", "2026/01/06" } }, "btnSave");
                 web.Get("Administrative/FixedAssetEdit.aspx?id=" + id);
                 Assert.DoesNotContain("id=\"btnDelete\"", web.Html);
                 web.Get("Administrative/CommonDelete.aspx?type=fixedasset&id=" + id);
@@ -634,17 +636,24 @@ namespace SiteTests
         {
             public readonly string Category, Subclass, Vendor, VendorName, Staff, StaffName, Department;
 
-            public SuppliesFixture()
+            /// <summary>A category with a subclass (basic data), a supplier (CRM's supplier page) and an
+            /// employee of the head office (HR's staff page).</summary>
+            public SuppliesFixture(WebSession web)
             {
-                Category = NewDictionaryEntry(31, Unique("Paper"));
-                Subclass = NewSubDictionaryEntry(Category, Unique("Sheets"));
-                Vendor = Guid.NewGuid().ToString();
+                Category = NewDictionaryEntry(web, 31, Unique("Paper"));
+                Subclass = NewSubDictionaryEntry(web, Category, Unique("Sheets"));
                 VendorName = Unique("Vendor");
-                WebSession.Scalar("INSERT INTO \"Customer\" (\"CustomerID\", \"CustomerCode\", \"CustomerName\", \"IsClient\", \"IsSupplier\") VALUES ($1, $2, $2, false, true)", Vendor, VendorName);
+                web.Get("CRM/CustomerSupplierEdit.aspx?type=2");
+                web.Post(new Dictionary<string, string> {
+                    { Name(web, "txtCustomerCode"), VendorName }, { Name(web, "txtCustomerName"), VendorName }, { Name(web, "chkSupplier"), "on" } }, Name(web, "btnSave"));
+                Vendor = (string)WebSession.Scalar("SELECT \"CustomerID\" FROM \"Customer\" WHERE \"CustomerCode\" = $1", VendorName);
                 Department = (string)WebSession.Scalar("SELECT \"DepartmentID\" FROM \"Department\" WHERE \"DepartmentName\" = 'Head Office'");
-                Staff = Guid.NewGuid().ToString();
                 StaffName = Unique("Clerk");
-                WebSession.Scalar("INSERT INTO \"Staff\" (\"StaffID\", \"StaffCode\", \"EmployeeName\", \"DepartmentID\", \"EmployeeStatus\") VALUES ($1, $2, $2, $3, 1)", Staff, StaffName, Department);
+                web.Get("HR/StaffEdit.aspx?depid=" + Department);
+                web.Post(new Dictionary<string, string> {
+                    { Name(web, "txtStaffCode"), StaffName }, { Name(web, "txtEmployeeName"), StaffName }, { Name(web, "dropGender"), "0" },
+                    { Name(web, "txtEntryDate"), "2020/03/15" }, { Name(web, "dropEmployeeStatus"), "1" } }, Name(web, "btnSave"));
+                Staff = (string)WebSession.Scalar("SELECT \"StaffID\" FROM \"Staff\" WHERE \"EmployeeName\" = $1", StaffName);
             }
 
             public void Dispose()
@@ -662,7 +671,7 @@ namespace SiteTests
         public void OfficeSuppliesAreCataloguedStockedInReceivedBorrowedAndReturned()
         {
             var web = Admin();
-            using (var f = new SuppliesFixture())
+            using (var f = new SuppliesFixture(web))
             {
                 string code = Unique("OS");
                 string name = Unique("Paper");
@@ -716,7 +725,7 @@ namespace SiteTests
         public void EditingAStockInOrRegistrationMovesTheInventoryOnlyOnceAndQuantitiesAreChecked()
         {
             var web = Admin();
-            using (var f = new SuppliesFixture())
+            using (var f = new SuppliesFixture(web))
             {
                 string item = NewOfficeSupplies(web, Unique("OS"), Unique("Pens"), f.Category, f.Subclass);
                 StockIn(web, item, f.Vendor, "20");
@@ -756,7 +765,7 @@ namespace SiteTests
         public void OfficeSuppliesNeedNameCategoryAndSubclassAndOneWithoutHistoryIsDeleted()
         {
             var web = Admin();
-            using (var f = new SuppliesFixture())
+            using (var f = new SuppliesFixture(web))
             {
                 string code = Unique("OS");
                 web.Get("Administrative/OfficeSuppliesEdit.aspx");
@@ -778,11 +787,11 @@ namespace SiteTests
 
         // ---------------------------------------------------------------- vehicle usage and maintenance
 
-        private static string NewVehicle(string code)
+        private static string NewVehicle(WebSession web, string code)
         {
-            string id = Guid.NewGuid().ToString();
-            WebSession.Scalar("INSERT INTO \"Vehicle\" (\"VehicleID\", \"VehicleCode\", \"PlateNumber\", \"VehicleStatus\") VALUES ($1, $2, $2, 1)", id, code);
-            return id;
+            web.Get("Administrative/VehicleEdit.aspx");
+            web.Post(new Dictionary<string, string> { { "txtVehicleCode", code }, { "txtPlateNumber", code }, { "g1", "rdoNo" } }, "btnSave");
+            return (string)WebSession.Scalar("SELECT \"VehicleID\" FROM \"Vehicle\" WHERE \"VehicleCode\" = $1", code);
         }
 
         private static int VehicleStatusOf(string vehicle)
@@ -802,7 +811,7 @@ namespace SiteTests
         {
             var web = Admin();
             string code = Unique("VU");
-            string vehicle = NewVehicle(code);
+            string vehicle = NewVehicle(web, code);
             try
             {
                 // A booking without an end puts the vehicle out.
@@ -871,7 +880,7 @@ namespace SiteTests
         {
             var web = Admin();
             string code = Unique("VU");
-            string vehicle = NewVehicle(code);
+            string vehicle = NewVehicle(web, code);
             try
             {
                 web.Get("Administrative/VehicleUsageEdit.aspx");

@@ -12,10 +12,9 @@ namespace SiteTests
         public void RefusedSaveKeepsTheChosenTabAndUnit()
         {
             string unit = "Crate-" + Guid.NewGuid().ToString("N").Substring(0, 6);
-            WebSession.Scalar("INSERT INTO \"DataDictionary\" (\"ID\", \"DataType\", \"DataValue1\", \"DataValue2\", \"DataValue3\", \"DataValue4\", \"DataValue5\") VALUES ($1, 13, $2, $2, $2, $2, $2)", Guid.NewGuid().ToString(), unit);
-
             var web = new WebSession();
             web.SignIn("admin", "admin");
+            WebSession.NewDictionaryEntry(web, 13, unit);
             web.Get("CRM/ProductEdit.aspx");
             Assert.Contains(unit, web.Html);
 

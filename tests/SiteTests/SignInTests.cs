@@ -6,6 +6,18 @@ namespace SiteTests
     /// <summary>The start of the program: signing in lands on the main frame with the rights read into the session.</summary>
     public class SignInTests
     {
+        /// <summary>Adds a user of the head office with the password "admin" and this status (1 normal, 3 forbidden) on
+        /// Administration's UserAdd page; returns its id.</summary>
+        private static string NewUser(WebSession admin, string code, string status)
+        {
+            string department = (string)WebSession.Scalar("SELECT \"DepartmentID\" FROM \"Department\" WHERE \"ParentID\" = '00000000-0000-0000-0000-000000000000'");
+            admin.Get("Administration/UserAdd.aspx?id=" + department);
+            admin.Post(new Dictionary<string, string> {
+                { "txtEndUserCode", code }, { "txtPassword", "admin" }, { "txtConfirmPassword", "admin" }, { "txtUserName", code },
+                { "dropGender", "1" }, { "dropDepartment", department }, { "dropEndUserStatus", status } }, "btnSave");
+            return (string)WebSession.Scalar("SELECT \"EndUserID\" FROM \"EndUser\" WHERE \"EndUserCode\" = $1", code);
+        }
+
         [Fact]
         public void AdminSignsInToTheMainFrameWithMenuHeaderDesktopAndFooter()
         {
@@ -41,9 +53,8 @@ namespace SiteTests
         [Fact]
         public void DisabledUserIsRefused()
         {
-            string id = System.Guid.NewGuid().ToString();
-            string code = "off" + id.Substring(0, 8);
-            WebSession.Scalar("INSERT INTO \"EndUser\" (\"EndUserID\", \"EndUserCode\", \"EndUserName\", \"Password\", \"EndUserStatus\", \"Gender\", \"SystemPreset\") VALUES ($1, $2, $2, '21232F297A57A5A743894A0E4A801FC3', 3, 1, false)", id, code);
+            string code = "off" + System.Guid.NewGuid().ToString("N").Substring(0, 8);
+            NewUser(WebSession.Admin(), code, "3");
 
             var web = new WebSession();
             web.SignIn(code, "admin");
@@ -54,11 +65,12 @@ namespace SiteTests
         [Fact]
         public void RightsAreReadIntoTheSessionAndGateTheMenu()
         {
-            string id = System.Guid.NewGuid().ToString();
-            string code = "po" + id.Substring(0, 8);
-            WebSession.Scalar("INSERT INTO \"EndUser\" (\"EndUserID\", \"EndUserCode\", \"EndUserName\", \"Password\", \"EndUserStatus\", \"Gender\", \"SystemPreset\") VALUES ($1, $2, $2, '21232F297A57A5A743894A0E4A801FC3', 1, 1, false)", id, code);
-            // Personal office only, with the mail bit (bit 29) and not the schedule bits.
-            WebSession.Scalar("INSERT INTO \"PermissionTable\" (\"PermissionTableID\", \"PORight\") VALUES ($1, $2)", id, 1 << 29);
+            string code = "po" + System.Guid.NewGuid().ToString("N").Substring(0, 8);
+            var admin = WebSession.Admin();
+            string id = NewUser(admin, code, "1");
+            // Personal office only, with the mail right (chk111, bit 29) and not the schedule rights.
+            admin.Get("Administration/PermissionEidt.aspx?id=" + id + "&type=1");
+            admin.Post(new Dictionary<string, string> { { "chk111", "on" } }, "btnSave");
 
             var web = new WebSession();
             web.SignIn(code, "admin");

@@ -134,5 +134,16 @@ namespace SiteTests
                 }
             }
         }
+
+        /// <summary>Adds a value to a basic-data category (its DataType) on Administration's BasicInfoEdit page, the
+        /// page the category list's Add button opens, with the text in every language; returns its id.</summary>
+        public static string NewDictionaryEntry(WebSession web, int type, string text)
+        {
+            web.Get("Administration/BasicInfoEdit.aspx?datatype=" + type);
+            web.Post(new Dictionary<string, string> {
+                { "txtSequence", "1" }, { "txtDataValue1", text }, { "txtDataValue2", text }, { "txtDataValue3", text },
+                { "txtDataValue4", text }, { "txtDataValue5", text } }, "btnSave");
+            return (string)Scalar("SELECT \"ID\" FROM \"DataDictionary\" WHERE \"DataType\" = $1 AND \"DataValue3\" = $2", type, text);
+        }
     }
 }
