@@ -1,16 +1,36 @@
 /* Client script of the administrative pages (notices, fixed assets, office supplies, meetings,
    vehicles): the functions that their markup and code call. */
 
-// Loads a page into the page's detail frame (frmTabContainer), or into the window when there is none.
+// Loads a page into the page's detail frame (frmTabContainer) and shows the tab that holds it, or
+// into the window when there is none.
 function AdmOpenInFrame(url) {
     var frame = document.getElementById('frmTabContainer');
     if (frame) {
         frame.src = url;
+        var container = document.getElementById('TabContainer1');
+        var ids = container ? (container.getAttribute('data-tabs') || '').split(',') : [];
+        for (var i = 0; i < ids.length; i++) {
+            var panel = document.getElementById(ids[i]);
+            if (panel && panel.contains(frame)) __tabContainerSelect('TabContainer1', i);
+        }
         if (frame.scrollIntoView) frame.scrollIntoView();
     } else {
         window.location.href = url;
     }
 }
+
+// Notice management: the closing tags of the list tab were in the page's (blank) markup, so the
+// information tab lands inside it, hidden with it; it goes back beside it.
+function AdmTabPanelsApart() {
+    var divs = document.getElementsByTagName('div');
+    for (var i = 0; i < divs.length; i++) {
+        if (!/\bajax__tab_panel\b/.test(divs[i].className)) continue;
+        for (var outer = divs[i].parentNode; outer && outer.parentNode; outer = outer.parentNode) {
+            if (/\bajax__tab_panel\b/.test(outer.className)) { outer.parentNode.insertBefore(divs[i], outer.nextSibling); break; }
+        }
+    }
+}
+if (window.addEventListener) window.addEventListener('load', AdmTabPanelsApart);
 
 // Notice management: the first tab is shown as the page opens.
 function frmTabContainer_Load_Init() {
@@ -71,8 +91,8 @@ function MeetingAppEdit2(id) {
 }
 
 // Meeting application: the attendees (txtAddressee holds "id," per user or "id-g," per workgroup,
-// txtToMember "id,name;" for showing) are rebuilt from the checked user nodes of the department
-// tree, keeping the workgroups already chosen.
+// txtToMember "id,name;" for showing). The department tree has no check boxes: a click on a user (a
+// link to the user's id) adds that user instead of following the link.
 function AdmAttendeeAdd(id, name) {
     var ids = document.getElementById('txtAddressee');
     var names = document.getElementById('txtToMember');
@@ -81,33 +101,20 @@ function AdmAttendeeAdd(id, name) {
     ids.value += id + ',';
     if (names) names.value += id + ',' + name + ';';
 }
-function OnClientTreeNodeChecked() {
-    var ids = document.getElementById('txtAddressee');
-    var names = document.getElementById('txtToMember');
-    var tree = document.getElementById('tvwDepartment');
-    if (!ids || !tree) return;
-    var keepIds = '', keepNames = '';
-    var oldIds = ids.value.split(','), oldNames = names ? names.value.split(';') : [];
-    for (var i = 0; i < oldIds.length; i++) {
-        if (/-g$/.test(oldIds[i])) {
-            keepIds += oldIds[i] + ',';
-            for (var k = 0; k < oldNames.length; k++) {
-                if (oldNames[k].indexOf(oldIds[i] + ',') == 0) keepNames += oldNames[k] + ';';
-            }
-        }
+function OnClientTreeNodeChecked(e) {
+    e = e || window.event;
+    var link = e ? (e.target || e.srcElement) : null;
+    while (link && link.tagName != 'A') link = link.parentNode;
+    if (!link) return;
+    var id = link.getAttribute('href') || '';
+    if (!/^[0-9a-fA-F]{8}-[0-9a-fA-F]{4}-[0-9a-fA-F]{4}-[0-9a-fA-F]{4}-[0-9a-fA-F]{12}$/.test(id)) return;
+    if (e.preventDefault) e.preventDefault(); else e.returnValue = false;
+    var name = link.innerText || link.textContent;
+    var links = document.getElementById('tvwDepartment').getElementsByTagName('a');
+    for (var i = 0; !name && i < links.length; i++) {
+        if (links[i].getAttribute('href') == id) name = links[i].innerText || links[i].textContent;
     }
-    ids.value = keepIds;
-    if (names) names.value = keepNames;
-    var boxes = tree.getElementsByTagName('input');
-    for (var j = 0; j < boxes.length; j++) {
-        if (boxes[j].type != 'checkbox' || !boxes[j].checked) continue;
-        var link = document.getElementById(boxes[j].id.replace(/n(\d+)CheckBox$/, 't$1'));
-        if (!link) continue;
-        var id = link.getAttribute('href') || '';
-        if (/^[0-9a-fA-F]{8}-[0-9a-fA-F]{4}-[0-9a-fA-F]{4}-[0-9a-fA-F]{4}-[0-9a-fA-F]{12}$/.test(id)) {
-            AdmAttendeeAdd(id, link.innerText || link.textContent);
-        }
-    }
+    AdmAttendeeAdd(id, name);
 }
 
 // Meeting application: a workgroup row picked as attendees.
