@@ -296,7 +296,7 @@ function ClosesNews()
     {
     tab_LinkButton('<%=tpNoticeList.ClientID %>_LinkButton');
     tag1.className = "selectli1";
-    var p=confirm('The notice has been saved.');
+    var p=confirm('<%=Resources.Resource.NoticeEditSuccess %>');
     if (p)
     {
     window.location.href='NoticeList.aspx?noticetype='+document.getElementById('<%=dropNoticeType.ClientID%>').value+'&keyword='+document.getElementById('<%=txtKeywords.ClientID%>').value;
@@ -307,7 +307,7 @@ function ClosesNews()
     {
     tab_LinkButton('<%=tpNoticeList.ClientID %>_LinkButton');
     tag1.className = "selectli1";
-    var p=confirm('The notice could not be saved.');
+    var p=confirm('<%=Resources.Resource.NoticeEditFaield %>');
     if (p)
     {
     window.location.href='NoticeList.aspx?noticetype='+document.getElementById('<%=dropNoticeType.ClientID%>').value+'&keyword='+document.getElementById('<%=txtKeywords.ClientID%>').value;
@@ -318,7 +318,7 @@ function ClosesNews()
     {
     tab_LinkButton('<%=tpNoticeList.ClientID %>_LinkButton');
     tag1.className = "selectli1";
-    var p=confirm('The notice has been added.');
+    var p=confirm('<%=Resources.Resource.NoticeSaveSuccess %>');
     if (p)
     {
     window.location.href='NoticeList.aspx?noticetype='+document.getElementById('<%=dropNoticeType.ClientID%>').value+'&keyword='+document.getElementById('<%=txtKeywords.ClientID%>').value;
@@ -329,7 +329,7 @@ function ClosesNews()
     {
     tab_LinkButton('<%=tpNoticeList.ClientID %>_LinkButton');
     tag1.className = "selectli1";
-    var p=confirm('The notice could not be added.');
+    var p=confirm('<%=Resources.Resource.NoticeSaveFaield %>');
     if (p)
     {
     window.location.href='NoticeList.aspx?noticetype='+document.getElementById('<%=dropNoticeType.ClientID%>').value+'&keyword='+document.getElementById('<%=txtKeywords.ClientID%>').value;
@@ -338,7 +338,7 @@ function ClosesNews()
     //删除成功
         function DeleteSuccess()
     {
-    var p=confirm('Deleted.');
+    var p=confirm('<%=Resources.Resource.DeleteSuccess %>');
     if (p)
     {
     window.location.href='NoticeList.aspx?noticetype='+document.getElementById('<%=dropNoticeType.ClientID%>').value+'&keyword='+document.getElementById('<%=txtKeywords.ClientID%>').value;
@@ -347,7 +347,7 @@ function ClosesNews()
         //删除失败
         function DeleteFaield()
     {
-    var p=confirm('The record could not be deleted.');
+    var p=confirm('<%=Resources.Resource.DeleteFaield %>');
     if (p)
     {
     window.location.href='NoticeList.aspx?noticetype='+document.getElementById('<%=dropNoticeType.ClientID%>').value+'&keyword='+document.getElementById('<%=txtKeywords.ClientID%>').value;
@@ -356,7 +356,7 @@ function ClosesNews()
     //编辑无权限
         function NoPermissions()
     {
-    var p=alert('You have no permission for this.');
+    var p=alert('<%=Resources.Resource.NoPermissions %>');
     }
 
     //启用发布
@@ -376,7 +376,7 @@ function ClosesNews()
     //确认删除
     function Delete(index)
     {
-    var ssd=confirm('Delete this record?');
+    var ssd=confirm('<%=Resources.Resource.IsContinueToDeleteMessage %>');
     if (ssd)
     {
     var Note=document.getElementById('<%=gridviewNotice.ClientID %>').getElementsByTagName('span')[2].innerText;
@@ -455,7 +455,7 @@ function closeTip(divId){
     <script type="text/javascript" src="../Scripts/administrative.js"></script>
 
 </head>
-<body onload="LoadNotice();frmTabContainer_Load_Init()">
+<body onload="frmTabContainer_Load_Init();LoadNotice()">
     <form id="form1" runat="server">
         <div id="container">
             <asp:TextBox ID="txtNoticeID" runat="server"></asp:TextBox>
