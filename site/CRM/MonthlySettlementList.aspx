@@ -9,6 +9,8 @@
     <link href="../CSS/common.css" type="text/css" rel="Stylesheet" />
     <link href="../CSS/control.css" type="text/css" rel="Stylesheet" />
     <link href="../CSS/h2.css" type="text/css" rel="Stylesheet" />
+    <script src="../Scripts/jquery-1.4.2.min.js" type="text/javascript"></script>
+    <script src="../Scripts/jquery-ui.min.js" type="text/javascript"></script>
     <script src="../ControlScript/Calendar_cn.js" type="text/javascript"></script>
 	<script type="text/javascript" src="../JS/jquery.confirm.js"></script>
 	

@@ -100,6 +100,47 @@ function AdmAttendeeAdd(id, name) {
     if ((',' + ids.value).indexOf(',' + id + ',') >= 0) return;
     ids.value += id + ',';
     if (names) names.value += id + ',' + name + ';';
+    dataInit();
+}
+
+// Meeting application: the attendee box (divAddressee) lists the attendees by name, from txtToMember's
+// "id,name;" pairs, as the page opens (body onload) and as attendees are added; the Delete key removes
+// the attendees chosen in the list (the box's onkeydown calls deladd with the list's id).
+function dataInit() {
+    var box = document.getElementById('divAddressee');
+    var names = document.getElementById('txtToMember');
+    var list = document.createElement('select');
+    list.id = 'addressee1';
+    list.multiple = true;
+    list.size = 4;
+    var pairs = names.value.split(';');
+    for (var i = 0; i < pairs.length; i++) {
+        var k = pairs[i].indexOf(',');
+        if (k > 0) list.options.add(new Option(pairs[i].substring(k + 1), pairs[i].substring(0, k)));
+    }
+    box.innerHTML = '';
+    box.appendChild(list);
+}
+function deladd(listId) {
+    if (window.event.keyCode != 46) return;
+    var list = document.getElementById(listId);
+    var gone = ',';
+    for (var i = 0; i < list.options.length; i++) {
+        if (list.options[i].selected) gone += list.options[i].value + ',';
+    }
+    var ids = document.getElementById('txtAddressee');
+    var names = document.getElementById('txtToMember');
+    var oldIds = ids.value.split(','), pairs = names.value.split(';');
+    ids.value = '';
+    names.value = '';
+    for (var j = 0; j < oldIds.length; j++) {
+        if (oldIds[j] && gone.indexOf(',' + oldIds[j] + ',') < 0) ids.value += oldIds[j] + ',';
+    }
+    for (var k = 0; k < pairs.length; k++) {
+        if (pairs[k] && gone.indexOf(',' + pairs[k].split(',')[0] + ',') < 0) names.value += pairs[k] + ';';
+    }
+    dataInit();
+    document.getElementById(listId).focus();
 }
 function OnClientTreeNodeChecked(e) {
     e = e || window.event;

@@ -87,3 +87,21 @@ function textChanged() {
     var amount = Number(quantity) * Number(price);
     document.getElementById("txtAmount").value = quantity && price && !isNaN(amount) ? String(Number(amount.toFixed(places(quantity) + places(price)))) : "";
 }
+
+// ProductEdit: "Account tip" beside the product code shows the list of recently entered products (the codes
+// already taken) and the list's OK button hides it again. The markup gives that list no id of its own: it is
+// the block under the buttons that holds the list's heading.
+function CrmTipBox(id) {
+    var heading = document.getElementById("lblProductList");
+    return document.getElementById(id) || (heading ? heading.parentNode.parentNode.parentNode : null);
+}
+function EV_modeAlert(id) {
+    var box = CrmTipBox(id);
+    if (!box) return;
+    box.style.display = "";
+    if (box.scrollIntoView) box.scrollIntoView();
+}
+function EV_closeAlert() {
+    var box = CrmTipBox("envon");
+    if (box) box.style.display = "none";
+}
