@@ -290,11 +290,13 @@ function WorkgroupDelete() {
 }
 
 // Work log (WorkLog, DepartmentWorkLog, WorkLogInfo). A calendar's log link shows the log's page in the
-// info tab's frame; a calendar opened for one log (WorkLog.aspx?id=, kept in txtWorkLogID) opens it at once.
+// info tab's frame, and that tab (the second); a calendar opened for one log (WorkLog.aspx?id=, kept in
+// txtWorkLogID) opens it at once.
 function WorkLogEdit(id) {
     var frame = document.getElementById('frmTabContainer');
     if (!frame) { window.location.href = 'WorkLogInfo.aspx?id=' + encodeURIComponent(id); return; }
     frame.src = 'WorkLogInfo.aspx?id=' + encodeURIComponent(id);
+    __tabContainerSelect('TabContainer1', 1);
     var panel = document.getElementById('tpWorkLogInfo') || document.getElementById('TabContainer1_tpWorkLogInfo');
     if (panel && panel.scrollIntoView) panel.scrollIntoView();
 }
