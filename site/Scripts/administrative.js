@@ -19,19 +19,6 @@ function AdmOpenInFrame(url) {
     }
 }
 
-// Notice management: the closing tags of the list tab were in the page's (blank) markup, so the
-// information tab lands inside it, hidden with it; it goes back beside it.
-function AdmTabPanelsApart() {
-    var divs = document.getElementsByTagName('div');
-    for (var i = 0; i < divs.length; i++) {
-        if (!/\bajax__tab_panel\b/.test(divs[i].className)) continue;
-        for (var outer = divs[i].parentNode; outer && outer.parentNode; outer = outer.parentNode) {
-            if (/\bajax__tab_panel\b/.test(outer.className)) { outer.parentNode.insertBefore(divs[i], outer.nextSibling); break; }
-        }
-    }
-}
-if (window.addEventListener) window.addEventListener('load', AdmTabPanelsApart);
-
 // Notice management: the first tab is shown as the page opens.
 function frmTabContainer_Load_Init() {
     var frame = document.getElementById('frmTabContainer');

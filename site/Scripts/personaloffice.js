@@ -353,13 +353,6 @@ function FileCabinet_Init() {
         };
     }
     var input = FileCabinetInput();
-    // The closing tags of the file list tab were in the page's (blank) markup too: the upload tab lands
-    // inside it, hidden with it; it goes back beside it.
-    var panel = input ? input.parentNode : null;
-    while (panel && !/\bajax__tab_panel\b/.test(panel.className)) panel = panel.parentNode;
-    for (var outer = panel ? panel.parentNode : null; outer; outer = outer.parentNode) {
-        if (/\bajax__tab_panel\b/.test(outer.className)) { outer.parentNode.insertBefore(panel, outer.nextSibling); break; }
-    }
     if (input && !document.getElementById('textfield')) {
         var shown = document.createElement('input');
         shown.type = 'text';

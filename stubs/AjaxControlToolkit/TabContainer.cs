@@ -2,7 +2,8 @@
 // of tab titles. All visible panels are rendered (the inactive ones with display:none) so the
 // controls in every panel post back; clicking a title switches panels on the client and records
 // the choice in a hidden field, so ActiveTabIndex survives the next post-back (also kept in view
-// state) and ActiveTabChanged is raised when it changed.
+// state) and ActiveTabChanged is raised when it changed. Panels that a page's markup leaves nested
+// (compiled pages whose markup text is blank lose its closing tags) are put back into the body.
 using System;
 using System.Collections.Specialized;
 using System.ComponentModel;
@@ -26,7 +27,12 @@ namespace AjaxControlToolkit
             "var p=document.getElementById(ids[i]),h=document.getElementById(ids[i]+'_header');" +
             "if(p)p.style.display=(i==idx)?'':'none';" +
             "if(h&&h.className!='ajax__tab_disabled')h.className=(i==idx)?'ajax__tab_active':'ajax__tab_inactive';}" +
-            "return false;}";
+            "return false;}" +
+            // A panel that the page's markup left inside another panel (an unclosed tag) goes back into the body.
+            "function __tabContainerPanels(cid){" +
+            "var b=document.getElementById(cid+'_body'),c=document.getElementById(cid);if(!b||!c)return;" +
+            "var ids=(c.getAttribute('data-tabs')||'').split(',');" +
+            "for(var i=0;i<ids.length;i++){var p=ids[i]&&document.getElementById(ids[i]);if(p&&p.parentNode!=b)b.appendChild(p);}}";
 
         public TabContainer() : base(HtmlTextWriterTag.Div)
         {
@@ -109,7 +115,10 @@ namespace AjaxControlToolkit
         {
             base.OnPreRender(e);
             if (Page != null)
+            {
                 Page.ClientScript.RegisterClientScriptBlock(typeof(TabContainer), "__tabContainerSelect", SwitchScript, true);
+                Page.ClientScript.RegisterStartupScript(typeof(TabContainer), "__tabContainerPanels" + ClientID, "__tabContainerPanels('" + ClientID + "');", true);
+            }
         }
 
         protected override void AddAttributesToRender(HtmlTextWriter writer)
