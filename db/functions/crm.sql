@@ -61,15 +61,26 @@ RETURNS void LANGUAGE sql AS $$
         "CreateTime" = EXCLUDED."CreateTime";
 $$;
 
--- SalesOrderContent_Delete: delete one SalesOrderContent row by its key; its order's total quantity and amount
--- are summed anew from the lines left, as SalesOrderContent_Update sums them.
-CREATE OR REPLACE FUNCTION "SalesOrderContent_Delete"(p_SalesOrderContentID text)
+-- crm_sales_order_totals: an order's total quantity and amount, summed anew from its lines (after a line is saved
+-- or deleted).
+CREATE OR REPLACE FUNCTION crm_sales_order_totals(p_SalesOrderID text)
 RETURNS void LANGUAGE sql AS $$
     UPDATE "SalesOrder" o SET
-        "Quantity" = COALESCE((SELECT sum(l."Quantity") FROM "SalesOrderContent" l WHERE l."SalesOrderID" = o."SalesOrderID" AND l."SalesOrderContentID" <> p_SalesOrderContentID), 0),
-        "Amount" = COALESCE((SELECT sum(l."Amount") FROM "SalesOrderContent" l WHERE l."SalesOrderID" = o."SalesOrderID" AND l."SalesOrderContentID" <> p_SalesOrderContentID), 0)
-    WHERE o."SalesOrderID" = (SELECT "SalesOrderID" FROM "SalesOrderContent" WHERE "SalesOrderContentID" = p_SalesOrderContentID);
-    DELETE FROM "SalesOrderContent" WHERE "SalesOrderContentID" = p_SalesOrderContentID;
+        "Quantity" = COALESCE((SELECT sum(l."Quantity") FROM "SalesOrderContent" l WHERE l."SalesOrderID" = o."SalesOrderID"), 0),
+        "Amount" = COALESCE((SELECT sum(l."Amount") FROM "SalesOrderContent" l WHERE l."SalesOrderID" = o."SalesOrderID"), 0)
+    WHERE o."SalesOrderID" = p_SalesOrderID;
+$$;
+
+-- SalesOrderContent_Delete: delete one SalesOrderContent row by its key; its order's totals are summed anew.
+CREATE OR REPLACE FUNCTION "SalesOrderContent_Delete"(p_SalesOrderContentID text)
+RETURNS void LANGUAGE plpgsql AS $$
+DECLARE
+    v_SalesOrderID text;
+BEGIN
+    DELETE FROM "SalesOrderContent" WHERE "SalesOrderContentID" = p_SalesOrderContentID
+    RETURNING "SalesOrderID" INTO v_SalesOrderID;
+    PERFORM crm_sales_order_totals(v_SalesOrderID);
+END;
 $$;
 
 -- SalesOrderContent_Update: upsert of one SalesOrderContent row (the same call creates or modifies); the values arrive in the
@@ -95,10 +106,7 @@ RETURNS void LANGUAGE sql AS $$
         "SalesPrice" = EXCLUDED."SalesPrice",
         "Amount" = EXCLUDED."Amount",
         "Remark" = EXCLUDED."Remark";
-    UPDATE "SalesOrder" o SET
-        "Quantity" = COALESCE((SELECT sum(l."Quantity") FROM "SalesOrderContent" l WHERE l."SalesOrderID" = o."SalesOrderID"), 0),
-        "Amount" = COALESCE((SELECT sum(l."Amount") FROM "SalesOrderContent" l WHERE l."SalesOrderID" = o."SalesOrderID"), 0)
-    WHERE o."SalesOrderID" = p_SalesOrderID;
+    SELECT crm_sales_order_totals(p_SalesOrderID);
 $$;
 
 -- SalesOrder_Delete: delete one SalesOrder row by its key. Rows that hang off it go with it.
