@@ -44,4 +44,15 @@ public partial class Administration_RoleEdit : System.Web.SessionState.IRequires
     protected global::System.Web.UI.WebControls.RequiredFieldValidator valrRoleName3;
     protected global::System.Web.UI.HtmlControls.HtmlInputButton btnDelete;
     protected global::System.Web.UI.HtmlControls.HtmlInputButton btnOK;
+
+    // The page's markup (a blank placeholder) held its script: the Delete confirm comes from the module's
+    // Scripts/administration.js, the staff picker, the tree's user click and "Remove" from the project
+    // users' page's Scripts/departmentaffair.js, which lists members in the same lstRoleMember/hidRoleMember.
+    protected override void OnPreRender(System.EventArgs e)
+    {
+        base.OnPreRender(e);
+        btnDelete.Attributes["onclick"] = "presentConfirm('btnDeleteTrue')";
+        ClientScript.RegisterClientScriptInclude(typeof(Administration_RoleEdit), "administration", ResolveUrl("~/Scripts/administration.js"));
+        ClientScript.RegisterClientScriptInclude(typeof(Administration_RoleEdit), "departmentaffair", ResolveUrl("~/Scripts/departmentaffair.js"));
+    }
 }

@@ -71,13 +71,15 @@ function DeleteConfirm() {
     }
 }
 
-// The project and plan pages build their Delete button without a click (their markup's script gave it one).
+// The project and plan pages build their Delete button without a click (their markup's script gave it one);
+// RoleEdit's user picker gets its box.
 if (window.addEventListener) {
     window.addEventListener('load', function () {
         var button = document.getElementById('btnDelete');
         if (button && !button.onclick && document.getElementById('btnDeleteTrue')) {
             button.onclick = DeleteConfirm;
         }
+        evon_click();
     });
 }
 
@@ -96,19 +98,19 @@ function EV_closeAlert() {
     }
 }
 
-// Project page (body onload): the leader picker's box 'envon' was in the page's markup, which is a blank
-// placeholder, so its parts (left inside the customer popup) are put into a closed box of that id beside
-// the leader's box.
+// Project page (body onload) and RoleEdit (on load): the user picker's box 'envon' was in the page's markup,
+// which is a blank placeholder, so its parts (left inside the customer popup, or after the member panel)
+// are put into a closed box of that id beside the leader's box or the member list.
 function evon_click() {
-    var leader = document.getElementById('txtProjectLeader');
+    var leader = document.getElementById('txtProjectLeader') || document.getElementById('lstRoleMember');
     var tree = document.getElementById('tvwDepartment');
-    if (!leader || !tree) {
+    if (!leader || !tree || document.getElementById('envon')) {
         return;
     }
     var box = document.createElement('div');
     box.id = 'envon';
     box.style.display = 'none';
-    var parts = [document.getElementById('lblSelectStaff'), document.getElementById('lblSelectByDepartment'), tree.parentNode, document.getElementById('btnOK2')];
+    var parts = [document.getElementById('lblSelectStaff'), document.getElementById('lblSelectByDepartment'), tree.parentNode, document.getElementById('btnOK2') || document.getElementById('btnOK')];
     for (var i = 0; i < parts.length; i++) {
         if (parts[i]) {
             box.appendChild(parts[i]);
@@ -131,7 +133,7 @@ function TreeNodeUserID(link) {
     return parts[parts.length - 1];
 }
 
-// Department tree: a click on a user adds the user to the chosen list (project users) or makes the
+// Department tree: a click on a user adds the user to the chosen list (project users, role members) or makes the
 // user the project leader (project page).
 function OnClientTreeNodeChecked(e) {
     e = e || window.event;
@@ -166,7 +168,7 @@ function OnClientTreeNodeChecked(e) {
     return false;
 }
 
-// Project users: remove the selected user from the chosen list.
+// Project users, role members: remove the selected user from the chosen list.
 function removenode() {
     var members = document.getElementById('lstRoleMember');
     var hid = document.getElementById('hidRoleMember');

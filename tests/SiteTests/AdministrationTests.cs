@@ -208,10 +208,23 @@ namespace SiteTests
             Assert.Contains(name, web.Html);
             Assert.Contains("RoleEdit(&#39;" + id + "&#39;)", web.Html);
 
+            // The member panel's picker, tree click and Remove come from departmentaffair.js, the Delete's confirm from
+            // administration.js; the page posts the members' ids as its script leaves them in hidRoleMember.
             string user = NewUser(web, Unique("r"), RootDepartment());
+            string gone = NewUser(web, Unique("r"), RootDepartment());
             web.Get("Administration/RoleEdit.aspx?id=" + id);
+            Assert.Contains("Scripts/departmentaffair.js", web.Html);
+            Assert.Contains("Scripts/administration.js", web.Html);
+            Assert.Matches("<input(?=[^>]*id=\"btnDelete\")[^>]*onclick=\"presentConfirm\\((&#39;|')btnDeleteTrue(&#39;|')\\)\"", web.Html);
+            web.Post(new Dictionary<string, string> { { "hidRoleMember", user + "," + gone + "," } }, "btnSave2");
+            Assert.Equal(2L, WebSession.Scalar("SELECT count(*) FROM \"RoleMember\" WHERE \"RoleID\" = $1", id));
+            web.Get("Administration/RoleEdit.aspx?id=" + id);
+            string members = Regex.Match(web.Html, "<input(?=[^>]*id=\"hidRoleMember\")[^>]*value=\"([^\"]*)\"").Groups[1].Value;
+            Assert.Contains(user + ",", members);
+            Assert.Contains(gone + ",", members);
             web.Post(new Dictionary<string, string> { { "hidRoleMember", user + "," } }, "btnSave2");
             Assert.Equal(1L, WebSession.Scalar("SELECT count(*) FROM \"RoleMember\" WHERE \"RoleID\" = $1 AND \"EndUserID\" = $2", id, user));
+            Assert.Equal(0L, WebSession.Scalar("SELECT count(*) FROM \"RoleMember\" WHERE \"RoleID\" = $1 AND \"EndUserID\" = $2", id, gone));
             web.Get("Administration/RoleEdit.aspx?id=" + id);
             Assert.Contains("Test ", web.Html);
 
@@ -223,6 +236,7 @@ namespace SiteTests
             Assert.Equal(0L, WebSession.Scalar("SELECT count(*) FROM \"Role\" WHERE \"RoleID\" = $1", id));
             Assert.Equal(0L, WebSession.Scalar("SELECT count(*) FROM \"RoleMember\" WHERE \"RoleID\" = $1", id));
             RemoveUser(user);
+            RemoveUser(gone);
         }
 
         [Fact]

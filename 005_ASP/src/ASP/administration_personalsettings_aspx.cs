@@ -10,7 +10,7 @@ using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 using ASP;
 
-public class Administration_PersonalSettings : Page, IRequiresSessionState
+public partial class Administration_PersonalSettings : Page, IRequiresSessionState
 {
     // Fields
     protected Label lblBasicInfo;
