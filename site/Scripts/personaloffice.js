@@ -238,11 +238,12 @@ function frmTabContainer_Load_Init() {
     if (affair && affair.value) AffairEdit(affair.value);
 }
 
-// A calendar's affair link: shows the affair's page in the affair tab's frame.
+// A calendar's affair link: shows the affair's page in the affair tab's frame, and that tab (the second).
 function AffairEdit(id) {
     var frame = document.getElementById('frmTabContainer');
     if (!frame) { window.location.href = 'AffairEdit.aspx?id=' + encodeURIComponent(id); return; }
     frame.src = 'AffairEdit.aspx?id=' + encodeURIComponent(id);
+    __tabContainerSelect('TabContainer1', 1);
     var panel = document.getElementById('tpAffairInfo') || document.getElementById('TabContainer1_tpAffairInfo');
     if (panel && panel.scrollIntoView) panel.scrollIntoView();
 }
@@ -304,10 +305,15 @@ function LoadWorkLog() {
     var log = document.getElementById('txtWorkLogID');
     if (log && log.value) WorkLogEdit(log.value);
 }
+// DepartmentWorkLog's own onload opens a log only when Is_Postback is "Postback", which nothing sets.
+var Is_Postback;
 
-// WorkLogInfo: "comment" goes to the comment box; the log's delete link (class delete2) and each
-// comment's delete link (attributes xid, xlogid) ask first, then delete through CommonDelete.aspx.
+// WorkLogInfo: "comment" shows the comment box (divComment, which the page renders hidden) and goes to it;
+// the log's delete link (class delete2) and each comment's delete link (attributes xid, xlogid) ask first,
+// then delete through CommonDelete.aspx.
 function comment() {
+    var div = document.getElementById('divComment');
+    if (div) { div.style.display = ''; div.style.visibility = 'visible'; }
     var box = document.getElementById('txtComment');
     if (box) { if (box.scrollIntoView) box.scrollIntoView(); box.focus(); }
     return false;

@@ -848,7 +848,7 @@ namespace SiteTests
         }
 
         [Fact]
-        public void ACommentThatBansChangesClosesTheLogAndOnlyItsWriterMayEditIt()
+        public void CommentsOnAColleaguesLogShowUnderItAndOneThatBansChangesClosesTheLogAndOnlyItsWriterMayEditIt()
         {
             var web = Admin();
             string writer;
@@ -857,10 +857,19 @@ namespace SiteTests
             string theirs = WriteLog(other, Unique("theirs"), DateTime.Today);
             try
             {
-                // Another's comment without the ban leaves the log open.
+                // Another's two comments, posted from the comment box, show under the log and, without the ban, leave it
+                // open; an empty one gets its message and is not saved.
                 other.Get("PersonalOffice/WorkLogInfo.aspx?id=" + mine);
                 other.Post(new Dictionary<string, string> { { "txtComment", "<p>their comment</p>" } }, "btnSave");
-                string opinion = (string)WebSession.Scalar("SELECT \"WorkLogOpinionID\" FROM \"WorkLogOpinion\" WHERE \"WorkLogID\" = $1 AND \"Creator\" = $2", mine, writer);
+                other.Post(new Dictionary<string, string> { { "txtComment", "<p>their second comment</p>" } }, "btnSave");
+                Assert.Contains("WorkLogInfo.aspx", other.Location.AbsolutePath);
+                Assert.Contains("their comment", other.Html);
+                Assert.Contains("their second comment", other.Html);
+                Assert.DoesNotContain("Please enter the contents.", other.Html);
+                other.Post(new Dictionary<string, string> { { "txtComment", "" } }, "btnSave");
+                Assert.Contains("Please enter the contents.", other.Html);
+                Assert.Equal(2, Count("SELECT count(*) FROM \"WorkLogOpinion\" WHERE \"WorkLogID\" = $1 AND \"Creator\" = $2", mine, writer));
+                string opinion = (string)WebSession.Scalar("SELECT \"WorkLogOpinionID\" FROM \"WorkLogOpinion\" WHERE \"WorkLogID\" = $1 AND \"Creator\" = $2 AND \"OpinionContent\" = $3", mine, writer, "<p>their comment</p>");
                 Assert.NotNull(opinion);
                 Assert.Equal(1, Count("SELECT count(*) FROM \"WorkLog\" WHERE \"WorkLogID\" = $1 AND \"CanModify\"", mine));
 
