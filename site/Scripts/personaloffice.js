@@ -305,6 +305,7 @@ function LoadWorkLog() {
     var log = document.getElementById('txtWorkLogID');
     if (log && log.value) WorkLogEdit(log.value);
 }
+
 // DepartmentWorkLog's own onload opens a log only when Is_Postback is "Postback", which nothing sets.
 var Is_Postback;
 
