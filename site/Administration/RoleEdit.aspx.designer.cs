@@ -47,12 +47,14 @@ public partial class Administration_RoleEdit : System.Web.SessionState.IRequires
 
     // The page's markup (a blank placeholder) held its script: the Delete confirm comes from the module's
     // Scripts/administration.js, the staff picker, the tree's user click and "Remove" from the project
-    // users' page's Scripts/departmentaffair.js, which lists members in the same lstRoleMember/hidRoleMember.
+    // users' page's Scripts/departmentaffair.js, which lists members in the same lstRoleMember/hidRoleMember
+    // (the clicked user found by Scripts/usertree.js).
     protected override void OnPreRender(System.EventArgs e)
     {
         base.OnPreRender(e);
         btnDelete.Attributes["onclick"] = "presentConfirm('btnDeleteTrue')";
         ClientScript.RegisterClientScriptInclude(typeof(Administration_RoleEdit), "administration", ResolveUrl("~/Scripts/administration.js"));
         ClientScript.RegisterClientScriptInclude(typeof(Administration_RoleEdit), "departmentaffair", ResolveUrl("~/Scripts/departmentaffair.js"));
+        ClientScript.RegisterClientScriptInclude(typeof(Administration_RoleEdit), "usertree", ResolveUrl("~/Scripts/usertree.js"));
     }
 }

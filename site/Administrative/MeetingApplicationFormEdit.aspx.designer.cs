@@ -1,6 +1,6 @@
 // Fields of the controls that the compiled page class ASP.administrative_meetingapplicationformedit_aspx builds and assigns;
 // the page uses session state, as its generated class would declare. Its markup text (with its script) is a blank
-// placeholder, so the page's client script comes from Scripts/administrative.js.
+// placeholder, so the page's client script comes from Scripts/administrative.js (the tree's user click from usertree.js).
 public partial class Administrative_MeetingApplicationFormEdit : System.Web.SessionState.IRequiresSessionState
 {
     protected global::System.Web.UI.WebControls.TreeView tvwDepartment;
@@ -71,5 +71,6 @@ public partial class Administrative_MeetingApplicationFormEdit : System.Web.Sess
     {
         base.OnPreRender(e);
         ClientScript.RegisterClientScriptInclude(typeof(Administrative_MeetingApplicationFormEdit), "administrative", ResolveUrl("~/Scripts/administrative.js"));
+        ClientScript.RegisterClientScriptInclude(typeof(Administrative_MeetingApplicationFormEdit), "usertree", ResolveUrl("~/Scripts/usertree.js"));
     }
 }

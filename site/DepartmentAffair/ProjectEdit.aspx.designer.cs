@@ -1,6 +1,6 @@
 // Fields of the controls that the compiled page class ASP.departmentaffair_projectedit_aspx builds and
 // assigns; the page uses session state, as its generated class would declare. Its markup text (with its script)
-// is a blank placeholder, so the page's client script comes from Scripts/departmentaffair.js.
+// is a blank placeholder, so the page's client script comes from Scripts/departmentaffair.js (the tree's user click from usertree.js).
 public partial class DepartmentAffair_ProjectEdit : System.Web.SessionState.IRequiresSessionState
 {
     protected global::System.Web.UI.WebControls.Label lblProjectEditTitle;
@@ -80,5 +80,6 @@ public partial class DepartmentAffair_ProjectEdit : System.Web.SessionState.IReq
     {
         base.OnPreRender(e);
         ClientScript.RegisterClientScriptInclude(typeof(DepartmentAffair_ProjectEdit), "departmentaffair", ResolveUrl("~/Scripts/departmentaffair.js"));
+        ClientScript.RegisterClientScriptInclude(typeof(DepartmentAffair_ProjectEdit), "usertree", ResolveUrl("~/Scripts/usertree.js"));
     }
 }

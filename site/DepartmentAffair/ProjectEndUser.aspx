@@ -10,6 +10,7 @@
     <link href="../CSS/gridview.css" type="text/css" rel="Stylesheet" />
     <link href="../CSS/h2.css" type="text/css" rel="Stylesheet" />
     <script type="text/javascript" src="../Scripts/departmentaffair.js"></script>
+    <script type="text/javascript" src="../Scripts/usertree.js"></script>
 </head>
 <body>
     <form id="form1" runat="server">

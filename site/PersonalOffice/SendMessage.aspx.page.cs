@@ -33,6 +33,7 @@ namespace ASP
         {
             base.OnPreRender(e);
             ClientScript.RegisterClientScriptInclude(typeof(personaloffice_sendmessage_page), "personaloffice", ResolveUrl("~/Scripts/personaloffice.js"));
+            ClientScript.RegisterClientScriptInclude(typeof(personaloffice_sendmessage_page), "usertree", ResolveUrl("~/Scripts/usertree.js"));
         }
     }
 }

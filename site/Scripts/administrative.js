@@ -129,20 +129,10 @@ function deladd(listId) {
     dataInit();
     document.getElementById(listId).focus();
 }
+// Meeting application: a user clicked in the department tree joins the attendees (TreeUserClicked, usertree.js).
 function OnClientTreeNodeChecked(e) {
-    e = e || window.event;
-    var link = e ? (e.target || e.srcElement) : null;
-    while (link && link.tagName != 'A') link = link.parentNode;
-    if (!link) return;
-    var id = link.getAttribute('href') || '';
-    if (!/^[0-9a-fA-F]{8}-[0-9a-fA-F]{4}-[0-9a-fA-F]{4}-[0-9a-fA-F]{4}-[0-9a-fA-F]{12}$/.test(id)) return;
-    if (e.preventDefault) e.preventDefault(); else e.returnValue = false;
-    var name = link.innerText || link.textContent;
-    var links = document.getElementById('tvwDepartment').getElementsByTagName('a');
-    for (var i = 0; !name && i < links.length; i++) {
-        if (links[i].getAttribute('href') == id) name = links[i].innerText || links[i].textContent;
-    }
-    AdmAttendeeAdd(id, name);
+    var user = TreeUserClicked(e);
+    if (user) AdmAttendeeAdd(user.id, user.name);
 }
 
 // Meeting application: a workgroup row picked as attendees.

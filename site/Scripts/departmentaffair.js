@@ -124,32 +124,15 @@ function onOK() {
     return true;
 }
 
-// The EndUserID of a user node in the department tree: its link's value after the last '\'.
-function TreeNodeUserID(link) {
-    var href = link.getAttribute('href') || '';
-    var m = /__doPostBack\('[^']*','s?([^']*)'\)/.exec(href);
-    var path = m ? m[1] : href;
-    var parts = path.split('\\');
-    return parts[parts.length - 1];
-}
-
-// Department tree: a click on a user adds the user to the chosen list (project users, role members) or makes the
-// user the project leader (project page).
+// Department tree: a click on a user (TreeUserClicked, usertree.js) adds the user to the chosen list (project
+// users, role members) or makes the user the project leader (project page).
 function OnClientTreeNodeChecked(e) {
-    e = e || window.event;
-    var link = e.target || e.srcElement;
-    while (link && link.tagName != 'A') {
-        link = link.parentNode;
-    }
-    // A department's expand/collapse link is left to the tree.
-    if (!link || link.getAttribute('href') == null || link.getAttribute('href').indexOf('javascript:TreeView_') == 0) {
+    var user = TreeUserClicked(e);
+    if (!user) {
         return;
     }
-    var id = TreeNodeUserID(link);
-    var name = link.innerText || link.textContent;
-    if (e.preventDefault) {
-        e.preventDefault();
-    }
+    var id = user.id;
+    var name = user.name;
     var members = document.getElementById('lstRoleMember');
     if (members) {
         var hid = document.getElementById('hidRoleMember');

@@ -76,21 +76,11 @@ function OnClientTreeNodeChecked() {
     TreeChecked('1');
 }
 
-// SendMessage's tree has no check boxes: a click on a user (a link to the user's id) adds that user
+// SendMessage's tree has no check boxes: a click on a user (TreeUserClicked, usertree.js) adds that user
 // to the recipients instead of following the link.
 function RecipientClicked(e) {
-    var link = e ? (e.target || e.srcElement) : null;
-    while (link && link.tagName != 'A') link = link.parentNode;
-    if (!link) return;
-    var id = link.getAttribute('href') || '';
-    if (!/^[0-9a-fA-F]{8}-[0-9a-fA-F]{4}-[0-9a-fA-F]{4}-[0-9a-fA-F]{4}-[0-9a-fA-F]{12}$/.test(id)) return;
-    if (e.preventDefault) e.preventDefault(); else e.returnValue = false;
-    var name = link.innerText || link.textContent;
-    var links = document.getElementById('tvwDepartment').getElementsByTagName('a');
-    for (var i = 0; !name && i < links.length; i++) {
-        if (links[i].getAttribute('href') == id) name = links[i].innerText || links[i].textContent;
-    }
-    AddAddressee('1', id, name);
+    var user = TreeUserClicked(e);
+    if (user) AddAddressee('1', user.id, user.name);
 }
 function OnClientTreeNodeChecked2() { TreeChecked('2'); }
 function OnClientTreeNodeChecked3() { TreeChecked('3'); }
