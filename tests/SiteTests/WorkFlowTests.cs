@@ -611,12 +611,13 @@ namespace SiteTests
                 Assert.Contains("readonly", Input(web, Reason));
                 Assert.DoesNotContain("readonly", Input(web, Kind));
 
-                string workId = StartWork(web, flowId, new Dictionary<string, string> { { Amount, "150" } });
+                string workId = StartWork(web, flowId, new Dictionary<string, string> { { Amount, "150" }, { Kind, "Office" } });
                 Advance(web, flowId, workId, "startStep", "check");
                 OpenStep(web, flowId, workId, "check");
                 Assert.Contains("readonly", Input(web, Amount));
                 Assert.DoesNotContain("readonly", Input(web, Reason));
                 Assert.Contains("readonly", Input(web, Kind));
+                Assert.Contains("disabled", Input(web, Kind));
                 Assert.Contains("disabled", Input(web, Urgent));
 
                 // A step I am not the responsible of (still pending with nobody) only shows the work:
@@ -626,6 +627,12 @@ namespace SiteTests
                 Assert.DoesNotContain("name=\"btnSave\"", web.Html);
                 Assert.Contains("readonly", Input(web, Reason));
                 Assert.Contains("value=\"150\"", Input(web, Amount));
+
+                // The browser posts no disabled list: the locked Kind keeps its value when the step is submitted.
+                Advance(web, flowId, workId, "check", "approve", new Dictionary<string, string> { { Reason, "Trip" } });
+                string content = (string)WebSession.Scalar("SELECT \"WorkContent\" FROM \"Work\" WHERE \"WorkID\" = $1", workId);
+                Assert.Contains("<control id=\"" + Kind + "\" value=\"Office\" type=\"1\" />", content);
+                Assert.Contains("<control id=\"" + Reason + "\" value=\"Trip\" type=\"2\" />", content);
             }
             finally
             {
