@@ -16,7 +16,7 @@ public class CustomerAutoCompleteService
 
     public List<FenlaNor.Common.SimplifyCustomer> getCustomer()
     {
-        customerList.Clear();
+        List<FenlaNor.Common.SimplifyCustomer> customerList = new List<FenlaNor.Common.SimplifyCustomer>();
         ProcessCustomerFindAll objProcCusFindAll = new ProcessCustomerFindAll();
         objProcCusFindAll.Invoke();
 
