@@ -247,9 +247,9 @@ public class Functions
         staff.SalarySchemeID = "";
 
         ProcessStaffsFind processFind = new ProcessStaffsFind();
-        // Casting SqlDateTime.Null to DateTime throws SqlNullValueException at run time.
-        processFind.StartTime = (DateTime)SqlDateTime.Null;
-        processFind.EndTime = (DateTime)SqlDateTime.Null;
+        // SqlDateTime.MinValue is the earliest date SQL Server accepts and serves as a placeholder here.
+        processFind.StartTime = (DateTime)SqlDateTime.MinValue;
+        processFind.EndTime = (DateTime)SqlDateTime.MinValue;
         processFind.Timestamp = 3;
         processFind.Staff = staff;
         processFind.Invoke();
