@@ -120,10 +120,10 @@ public partial class CRM_BankAccountManagement : System.Web.UI.Page
             #region permission
 
             // If any of the three rights values is missing from the session, every link tag is
-            // hidden. The new-account tab stays visible in that case, because only the else branch
-            // can hide it.
+            // hidden. The new-account tab is hidden in that case as well.
             if (Session["CRRight"] == null || Session["CRRight2"] == null || Session["RPRight"] == null)
             {
+                tpNewBankAccount.Visible = false;
                 tag2.Visible = false;
                 tag3.Visible = false;
                 tag4.Visible = false;
