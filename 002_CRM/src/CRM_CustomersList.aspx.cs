@@ -322,8 +322,10 @@ public partial class CRM_CustomersList : System.Web.UI.Page
             }
             else
             {
-                // When nothing is found the grid is not rebound, so it keeps whatever was bound
-                // before.
+                // When nothing is found the grid is emptied and the no-data area is shown again.
+                divNodata.Visible = true;
+                gridviewCustomer.DataSource = null;
+                gridviewCustomer.DataBind();
                 lblDataNotFound.Text = uiMsg.get(lang, "common.message.NoDataFound");
             }
         }
@@ -441,6 +443,9 @@ public partial class CRM_CustomersList : System.Web.UI.Page
         }
         else
         {
+            divNodata.Visible = true;
+            gridviewCustomer.DataSource = null;
+            gridviewCustomer.DataBind();
             lblDataNotFound.Text = uiMsg.get(lang, "common.message.NoDataFound");
         }
     }
