@@ -274,10 +274,10 @@ public partial class CRM_CustomerSupplierEdit : System.Web.UI.Page, System.Web.S
                     {
                         HtmlGenericControl div = new HtmlGenericControl();
                         Label lbl = new Label();
-                        lbl.Text = row["ContactName"].ToString();
+                        lbl.Text = HttpUtility.HtmlEncode(row["ContactName"].ToString());
                         if (!string.IsNullOrEmpty(row["ContactForeignName"].ToString()))
                         {
-                            lbl.Text = lbl.Text + " (" + row["ContactForeignName"].ToString() + ")";
+                            lbl.Text = lbl.Text + " (" + HttpUtility.HtmlEncode(row["ContactForeignName"].ToString()) + ")";
                         }
                         
                         Image image = new Image();
@@ -304,14 +304,14 @@ public partial class CRM_CustomerSupplierEdit : System.Web.UI.Page, System.Web.S
                         {
                             txtContent = txtContent + uiMsg.get(langid, "common.label.Male");
                         }
-                        txtContent = txtContent + "<br/>" + uiMsg.get(langid, "common.administration.Department") + uiMsg.get(langid, "common.label.Colon") + row["Department"].ToString();
-                        txtContent = txtContent + "<br/>" + uiMsg.get(langid, "common.CRM.Position") + uiMsg.get(langid, "common.label.Colon") + row["Position"].ToString();
-                        txtContent = txtContent + "<br/>" + uiMsg.get(langid, "common.CRM.OfficePhone") + row["OfficePhone"].ToString();
-                        txtContent = txtContent + "<br/>" + uiMsg.get(langid, "common.administration.Fax") + row["Fax"].ToString();
-                        txtContent = txtContent + "<br/>" + uiMsg.get(langid, "common.CRM.HomePhone") + row["Phone"].ToString();
-                        txtContent = txtContent + "<br/>" + uiMsg.get(langid, "common.administration.MobileTelephone") + uiMsg.get(langid, "common.label.Colon") + row["MobileTelephone"].ToString();
-                        txtContent = txtContent + "<br/>" + uiMsg.get(langid, "common.administration.EMail") + uiMsg.get(langid, "common.label.Colon") + row["Email"].ToString();
-                        hpLink.Attributes.Add("title", lbl.Text);
+                        txtContent = txtContent + "<br/>" + uiMsg.get(langid, "common.administration.Department") + uiMsg.get(langid, "common.label.Colon") + HttpUtility.HtmlEncode(row["Department"].ToString());
+                        txtContent = txtContent + "<br/>" + uiMsg.get(langid, "common.CRM.Position") + uiMsg.get(langid, "common.label.Colon") + HttpUtility.HtmlEncode(row["Position"].ToString());
+                        txtContent = txtContent + "<br/>" + uiMsg.get(langid, "common.CRM.OfficePhone") + HttpUtility.HtmlEncode(row["OfficePhone"].ToString());
+                        txtContent = txtContent + "<br/>" + uiMsg.get(langid, "common.administration.Fax") + HttpUtility.HtmlEncode(row["Fax"].ToString());
+                        txtContent = txtContent + "<br/>" + uiMsg.get(langid, "common.CRM.HomePhone") + HttpUtility.HtmlEncode(row["Phone"].ToString());
+                        txtContent = txtContent + "<br/>" + uiMsg.get(langid, "common.administration.MobileTelephone") + uiMsg.get(langid, "common.label.Colon") + HttpUtility.HtmlEncode(row["MobileTelephone"].ToString());
+                        txtContent = txtContent + "<br/>" + uiMsg.get(langid, "common.administration.EMail") + uiMsg.get(langid, "common.label.Colon") + HttpUtility.HtmlEncode(row["Email"].ToString());
+                        hpLink.Attributes.Add("title", HttpUtility.HtmlDecode(lbl.Text));
                         hpLink.Attributes.Add("content", txtContent);
 
                         hpLink.Controls.Add(image);
@@ -698,6 +698,36 @@ public partial class CRM_CustomerSupplierEdit : System.Web.UI.Page, System.Web.S
     
     protected void btnDelete_Click(object sender, EventArgs e)
     {
+        //check delete privilege as in page load
+        string strMeRight = "000000000000000000000000000000";
+        string strDeptRight = "000000000000000000000000000000";
+        if (Session["CRRight"] != null && int.Parse(Session["CRRight"].ToString()) != 0)
+            strMeRight = Session["CRRight"].ToString();
+        if (Session["CRRight2"] != null && int.Parse(Session["CRRight2"].ToString()) != 0)
+            strDeptRight = Session["CRRight2"].ToString();
+
+        Customer owner = new Customer();
+        owner.CustomerID = this.hidCustomerID.Value;
+        ProcessCustomerFind ownerFind = new ProcessCustomerFind();
+        ownerFind.Customer = owner;
+        ownerFind.Invoke();
+        string strCreator = ownerFind.IsCustomerFound ? ownerFind.ResultSet.Tables[0].Rows[0]["Creator"].ToString() : "";
+
+        bool canDelete;
+        if (strCreator == Session["oaUserID"].ToString())
+        {
+            canDelete = (int.Parse(strDeptRight) & System.Convert.ToInt32("000000000001000000000000000000", 2)) != 0 ||
+                        (int.Parse(strMeRight) & System.Convert.ToInt32("001000000000000000000000000000", 2)) != 0;
+        }
+        else
+        {
+            canDelete = (int.Parse(strMeRight) & System.Convert.ToInt32("001000000000000000000000000000", 2)) != 0;
+        }
+        if (!canDelete || !String.IsNullOrEmpty(Request.QueryString["qr"]))
+        {
+            return;
+        }
+
         //remove the customer by calling ProcessCustomerRemove
         ProcessCustomerRemove pRemove = new ProcessCustomerRemove();
         Customer customer = new Customer();
