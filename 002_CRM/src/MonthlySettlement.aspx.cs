@@ -233,7 +233,10 @@ public partial class CRM_MonthlySettlement : System.Web.UI.Page
         {
             //设置数据不显示
             divNodata.Visible = false;
-            GridViewInit(uiMsg, iCurrentLanguage);
+            if (!gridviewCommon.Columns.OfType<BoundField>().Any(c => c.DataField == "TargetMonth"))
+            {
+                GridViewInit(uiMsg, iCurrentLanguage);
+            }
             gridviewCommon.DataSource = processFind.ResultSet;
             gridviewCommon.DataKeyNames = new string[] { "MonthlySettlementID" };
             gridviewCommon.DataBind();
