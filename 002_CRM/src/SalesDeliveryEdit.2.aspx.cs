@@ -152,12 +152,13 @@ public partial class CRM_SalesDeliveryEdit : System.Web.UI.Page
         salesContract.VerifyUserID = SessionLogin.LoginUserID;
         salesContract.ContractRemark = "销售发货完毕";
 
-        SalesOrder salesOrder = new SalesOrder();
+        SalesOrder salesOrder = new SalesOrder(hidSalesOrderID.Value);
         salesOrder.SalesOrderStatus = (int)AduitStatus.通过审核;
 
         TransactionManager transactionManager = ConnectionScope.CreateTransaction();
         try
         {
+            salesContract.Save(transactionManager);
             salesOrder.Save(transactionManager);
 
             transactionManager.Commit();
