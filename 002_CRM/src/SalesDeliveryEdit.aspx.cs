@@ -341,7 +341,7 @@ public partial class CRM_SalesDeliveryEdit : System.Web.UI.Page, IPostBackEventH
             ProcessSalesDeliveryModify process = new ProcessSalesDeliveryModify();
             process.SalesDelivery = objSalesDelivery;
             process.Invoke();
-            Response.Redirect("SalesDeliveryEdit.aspx?soid=" + hidSalesOrderID.Value + "&id=" + hidSalesDeliveryID.Value);
+            Response.Redirect("SalesDeliveryEdit.aspx?soid=" + hidSalesOrderID.Value + "&id=" + objSalesDelivery.SalesDeliveryID);
         }
     }
 
