@@ -98,6 +98,7 @@ public partial class HR_InterviewRecord : System.Web.UI.Page
         if (objFind.IsFound)
         {
             divNodata.Visible = false;
+            gridviewCommon.PageIndex = 0;
             GridViewInit(uiMsg, lang);
 
             gridviewCommon.DataSource = objFind.ResultSet;
@@ -295,8 +296,11 @@ public partial class HR_InterviewRecord : System.Web.UI.Page
 
             // The pager row exists only after DataBind, so the page box is filled after binding;
             // the cast fails if the pager template has no control named inPageNum.
-            TextBox inPageNum = (TextBox)gridviewCommon.BottomPagerRow.FindControl("inPageNum");
-            inPageNum.Text = (gridviewCommon.PageIndex + 1).ToString();
+            if (gridviewCommon.BottomPagerRow != null)
+            {
+                TextBox inPageNum = (TextBox)gridviewCommon.BottomPagerRow.FindControl("inPageNum");
+                inPageNum.Text = (gridviewCommon.PageIndex + 1).ToString();
+            }
             this.SetPager(lang, gridviewCommon, objFind.ResultSet.Tables[0].Rows.Count);
 
             divNodata.Visible = false;
