@@ -47,7 +47,7 @@ public partial class HR_Payroll : System.Web.UI.Page
         {
             string strWhere = "";  
 
-             if (txtStaff.Text.Trim() != "")
+             if (Convert.ToString(Session["username"]) == "admin" && txtStaff.Text.Trim() != "")
             {
                 strWhere += " and StaffName = '" + txtStaff.Text.Trim().Replace("'", "''") + "'";
                 ViewState["sWhere"] = txtStaff.Text.Trim();
@@ -193,6 +193,7 @@ public partial class HR_Payroll : System.Web.UI.Page
 
     protected void btnOK_Click(object sender, EventArgs e)
     {
+        gridviewStaffSalaryies.PageIndex = 0;
         BindData();
         this.ClientScript.RegisterStartupScript(base.GetType(), "The Script", cc.AddScript("checkTextBox();switchViewState();"));
 
