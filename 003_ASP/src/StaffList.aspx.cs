@@ -140,7 +140,7 @@ public partial class HR_StaffList : System.Web.UI.Page
 
         if (String.IsNullOrEmpty(this.txtStartTime.Text))
         {
-            pstStaffsFind.StartTime = (DateTime)SqlDateTime.Null;
+            pstStaffsFind.StartTime = (DateTime)SqlDateTime.MinValue;
         }
         else
         {
@@ -149,7 +149,7 @@ public partial class HR_StaffList : System.Web.UI.Page
 
         if (String.IsNullOrEmpty(this.txtEndTime.Text))
         {
-            pstStaffsFind.EndTime = (DateTime)SqlDateTime.Null;
+            pstStaffsFind.EndTime = (DateTime)SqlDateTime.MinValue;
         }
         else
         {
@@ -182,6 +182,7 @@ public partial class HR_StaffList : System.Web.UI.Page
         if (pstStaffsFind.IsFound)
         {
             this.divNodata.Visible = false;
+            this.gridviewStaff.PageIndex = 0;
             // The columns are rebuilt before binding because GridViewInit picks the localized
             // education and affiliation fields for intLang.
             GridViewInit(oUIMsg, intLang);//绑定到GridView控件
@@ -385,7 +386,7 @@ public partial class HR_StaffList : System.Web.UI.Page
 
         if (String.IsNullOrEmpty(this.txtStartTime.Text))
         {
-            pstStaffsFind.StartTime = (DateTime)SqlDateTime.Null;
+            pstStaffsFind.StartTime = (DateTime)SqlDateTime.MinValue;
         }
         else
         {
@@ -394,7 +395,7 @@ public partial class HR_StaffList : System.Web.UI.Page
 
         if (String.IsNullOrEmpty(this.txtEndTime.Text))
         {
-            pstStaffsFind.EndTime = (DateTime)SqlDateTime.Null;
+            pstStaffsFind.EndTime = (DateTime)SqlDateTime.MinValue;
         }
         else
         {
@@ -429,8 +430,11 @@ public partial class HR_StaffList : System.Web.UI.Page
 
             // The jump box shows the page number starting from 1, while PageIndex starts from 0.
             // For example, PageIndex 2 shows as 3.
-            TextBox txbInPageNum = (TextBox)(gridviewStaff.BottomPagerRow.FindControl("inPageNum"));
-            txbInPageNum.Text = (gridviewStaff.PageIndex + 1).ToString();
+            if (gridviewStaff.BottomPagerRow != null)
+            {
+                TextBox txbInPageNum = (TextBox)(gridviewStaff.BottomPagerRow.FindControl("inPageNum"));
+                txbInPageNum.Text = (gridviewStaff.PageIndex + 1).ToString();
+            }
 
             // SetPager runs after DataBind for the same reason as in btnOK_Click: the pager row
             // must already exist.
