@@ -382,6 +382,7 @@ public partial class HR_StaffSalaryEdit : System.Web.UI.Page
         }
         catch
         {
+            lblCheckMessage.Text = "保存失败，请重试。";
             return;
         }
     }
