@@ -222,10 +222,10 @@ public partial class PersonalOffice_AffairEdit : System.Web.UI.Page
                     if (affairFinder.Affair.IsComplete)
                     {
                         this.txtAffairsName.Visible = false;
-                        this.lblAffairsNameValue.Text = affairFinder.Affair.AffairName + "(" + manager.get(languageCode, "common.affair.Completed") + ")";
+                        this.lblAffairsNameValue.Text = HttpUtility.HtmlEncode(affairFinder.Affair.AffairName) + "(" + manager.get(languageCode, "common.affair.Completed") + ")";
 
                         this.txtAffairsContent.Visible = false;
-                        this.lblAffairsContentValue.Text = affairFinder.Affair.AffairContent;
+                        this.lblAffairsContentValue.Text = HttpUtility.HtmlEncode(affairFinder.Affair.AffairContent);
 
                         this.txtStartDate.Visible = false;
                         this.lblStartDateValue.Text = affairFinder.Affair.StartDate.ToString();
