@@ -29,8 +29,8 @@ public class DeleteFindAttachment : IHttpHandler
                 }
                 else
                 {
-                    s += "<a href='../MailAttachment/" + context.Request["dir1"] + "/" + context.Request["dir2"] + "/" + fif[i].Name + "' style='text-decoration:none;color:#000000' target='_blank'>" + fif[i].Name + " <font color='#A3A3A3' >(" + FenlaNor.Operational.FileOperations.CountFileSize(fif[i].Length) + ")</font></a>";
-                    s += "<img src='../Images/Mail/cancel.png' border='0' width='10' heigth='10' onclick='deleteattachment(\"" + context.Request["dir1"] + "\",\"" + context.Request["dir2"] + "\",\"" + fif[i].Name + "\")'/>&nbsp;&nbsp;&nbsp;";
+                    s += "<a href='../MailAttachment/" + HttpUtility.HtmlEncode(context.Request["dir1"]) + "/" + HttpUtility.HtmlEncode(context.Request["dir2"]) + "/" + HttpUtility.HtmlEncode(fif[i].Name) + "' style='text-decoration:none;color:#000000' target='_blank'>" + HttpUtility.HtmlEncode(fif[i].Name) + " <font color='#A3A3A3' >(" + FenlaNor.Operational.FileOperations.CountFileSize(fif[i].Length) + ")</font></a>";
+                    s += "<img src='../Images/Mail/cancel.png' border='0' width='10' heigth='10' onclick='deleteattachment(\"" + JsAttr(context.Request["dir1"]) + "\",\"" + JsAttr(context.Request["dir2"]) + "\",\"" + JsAttr(fif[i].Name) + "\")'/>&nbsp;&nbsp;&nbsp;";
                 }
             }
             s += "<br/><br/>";
@@ -43,6 +43,11 @@ public class DeleteFindAttachment : IHttpHandler
         get {
             return false;
         }
+    }
+
+    private static string JsAttr(string value)
+    {
+        return HttpUtility.HtmlEncode(HttpUtility.JavaScriptStringEncode(value));
     }
 
     private static bool IsInsideFolder(string path, string baseDir)
