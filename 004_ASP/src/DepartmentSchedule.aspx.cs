@@ -174,6 +174,11 @@ public partial class PersonalOffice_DepartmentSchedule : System.Web.UI.Page
         }
         ci.DateTimeFormat.FirstDayOfWeek = DayOfWeek.Monday;
         cThrd.CurrentCulture = ci;
+        if (this.AffairList == null)
+        {
+            DateTime shown = Calendar1.VisibleDate == DateTime.MinValue ? DateTime.Now : Calendar1.VisibleDate;
+            InitDepAffairs(shown.Year, shown.Month, dropDepartment.SelectedValue);
+        }
     }
     protected void Calendar1_VisibleMonthChanged(object sender, MonthChangedEventArgs e)
     {
@@ -220,6 +225,7 @@ public partial class PersonalOffice_DepartmentSchedule : System.Web.UI.Page
     }
     protected void dropDepartment_SelectedIndexChanged(object sender, EventArgs e)
     {
-        InitDepAffairs(DateTime.Now.Year, DateTime.Now.Month, dropDepartment.SelectedValue);
+        DateTime shown = Calendar1.VisibleDate == DateTime.MinValue ? DateTime.Now : Calendar1.VisibleDate;
+        InitDepAffairs(shown.Year, shown.Month, dropDepartment.SelectedValue);
     }
 }
