@@ -27,8 +27,8 @@ public class FindAttachment2 : IHttpHandler
 
                 tmpString =
                     tmpString
-                    + "<a href='../MailAttachment/" + context.Request["dir1"] + "/" + context.Request["dir2"] + "/" + files[i].Name + "' style='text-decoration:none;color:#000000' target='_blank'>"
-                    + files[i].Name
+                    + "<a href='../MailAttachment/" + HttpUtility.HtmlEncode(context.Request["dir1"]) + "/" + HttpUtility.HtmlEncode(context.Request["dir2"]) + "/" + HttpUtility.HtmlEncode(files[i].Name) + "' style='text-decoration:none;color:#000000' target='_blank'>"
+                    + HttpUtility.HtmlEncode(files[i].Name)
                     + " <font color='#A3A3A3' >("
                     + FileOperations.CountFileSize(files[i].Length)
                     + ")</font></a>&nbsp;&nbsp;&nbsp;";
