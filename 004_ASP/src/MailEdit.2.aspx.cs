@@ -27,10 +27,11 @@ public partial class PersonalOffice_MailEdit : PageBase
         sessvalue = FenlaNor.BusinessLogic.Session.Get();
 
         // A staff ID of 0 means no signed-in staff member, and the window is asked to close.
-        // Response.Write does not end the request, so the rest of Page_Load still runs.
+        // Response.Write does not end the request, so Page_Load returns here.
         if (((SessValue)sessvalue).staffId == 0)
         {
             Response.Write("<script language=javascript>window.close();</script>");
+            return;
         }
 
         //configファイルから添付ファイルディレクトリを取得
