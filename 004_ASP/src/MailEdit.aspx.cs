@@ -102,7 +102,7 @@ public partial class PersonalOffice_MailEdit : System.Web.UI.Page
                 process.Recipient = recipient;
                 process.Invoke();
 
-                if (process.IsMailFound)
+                if (process.IsMailFound && IsMailAccessible(process.Mail))
                 {
                     if (Request.QueryString["edittype"] != null)
                     {
@@ -274,6 +274,26 @@ public partial class PersonalOffice_MailEdit : System.Web.UI.Page
 
         }
     }
+    private bool IsMailAccessible(Mail found)
+    {
+        string userID = Session["oaUserID"].ToString();
+        if (String.Equals(found.Creator, userID, StringComparison.OrdinalIgnoreCase))
+            return true;
+        if (found.IsDraft)
+            return false;
+        ProcessRecipientsFind rProcess = new ProcessRecipientsFind();
+        rProcess.Mail = found;
+        rProcess.Invoke();
+        if (rProcess.IsFound)
+        {
+            foreach (DataRow row in rProcess.ResultSet.Tables[0].Rows)
+            {
+                if (String.Equals(row["ObjectID"].ToString(), userID, StringComparison.OrdinalIgnoreCase))
+                    return true;
+            }
+        }
+        return false;
+    }
     private void AttachmentCopy(int oldYearMonth, string oldMailID, int newYearMonth, string newMailID)
     {
         string oldPath = "~/MailAttachment/" + oldYearMonth.ToString() + "/" + oldMailID;
@@ -340,6 +360,9 @@ public partial class PersonalOffice_MailEdit : System.Web.UI.Page
     protected void SaveImageFile(object sender, AjaxControlToolkit.AjaxFileUploadEventArgs e)
     {
         string fileName = Path.GetFileName(e.FileName);
+        string ext = Path.GetExtension(fileName).ToLowerInvariant();
+        if (ext != ".jpg" && ext != ".jpeg" && ext != ".png" && ext != ".gif" && ext != ".bmp")
+            return;
         string TempImagePath = "~/Images/Upload_test/" + fileName;
         if (!Directory.Exists(MapPath(TempImagePath)))
             Directory.CreateDirectory(MapPath(TempImagePath));
@@ -347,7 +370,7 @@ public partial class PersonalOffice_MailEdit : System.Web.UI.Page
         string path = TempImagePath;
         path += HttpContext.Current.User.Identity.Name + "_";
         path += String.Format("{0:ddMMyyyyhhmm}", DateTime.Now);
-        path += fileName.Substring(fileName.Length - 4, 4);
+        path += ext;
 
         AjaxControlToolkit.AjaxFileUpload up = (AjaxControlToolkit.AjaxFileUpload)sender;
         up.SaveAs(MapPath(path));
@@ -424,7 +447,7 @@ public partial class PersonalOffice_MailEdit : System.Web.UI.Page
         process.Invoke();
         if (process.IsMailFound)
         {
-            if (process.Mail.IsDraft)
+            if (process.Mail.IsDraft && String.Equals(process.Mail.Creator, Session["oaUserID"].ToString(), StringComparison.OrdinalIgnoreCase))
             {
                 mail = new Mail();
                 mail.MailID = hidMailID.Text;
@@ -487,7 +510,7 @@ public partial class PersonalOffice_MailEdit : System.Web.UI.Page
             mail.IsUrgent = chkUrgent.Checked;
             mail.IsImportant = chkImportant.Checked;
             mail.IsDraft = false;
-            mail.Creator = hidSender.Value;
+            mail.Creator = Session["oaUserID"].ToString();
             mail.CreateTime = System.DateTime.Now;
             mail.MailTo = txtAddressee.Text;
             mail.MailCc = txtCc.Text;
@@ -627,7 +650,7 @@ public partial class PersonalOffice_MailEdit : System.Web.UI.Page
         mail.IsUrgent = chkUrgent.Checked;
         mail.IsImportant = chkImportant.Checked;
         mail.IsDraft = true;
-        mail.Creator = hidSender.Value;
+        mail.Creator = Session["oaUserID"].ToString();
         mail.CreateTime = System.DateTime.Now;
         mail.MailTo = txtAddressee.Text;
         mail.MailCc = txtCc.Text;
