@@ -61,6 +61,12 @@ public partial class PersonalOffice_MessageInfo : FenlaNorCommon.FenlaNorPage
                 processGetPersonalInstantMessageByPersonalInstantMessageID.Invoke();
                 personalInstantMessage = processGetPersonalInstantMessageByPersonalInstantMessageID.PersonalInstantMessage;
 
+                string currentUserID = Session["oaUserID"].ToString();
+                if (personalInstantMessage.SenderUserID != currentUserID && !personalInstantMessage.RecipientUserID.Split(';').Contains(currentUserID))
+                {
+                    return;
+                }
+
                 FenlaNorCommon.Common.ClassObject thisMessage = new FenlaNorCommon.Common.ClassObject();
                 thisMessage.defineFromObject<PersonalInstantMessage>(personalInstantMessage);
                 message.Add(thisMessage);
@@ -114,7 +120,7 @@ public partial class PersonalOffice_MessageInfo : FenlaNorCommon.FenlaNorPage
                 lblSenderValue.Text = message[0]["Sender"].ToString();
                 lblRecipientValue.Text = message[0]["Recipient"].ToString();
                 lblDateValue.Text = message[0]["Date"].ToString().Split(' ')[1];
-                lblContent.Text = message[0]["Content"].ToString();
+                lblContent.Text = HttpUtility.HtmlEncode(message[0]["Content"].ToString());
             }
         }
 
