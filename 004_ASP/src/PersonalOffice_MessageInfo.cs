@@ -88,12 +88,16 @@ using FenlaNor.Common;
                     ProcessMessageFind find = new ProcessMessageFind();
                     find.Message = message;
                     find.Invoke();
+                    if (find.IsFound && find.Message.SenderID != Session["oaUserID"].ToString() && find.Message.ReceiverID != Session["oaUserID"].ToString())
+                    {
+                        return;
+                    }
                     if (find.IsFound)
                     {
-                        lblSenderValue.Text = find.ResultSet.Tables[0].Rows[0]["SenderName"].ToString();
-                        lblRecipientValue.Text = find.ResultSet.Tables[0].Rows[0]["ReceiverName"].ToString();
+                        lblSenderValue.Text = Server.HtmlEncode(find.ResultSet.Tables[0].Rows[0]["SenderName"].ToString());
+                        lblRecipientValue.Text = Server.HtmlEncode(find.ResultSet.Tables[0].Rows[0]["ReceiverName"].ToString());
                         lblDateValue.Text = find.Message.CreateTime.ToString("yyyy/MM/dd");
-                        lblContent.Text = find.Message.MessageContent;
+                        lblContent.Text = Server.HtmlEncode(find.Message.MessageContent);
 
                         EndUser eu = new EndUser();
                         eu.EndUserID = find.Message.SenderID;
