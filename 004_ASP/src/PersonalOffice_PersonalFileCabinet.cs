@@ -240,7 +240,7 @@ public class PersonalOffice_PersonalFileCabinet : BasePage_management
     {
         if (IsValid)
         {
-            if (fuFile.HasFile)
+            if (fuFile.HasFile && !IsServerExecutable(fuFile.FileName))
             {
                 string inComingFolderPath = "~/UserData/" + Session["oaUserID"].ToString() + "/files/";
                 try
@@ -264,6 +264,21 @@ public class PersonalOffice_PersonalFileCabinet : BasePage_management
             }
             Response.Redirect("PersonalFileCabinet.aspx");
         }
+    }
+
+    private static readonly string[] ServerExecutableExtensions = new string[]
+    {
+        ".aspx", ".asp", ".asa", ".asax", ".ascx", ".ashx", ".asmx", ".axd", ".cer", ".cdx",
+        ".config", ".cshtml", ".vbhtml", ".svc", ".rem", ".soap", ".xamlx", ".master", ".skin",
+        ".browser", ".shtml", ".shtm", ".stm", ".htaccess"
+    };
+
+    private static bool IsServerExecutable(string fileName)
+    {
+        string name = Path.GetFileName(fileName).TrimEnd('.', ' ');
+        if (name.Contains(":"))
+            return true;
+        return ServerExecutableExtensions.Contains(Path.GetExtension(name), StringComparer.OrdinalIgnoreCase);
     }
 
     protected void gridviewFiles_RowDataBound(object sender, GridViewRowEventArgs e)
