@@ -34,6 +34,13 @@ using FenlaNor.Operational;
         protected ScriptManager ScriptManager1;
         protected HtmlForm form1;
 
+        private static readonly HashSet<string> BlockedExtensions = new HashSet<string>(StringComparer.OrdinalIgnoreCase)
+        {
+            ".aspx", ".asp", ".ascx", ".ashx", ".asmx", ".asax", ".axd", ".asa", ".cdx", ".cer", ".idc",
+            ".config", ".cshtml", ".vbhtml", ".svc", ".soap", ".rem", ".master", ".browser", ".htr",
+            ".shtml", ".shtm", ".stm"
+        };
+
         protected void Page_Load(object sender, EventArgs e)
         {
             if (!IsPostBack)
@@ -233,10 +240,15 @@ using FenlaNor.Operational;
                         }
 
                         // Save attachment to server disk
-                        fuFile.SaveAs(Server.MapPath(path) + fuFile.FileName);
+                        string targetFile = Server.MapPath(path) + fuFile.FileName;
+                        string extension = System.IO.Path.GetExtension(fuFile.FileName.TrimEnd('.', ' '));
+                        if (!BlockedExtensions.Contains(extension) && !System.IO.File.Exists(targetFile))
+                        {
+                            fuFile.SaveAs(targetFile);
 
-                        SystemLogManager logManager = SystemLogManager.getInstance();
-                        logManager.AddLog("FILE_UPLOAD", "User " + Session["oaUserCode"].ToString() + " upload file to public cabinet:" + StringProcessor.getSubStr(fuFile.FileName, 50) + ".", Session["oaUserID"].ToString());
+                            SystemLogManager logManager = SystemLogManager.getInstance();
+                            logManager.AddLog("FILE_UPLOAD", "User " + Session["oaUserCode"].ToString() + " upload file to public cabinet:" + StringProcessor.getSubStr(fuFile.FileName, 50) + ".", Session["oaUserID"].ToString());
+                        }
 
                     }
                     catch (System.Exception ex)
