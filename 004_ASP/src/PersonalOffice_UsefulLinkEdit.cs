@@ -101,7 +101,7 @@ using FenlaNor.Operational;
                     ProcessUsefulLinkFind linkFind = new ProcessUsefulLinkFind();
                     linkFind.UsefulLink = link;
                     linkFind.Invoke();
-                    if (linkFind.IsFound)
+                    if (linkFind.IsFound && linkFind.UsefulLink.EndUserID == Session["oaUserID"].ToString())
                     {
                         txtSequence.Text = linkFind.UsefulLink.LinkNo.ToString();
                         txtLinkName.Text = linkFind.UsefulLink.LinkTitle.ToString();
@@ -110,6 +110,7 @@ using FenlaNor.Operational;
                     else
                     {
                         // not found
+                        hidUsefulLinkID.Value = string.Empty;
                         btnSave.Visible = false;
                         btnDelete.Visible = false;
                     }
@@ -172,6 +173,10 @@ using FenlaNor.Operational;
                 }
                 else
                 {
+                    if (!IsOwnLink(hidUsefulLinkID.Value))
+                    {
+                        return;
+                    }
                     link.UsefulLinkID = hidUsefulLinkID.Value;
                 }
                 
@@ -190,7 +195,7 @@ using FenlaNor.Operational;
 
         protected void btnDelete_Click(object sender, EventArgs e)
         {
-            if (!string.IsNullOrEmpty(hidUsefulLinkID.Value))
+            if (!string.IsNullOrEmpty(hidUsefulLinkID.Value) && IsOwnLink(hidUsefulLinkID.Value))
             {
                 UsefulLink link = new UsefulLink();
                 link.UsefulLinkID = hidUsefulLinkID.Value;
@@ -201,6 +206,16 @@ using FenlaNor.Operational;
 
                 Response.Redirect("UsefulLinkEdit.aspx");
             }
+        }
+
+        private bool IsOwnLink(string usefulLinkID)
+        {
+            UsefulLink link = new UsefulLink();
+            link.UsefulLinkID = usefulLinkID;
+            ProcessUsefulLinkFind linkFind = new ProcessUsefulLinkFind();
+            linkFind.UsefulLink = link;
+            linkFind.Invoke();
+            return linkFind.IsFound && linkFind.UsefulLink.EndUserID == Session["oaUserID"].ToString();
         }
 
         protected void gridviewCommon_RowDataBound(object sender, GridViewRowEventArgs e)
