@@ -58,6 +58,7 @@ public partial class Administration_About : System.Web.UI.Page, System.Web.Sessi
                 tag2.Visible = false;
                 tag3.Visible = false;
                 tag4.Visible = false;
+                tag6.Visible = false;
             }
             else
             {
@@ -76,7 +77,7 @@ public partial class Administration_About : System.Web.UI.Page, System.Web.Sessi
                 {
                     tag4.Visible = false;
                 }
-                // This bit controls tag6, which the zero-rights branch above leaves visible.
+                // This bit controls tag6, which the zero-rights branch above also hides.
                 if ((int.Parse(Session["ADRight"].ToString()) & Convert.ToInt32("000000000000100000000000000000", 2)) == 0)
                 {
                     tag6.Visible = false;
