@@ -56,6 +56,10 @@ public class Administration_SubtypeEdit : Page, IRequiresSessionState
 
     protected void btnSave_Click(object sender, EventArgs e)
     {
+        if (!base.IsValid)
+        {
+            return;
+        }
         SubDictionary subDictionary = new SubDictionary();
         if (string.IsNullOrEmpty(this.hidSubtypeID.Value))
         {
@@ -230,7 +234,7 @@ public class Administration_SubtypeEdit : Page, IRequiresSessionState
                     this.btnDelete.Visible = false;
                 }
             }
-            if ((int.Parse(base.Session["ADRight"].ToString()) & Convert.ToInt32("100000000000000000000000000000", 2)) == 0)
+            if (base.Session["ADRight"] == null || (int.Parse(base.Session["ADRight"].ToString()) & Convert.ToInt32("100000000000000000000000000000", 2)) == 0)
             {
                 this.btnDelete.Visible = false;
                 this.btnSave.Visible = false;
