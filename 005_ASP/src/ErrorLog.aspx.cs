@@ -60,6 +60,7 @@ public partial class Administration_ErrorLog : System.Web.UI.Page
                 this.tag1.Visible = false;
                 this.tag3.Visible = false;
                 this.tag4.Visible = false;
+                this.tag6.Visible = false;
                 return;
             }
             else
@@ -178,10 +179,10 @@ public partial class Administration_ErrorLog : System.Web.UI.Page
 
     protected void gridviewCommon_RowDataBound(object sender, GridViewRowEventArgs e)
     {
-            for (int i = 0; i < this.gridviewCommon.Rows.Count; i++)
+            if (e.Row.RowType == DataControlRowType.DataRow)
             {
-                this.gridviewCommon.Rows[i].Attributes.Add("onmouseover", "c=this.style.backgroundColor;this.style.backgroundColor='#F2F2F2'");
-                this.gridviewCommon.Rows[i].Attributes.Add("onmouseout", "this.style.backgroundColor=c");
+                e.Row.Attributes.Add("onmouseover", "c=this.style.backgroundColor;this.style.backgroundColor='#F2F2F2'");
+                e.Row.Attributes.Add("onmouseout", "this.style.backgroundColor=c");
             } 
     }
 
@@ -247,8 +248,11 @@ public partial class Administration_ErrorLog : System.Web.UI.Page
             this.gridviewCommon.DataKeyNames = new[] { "ID" };
             this.gridviewCommon.DataBind();
 
-            TextBox tbNum = (TextBox)gridviewCommon.BottomPagerRow.FindControl("inPageNum");
-            tbNum.Text = (gridviewCommon.PageIndex + 1).ToString();
+            if (gridviewCommon.BottomPagerRow != null)
+            {
+                TextBox tbNum = (TextBox)gridviewCommon.BottomPagerRow.FindControl("inPageNum");
+                tbNum.Text = (gridviewCommon.PageIndex + 1).ToString();
+            }
 
             SetPager(iLang, this.gridviewCommon, objFind.ResultSet.Tables[0].Rows.Count);
 
