@@ -116,6 +116,10 @@ public partial class Administration_FileTypeEdit : System.Web.UI.Page
 
     protected void btnSave_Click(object sender, EventArgs e)
     {
+        if (Session["ADRight"] == null || (int.Parse(Session["ADRight"].ToString()) & Convert.ToInt32("000000010000000000000000000000", 2)) == 0)
+        {
+            return;
+        }
         if (Page.IsValid)
         {
             FileType filetype = new FileType();
