@@ -105,11 +105,13 @@ public partial class Administration_SubsidiaryEdit : System.Web.UI.Page
             if (Session["ADRight"] == null)
             {
                 btnSave.Visible = false;
+                btnDelete.Visible = false;
                 
             }
             else if ((Int32.Parse(Session["ADRight"].ToString()) & (Convert.ToInt32("010000000000000000000000000000", 2))) == 0)//没有权限
             {
                 btnSave.Visible = false;
+                btnDelete.Visible = false;
                 
             }
 
@@ -177,6 +179,10 @@ public partial class Administration_SubsidiaryEdit : System.Web.UI.Page
     }
     protected void btnDelete_Click(object sender, EventArgs e)
     {
+        if (!HasSaveRight())
+        {
+            return;
+        }
         try
         {
             ProcessCompanyRemove process = new ProcessCompanyRemove();
