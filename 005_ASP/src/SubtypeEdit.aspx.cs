@@ -60,6 +60,11 @@ public partial class Administration_SubtypeEdit : System.Web.UI.Page
     /// <param name="e"></param>
     protected void btnSave_Click(object sender, EventArgs e)
     {
+        if (Page.IsValid == false)
+        {
+            return;
+        }
+
         bool isSuccessful = true;
         // The sequence validators accept only 1 to 999: the pattern needs a leading digit 1-9 and
         // the box allows three characters, so "042" and "0" are refused.
