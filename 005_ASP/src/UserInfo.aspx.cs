@@ -170,7 +170,7 @@ using System.Drawing;
                     this.btnModifyUserPersonalSetting.Visible = false;
                 }
                 //login user can always edit self
-                if (hidUserID.Value == Session["oaUserID"].ToString())
+                if (Session["oaUserID"] != null && hidUserID.Value == Session["oaUserID"].ToString())
                 {
                     this.btnEdit.Visible = true;
                 }
@@ -196,6 +196,10 @@ using System.Drawing;
 
         protected void btnDelete_Click(object sender, EventArgs e)
         {
+            if (Session["ADRight"] == null || (int.Parse(Session["ADRight"].ToString()) & Convert.ToInt32("000100000000000000000000000000", 2)) == 0)
+            {
+                return;
+            }
             if(!String.IsNullOrEmpty(hidUserID.Value))
             {
                 FenlaNor.Common.EndUser endUser = new FenlaNor.Common.EndUser();
