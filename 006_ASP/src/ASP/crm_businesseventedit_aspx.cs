@@ -1495,7 +1495,7 @@ namespace ASP {
             @__ctrl.ApplyStyleSheetSkin(this);
             @__ctrl.ID = "btnSave";
             @__ctrl.CssClass = "regular";
-            // Save validates group v1 only: the required topic and the customer check. The v2
+            // Save validates group v1 only: the required topic, the customer check and the cost check. The v2
             // keyword rule in the pop-up does not block saving.
             @__ctrl.ValidationGroup = "v1";
             @__ctrl.Click += new System.EventHandler(this.btnSave_Click);
