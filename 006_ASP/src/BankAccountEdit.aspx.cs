@@ -182,6 +182,14 @@ public partial class CRM_BankAccountEdit : System.Web.UI.Page
         lblBankAccountEditTitle.ForeColor = Color.Red;
         btnSave.Visible = false;
     }
+
+    /// <summary>
+    /// whether the current user holds the revise authority
+    /// </summary>
+    private bool HasReviseRight()
+    {
+        return Session["CRRight"] != null && (int.Parse(Session["CRRight"].ToString()) & Convert.ToInt32("000000000000000000000000000010", 2)) != 0;
+    }
     #endregion
 
     #region page valid
@@ -214,7 +222,7 @@ public partial class CRM_BankAccountEdit : System.Web.UI.Page
     /// </summary>
     protected void btnSave_Click(object sender, EventArgs e)
     {
-        if (Page.IsValid)
+        if (Page.IsValid && HasReviseRight())
         {
             #region log
             SystemLogManager _systemLog = SystemLogManager.getInstance();
@@ -265,7 +273,7 @@ public partial class CRM_BankAccountEdit : System.Web.UI.Page
     /// </summary>
     protected void btnDelete_Click(object sender, EventArgs e)
     {
-        if (!string.IsNullOrEmpty(hidBankAccountID.Value))
+        if (!string.IsNullOrEmpty(hidBankAccountID.Value) && HasReviseRight())
         {
             try
             {
