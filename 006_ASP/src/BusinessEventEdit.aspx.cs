@@ -289,7 +289,7 @@ public partial class CRM_BusinessEventEdit : System.Web.UI.Page, System.Web.UI.I
                     comboContact.Text = pbeF.BusinessEvent.NextContact;
 
 
-                    if (pbeF.BusinessEvent.NextContactTime != System.Data.SqlTypes.SqlDateTime.Null)
+                    if (pbeF.BusinessEvent.NextContactTime > System.Data.SqlTypes.SqlDateTime.MinValue.Value)
                     {
                         txtContactTime.Text = pbeF.BusinessEvent.NextContactTime.ToString("yyyy/MM/dd");
 
@@ -336,7 +336,7 @@ public partial class CRM_BusinessEventEdit : System.Web.UI.Page, System.Web.UI.I
                     btnSave.Visible = false;
                     btnDelete.Visible = false;
                 }
-                else
+                else if (pbeF.IsFound)
                 {
                     string strMsg = uiMsg.get(intCurrentLang, "common.CRM.BusinessEvents") + " - " + uiMsg.get(intCurrentLang, "common.message.AccessDeny");
                     if (pbeF.ResultSet.Tables[0].Rows[0]["Creator"].ToString() == Session["oaUserID"].ToString())
@@ -420,9 +420,9 @@ public partial class CRM_BusinessEventEdit : System.Web.UI.Page, System.Web.UI.I
                 HtmlGenericControl hc = new HtmlGenericControl();
 
                 Label lblContact = new Label();
-                lblContact.Text = dr["ContactName"].ToString();
+                lblContact.Text = HttpUtility.HtmlEncode(dr["ContactName"].ToString());
                 if (!string.IsNullOrEmpty(dr["ContactForeignName"].ToString()))
-                    lblContact.Text += " (" + dr["ContactForeignName"].ToString() + ")";
+                    lblContact.Text += " (" + HttpUtility.HtmlEncode(dr["ContactForeignName"].ToString()) + ")";
                 Image Posart = new Image();
                 Posart.Width = Unit.Pixel(64);
                 if (int.Parse(dr["Gender"].ToString()) == 0)
@@ -445,7 +445,7 @@ public partial class CRM_BusinessEventEdit : System.Web.UI.Page, System.Web.UI.I
                 Dispmsg += "<br/>" + uiMsg.get(lang, "common.administration.MobileTelephone") + dr["MobileTelephone"].ToString();
                 Dispmsg += "<br/>" + uiMsg.get(lang, "common.administration.EMail") + dr["Email"].ToString();
 
-                hLink.Attributes.Add("title", lblContact.Text);
+                hLink.Attributes.Add("title", HttpUtility.HtmlDecode(lblContact.Text));
                 hLink.Attributes.Add("content", Dispmsg);
                 hLink.Controls.Add(Posart);
                 hc.Controls.Add(hLink);
@@ -510,7 +510,7 @@ public partial class CRM_BusinessEventEdit : System.Web.UI.Page, System.Web.UI.I
             be.CustomerID = hidCustomerID.Value;
             be.PrimaryContact = comboPrimaryContact.Text;
             be.EventLocation = comboEventLocation.SelectedValue;
-            be.ActivityCosts = decimal.Parse(txtActivityCosts.Text);
+            be.ActivityCosts = string.IsNullOrEmpty(txtActivityCosts.Text) ? 0 : decimal.Parse(txtActivityCosts.Text);
             be.IsImprotant = chkImportant.Checked;
             be.IsUrgent = chkUrgent.Checked;
             be.Remark = txtRemark.Text;
