@@ -9,7 +9,7 @@ using System.Web.UI.WebControls.WebParts;
 using FenlaNor.BusinessLogic;
 using FenlaNor.Common;
 
-public class CRM_ReceiptCreate : System.Web.UI.Page
+public partial class CRM_ReceiptCreate : System.Web.UI.Page
 {
     protected Label lblBankAccount;
     protected HtmlGenericControl tag1;
