@@ -346,7 +346,7 @@ public partial class CRM_ReceiptEdit : System.Web.UI.Page
         comboAbstract.Text = receipt.Abstract;
         #endregion
         #region dropCustomerClassification【客户分类】
-        if (dropCustomerClassification.Items.FindByText(receipt.CustomerClassification) != null)
+        if (dropCustomerClassification.Items.FindByValue(receipt.CustomerClassification) != null)
         {
             dropCustomerClassification.SelectedValue = receipt.CustomerClassification;
         }
@@ -368,7 +368,7 @@ public partial class CRM_ReceiptEdit : System.Web.UI.Page
         #endregion
         //第一级收支类型
         #region dropIncomeCategory【此处-删除逻辑 第二级收支类型】
-        if (dropIncomeCategory.Items.FindByText(receipt.IncomeCategory) != null)
+        if (dropIncomeCategory.Items.FindByValue(receipt.IncomeCategory) != null)
         {
             dropIncomeCategory.SelectedValue = receipt.IncomeCategory;
         }
@@ -402,11 +402,11 @@ public partial class CRM_ReceiptEdit : System.Web.UI.Page
         #endregion
         //应收账户
         #region dropAccountReceivable【应收账户】
-        if (dropAccountReceivable.Items.FindByText(receipt.AccountReceivable) != null)
+        if (dropAccountReceivable.Items.FindByValue(receipt.AccountReceivable) != null)
         {
             dropAccountReceivable.SelectedValue = receipt.AccountReceivable;
         }
-        else if (dropAccountReceivable.Items.FindByText(receipt.AccountReceivable) == null)
+        else if (dropAccountReceivable.Items.FindByValue(receipt.AccountReceivable) == null)
         {
             if (receipt.AccountReceivable == "")
             {
@@ -966,7 +966,7 @@ public partial class CRM_ReceiptEdit : System.Web.UI.Page
         receipt.State = state;
         #endregion
         //3 大类型判定
-        if (rowCapitalAccount [0]["TransactionType"].ToString() == "Receipt")
+        if (rowCapitalAccount.Length > 0 && rowCapitalAccount [0]["TransactionType"].ToString() == "Receipt")
         {
             receipt.IncomeSubcategory = dropIncomeSubcategory.SelectedItem.Value;
             receipt.IncomeSubcategoryinput = "";
