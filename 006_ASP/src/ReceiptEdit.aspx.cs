@@ -366,6 +366,13 @@ public partial class CRM_ReceiptEdit : System.Web.UI.Page, System.Web.UI.IPostBa
             else
             {
                 btnSave.Visible = false;
+                btnSaveAsFinal.Visible = false;
+                btnRestoreToDraft.Visible = false;
+                btnDelete.Visible = false;
+                btnAudit.Visible = false;
+                btnAntiaudit.Visible = false;
+                btnReceiving.Visible = false;
+                btnAntireceiving.Visible = false;
             }
         }
         else
@@ -697,9 +704,12 @@ public partial class CRM_ReceiptEdit : System.Web.UI.Page, System.Web.UI.IPostBa
 
     protected void gridviewStaff_RowDataBound(object sender, GridViewRowEventArgs e)
     {
-        e.Row.Attributes.Add("onmouseover", "c=this.style.backgroundColor;this.style.backgroundColor='#EED8AE'");
-        e.Row.Attributes.Add("onmouseout", "this.style.backgroundColor=c");
-        e.Row.Attributes.Add("onclick", ClientScript.GetPostBackEventReference(this, "GridViewClick2:" + e.Row.RowIndex.ToString()));
+        if (e.Row.RowType == DataControlRowType.DataRow)
+        {
+            e.Row.Attributes.Add("onmouseover", "c=this.style.backgroundColor;this.style.backgroundColor='#EED8AE'");
+            e.Row.Attributes.Add("onmouseout", "this.style.backgroundColor=c");
+            e.Row.Attributes.Add("onclick", ClientScript.GetPostBackEventReference(this, "GridViewClick2:" + e.Row.RowIndex.ToString()));
+        }
     }
 
     protected void gridviewCustomer_RowDataBound(object sender, GridViewRowEventArgs e)
