@@ -120,6 +120,8 @@ public class CRM_BankStatementsManagement : System.Web.UI.Page
            }
            else
            {
+               this.dropAccount.Enabled = false;
+               btnOK.Visible = false;
                tag3.Visible = false;
                tag4.Visible = false;
                tag5.Visible = false;
@@ -286,8 +288,11 @@ public class CRM_BankStatementsManagement : System.Web.UI.Page
            this.gridviewCommon.DataKeyNames = new string[] { "BankStatementID" };
            this.gridviewCommon.DataBind();
 
-           TextBox text = (TextBox)gridviewCommon.BottomPagerRow.FindControl("inPageNum");
-           text.Text = (gridviewCommon.PageIndex + 1).ToString();
+           if (gridviewCommon.BottomPagerRow != null)
+           {
+               TextBox text = (TextBox)gridviewCommon.BottomPagerRow.FindControl("inPageNum");
+               text.Text = (gridviewCommon.PageIndex + 1).ToString();
+           }
 
            SetPager(lang, this.gridviewCommon,pbsf.ResultSet.Tables[0].Rows.Count);
            divNodata.Visible = false;
