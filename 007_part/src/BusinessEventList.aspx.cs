@@ -301,17 +301,16 @@ public partial class CRM_BusinessEventList : System.Web.UI.Page
     #endregion
 
     /// <summary>
-    /// Fires once per row but rewrites every row already created, so earlier rows get their
-    /// handlers added again each time.
+    /// Fires once per row and adds the hover and click handlers to the data row being bound.
     /// </summary>
     protected void gridviewCommon_RowDataBound(object sender, GridViewRowEventArgs e)
     {
-        for (int i = 0; i < gridviewCommon.Rows.Count; i++)
+        if (e.Row.RowType == DataControlRowType.DataRow)
         {
-            gridviewCommon.Rows[i].Attributes.Add("onmouseover", "c=this.style.backgroundColor;this.style.backgroundColor='#F2F2F2'");
-            gridviewCommon.Rows[i].Attributes.Add("onmouseout", "this.style.backgroundColor=c");
+            e.Row.Attributes.Add("onmouseover", "c=this.style.backgroundColor;this.style.backgroundColor='#F2F2F2'");
+            e.Row.Attributes.Add("onmouseout", "this.style.backgroundColor=c");
             // Clicking a row opens the event by its EventID through the page's EventEdit script.
-            gridviewCommon.Rows[i].Attributes.Add("onclick", "javascript:EventEdit('" + gridviewCommon.DataKeys[i].Value + "')");
+            e.Row.Attributes.Add("onclick", "javascript:EventEdit('" + DataBinder.Eval(e.Row.DataItem, "EventID") + "')");
         }
     }
 
@@ -361,8 +360,11 @@ public partial class CRM_BusinessEventList : System.Web.UI.Page
             gridviewCommon.DataBind();
             // The page-number box is set to the one-based page after binding, since DataBind
             // recreates the pager row.
-            TextBox txtInPageNum = (TextBox)gridviewCommon.BottomPagerRow.FindControl("inPageNum");
-            txtInPageNum.Text = (gridviewCommon.PageIndex + 1).ToString();
+            if (gridviewCommon.BottomPagerRow != null)
+            {
+                TextBox txtInPageNum = (TextBox)gridviewCommon.BottomPagerRow.FindControl("inPageNum");
+                txtInPageNum.Text = (gridviewCommon.PageIndex + 1).ToString();
+            }
             SetPager(iLang, gridviewCommon, processFind.ResultSet.Tables[0].Rows.Count);
             divNodata.Visible = false;
         }
