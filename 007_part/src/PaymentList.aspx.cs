@@ -382,10 +382,13 @@ public partial class CRM_PaymentList : System.Web.UI.Page
             gridviewCommon.DataBind();
 
             // フッタテキスト
-            TextBox inPageNum = (TextBox)gridviewCommon.BottomPagerRow.FindControl("inPageNum");
-            // The page box shows the page number counting from one, while PageIndex counts from
-            // zero.
-            inPageNum.Text = (gridviewCommon.PageIndex + 1).ToString();
+            if (gridviewCommon.BottomPagerRow != null)
+            {
+                TextBox inPageNum = (TextBox)gridviewCommon.BottomPagerRow.FindControl("inPageNum");
+                // The page box shows the page number counting from one, while PageIndex counts from
+                // zero.
+                inPageNum.Text = (gridviewCommon.PageIndex + 1).ToString();
+            }
             // 页码刷新
             SetPager(lang, gridviewCommon, PPFind.ResultSet.Tables[0].Rows.Count);
         }
