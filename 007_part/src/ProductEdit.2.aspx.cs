@@ -354,13 +354,16 @@ public partial class CRM_ProductEdit : PageBase
             //当QueryString["ProductID"]为空时，是添加，否则是修改。
             if (Request.QueryString["ProductID"] == null)
             {
-                ProductInfo product = new ProductInfo();
-                int strProductID = AddProduct(product);
-                CloseModalWindow();
+                if ((context.SysRight & (int)ProductRight.Add) == (int)ProductRight.Add)
+                {
+                    ProductInfo product = new ProductInfo();
+                    int strProductID = AddProduct(product);
+                    CloseModalWindow();
+                }
             }
-            else
+            else if ((context.SysRight & (int)ProductRight.Modify) == (int)ProductRight.Modify)
             {
-                ProductInfo product = new ProductInfo(Convert.ToInt32(hidProductID.Value));
+                ProductInfo product = new ProductInfo(Convert.ToInt32(Request.QueryString["ProductID"]));
                 EditProduct(product);
             }
         }
