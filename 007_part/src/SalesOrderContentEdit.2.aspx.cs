@@ -137,9 +137,9 @@ public partial class CRM_SalesOrderContentEdit : BasePage
         FenlaNor.BusinessLogic.CRM_OpportunityBLL oppBiz = new FenlaNor.BusinessLogic.CRM_OpportunityBLL();
 
         DataSet ds = oppBiz.GetSoContent(this.SalesOrderContentID);
-        DataRow dr = ds.Tables[0].Rows[0];
+        DataRow dr = ds.Tables[0].Rows.Count > 0 ? ds.Tables[0].Rows[0] : null;
 
-        if (dr["SalesOrderFile"].ToString() == "" || dr["SalesOrderFile"].ToString() == null)
+        if (dr == null || dr["SalesOrderFile"].ToString() == "" || dr["SalesOrderFile"].ToString() == null)
         {
             this.btnSave.Attributes.Add("onclick", "return ConfirmMessage('remove')");
         }
@@ -204,9 +204,9 @@ public partial class CRM_SalesOrderContentEdit : BasePage
         }
 
         DataSet ds = oppBiz.GetSoContent(this.SalesOrderContentID);
-        DataRow dr = ds.Tables[0].Rows[0];
+        DataRow dr = ds.Tables[0].Rows.Count > 0 ? ds.Tables[0].Rows[0] : null;
 
-        if (dr["SalesOrderFile"].ToString() == "" || dr["SalesOrderFile"].ToString() == null)
+        if (dr == null || dr["SalesOrderFile"].ToString() == "" || dr["SalesOrderFile"].ToString() == null)
         {
             btnSave.Attributes.Add("onclick", "return ConfirmMessage('remove')");
         }
