@@ -154,8 +154,8 @@ public partial class CRM_SalesOrderContentEdit : System.Web.UI.Page, System.Web.
                 if (psof.IsFound)
                 {
                     lblSalesOrderNoValue.Text = psof.SalesOrder.SalesOrderNo;
-                    lblClientCompanyValue.Text = psof.Customer.CustomerName;
-                    lblPreparedByValue.Text = psof.SalesOrder.Creator + "&nbsp;" + psof.SalesOrder.CreateTime.ToString();
+                    lblClientCompanyValue.Text = HttpUtility.HtmlEncode(psof.Customer.CustomerName);
+                    lblPreparedByValue.Text = HttpUtility.HtmlEncode(psof.SalesOrder.Creator) + "&nbsp;" + psof.SalesOrder.CreateTime.ToString();
                     lblSaleDateValue.Text = psof.SalesOrder.SaleDate.ToString("yyyy/MM/dd");
                     lblTotalQuantityValue.Text = psof.SalesOrder.Quantity.ToString();
                     lblTotalAmountValue.Text = psof.SalesOrder.Amount.ToString();
@@ -223,6 +223,12 @@ public partial class CRM_SalesOrderContentEdit : System.Web.UI.Page, System.Web.
             else
             {
                 //编辑销售项目
+                //权限设置
+                if (Session["CRRight"] == null || (int.Parse(Session["CRRight"].ToString()) & System.Convert.ToInt32("000000000001000000000000000000", 2)) == 0)
+                {
+                    btnSave.Visible = false;
+                    btnDelete.Visible = false;
+                }
                 if (int.Parse(hidOrderStatus.Value) == 1)
                 {
                     lblSaleItemTitle.Text = uiMsg.get(lang, "common.CRM.EditingSaleItems");
