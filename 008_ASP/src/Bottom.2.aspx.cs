@@ -17,7 +17,7 @@ public partial class Bottom : System.Web.UI.Page
         {
             // Right 10 decides whether the vendor credit label stays visible; it is hidden only on
             // the first load.
-            if (!Utility.HasRight(CurrentEmployee.RightString, 10))
+            if (CurrentEmployee == null || !Utility.HasRight(CurrentEmployee.RightString, 10))
             {
                 lblLarkSolutions.Visible = false;
             }
