@@ -24,7 +24,7 @@ public partial class Header : System.Web.UI.Page
             {
                 intLanguage = LanguageManager.ENGLISH;
             }
-            if (Session["oaUserCode"] != null)
+            if (Session["oaUserCode"] != null && Session["oaUserCode"].ToString() != "")
             {
                 this.lblUserName.Text = Session["oaUserName"].ToString();
                 if (Session["oaUserForeignName"] != null && Session["oaUserForeignName"].ToString() !="")
@@ -171,7 +171,7 @@ public partial class Header : System.Web.UI.Page
     protected void btnExit_Click(object sender, EventArgs e)
     {
         SystemLogManager manager = SystemLogManager.getInstance();
-        manager.AddLog("SYS_LOGOUT", "User " + Session["oaUserCode"].ToString() + " Logout.", Session["oaUserID"].ToString());
+        manager.AddLog("SYS_LOGOUT", "User " + Convert.ToString(Session["oaUserCode"]) + " Logout.", Convert.ToString(Session["oaUserID"]));
         Session["oaUserID"] = "";
         Session["oaUserCode"] = "";
         Session["oaUserName"] = "";
