@@ -189,7 +189,7 @@ public partial class Left : System.Web.UI.Page
             }
             else
             {
-                if ((int.Parse(Session["AVRight"].ToString()) & Convert.ToInt32("100000000000000000000000000000", 2)) == 0
+                if (Session["AVRight"] == null || ((int.Parse(Session["AVRight"].ToString()) & Convert.ToInt32("100000000000000000000000000000", 2)) == 0
                     && (int.Parse(Session["AVRight"].ToString()) & Convert.ToInt32("010000000000000000000000000000", 2)) == 0
                     && (int.Parse(Session["AVRight"].ToString()) & Convert.ToInt32("001000000000000000000000000000", 2)) == 0
                     && (int.Parse(Session["AVRight"].ToString()) & Convert.ToInt32("000100000000000000000000000000", 2)) == 0
@@ -199,12 +199,12 @@ public partial class Left : System.Web.UI.Page
                     && (int.Parse(Session["AVRight"].ToString()) & Convert.ToInt32("000000100000000000000000000000", 2)) == 0
                     && (int.Parse(Session["AVRight"].ToString()) & Convert.ToInt32("000000010000000000000000000000", 2)) == 0
                     && (int.Parse(Session["AVRight"].ToString()) & Convert.ToInt32("000000001000000000000000000000", 2)) == 0
-                    && (int.Parse(Session["AVRight"].ToString()) & Convert.ToInt32("000000000100000000000000000000", 2)) == 0)
+                    && (int.Parse(Session["AVRight"].ToString()) & Convert.ToInt32("000000000100000000000000000000", 2)) == 0))
                 {
                     li401.Visible = false;
                 }
 
-                if ((int.Parse(Session["AVRight"].ToString()) & Convert.ToInt32("000000000010000000000000000000", 2)) == 0
+                if (Session["AVRight"] == null || ((int.Parse(Session["AVRight"].ToString()) & Convert.ToInt32("000000000010000000000000000000", 2)) == 0
                     && (int.Parse(Session["AVRight"].ToString()) & Convert.ToInt32("000000000001000000000000000000", 2)) == 0
                     && (int.Parse(Session["AVRight"].ToString()) & Convert.ToInt32("000000000000100000000000000000", 2)) == 0
                     && (int.Parse(Session["AVRight"].ToString()) & Convert.ToInt32("000000000000010000000000000000", 2)) == 0
@@ -219,26 +219,26 @@ public partial class Left : System.Web.UI.Page
                     && (int.Parse(Session["AVRight"].ToString()) & Convert.ToInt32("000000000000000000000100000000", 2)) == 0
                     && (int.Parse(Session["AVRight"].ToString()) & Convert.ToInt32("000000000000000000000010000000", 2)) == 0
                     && (int.Parse(Session["AVRight"].ToString()) & Convert.ToInt32("000000000000000000000001000000", 2)) == 0
-                    && (int.Parse(Session["AVRight"].ToString()) & Convert.ToInt32("000000000000000000000000100000", 2)) == 0)
+                    && (int.Parse(Session["AVRight"].ToString()) & Convert.ToInt32("000000000000000000000000100000", 2)) == 0))
                 {
                     li402.Visible = false;
                 }
 
                 // li403 takes its bits from the low end of AVRight and the top two bits of
                 // AVRight2, so granting either part keeps it visible.
-                if ((int.Parse(Session["AVRight"].ToString()) & Convert.ToInt32("000000000000000000000000010000", 2)) == 0
+                if ((Session["AVRight"] == null || ((int.Parse(Session["AVRight"].ToString()) & Convert.ToInt32("000000000000000000000000010000", 2)) == 0
                     && (int.Parse(Session["AVRight"].ToString()) & Convert.ToInt32("000000000000000000000000001000", 2)) == 0
                     && (int.Parse(Session["AVRight"].ToString()) & Convert.ToInt32("000000000000000000000000000100", 2)) == 0
                     && (int.Parse(Session["AVRight"].ToString()) & Convert.ToInt32("000000000000000000000000000010", 2)) == 0
-                    && (int.Parse(Session["AVRight"].ToString()) & Convert.ToInt32("000000000000000000000000000001", 2)) == 0
-                    && (int.Parse(Session["AVRight2"].ToString()) & Convert.ToInt32("100000000000000000000000000000", 2)) == 0
-                    && (int.Parse(Session["AVRight2"].ToString()) & Convert.ToInt32("010000000000000000000000000000", 2)) == 0)
+                    && (int.Parse(Session["AVRight"].ToString()) & Convert.ToInt32("000000000000000000000000000001", 2)) == 0))
+                    && (Session["AVRight2"] == null || ((int.Parse(Session["AVRight2"].ToString()) & Convert.ToInt32("100000000000000000000000000000", 2)) == 0
+                    && (int.Parse(Session["AVRight2"].ToString()) & Convert.ToInt32("010000000000000000000000000000", 2)) == 0)))
                 {
                     li403.Visible = false;
                 }
 
                 // li404 and li405 test AVRight2 only.
-                if ((int.Parse(Session["AVRight2"].ToString()) & Convert.ToInt32("001000000000000000000000000000", 2)) == 0
+                if (Session["AVRight2"] == null || ((int.Parse(Session["AVRight2"].ToString()) & Convert.ToInt32("001000000000000000000000000000", 2)) == 0
                     && (int.Parse(Session["AVRight2"].ToString()) & Convert.ToInt32("000100000000000000000000000000", 2)) == 0
                     && (int.Parse(Session["AVRight2"].ToString()) & Convert.ToInt32("000010000000000000000000000000", 2)) == 0
                     && (int.Parse(Session["AVRight2"].ToString()) & Convert.ToInt32("000001000000000000000000000000", 2)) == 0
@@ -248,16 +248,16 @@ public partial class Left : System.Web.UI.Page
                     && (int.Parse(Session["AVRight2"].ToString()) & Convert.ToInt32("000000000100000000000000000000", 2)) == 0
                     && (int.Parse(Session["AVRight2"].ToString()) & Convert.ToInt32("000000000010000000000000000000", 2)) == 0
                     && (int.Parse(Session["AVRight2"].ToString()) & Convert.ToInt32("000000000001000000000000000000", 2)) == 0
-                    && (int.Parse(Session["AVRight2"].ToString()) & Convert.ToInt32("000000000000100000000000000000", 2)) == 0)
+                    && (int.Parse(Session["AVRight2"].ToString()) & Convert.ToInt32("000000000000100000000000000000", 2)) == 0))
                 {
                     li404.Visible = false;
                 }
 
-                if ((int.Parse(Session["AVRight2"].ToString()) & Convert.ToInt32("000000000000010000000000000000", 2)) == 0
+                if (Session["AVRight2"] == null || ((int.Parse(Session["AVRight2"].ToString()) & Convert.ToInt32("000000000000010000000000000000", 2)) == 0
                     && (int.Parse(Session["AVRight2"].ToString()) & Convert.ToInt32("000000000000001000000000000000", 2)) == 0
                     && (int.Parse(Session["AVRight2"].ToString()) & Convert.ToInt32("000000000000000100000000000000", 2)) == 0
                     && (int.Parse(Session["AVRight2"].ToString()) & Convert.ToInt32("000000000000000010000000000000", 2)) == 0
-                    && (int.Parse(Session["AVRight2"].ToString()) & Convert.ToInt32("000000000000000001000000000000", 2)) == 0)
+                    && (int.Parse(Session["AVRight2"].ToString()) & Convert.ToInt32("000000000000000001000000000000", 2)) == 0))
                 {
                     li405.Visible = false;
                 }
@@ -399,8 +399,8 @@ public partial class Left : System.Web.UI.Page
                     && (int.Parse(CRRight2) & Convert.ToInt32("000000100000000000000000000000", 2)) == 0
                     && (int.Parse(CRRight2) & Convert.ToInt32("000000010000000000000000000000", 2)) == 0
                     && (int.Parse(CRRight2) & Convert.ToInt32("000000000100000000000000000000", 2)) == 0
-                    && (int.Parse(Session["RPRight"].ToString()) & Convert.ToInt32("100000000000000000000000000000", 2)) == 0
-                    && (int.Parse(Session["RPRight"].ToString()) & Convert.ToInt32("010000000000000000000000000000", 2)) == 0)
+                    && (Session["RPRight"] == null || ((int.Parse(Session["RPRight"].ToString()) & Convert.ToInt32("100000000000000000000000000000", 2)) == 0
+                    && (int.Parse(Session["RPRight"].ToString()) & Convert.ToInt32("010000000000000000000000000000", 2)) == 0)))
 
                 {
                     li604.Visible = false;
