@@ -45,7 +45,7 @@ public partial class HR_PayrollEdit : System.Web.UI.Page
             ((CustomValidator)FindControlRecursive(this, "valxPaymentAccount")).Visible = false;
 
             if (id == "") id = dt.Rows[0]["ID"].ToString();//表示刚打开这个页面
-            else
+            Session["HR_PayrollEdit_id"] = id;
             {
                 for (int i = 0; i < dt.Rows.Count; i++)
                 {
@@ -148,7 +148,9 @@ public partial class HR_PayrollEdit : System.Web.UI.Page
 
                         if (oneControl.ID != lblcode) continue;
 
-                        DataRow dr = dt_salary.Select(" ItemCode='" + code + "'")[0];
+                        DataRow[] rows = dt_salary.Select(" ItemCode='" + code + "'");
+                        if (rows.Length == 0) break;
+                        DataRow dr = rows[0];
 
                         ((Label)FindControlRecursive(this, lblcode)).Text = dr["ItemName"].ToString();
                         ((TextBox)FindControlRecursive(this, txtcode)).Text = dr["ValueF"].ToString();
@@ -192,7 +194,9 @@ public partial class HR_PayrollEdit : System.Web.UI.Page
 
                         if (oneControl.ID != lblcode) continue;
 
-                        DataRow dr = dt_salary.Select(" ItemCode='" + code + "'")[0];
+                        DataRow[] rows = dt_salary.Select(" ItemCode='" + code + "'");
+                        if (rows.Length == 0) break;
+                        DataRow dr = rows[0];
 
                         ((Label)FindControlRecursive(this, lblcode)).Text = dr["ItemName"].ToString();
                         ((TextBox)FindControlRecursive(this, txtcode)).Text = dr["ValueF"].ToString();
