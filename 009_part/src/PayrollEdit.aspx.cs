@@ -121,7 +121,7 @@ public partial class HR_PayrollEdit : System.Web.UI.Page
                 if (Request.QueryString["id"] == Guid.Empty.ToString())//工资编号的情况下，判断是否是新增工资
                 {
                     lblSalaryEditTitle.Text = uiManager.get(languageIndex, "common.HR.NewSalary");
-                    lblMonthValue.Text = Request.QueryString["month"];
+                    lblMonthValue.Text = Server.HtmlEncode(Request.QueryString["month"]);
                     btnDelete.Visible = false;
                     btnAntiaudit.Visible = false;
                     btnAudit.Visible = false;
