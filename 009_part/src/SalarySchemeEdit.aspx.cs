@@ -197,6 +197,12 @@ public partial class HR_SalarySchemeEdit : System.Web.UI.Page
 
     protected void btnSave_Click(object sender, EventArgs e)
     {
+        if (Session["HRRight"] == null || (int.Parse(Session["HRRight"].ToString())
+                & Convert.ToInt32("000001000000000000000000000000", 2)) == 0)
+        {
+            //不能修改
+            return;
+        }
         if (IsValid)
         {
             SalaryScheme salaryScheme = new SalaryScheme();
