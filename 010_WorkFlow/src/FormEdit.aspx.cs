@@ -299,6 +299,29 @@ public partial class WorkFlow_FormEdit : System.Web.UI.Page
 
   protected void btnDelete_Click(object sender, EventArgs e)
   {
+    if (Session["WFRight"] == null || (int.Parse(Session["WFRight"].ToString()) & Convert.ToInt32("0001000000000000000000000000", 2)) == Convert.ToInt32(0))
+    {
+      return;
+    }
+    Form objFindForm = new Form();
+    objFindForm.FormID = hidFormID.Value;
+    ProcessFormFind objProcessFormFind = new ProcessFormFind();
+    objProcessFormFind.Form = objFindForm;
+    objProcessFormFind.FormContent = new FormContent();
+    objProcessFormFind.Invoke();
+    if (objProcessFormFind.IsFormFound && objProcessFormFind.Form.FormStatus == 2)
+    {
+      return;
+    }
+    WorkFlow objWorkFlow = new WorkFlow();
+    objWorkFlow.FormID = hidFormID.Value;
+    ProcessWorkFlowFind objProcessWorkFlowFind = new ProcessWorkFlowFind();
+    objProcessWorkFlowFind.WorkFlow = objWorkFlow;
+    objProcessWorkFlowFind.Invoke();
+    if (objProcessWorkFlowFind.IsWorkFlowFound)
+    {
+      return;
+    }
     Form objForm = new Form();
     objForm.FormID = hidFormID.Value;
     ProcessFormRemove objProcessFormRemove = new ProcessFormRemove();
