@@ -203,10 +203,33 @@ public class WorkFlow_FormList : System.Web.UI.Page
     }
     protected void btnDelete_Click(object sender, EventArgs e)
     {
+        if (Session["WFRight"] == null || (int.Parse(Session["WFRight"].ToString()) & Convert.ToInt32("100000000000000000000000000000", 2)) == 0)
+        {
+            return;
+        }
         if (!string.IsNullOrEmpty(hidFormGroupID.Value))
         {
             FenlaNor.Common.FormGroup formGroup = new FenlaNor.Common.FormGroup();
             formGroup.FormGroupID = hidFormGroupID.Value;
+            FenlaNor.Common.FormGroup fgCheck = new FenlaNor.Common.FormGroup();
+            fgCheck.FormGroupID = hidFormGroupID.Value;
+            ProcessFormGroupFind procFormGroupCheck = new ProcessFormGroupFind();
+            procFormGroupCheck.FormGroup = fgCheck;
+            procFormGroupCheck.Invoke();
+            if (!procFormGroupCheck.IsFound || procFormGroupCheck.FormGroup.SystemPreset)
+            {
+                return;
+            }
+            Form formCheck = new Form();
+            formCheck.FormGroupID = hidFormGroupID.Value;
+            ProcessFormFind procFormCheck = new ProcessFormFind();
+            procFormCheck.Form = formCheck;
+            procFormCheck.FormContent = new FormContent();
+            procFormCheck.Invoke();
+            if (procFormCheck.IsFormFound)
+            {
+                return;
+            }
             ProcessFormGroupRemove procFormGroupRemove = new ProcessFormGroupRemove();
             procFormGroupRemove.FormGroup = formGroup;
             try
