@@ -886,7 +886,7 @@ public partial class WorkFlow_WorkEdit : System.Web.UI.Page
 
     protected void btnReturnPreviousStep_Click(object sender, EventArgs e)
     {
-        if (IsValid)
+        if (IsValid && IsStepResponsible(hidWorkID.Value))
         {
             //后台获取表单值
             StringBuilder strContent = btnGetFormContent();
@@ -957,7 +957,7 @@ public partial class WorkFlow_WorkEdit : System.Web.UI.Page
 
     protected void btnSubmitNextStep_Click(object sender, EventArgs e)
     {
-        if (IsValid)
+        if (IsValid && IsStepResponsible(hidWorkID.Value))
         {
             //后台获取表单值
             StringBuilder strContent = btnGetFormContent();
@@ -1055,7 +1055,7 @@ public partial class WorkFlow_WorkEdit : System.Web.UI.Page
 
     protected void btnSubmit_Click(object sender, EventArgs e)
     {
-        if (IsValid)
+        if (IsValid && IsStepResponsible(hidWorkID.Value))
         {
             //后台获取表单值
             StringBuilder strContent = btnGetFormContent();
@@ -1141,7 +1141,7 @@ public partial class WorkFlow_WorkEdit : System.Web.UI.Page
 
     protected void btnCloseWork_Click(object sender, EventArgs e)
     {
-        if (IsValid && !string.IsNullOrEmpty(Request.QueryString["id"]))
+        if (IsValid && !string.IsNullOrEmpty(Request.QueryString["id"]) && IsStepResponsible(hidWorkID.Value))
         {
             StringBuilder strContent = btnGetFormContent();
 
@@ -1432,7 +1432,7 @@ public partial class WorkFlow_WorkEdit : System.Web.UI.Page
                 Response.Write("<script language='javascript'>parent.location.href='ApprovalWork.aspx'</script>");
 
             }
-            else
+            else if (IsStepResponsible(hidWorkID.Value))
             {
                 Work pWork = new Work();
                 pWork.WorkContent = strContent.ToString();
@@ -2207,8 +2207,23 @@ public partial class WorkFlow_WorkEdit : System.Web.UI.Page
         e.IsValid = true;
     }
 
+    private bool IsStepResponsible(string workID)
+    {
+        if (string.IsNullOrEmpty(workID) || workID != Request.QueryString["id"] || string.IsNullOrEmpty(Request.QueryString["stepid"]))
+            return false;
+        WorkStep ws = new WorkStep();
+        ws.WorkID = workID;
+        ws.StepID = Request.QueryString["stepid"];
+        ProcessWorkStepFind wsFind = new ProcessWorkStepFind();
+        wsFind.WorkStep = ws;
+        wsFind.Invoke();
+        return wsFind.IsFound && wsFind.WorkStep.Responsible == Session["oaUserID"].ToString();
+    }
+
     protected void btnDelete_Click(object sender, EventArgs e)
     {
+        if (!IsStepResponsible(hidWorkID.Value))
+            return;
         Work work = new Work();
         work.WorkID = hidWorkID.Value;
         ProcessWorkRemove pWorkRemove = new ProcessWorkRemove();
