@@ -50,9 +50,10 @@ public class WorkFlow_WorkFlowAdd : System.Web.UI.Page
             int eventResult = flowController.InsertNewFlow(uint.Parse(dropFlowType.SelectedValue), txtWorkFlowName.Text.Trim(), uint.Parse(dropFormName.SelectedValue), uint.Parse(hidFormName.Value));
             if (eventResult == 0)
             {
-                // Setting the message here does not mark the validator invalid; the method simply
+                // The validator is marked invalid so the message is shown; the method then
                 // stops, so nothing is written to the flow group table.
                 valrWorkFlowName.ErrorMessage = Resources.WorkFlowRes.exptxtWorkFlowNameExisted;//Work Flow name has already existed.
+                valrWorkFlowName.IsValid = false;
                 return;
             }
             else if (eventResult != 1)
@@ -88,9 +89,9 @@ public class WorkFlow_WorkFlowAdd : System.Web.UI.Page
             flowGroup.IsDel = false;
             flowGroupController.InsertOrUpdateFlowGroup(flowGroup);
 
-            // Response.Redirect ends the response by throwing ThreadAbortException, which the
-            // catch below also receives.
-            Response.Redirect("FlowGroup.aspx?OP=Add");
+            // Response.Redirect is called without ending the response, so no
+            // ThreadAbortException reaches the catch below.
+            Response.Redirect("FlowGroup.aspx?OP=Add", false);
         }
         catch (Exception ex)
         {
