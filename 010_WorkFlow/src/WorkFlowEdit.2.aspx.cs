@@ -265,6 +265,18 @@ public partial class WorkFlow_WorkFlowEdit : System.Web.UI.Page
         {
             FenlaNor.Common.WorkFlow objWorkFlow = new FenlaNor.Common.WorkFlow();
             objWorkFlow.WorkFlowID = hidWorkFlowID.Value;
+            ProcessWorkFlowFind objProcessWorkFlowFind = new ProcessWorkFlowFind();
+            objProcessWorkFlowFind.WorkFlow = objWorkFlow;
+            objProcessWorkFlowFind.Invoke();
+            if (!objProcessWorkFlowFind.IsWorkFlowFound || objProcessWorkFlowFind.WorkFlow.WorkFlowStatus == (int)EnumManager.WorkFlowStatus.Final)
+            {
+                return;
+            }
+            FenlaNor.Common.WorkFlow objStoredWorkFlow = objProcessWorkFlowFind.WorkFlow;
+            int intStoredStatus = objStoredWorkFlow.WorkFlowStatus;
+            string strStoredCreator = objStoredWorkFlow.Creator;
+            DateTime dtStoredCreateTime = objStoredWorkFlow.CreateTime;
+            objWorkFlow.WorkFlowID = hidWorkFlowID.Value;
             objWorkFlow.WorkFlowName = txtWorkFlowName.Text.Trim();
             objWorkFlow.WorkFlowGroupID = dropWorkFlowGroup.SelectedValue;
             objWorkFlow.WorkFlowType = int.Parse(dropFlowType.SelectedValue);
@@ -276,9 +288,9 @@ public partial class WorkFlow_WorkFlowEdit : System.Web.UI.Page
             {
                 objWorkFlow.FormID = hidFormName.Value.Substring(0, hidFormName.Value.IndexOf(','));
             }
-            objWorkFlow.WorkFlowStatus = int.Parse(hidFlowStatus.Value);
-            objWorkFlow.Creator = hidCreator.Value;
-            objWorkFlow.CreateTime = DateTime.Parse(hidCreateTime.Value);
+            objWorkFlow.WorkFlowStatus = intStoredStatus;
+            objWorkFlow.Creator = strStoredCreator;
+            objWorkFlow.CreateTime = dtStoredCreateTime;
             objWorkFlow.Modifier = Session["oaUserID"].ToString();
             objWorkFlow.ModifyTime = System.DateTime.Now;
             ProcessWorkFlowModify objProcess = new ProcessWorkFlowModify();
@@ -510,6 +522,29 @@ public partial class WorkFlow_WorkFlowEdit : System.Web.UI.Page
     /// <param name="e"></param>
     protected void btnDelete_Click(object sender, EventArgs e)
     {
+        if (Session["WFRight"] == null || (int.Parse(Session["WFRight"].ToString()) & Convert.ToInt32("000000000001000000000000000000", 2)) == 0)
+        {
+            return;
+        }
+        FenlaNor.Common.WorkFlow objWorkFlowCheck = new FenlaNor.Common.WorkFlow();
+        objWorkFlowCheck.WorkFlowID = hidWorkFlowID.Value;
+        ProcessWorkFlowFind objProcessWorkFlowFind = new ProcessWorkFlowFind();
+        objProcessWorkFlowFind.WorkFlow = objWorkFlowCheck;
+        objProcessWorkFlowFind.Invoke();
+        if (!objProcessWorkFlowFind.IsWorkFlowFound || objProcessWorkFlowFind.WorkFlow.WorkFlowStatus == (int)EnumManager.WorkFlowStatus.Final)
+        {
+            return;
+        }
+        Work objWork = new Work();
+        objWork.WorkFlowID = hidWorkFlowID.Value;
+        ProcessWorksFind objProcessWorksFind = new ProcessWorksFind();
+        objProcessWorksFind.Work = objWork;
+        objProcessWorksFind.Invoke();
+        if (objProcessWorksFind.IsFound)
+        {
+            return;
+        }
+
         FenlaNor.Common.WorkFlow objWorkFlow = new FenlaNor.Common.WorkFlow();
         objWorkFlow.WorkFlowID = hidWorkFlowID.Value;
         ProcessWorkFlowRemove objProcess = new ProcessWorkFlowRemove();
