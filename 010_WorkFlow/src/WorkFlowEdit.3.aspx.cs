@@ -476,9 +476,7 @@ using FenlaNor.Common;
                         WorkFlowProcess process = this.processDao.GetWorkFlowProcessByID(int.Parse(this.hidWorkFlowID.Value));
 
                         // 将保存的新建工作流删除。
-                        if (process != null
-                            && (process.Status == WorkFlowProcess.ProcessStatus.Developing || process.Status == WorkFlowProcess.ProcessStatus.PendingAudit || process.Status == WorkFlowProcess.ProcessStatus.Audit)
-                            && !this.processDao.IsUsedWorkFlowBusiness(process.ProcessId))
+                        if (this.IsDeletable(process))
                         {
                             this.processDao.DeleteWorkFlowProcess(process.ProcessId);
                         }
