@@ -171,7 +171,7 @@ public partial class CRM_BankAccountList : System.Web.UI.Page
             if (Convert.ToString(DataBinder.Eval(e.Row.DataItem, "NODES_ISROOT")) == "1")
             {
                 e.Row.Cells[1].Attributes.Add("style", "cursor:pointer;color:Blue");
-                e.Row.Attributes.Add("onclick", "javascript:ShowNode(" + DataBinder.Eval(e.Row.DataItem, "Account_Id") + ")");
+                e.Row.Attributes.Add("onclick", "javascript:ShowNode(" + DataBinder.Eval(e.Row.DataItem, "Account_Id") + ");");
             }
 
            //在查询中不排除已经删除的数据。这里就标记一下，显示成灰色
@@ -188,13 +188,13 @@ public partial class CRM_BankAccountList : System.Web.UI.Page
             // row's state.
             if (Convert.ToString(DataBinder.Eval(e.Row.DataItem, "ISACCOUNT")) == "1")
             {
-                e.Row.Attributes.Add("onClick", "doRowClick(" + DataBinder.Eval(e.Row.DataItem, "Account_Id") + ",1)");
+                e.Row.Attributes["onClick"] = e.Row.Attributes["onClick"] + "doRowClick(" + DataBinder.Eval(e.Row.DataItem, "Account_Id") + ",1)";
                 e.Row.Attributes.Add("ondblclick", "doRowDblClick(" + DataBinder.Eval(e.Row.DataItem, "Account_Id") + ",1)");
                 e.Row.Attributes.Add("ISACCOUNT", "1");
             }
             else
             {
-                e.Row.Attributes.Add("onClick", "doRowClick(" + DataBinder.Eval(e.Row.DataItem, "Account_Id") + ",0)");
+                e.Row.Attributes["onClick"] = e.Row.Attributes["onClick"] + "doRowClick(" + DataBinder.Eval(e.Row.DataItem, "Account_Id") + ",0)";
                 e.Row.Attributes.Add("ondblclick", "doRowDblClick(" + DataBinder.Eval(e.Row.DataItem, "Account_Id") + ",0)");
                 e.Row.Attributes.Add("ISACCOUNT", "0");
             }
