@@ -37,7 +37,8 @@ public partial class CRM_BankStatementEdit : System.Web.UI.Page
     {
         FenlaNor.BusinessLogic.CRM.BankStatementCll bankstatementobj = new FenlaNor.BusinessLogic.CRM.BankStatementCll();
         // The ID from the query string is kept in a hidden field on the page.
-        hidBankStatementID.Value = Request.QueryString["BankStatementID"].ToString();
+        if (Request.QueryString["BankStatementID"] == null) return;
+        hidBankStatementID.Value = Request.QueryString["BankStatementID"];
         FenlaNor.Model.BankStatementEntity entity = bankstatementobj.LoadbankstatementByID(loginUser.CSPID, hidBankStatementID.Value);
 
         if (entity != null)
@@ -49,9 +50,10 @@ public partial class CRM_BankStatementEdit : System.Web.UI.Page
             lblBusinessTimeValue.Text = entity.BusinessTime == "" ? "&nbsp;" : HttpUtility.HtmlEncode(entity.BusinessTime);
             lblBusinessTypeValue.Text = entity.BusinessType == "" ? "&nbsp;" : HttpUtility.HtmlEncode(entity.BusinessType);
             aDocumentNo.Text = entity.DocumentNo == "" ? "&nbsp;" : HttpUtility.HtmlEncode(entity.DocumentNo);
-            // UrlEncode turns quotes into %22, so the number stays inside the JavaScript string
+            // UrlEncode is applied twice, so quotes are still %22 after the browser decodes the
+            // javascript: URL and the number stays inside the JavaScript string
             // literal. The link is set even when the number is empty.
-            aDocumentNo.NavigateUrl = "javascript:OpenWindow(\"../Common/PageFile/Document.aspx?DocumentNo=" + HttpUtility.UrlEncode(entity.DocumentNo) + "\", \"Document\", 1000, 618)";
+            aDocumentNo.NavigateUrl = "javascript:OpenWindow(\"../Common/PageFile/Document.aspx?DocumentNo=" + HttpUtility.UrlEncode(HttpUtility.UrlEncode(entity.DocumentNo)) + "\", \"Document\", 1000, 618)";
             // Creator and revoker get no "&nbsp;" placeholder, so an empty name leaves the cell
             // blank.
             lblCreatorValue.Text = HttpUtility.HtmlEncode(EmployeeCll.GetEmplNameByEmplID(entity.Creator));
