@@ -57,7 +57,7 @@ public partial class CRM_BankStatementEdit : System.Web.UI.Page
                 findBankStatement.Invoke();
                 if (findBankStatement.IsFound)
                 {
-                    lblOtherSideValue.Text = findBankStatement.BankStatement.OtherSide;
+                    lblOtherSideValue.Text = HttpUtility.HtmlEncode(findBankStatement.BankStatement.OtherSide);
                     lblBusinessTimeValue.Text = findBankStatement.BankStatement.BusinessTime.ToString("yyyy/MM/dd");
                     // 业务类型
                     if (findBankStatement.BankStatement.BusinessType == "PAY")
@@ -96,10 +96,10 @@ public partial class CRM_BankStatementEdit : System.Web.UI.Page
                         lblBankStatementStatusValue.Text = uiMisc.get(intCurLang, "common.label.Revoked");
                         lblBankStatementStatusValue.ForeColor = Color.Red;
                         lblRevoker.Text = uiMisc.get(intCurLang, "common.label.Revoker") + uiMisc.get(intCurLang, "common.label.Colon");
-                        lblRevokerValue.Text = findBankStatement.BankStatement.Revoker + " " + findBankStatement.BankStatement.RevokeTime.ToString();
+                        lblRevokerValue.Text = HttpUtility.HtmlEncode(findBankStatement.BankStatement.Revoker + " " + findBankStatement.BankStatement.RevokeTime.ToString());
                     }
                     // 制单
-                    lblCreatorValue.Text = findBankStatement.BankStatement.Creator + " " + findBankStatement.BankStatement.CreateTime.ToString();
+                    lblCreatorValue.Text = HttpUtility.HtmlEncode(findBankStatement.BankStatement.Creator + " " + findBankStatement.BankStatement.CreateTime.ToString());
 
                     // 查询银行账户
                     FenlaNor.Common.BankAccount ba = new FenlaNor.Common.BankAccount();
@@ -109,7 +109,7 @@ public partial class CRM_BankStatementEdit : System.Web.UI.Page
                     findBankAccover.Invoke();
                     if (findBankAccover.IsFound)
                     {
-                        lblBankAccountValue.Text = findBankAccover.BankAccount.DepositBank + " " + findBankAccover.BankAccount.AccountNumber + " " + findBankAccover.BankAccount.CustomerName;
+                        lblBankAccountValue.Text = HttpUtility.HtmlEncode(findBankAccover.BankAccount.DepositBank + " " + findBankAccover.BankAccount.AccountNumber + " " + findBankAccover.BankAccount.CustomerName);
                         // 币种按当前语言显示
                         switch (intCurLang)
                         {
@@ -143,7 +143,7 @@ public partial class CRM_BankStatementEdit : System.Web.UI.Page
                             findPayment.Invoke();
                             if (findPayment.IsFound)
                             {
-                                aDocumentNo.Text = findPayment.Payment.PaymentNo;
+                                aDocumentNo.Text = HttpUtility.HtmlEncode(findPayment.Payment.PaymentNo);
                                 aDocumentNo.NavigateUrl = "PaymentEdit.aspx?id=" + findPayment.Payment.PaymentID;
                                 aDocumentNo.Target = "_blank";
                             }
@@ -160,7 +160,7 @@ public partial class CRM_BankStatementEdit : System.Web.UI.Page
                             findReceipt.Invoke();
                             if (findReceipt.IsFound)
                             {
-                                aDocumentNo.Text = findReceipt.Receipt.ReceiptNo;
+                                aDocumentNo.Text = HttpUtility.HtmlEncode(findReceipt.Receipt.ReceiptNo);
                                 aDocumentNo.NavigateUrl = "ReceiptEdit.aspx?id=" + findReceipt.Receipt.ReceiptID;
                                 aDocumentNo.Target = "_blank";
                             }
@@ -177,7 +177,7 @@ public partial class CRM_BankStatementEdit : System.Web.UI.Page
                             findSalary.Invoke();
                             if (findSalary.IsFound)
                             {
-                                aDocumentNo.Text = findSalary.Salary.SalaryMonth + " " + findSalary.EmployeeName;
+                                aDocumentNo.Text = HttpUtility.HtmlEncode(findSalary.Salary.SalaryMonth + " " + findSalary.EmployeeName);
                                 aDocumentNo.NavigateUrl = "../HR/PayrollEdit.aspx?id=" + findSalary.Salary.SalaryID;
                                 aDocumentNo.Target = "_blank";
                             }
