@@ -84,6 +84,7 @@ public partial class CRM_MonthlySettlementEdit : System.Web.UI.Page
                 MonthlySettlement temMonthlySettlement = new MonthlySettlement();
                 
                 temMonthlySettlement.MonthlySettlementID = Request.QueryString["id"].ToString();
+                hidMonthlySettlementID.Value = temMonthlySettlement.MonthlySettlementID;
                 findProcess.MonthlySettlement = temMonthlySettlement;
 
                 findProcess.Invoke();
