@@ -400,31 +400,33 @@ public partial class CRM_PaymentEdit : System.Web.UI.Page, System.Web.UI.IPostBa
                 }
             }
 
-            if (Session["CRRight"] == null || int.Parse(Session["CRRight"].ToString()) == 0 || Session["CRRight2"] == null || int.Parse(Session["CRRight2"].ToString()) == 0)
+            // A missing right counts as no bits set: each button then follows its own bit below.
+            int intCRRight = Session["CRRight"] == null ? 0 : int.Parse(Session["CRRight"].ToString());
+            int intCRRight2 = Session["CRRight2"] == null ? 0 : int.Parse(Session["CRRight2"].ToString());
+            if (intCRRight == 0 || intCRRight2 == 0)
             {
                 btnSave.Visible = false;
-                return;
             }
-            if ((int.Parse(Session["CRRight"].ToString()) & Convert.ToInt32(@"000000000000000000000100000000", 2)) == 0)
+            if ((intCRRight & Convert.ToInt32(@"000000000000000000000100000000", 2)) == 0)
             {
                 btnSave.Visible = false;
                 btnSaveAsFinal.Visible = false;
                 btnRestoreToDraft.Visible = false;
                 btnDelete.Visible = false;
             };
-            if ((int.Parse(Session["CRRight"].ToString()) & Convert.ToInt32(@"000000000000000000000010000000", 2)) == 0)
+            if ((intCRRight & Convert.ToInt32(@"000000000000000000000010000000", 2)) == 0)
             {
                 btnAudit.Visible = false;
             };
-            if ((int.Parse(Session["CRRight"].ToString()) & Convert.ToInt32(@"000000000000000000000010000000", 2)) == 0)
+            if ((intCRRight & Convert.ToInt32(@"000000000000000000000010000000", 2)) == 0)
             {
                 btnAntiaudit.Visible = false;
             };
-            if ((int.Parse(Session["CRRight2"].ToString()) & Convert.ToInt32(@"000010000000000000000000000000", 2)) == 0)
+            if ((intCRRight2 & Convert.ToInt32(@"000010000000000000000000000000", 2)) == 0)
             {
                 btnPayment.Visible = false;
             }
-            if ((int.Parse(Session["CRRight2"].ToString()) & Convert.ToInt32(@"000001000000000000000000000000", 2)) == 0)
+            if ((intCRRight2 & Convert.ToInt32(@"000001000000000000000000000000", 2)) == 0)
             {
                 btnRevocationPayment.Visible = false;
             }
