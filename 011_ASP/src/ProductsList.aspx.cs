@@ -136,6 +136,12 @@ public partial class CRM_ProductsList : System.Web.UI.Page
             gridviewCommon.Rows[i].Attributes.Add("onmouseout", "this.style.backgroundColor=c");
             gridviewCommon.Rows[i].Attributes.Add("onclick", ("javascript:ProductEdit('" + gridviewCommon.DataKeys[i].Value + "')"));
         }
+        if (e.Row.RowType == DataControlRowType.DataRow)
+        {
+            e.Row.Attributes.Add("onmouseover", "c=this.style.backgroundColor;this.style.backgroundColor='#F2F2F2'");
+            e.Row.Attributes.Add("onmouseout", "this.style.backgroundColor=c");
+            e.Row.Attributes.Add("onclick", ("javascript:ProductEdit('" + DataBinder.Eval(e.Row.DataItem, "ProductID") + "')"));
+        }
     }
 
     //init the gridview
