@@ -96,6 +96,19 @@ public partial class DepartmentAffair_ProjectAdjustDegree : System.Web.UI.Page
     {
         if (IsValid && !string.IsNullOrEmpty(hidProjectID.Value))
         {
+            Project permissionProject = new Project();
+            permissionProject.ProjectID = hidProjectID.Value;
+
+            ProcessProjectPermissionFind1 processProjectPermissionFind1 = new ProcessProjectPermissionFind1();
+            processProjectPermissionFind1.Project = permissionProject;
+            processProjectPermissionFind1.CurrentUserID = Session["oaUserID"].ToString();
+            processProjectPermissionFind1.Invoke();
+
+            if (!processProjectPermissionFind1.IsFound)
+            {
+                return;
+            }
+
             Project project = new Project();
             project.ProjectID = hidProjectID.Value;
             project.CompletionDegree = int.Parse(txtCompletionDegree.Text.Trim());
