@@ -178,7 +178,7 @@ public class DepartmentAffair_ProjectLogEdit : System.Web.UI.Page
                 processFind1.CurrentUserID = Session["oaUserID"].ToString();
                 processFind1.Invoke();
                 //编辑者可以编辑自己创建的内容
-                if ((!processFind1.IsFound) && (!(processProjectLogFind.ResultSet.Tables[0].Rows[0]["Creator"].ToString() == Session["oaUserID"].ToString())))
+                if ((!processFind1.IsFound) && ((!processProjectLogFind.IsFound) || (!(processProjectLogFind.ResultSet.Tables[0].Rows[0]["Creator"].ToString() == Session["oaUserID"].ToString()))))
                 {
                     btnSave.Visible = false;
                     btnDelete.Attributes.Add("style", "display:none");
@@ -201,6 +201,26 @@ public class DepartmentAffair_ProjectLogEdit : System.Web.UI.Page
         if ((!String.IsNullOrEmpty(hidProjectLogID.Value))
             && (!String.IsNullOrEmpty(hidProjectID.Value)))
         {
+            ProjectLog projectLogFind = new ProjectLog();
+            projectLogFind.ProjectLogID = hidProjectLogID.Value;
+            ProcessProjectLogFind processProjectLogFind = new ProcessProjectLogFind();
+            processProjectLogFind.ProjectLog = projectLogFind;
+            processProjectLogFind.Invoke();
+            if (!processProjectLogFind.IsFound)
+            {
+                return;
+            }
+            Project project = new Project();
+            project.ProjectID = processProjectLogFind.ProjectLog.ProjectID;
+            ProcessProjectPermissionFind1 processFind1 = new ProcessProjectPermissionFind1();
+            processFind1.Project = project;
+            processFind1.CurrentUserID = Session["oaUserID"].ToString();
+            processFind1.Invoke();
+            if ((!processFind1.IsFound) && (!(processProjectLogFind.ResultSet.Tables[0].Rows[0]["Creator"].ToString() == Session["oaUserID"].ToString())))
+            {
+                return;
+            }
+
             ProjectLog projectLogRemove = new ProjectLog();
             projectLogRemove.ProjectLogID = hidProjectLogID.Value;
 
@@ -233,6 +253,39 @@ public class DepartmentAffair_ProjectLogEdit : System.Web.UI.Page
             else
             {
                 return;
+            }
+            //是部门经理可以参与
+            Project project = new Project();
+            project.ProjectID = hidProjectID.Value;
+            ProcessProjectPermissionFind1 processFind1 = new ProcessProjectPermissionFind1();
+            processFind1.Project = project;
+            processFind1.CurrentUserID = Session["oaUserID"].ToString();
+            processFind1.Invoke();
+            if (String.IsNullOrEmpty(hidProjectLogID.Value))
+            {
+                //是项目组长可以参与
+                ProcessProjectPermissionFind2 processFind2 = new ProcessProjectPermissionFind2();
+                processFind2.Project = project;
+                processFind2.CurrentUserID = Session["oaUserID"].ToString();
+                processFind2.Invoke();
+                if ((!processFind1.IsFound) && (!processFind2.IsFound))
+                {
+                    return;
+                }
+            }
+            else
+            {
+                //编辑者可以编辑自己创建的内容
+                ProjectLog projectLogFind = new ProjectLog();
+                projectLogFind.ProjectLogID = hidProjectLogID.Value;
+                ProcessProjectLogFind processProjectLogFind = new ProcessProjectLogFind();
+                processProjectLogFind.ProjectLog = projectLogFind;
+                processProjectLogFind.Invoke();
+                if ((!processProjectLogFind.IsFound) || (processProjectLogFind.ProjectLog.ProjectID != hidProjectID.Value)
+                    || ((!processFind1.IsFound) && (!(processProjectLogFind.ResultSet.Tables[0].Rows[0]["Creator"].ToString() == Session["oaUserID"].ToString()))))
+                {
+                    return;
+                }
             }
             projectLogModify.LogTitle = txtLogTitle.Text.Trim();
             projectLogModify.LogContent = txtLogContent.Text;
