@@ -475,6 +475,11 @@ public partial class DepartmentAffair_ResourceBorrowEdit : System.Web.UI.Page
     }
     protected void btnDelete_Click(object sender, EventArgs e)
     {
+        if (Session["DARight"] == null || (int.Parse(Session["DARight"].ToString()) & Convert.ToInt32("000000010000000000000000000000", 2)) == 0)
+        {
+            return;
+        }
+
         ResourceBorrow resourceBorrow = new ResourceBorrow();
         resourceBorrow.ResourceBorrowID = hidResourceBorrowID.Value;
         resourceBorrow.ResourceID = hidResourceID.Value;
