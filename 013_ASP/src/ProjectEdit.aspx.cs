@@ -192,7 +192,7 @@ public partial class DepartmentAffair_ProjectEdit : System.Web.UI.Page, IPostBac
                     txtProjectLeader.Text = Functions.GetComplexName(pfind.ResultSet.Tables[0].Rows[0]["ProjectLeaderName"].ToString(), pfind.ResultSet.Tables[0].Rows[0]["ProjectLeaderForeignName"].ToString(), isNameMode);
                     txtProjectTeamMembers.Text = pfind.Project.ProjectTeamMembers;
                     txtStartDate.Text = pfind.Project.StartDate.ToString("yyyy/MM/dd");
-                    if (pfind.Project.EndDate != (DateTime)SqlDateTime.Null)
+                    if (pfind.Project.EndDate > SqlDateTime.MinValue.Value)
                     {
                         txtEndDate.Text = pfind.Project.EndDate.ToString("yyyy/MM/dd");
                     }
@@ -281,14 +281,14 @@ public partial class DepartmentAffair_ProjectEdit : System.Web.UI.Page, IPostBac
     // Set onclick and mouseover event for grid view rows
     protected void gridviewCommon_RowDataBound(object sender, GridViewRowEventArgs e)
     {
-        for (int i = 0; i < gridviewCommon.Rows.Count; i++)
+        if (e.Row.RowType == DataControlRowType.DataRow)
         {
             //mouse over color
-            gridviewCommon.Rows[i].Attributes.Add("onmouseover", "c=this.style.backgroundColor;this.style.backgroundColor='#F2F2F2'");
+            e.Row.Attributes.Add("onmouseover", "c=this.style.backgroundColor;this.style.backgroundColor='#F2F2F2'");
             //mouse out color
-            gridviewCommon.Rows[i].Attributes.Add("onmouseout", "this.style.backgroundColor=c");
+            e.Row.Attributes.Add("onmouseout", "this.style.backgroundColor=c");
             //go to project log
-            gridviewCommon.Rows[i].Attributes.Add("onclick", "javascript:ProjectLogEdit('" + gridviewCommon.DataKeys[i].Value + "')");
+            e.Row.Attributes.Add("onclick", "javascript:ProjectLogEdit('" + DataBinder.Eval(e.Row.DataItem, "ProjectLogID") + "')");
         }
     }
     // Create pager for grid view 
@@ -393,6 +393,16 @@ public partial class DepartmentAffair_ProjectEdit : System.Web.UI.Page, IPostBac
             FenlaNor.BusinessLogic.ProcessProjectFind pfind1 = new FenlaNor.BusinessLogic.ProcessProjectFind();
             pfind1.Project = project;
             pfind1.Invoke();
+            FenlaNor.Common.Project projectCheck = new FenlaNor.Common.Project();
+            projectCheck.ProjectID = hidProjectID.Value;
+            FenlaNor.BusinessLogic.ProcessProjectPermissionFind1 ppfind1 = new FenlaNor.BusinessLogic.ProcessProjectPermissionFind1();
+            ppfind1.Project = projectCheck;
+            ppfind1.CurrentUserID = Session["oaUserID"].ToString();
+            ppfind1.Invoke();
+            if (!ppfind1.IsFound)
+            {
+                return;
+            }
             FenlaNor.BusinessLogic.ProcessProjectRemove pr = new FenlaNor.BusinessLogic.ProcessProjectRemove();
             pr.Project = project;
             pr.Invoke();
@@ -439,6 +449,16 @@ public partial class DepartmentAffair_ProjectEdit : System.Web.UI.Page, IPostBac
             pfind1.Project = project;
             if (!string.IsNullOrEmpty(hidProjectID.Value))
             {
+                FenlaNor.Common.Project projectCheck = new FenlaNor.Common.Project();
+                projectCheck.ProjectID = hidProjectID.Value;
+                FenlaNor.BusinessLogic.ProcessProjectPermissionFind1 ppfind1 = new FenlaNor.BusinessLogic.ProcessProjectPermissionFind1();
+                ppfind1.Project = projectCheck;
+                ppfind1.CurrentUserID = Session["oaUserID"].ToString();
+                ppfind1.Invoke();
+                if (!ppfind1.IsFound)
+                {
+                    return;
+                }
                 pfind1.Invoke();
             }
             //Do modify and update the message table
@@ -460,7 +480,7 @@ public partial class DepartmentAffair_ProjectEdit : System.Web.UI.Page, IPostBac
             project2.StartDate = DateTime.Parse(txtStartDate.Text);
             if (string.IsNullOrEmpty(txtEndDate.Text))
             {
-                project2.EndDate = (DateTime)SqlDateTime.Null;
+                project2.EndDate = SqlDateTime.MinValue.Value;
             }
             else
             {
@@ -644,14 +664,14 @@ public partial class DepartmentAffair_ProjectEdit : System.Web.UI.Page, IPostBac
     // Handle project plan grid view row data bound event
     protected void gridviewProjectPlan_RowDataBound(object sender, GridViewRowEventArgs e)
     {
-        for (int i = 0; i < gridviewProjectPlan.Rows.Count; i++)
+        if (e.Row.RowType == DataControlRowType.DataRow)
         {
             //mouse over color
-            gridviewProjectPlan.Rows[i].Attributes.Add("onmouseover", "c=this.style.backgroundColor;this.style.backgroundColor='#F2F2F2'");
+            e.Row.Attributes.Add("onmouseover", "c=this.style.backgroundColor;this.style.backgroundColor='#F2F2F2'");
             //mouse out color
-            gridviewProjectPlan.Rows[i].Attributes.Add("onmouseout", "this.style.backgroundColor=c");
+            e.Row.Attributes.Add("onmouseout", "this.style.backgroundColor=c");
             //go to  project plan
-            gridviewProjectPlan.Rows[i].Attributes.Add("onclick", "javascript:ProjectPlanEdit('" + gridviewProjectPlan.DataKeys[i].Value + "')");
+            e.Row.Attributes.Add("onclick", "javascript:ProjectPlanEdit('" + DataBinder.Eval(e.Row.DataItem, "ProjectPlanID") + "')");
         }
     }
 }
