@@ -79,7 +79,7 @@ public partial class DepartmentAffair_ProjectEndUser : System.Web.UI.Page
                 hidRoleMember.Value = proEndUserArr;
             }
 
-            if(!s_userInfo.IsMaster)
+            if(s_userInfo == null || !s_userInfo.IsMaster)
             {
                 btnSelectStaff.Disabled = true;
                 btnRemoveStaff.Disabled = true;
