@@ -228,6 +228,10 @@ public partial class DepartmentAffair_ProjectPlanEdit : System.Web.UI.Page
     {//删除当前page中的计划信息      
         if (!string.IsNullOrEmpty(hidProjectPlanID.Value) && !string.IsNullOrEmpty(hidProjectID.Value))
         {
+            if (!HasPlanPermission())
+            {
+                return;
+            }
             ProjectPlan findProjectPlan = new ProjectPlan();
             findProjectPlan.ProjectPlanID = hidProjectPlanID.Value;
             findProjectPlan.ProjectID = hidProjectID.Value;
@@ -267,6 +271,10 @@ public partial class DepartmentAffair_ProjectPlanEdit : System.Web.UI.Page
             {
                 return;
             }
+            if (!HasPlanPermission())
+            {
+                return;
+            }
             projectPlan.PlanName = txtPlanName.Text.Trim();
             projectPlan.PersonInCharge = txtPersonInCharge.Text.Trim();
             projectPlan.PlanContent = txtPlanContent.Text;
@@ -280,6 +288,28 @@ public partial class DepartmentAffair_ProjectPlanEdit : System.Web.UI.Page
             processProjectPlanModify.Invoke();
             Response.Redirect("ProjectEdit.aspx?id=" + hidProjectID.Value);
         }
+    }
+    private bool HasPlanPermission()
+    {//检查当前用户对项目及计划的权限
+        if (!string.IsNullOrEmpty(hidProjectPlanID.Value))
+        {
+            ProjectPlan plan = new ProjectPlan();
+            plan.ProjectPlanID = hidProjectPlanID.Value;
+            ProcessProjectPlanFind planFind = new ProcessProjectPlanFind();
+            planFind.ProjectPlan = plan;
+            planFind.Invoke();
+            if (planFind.IsFound && planFind.ProjectPlan.ProjectID != hidProjectID.Value)
+            {
+                return false;
+            }
+        }
+        Project proj = new Project();
+        proj.ProjectID = hidProjectID.Value;
+        ProcessProjectPermissionFind1 permission = new ProcessProjectPermissionFind1();
+        permission.Project = proj;
+        permission.CurrentUserID = Session["oaUserID"].ToString();
+        permission.Invoke();
+        return permission.IsFound;
     }
     protected void btnReturn_Click(object sender, EventArgs e)
     {
@@ -309,11 +339,11 @@ public partial class DepartmentAffair_ProjectPlanEdit : System.Web.UI.Page
     }
     protected void gridviewProjectPlan_RowDataBound(object sender, GridViewRowEventArgs e)
     {
-        for (int i = 0; i < gridviewProjectPlan.Rows.Count; i++)
+        if (e.Row.RowType == DataControlRowType.DataRow)
         {
-            gridviewProjectPlan.Rows[i].Attributes.Add("onmouseover", "c=this.style.backgroundColor;this.style.backgroundColor='#F2F2F2'");
-            gridviewProjectPlan.Rows[i].Attributes.Add("onmouseout", "this.style.backgroundColor=c");
-            gridviewProjectPlan.Rows[i].Attributes.Add("onclick", "javascript:ProjectPlanEdit('" + gridviewProjectPlan.DataKeys[i].Value + "')");
+            e.Row.Attributes.Add("onmouseover", "c=this.style.backgroundColor;this.style.backgroundColor='#F2F2F2'");
+            e.Row.Attributes.Add("onmouseout", "this.style.backgroundColor=c");
+            e.Row.Attributes.Add("onclick", "javascript:ProjectPlanEdit('" + DataBinder.Eval(e.Row.DataItem, "ProjectPlanID") + "')");
         }
     }
 }
