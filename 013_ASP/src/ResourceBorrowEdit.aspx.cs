@@ -233,14 +233,16 @@ public partial class DepartmentAffair_ResourceBorrowEdit : System.Web.UI.Page
         string resourceID = Request.Params["ResourceID"];
         string action = dropAction.SelectedValue;
         string borrower = txtBorrower.Text.Trim();
-        DateTime beginTime = DateTime.Parse(txtLendTime.Text.Trim() + " " + dropHour.Text + ":" + dropMinute.Text + ":59");
-        DateTime endTime = DateTime.Parse(txtReturnTime.Text.Trim() + " " + dropHour2.Text + ":" + dropMinute2.Text + ":00");
+        DateTime beginTime = DateTime.MinValue;
+        DateTime endTime = DateTime.MinValue;
 
         //检查时间点是否可用
         DateTime checkDate;
         try
         {
             checkDate = DateTime.Parse(txtLendTime.Text.Trim());
+            beginTime = DateTime.Parse(txtLendTime.Text.Trim() + " " + dropHour.Text + ":" + dropMinute.Text + ":59");
+            endTime = DateTime.Parse(txtReturnTime.Text.Trim() + " " + dropHour2.Text + ":" + dropMinute2.Text + ":00");
         }
         catch
         {
@@ -476,13 +478,14 @@ public partial class DepartmentAffair_ResourceBorrowEdit : System.Web.UI.Page
             DataManager.OpenConnection();
 
             ResourceBorrow borrowRecord = new ResourceBorrow(dm);
-            borrowRecord.BatchDelete(resourceBorrowIDList);
+            borrowRecord.Load(resourceBorrowID);
 
             DataTable dtbResource = dm.GetResourceByResourceID(resourceID);
             DataRow drwResource = dtbResource.Rows[0];
             DataTable dtbResourceBorrow = dm.GetResourceBorrowByResourceBorrowID(resourceBorrowID);
             DataRow drwResourceBorrow = dtbResourceBorrow.Rows[0];
             string borrower = drwResourceBorrow["Borrower"].ToString();
+            borrowRecord.BatchDelete(resourceBorrowIDList);
 
             DataRow drwCurrentUser = new UserManager().GetLoggedInUser();
             string userID = drwCurrentUser["UserID"].ToString();
