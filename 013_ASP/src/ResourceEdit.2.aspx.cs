@@ -224,7 +224,8 @@ public partial class DepartmentAffair_ResourceEdit : System.Web.UI.Page
 
             Response.Redirect("ResourceEdit.aspx?" +
                                    "&hidTitle=" + hidTitle.Value +
-                                      "&hidMessage=" + hidMessage.Value, true);
+                                      "&hidMessage=" + hidMessage.Value +
+                                             "&hidResourceID=" + hidResourceID.Value, true);
         }
 
         int fORIGN_ID = ValueConvert.ToInt(hidResourceID.Value);
