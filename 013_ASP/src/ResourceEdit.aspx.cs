@@ -67,8 +67,11 @@ public partial class DepartmentAffair_ResourceEdit : System.Web.UI.Page
       if (processEndUserFind.IsFound)
       {
         ListItem item = dropDepartment.Items.FindByValue(processEndUserFind.EndUser.Department.DepartmentID);
-        dropDepartment.ClearSelection();
-        item.Selected = true;
+        if(item != null)
+        {
+          dropDepartment.ClearSelection();
+          item.Selected = true;
+        }
       }
       dropDepartment.Enabled = false;
       
@@ -322,6 +325,21 @@ public partial class DepartmentAffair_ResourceEdit : System.Web.UI.Page
   
   protected void btnDelete_Click(object sender, EventArgs e)
   {
+    if(Session["DARight"] == null
+        || (int.Parse(Session["DARight"].ToString()) & System.Convert.ToInt32("000100000000000000000000000000", 2)) == 0
+        || (int.Parse(Session["DARight"].ToString()) & System.Convert.ToInt32("000000001000000000000000000000", 2)) == 0)
+      return;
+    
+    ResourceBorrow resourceBorrow = new ResourceBorrow();
+    resourceBorrow.ResourceID = hidResourceID.Value;
+    
+    ProcessResourceBorrowsFind processResourceBorrowsFind = new ProcessResourceBorrowsFind();
+    processResourceBorrowsFind.ResourceBorrow = resourceBorrow;
+    
+    processResourceBorrowsFind.Invoke();
+    if(processResourceBorrowsFind.IsFound)
+      return;
+    
     Resource resource = new Resource();
     resource.ResourceID = hidResourceID.Value;
     
