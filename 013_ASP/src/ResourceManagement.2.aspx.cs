@@ -117,7 +117,7 @@ public partial class DepartmentAffair_ResourceManagement : System.Web.UI.Page
             if (dbResource.us_id != null)
             {
                 ((ImageButton)e.Row.FindControl("lbtnDeleteResource")).OnClientClick = "";
-                ((ImageButton)e.Row.FindControl("lbtnDeleteResource")).Attributes.Add("onclick", "javascript:return alert('资源正由申领人使用！不能删除')");
+                ((ImageButton)e.Row.FindControl("lbtnDeleteResource")).Attributes.Add("onclick", "javascript:alert('资源正由申领人使用！不能删除'); return false;");
             }
         }
     }
