@@ -86,7 +86,7 @@ public partial class PersonalOffice_WorkLogInfo : System.Web.UI.Page
 
                     hidWorkLogCreator.Value = processWorkLogFind.EndUser.EndUserID;
                     lblAuhtorValue.Text = processWorkLogFind.EndUser.EndUserName;
-                    lblTitleValue.Text = processWorkLogFind.WorkLog.WorkLogTitle;
+                    lblTitleValue.Text = HttpUtility.HtmlEncode(processWorkLogFind.WorkLog.WorkLogTitle);
                     lblDateValue.Text = processWorkLogFind.WorkLog.WorkLogDate.ToString("yyyy/MM/dd");
                     lblPostTimeValue.Text = processWorkLogFind.WorkLog.CreateTime.ToString();
                     lblContent.Text = processWorkLogFind.WorkLog.WorkLogContent;
@@ -190,6 +190,25 @@ public partial class PersonalOffice_WorkLogInfo : System.Web.UI.Page
     {
         if (IsValid)
         {
+            //添加审阅权限
+            int iRight;
+            if (Session["PORight"] == null || !int.TryParse(Session["PORight"].ToString(), out iRight) || (iRight & Convert.ToInt32("000000000010000000000000000000", 2)) == 0)
+            {
+                return;
+            }
+
+            ProcessWorkLogFind processWorkLogFind = new ProcessWorkLogFind();
+            WorkLog foundWorkLog = new WorkLog();
+
+            foundWorkLog.WorkLogID = hidWorkLogID.Value;
+            processWorkLogFind.WorkLog = foundWorkLog;
+            processWorkLogFind.Invoke();
+
+            if (!processWorkLogFind.IsWorkLogFound)
+            {
+                return;
+            }
+
             //审阅数据结构
             WorkLogOpinion workLogOpinion = new WorkLogOpinion();
 
@@ -244,7 +263,7 @@ public partial class PersonalOffice_WorkLogInfo : System.Web.UI.Page
                 message.ReceiverID = hidWorkLogCreator.Value;
                 //阅读过的为1，没有阅读过的为0
                 message.IsRead = false;
-                message.MessageContent = "{5}" + sSender + "{01}{4}" + FenlaNor.Operational.StringProcessor.getSubStr(lblTitleValue.Text,50) + "{02}";
+                message.MessageContent = "{5}" + sSender + "{01}{4}" + FenlaNor.Operational.StringProcessor.getSubStr(HttpUtility.HtmlDecode(lblTitleValue.Text),50) + "{02}";
                 message.CreateTime = DateTime.Now;
                 message.ReadTime = message.CreateTime;
                 //其他
