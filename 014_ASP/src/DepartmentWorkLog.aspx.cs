@@ -167,6 +167,11 @@ public class PersonalOffice_DepartmentWorkLog : System.Web.UI.Page
         else
         {
             e.Cell.Attributes.Add("style", "cursor:pointer;");
+            if (WorkLogList == null)
+            {
+                DateTime shown = Calendar1.VisibleDate == DateTime.MinValue ? DateTime.Now : Calendar1.VisibleDate;
+                InitLogs(shown.Year, shown.Month);
+            }
             if (WorkLogList != null)
             {
                 foreach (WorkLog log in WorkLogList)
@@ -186,6 +191,7 @@ public class PersonalOffice_DepartmentWorkLog : System.Web.UI.Page
     }
     protected void dropDepartment_SelectedIndexChanged(object sender, EventArgs e)
     {
-        InitLogs(DateTime.Now.Year, DateTime.Now.Month);
+        DateTime shown = Calendar1.VisibleDate == DateTime.MinValue ? DateTime.Now : Calendar1.VisibleDate;
+        InitLogs(shown.Year, shown.Month);
     }
 }
