@@ -172,6 +172,11 @@ public class PersonalOffice_Journal : System.Web.UI.Page
         }
 
         e.Cell.Attributes.Add("style", "cursor:pointer;");
+        if (WorkLogList == null)
+        {
+            DateTime visible = Calendar1.VisibleDate == DateTime.MinValue ? DateTime.Now : Calendar1.VisibleDate;
+            InitLogs(visible.Year, visible.Month);
+        }
         foreach (WorkLog work in WorkLogList)
         {
             Literal link = new Literal();
