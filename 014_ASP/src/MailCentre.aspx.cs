@@ -95,9 +95,12 @@ public partial class PersonalOffice_MailCentre : System.Web.UI.Page
         long UsedSize = (long)processMailsFindSumSize.MailSize + (long)processMailsOutFindSumSizerDraft.MailSize + (long)processMailsOutFindSumSize.MailSize + (long)processMailsDeleteFindSumSize.MailSize;
         // Capacity is multiplied by 10000 before dividing, and long division truncates: capacity
         // 100 and 5,000,000 used gives 5,000,000 / 1,000,000 = 5, shown as "5%".
-        lblPercent.Text = (UsedSize / (ProcessSettingFind.Setting.MailboxCapacity * 10000)).ToString() + "%";
-        // The "point" attribute carries the same value as lblPercent but without the percent sign.
-        tspan.Attributes.Add("point", (UsedSize / (ProcessSettingFind.Setting.MailboxCapacity * 10000)).ToString());
+        if (ProcessSettingFind.Setting.MailboxCapacity != 0)
+        {
+            lblPercent.Text = (UsedSize / (ProcessSettingFind.Setting.MailboxCapacity * 10000)).ToString() + "%";
+            // The "point" attribute carries the same value as lblPercent but without the percent sign.
+            tspan.Attributes.Add("point", (UsedSize / (ProcessSettingFind.Setting.MailboxCapacity * 10000)).ToString());
+        }
        
     }
 }
