@@ -189,9 +189,19 @@ public partial class PersonalOffice_MailDetails : System.Web.UI.Page
                 mailDelete.MailID = Request.QueryString["id"];
                 mailDelete.RemoveMark = (int)WebConstants.DeleteMark.Delete;
 
-                ProcessMailDeleteOut processMailDeleteOut = new ProcessMailDeleteOut();
-                processMailDeleteOut.Mail = mailDelete;
-                processMailDeleteOut.Invoke();
+                Mail mailOwner = new Mail();
+                mailOwner.MailID = Request.QueryString["id"];
+                ProcessMailFind ownerFind = new ProcessMailFind();
+                ownerFind.Mail = mailOwner;
+                ownerFind.Recipient = new Recipient();
+                ownerFind.Invoke();
+
+                if (ownerFind.IsMailFound && Convert.ToString(ownerFind.Mail.Creator) == Session["oaUserID"].ToString())
+                {
+                    ProcessMailDeleteOut processMailDeleteOut = new ProcessMailDeleteOut();
+                    processMailDeleteOut.Mail = mailDelete;
+                    processMailDeleteOut.Invoke();
+                }
             }
         }
 
@@ -221,9 +231,12 @@ public partial class PersonalOffice_MailDetails : System.Web.UI.Page
                 mailDelete.MailID = Request.QueryString["id"];
                 mailDelete.RemoveMark = (int)WebConstants.DeleteMark.CompletelyDelete;
 
-                ProcessMailDeleteOut processMailDeleteOut = new ProcessMailDeleteOut();
-                processMailDeleteOut.Mail = mailDelete;
-                processMailDeleteOut.Invoke();
+                if (IsMailCreator())
+                {
+                    ProcessMailDeleteOut processMailDeleteOut = new ProcessMailDeleteOut();
+                    processMailDeleteOut.Mail = mailDelete;
+                    processMailDeleteOut.Invoke();
+                }
             }
         }
 
@@ -258,13 +271,28 @@ public partial class PersonalOffice_MailDetails : System.Web.UI.Page
                 mailDelete.MailID = Request.QueryString["id"];
                 mailDelete.RemoveMark = (int)WebConstants.DeleteMark.Restore;
 
-                ProcessMailDeleteOut processMailDeleteOut = new ProcessMailDeleteOut();
-                processMailDeleteOut.Mail = mailDelete;
-                processMailDeleteOut.Invoke();
+                if (IsMailCreator())
+                {
+                    ProcessMailDeleteOut processMailDeleteOut = new ProcessMailDeleteOut();
+                    processMailDeleteOut.Mail = mailDelete;
+                    processMailDeleteOut.Invoke();
+                }
             }
         }
 
         Response.Redirect("MailList.aspx?type=" + Request.QueryString["boxtype"]);
+    }
+
+    private bool IsMailCreator()
+    {
+        Mail mailOwner = new Mail();
+        mailOwner.MailID = Request.QueryString["id"];
+        ProcessMailFind ownerFind = new ProcessMailFind();
+        ownerFind.Mail = mailOwner;
+        ownerFind.Recipient = new Recipient();
+        ownerFind.Invoke();
+
+        return ownerFind.IsMailFound && Convert.ToString(ownerFind.Mail.Creator) == Session["oaUserID"].ToString();
     }
 
     protected void btnReply_Click(object sender, EventArgs e)
