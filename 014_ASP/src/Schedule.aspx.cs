@@ -84,6 +84,11 @@ public class PersonalOffice_Schedule : System.Web.UI.Page
                 }
             }
         }
+        else
+        {
+            DateTime visible = Calendar1.VisibleDate == DateTime.MinValue ? Calendar1.TodaysDate : Calendar1.VisibleDate;
+            InitAffairs(visible.Year, visible.Month);
+        }
     }
     //检索
     private void InitAffairs(Int32 year, Int32 month)
