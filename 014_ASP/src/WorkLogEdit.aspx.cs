@@ -27,6 +27,7 @@ public class PersonalOffice_AddJournal : System.Web.UI.Page
     protected CalendarExtender CalendarExtender1;
     protected ScriptManager ScriptManager1;
     protected HtmlForm form1;
+    private bool saveFailed;
 
     protected override void OnInit(EventArgs e)
     {
@@ -218,7 +219,10 @@ public class PersonalOffice_AddJournal : System.Web.UI.Page
         {
             editWorkLog();
         }
-        btnReturn_Click(sender, e);
+        if (!saveFailed)
+        {
+            btnReturn_Click(sender, e);
+        }
     }
 
     private void addWorkLog()
@@ -235,6 +239,7 @@ public class PersonalOffice_AddJournal : System.Web.UI.Page
         if (pwla.Exception != null)
         {
             Response.Write(pwla.Exception.Message);
+            saveFailed = true;
         }
     }
 
@@ -252,6 +257,7 @@ public class PersonalOffice_AddJournal : System.Web.UI.Page
         if (pwlm.Exception != null)
         {
             Response.Write(pwlm.Exception.Message);
+            saveFailed = true;
         }
     }
     protected void btnReturn_Click(object sender, EventArgs e)
