@@ -196,12 +196,16 @@ public class PersonalOffice_WorkgroupAdd : System.Web.UI.Page, System.Web.Sessio
             }
             else
             {
+                if (!CanChangeWorkgroup(hidWorgroupID.Value))
+                {
+                    return;
+                }
                 workgroupRequest.WorkgroupID = hidWorgroupID.Value; 
             }
                 
             workgroupRequest.WorkgroupName = txtWorkgroupName.Text;
 
-            if (radSystemGroup.Checked)
+            if (radSystemGroup.Checked && HasSystemGroupRight())
             {
                 workgroupRequest.WorkgroupType = 1;
             }
@@ -232,7 +236,7 @@ public class PersonalOffice_WorkgroupAdd : System.Web.UI.Page, System.Web.Sessio
     /// <param name="e"></param>
     protected void btnDelete_Click(object sender, EventArgs e)
     {
-        if (!string.IsNullOrEmpty(hidWorgroupID.Value))
+        if (!string.IsNullOrEmpty(hidWorgroupID.Value) && CanChangeWorkgroup(hidWorgroupID.Value))
         {
             FenlaNor.Common.Workgroup workgroupRequest = new FenlaNor.Common.Workgroup();
             workgroupRequest.WorkgroupID = hidWorgroupID.Value;
@@ -243,6 +247,31 @@ public class PersonalOffice_WorkgroupAdd : System.Web.UI.Page, System.Web.Sessio
 
             Response.Redirect("Workgroup.aspx");
         }
+    }
+
+    private bool HasSystemGroupRight()
+    {
+        return Session["PORight"] != null && (int.Parse(Session["PORight"].ToString()) & Convert.ToInt32("010000000000000000000000000000", 2)) != 0;
+    }
+
+    private bool CanChangeWorkgroup(string workgroupID)
+    {
+        FenlaNor.Common.Workgroup workgroupRequest = new FenlaNor.Common.Workgroup();
+        workgroupRequest.WorkgroupID = workgroupID;
+
+        FenlaNor.BusinessLogic.ProcessWorkgroupFind workgroupFinder = new FenlaNor.BusinessLogic.ProcessWorkgroupFind();
+        workgroupFinder.Workgroup = workgroupRequest;
+        workgroupFinder.Invoke();
+
+        if (!workgroupFinder.IsWorkgroupFound)
+        {
+            return false;
+        }
+        if (workgroupFinder.Workgroup.WorkgroupType == 1)
+        {
+            return HasSystemGroupRight();
+        }
+        return workgroupFinder.Workgroup.OwnerID == Session["oaUserID"].ToString();
     }
 
     protected System.Web.Profile.DefaultProfile Profile
