@@ -148,6 +148,9 @@ public partial class Administrative_AssetTransferEdit : System.Web.UI.Page
                     //7 TransferDate
                     txtTransferDate.Text = processAssetTransferFind.AssetTransfer.TransferDate.ToString("yyyy/MM/dd");
 
+                    //8 Remark
+                    txtRemark.Text = processAssetTransferFind.AssetTransfer.Remark;
+
                     lblCreator.Text = uiMsg.get(iLangID, "common.CRM.PreparedBy") + uiMsg.get(iLangID, "common.label.Colon");
                     lblCreatorValue.Text = processAssetTransferFind.AssetTransfer.Creator + " " + processAssetTransferFind.AssetTransfer.CreateTime.ToString();
                     if (processAssetTransferFind.AssetTransfer.CreateTime != processAssetTransferFind.AssetTransfer.ModifyTime)
@@ -203,6 +206,10 @@ public partial class Administrative_AssetTransferEdit : System.Web.UI.Page
             }
             else
             {
+                if (Session["AVRight"] == null || (int.Parse(Session["AVRight"].ToString()) & Convert.ToInt32("000000000000000000000001000000", 2)) == 0)
+                {
+                    return;
+                }
                 objAssetTransfer.AssetTransferID = hidAssetTransferID.Value;
             }
 
