@@ -91,6 +91,8 @@ public partial class Administrative_NoticeList : System.Web.UI.Page
         DataSet ds = clms.SelectInformationNotice(NoticeType, txtKeywords.Text);
         gridviewNotice.DataSource = ds;
         gridviewNotice.DataBind();
+        divNodata.Visible = gridviewNotice.Rows.Count == 0;
+        gridviewNotice.Visible = gridviewNotice.Rows.Count > 0;
     }
     #endregion
 
