@@ -170,7 +170,11 @@ public partial class Administrative_AssetTransferEdit : System.Web.UI.Page
             if (cmdbLARK.Connection.State == ConnectionState.Closed) { cmdbLARK.Connection.Open(); }
             cmdbLARK.ExecuteNonQuery();
         }
-        catch (Exception ex) { }
+        catch (Exception)
+        {
+            cnnLARK.Close();
+            return;
+        }
 
         cmdbLARK.Parameters.Clear();
         cmdbLARK.Parameters.Add("@intPage", -1);
@@ -204,7 +208,11 @@ public partial class Administrative_AssetTransferEdit : System.Web.UI.Page
             if (cmdbLARK.Connection.State == ConnectionState.Closed) { cmdbLARK.Connection.Open(); }
             cmdbLARK.ExecuteNonQuery();
         }
-        catch (Exception ex) { }
+        catch (Exception)
+        {
+            cnnLARK.Close();
+            return;
+        }
 
         Response.Redirect("AssetControl.aspx");
     }
