@@ -51,11 +51,19 @@ public partial class Administrative_FixedAssetManagement : System.Web.UI.Page
         DataSet ds = GetSearchResult(keyword);
         if (string.IsNullOrEmpty(txtStartTime.Text) && string.IsNullOrEmpty(txtEndTime.Text) && string.IsNullOrEmpty(txtKeyword.Text) && (string.IsNullOrEmpty(dropFixedAssetClassification.SelectedValue)) && (string.IsNullOrEmpty(dropFixedAssetType.SelectedValue)))
         {
+            if (ViewState["PageSize"] == null)
+            {
+                ViewState["PageSize"] = gridviewFixedAsset.PageSize;
+            }
             gridviewFixedAsset.PageSize = 1;
             SetSearchReult2(gridviewFixedAsset, ds, "");
         }
         else
         {
+            if (ViewState["PageSize"] != null)
+            {
+                gridviewFixedAsset.PageSize = (int)ViewState["PageSize"];
+            }
             SetSearchReult(gridviewFixedAsset, ds, "");
         }
         if (!(string.IsNullOrEmpty(dropFixedAssetClassification.SelectedValue)))
