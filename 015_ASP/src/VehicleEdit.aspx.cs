@@ -226,6 +226,10 @@ public partial class VehicleEdit : System.Web.UI.Page
     /// </summary>
     protected void btnDeleteTrue_Click(object sender, EventArgs e)
     {
+        if (!btnDelete.Visible)
+        {
+            return;
+        }
         Vehicle vehicle = new Vehicle();
         vehicle.VehicleID = hidVehicleID.Value;
         ProcessVehicleRemove processVehicleRemove = new ProcessVehicleRemove();
@@ -248,6 +252,10 @@ public partial class VehicleEdit : System.Web.UI.Page
             }
             else
             {
+                if ((Session["AVRight2"] == null) || ((int.Parse(Session["AVRight2"].ToString()) & Convert.ToInt32("000000000001000000000000000000", 2)) == 0))
+                {
+                    return;
+                }
                 vehicle.VehicleID = hidVehicleID.Value;
             }
             vehicle.VehicleCode = txtVehicleCode.Text;
@@ -281,6 +289,18 @@ public partial class VehicleEdit : System.Web.UI.Page
             vehicle.Payload = txtPayload.Text;
             vehicle.SeatingCapacity = txtSeatingCapacity.Text;
             vehicle.VehicleStatus = 1;
+            if (!string.IsNullOrEmpty(hidVehicleID.Value))
+            {
+                Vehicle oldVehicle = new Vehicle();
+                oldVehicle.VehicleID = hidVehicleID.Value;
+                ProcessVehicleFind processVehicleFind = new ProcessVehicleFind();
+                processVehicleFind.Vehicle = oldVehicle;
+                processVehicleFind.Invoke();
+                if (processVehicleFind.IsFound)
+                {
+                    vehicle.VehicleStatus = processVehicleFind.Vehicle.VehicleStatus;
+                }
+            }
             vehicle.MaintenanceMileage = txtMaintenanceMileage.Text;
             vehicle.ScrappedStatus = rdoYes.Checked;
             if (string.IsNullOrEmpty(txtScrappedDate.Text)) //空則為null
