@@ -71,11 +71,12 @@ public partial class Administrative_ApplicationMeeting : System.Web.UI.Page
             }
             else
             {
-                if ((int.Parse(Session["AVRight"].ToString()) & Convert.ToInt32("000000000000000000000000001000", 2)) == 0)
+                int avRight = Session["AVRight"] == null ? 0 : int.Parse(Session["AVRight"].ToString());
+                if ((avRight & Convert.ToInt32("000000000000000000000000001000", 2)) == 0)
                 {
                     tpMeetingRoomArrangements.Visible = false;
                 }
-                if ((int.Parse(Session["AVRight"].ToString()) & Convert.ToInt32("000000000000000000000000000100", 2)) == 0 && (int.Parse(Session["AVRight"].ToString()) & Convert.ToInt32("000000000000000000000000000010", 2)) == 0)
+                if ((avRight & Convert.ToInt32("000000000000000000000000000100", 2)) == 0 && (avRight & Convert.ToInt32("000000000000000000000000000010", 2)) == 0)
                 {
                     tag2.Visible = false;
                 }
@@ -215,6 +216,12 @@ public partial class Administrative_ApplicationMeeting : System.Web.UI.Page
         }
 
         e.Cell.Attributes.Add("style", "cursor:pointer;");
+
+        if (MeetingApplicationList == null)
+        {
+            DateTime visible = Calendar1.VisibleDate == DateTime.MinValue ? DateTime.Now : Calendar1.VisibleDate;
+            InitMeetingApplications(visible.Year, visible.Month);
+        }
 
         foreach (MeetingApplication meetingApplicationTemp in MeetingApplicationList)
         {
