@@ -239,6 +239,10 @@ public partial class Administrative_VehicleMaintenanceForm : System.Web.UI.Page
     }
     protected void btnDeleteTrue_Click(object sender, EventArgs e)
     {
+        if (Session["AVRight2"] == null || (int.Parse(Session["AVRight2"].ToString()) & Convert.ToInt32("000000001000000000000000000000", 2)) == 0)
+        {
+            return;
+        }
         VehicleMaintenance vehicleMaintenance = new VehicleMaintenance();
         vehicleMaintenance.VehicleMaintenanceID = hidVehicleMaintenanceID.Value;
         ProcessVehicleMaintenanceFind processVehicleMaintenanceFind = new ProcessVehicleMaintenanceFind();
@@ -271,6 +275,10 @@ public partial class Administrative_VehicleMaintenanceForm : System.Web.UI.Page
             }
             else
             {
+                if (Session["AVRight2"] == null || (int.Parse(Session["AVRight2"].ToString()) & Convert.ToInt32("000000010000000000000000000000", 2)) == 0)
+                {
+                    return;
+                }
                 vehicleMaintenance.VehicleMaintenanceID = hidVehicleMaintenanceID.Value;
             }
             
