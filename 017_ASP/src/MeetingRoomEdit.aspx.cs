@@ -26,7 +26,7 @@ public partial class Administrative_MeetingRoomEdit : System.Web.UI.Page
                 lblCreatorValue.Text = Session["User"].ToString();
                 lblModifierValue.Text = Session["User"].ToString();
 
-                btnDissRoleText(false);
+                btnDissRoleText(true);
             }
             else
             {
@@ -60,7 +60,7 @@ public partial class Administrative_MeetingRoomEdit : System.Web.UI.Page
     private void btnDissRoleText(bool flag)
     {
         string id = Request.QueryString["id"];
-        if (id == "0") flag = false;    //新增时赋为false
+        if (id == "0") flag = true;    //新增时赋为true
 
         dropMeetingRoomStatus.Enabled = flag;
         txtCapacity.Enabled = flag;
