@@ -347,8 +347,10 @@ public partial class Administrative_OfficeSuppliesStorage : System.Web.UI.Page
         }
         else
         {
-            // On an empty result only the label text is reset, and the grid is not rebound.
+            // On an empty result the grid is emptied and the no-data panel is shown.
             this.lblDataNotFound.Text = uiMsg.get(lang, "common.message.NoDataFound");
+            this.gridviewOfficeSuppliesStorage.DataBind();
+            this.divNodata.Visible = true;
             return;
         }
     }
