@@ -288,6 +288,11 @@ public partial class Administrative_OfficeSuppliesStorageEdit : System.Web.UI.Pa
             }
             else
             {
+                if (Session["AVRight"] == null || (int.Parse(Session["AVRight"].ToString()) & Convert.ToInt32("000000100000000000000000000000", 2)) == 0)
+                {
+                    return;
+                }
+
                 aOfficeSuppliesStorage.OfficeSuppliesStorageID = hidOfficeSuppliesStorageID.Value;
             }
 
