@@ -235,6 +235,10 @@ public partial class Administrative_VehicleUsageEdit : System.Web.UI.Page
 
     protected void btnDeleteTrue_Click(object sender, EventArgs e)
     {
+        if (Session["AVRight2"] == null || (Int32.Parse(Session["AVRight2"].ToString()) & Convert.ToInt32("000010000000000000000000000000", 2)) == 0)
+        {
+            return;
+        }
         FenlaNor.Common.VehicleUsage postVehicleUsage = new FenlaNor.Common.VehicleUsage();
         postVehicleUsage.VehicleUsageID = hidVehicleUsageID.Value;
         ProcessVehicleUsageFind pfind = new ProcessVehicleUsageFind();
@@ -263,6 +267,10 @@ public partial class Administrative_VehicleUsageEdit : System.Web.UI.Page
             }
             else
             {
+                if (Session["AVRight2"] == null || (Int32.Parse(Session["AVRight2"].ToString()) & Convert.ToInt32("000100000000000000000000000000", 2)) == 0)
+                {
+                    return;
+                }
                 postVehicleUsage.VehicleUsageID = hidVehicleUsageID.Value;
             }
 
