@@ -108,7 +108,7 @@ public class Administration_DepartmentalManagement : System.Web.UI.Page
                         {
                             if (dr["ParentID"].ToString() == "00000000-0000-0000-0000-000000000000")
                             {
-                                tn = new TreeNode("[" + dr["DepartmentName"].ToString() + "]", dr["DepartmentID"].ToString());
+                                tn = new TreeNode("[" + HttpUtility.HtmlEncode(dr["DepartmentName"].ToString()) + "]", dr["DepartmentID"].ToString());
 
                                 tn.NavigateUrl = "DepartmentDetails.aspx?id=" + dr["DepartmentID"].ToString();
                                 tn.Target = "frmDepartment";
@@ -162,7 +162,7 @@ public class Administration_DepartmentalManagement : System.Web.UI.Page
         {
             if (dr["ParentID"].ToString() == node.Value)
             {
-                tn = new TreeNode("[" + dr["DepartmentName"].ToString() + "]", dr["DepartmentID"].ToString());
+                tn = new TreeNode("[" + HttpUtility.HtmlEncode(dr["DepartmentName"].ToString()) + "]", dr["DepartmentID"].ToString());
 
                 tn.NavigateUrl = "DepartmentDetails.aspx?id=" + dr["DepartmentID"].ToString();
                 tn.Target = "frmDepartment";
