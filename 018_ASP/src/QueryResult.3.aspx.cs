@@ -17,17 +17,18 @@ public partial class Administration_QueryResult : System.Web.UI.Page
         clsExport objExport = (clsExport)Session["objExport"];
         // Only the user who started this result may view it. Server.Transfer ends the current
         // response, so nothing below runs for another user.
-        if (Session["QueryResult_LoginID"].ToString() != Session["USERLOGINID"].ToString())
+        if (Session["QueryResult_LoginID"] == null || Session["USERLOGINID"] == null
+            || Session["QueryResult_LoginID"].ToString() != Session["USERLOGINID"].ToString())
         {
             Server.Transfer("redirectpage.aspx");
         }
            
         if (!Page.IsPostBack)
         {
-            if (Session["Window"] == "")
+            if ("".Equals(Session["Window"]))
             {
                 Session["Window"] = "PopUp";
-                if (Session["PopUpOpen"] != "Open")
+                if (!"Open".Equals(Session["PopUpOpen"]))
                 {
 
                     Session["QueryType"] = "CustomList";
@@ -53,7 +54,7 @@ public partial class Administration_QueryResult : System.Web.UI.Page
                     // Order matters: a type containing both ORPHAN and MOVE gets the orphan
                     // heading. The matching ignores case, so "moveItems" still gives "Make it
                     // Move".
-                    if (Session["QueryType"] == "Release")
+                    if ("Release".Equals(Session["QueryType"]))
                     {
                         lblQueryResult.Text = "Release Result";
                     }
@@ -61,7 +62,7 @@ public partial class Administration_QueryResult : System.Web.UI.Page
                     {
                         lblQueryResult.Text = "Orphan Status Change";
                     }
-                    else if (Session["QueryType"] == "StatusChange")
+                    else if ("StatusChange".Equals(Session["QueryType"]))
                     {
                         lblQueryResult.Text = "Query Result-Status Change";
                     }
@@ -80,11 +81,11 @@ public partial class Administration_QueryResult : System.Web.UI.Page
                     frmCommon.Attributes.Add("src", "CommonWork.aspx");
                 }
             }
-            else if (Session["Window"] == "Local" && Session["Title"] == "Data Cleanup")
+            else if ("Local".Equals(Session["Window"]) && "Data Cleanup".Equals(Session["Title"]))
             {
                 // The query type and output mode are reset only when no pop-up is already open.
                 // Window always switches to "PopUp", so a reload skips this branch.
-                if (Session["PopUpOpen"] != "Open")
+                if (!"Open".Equals(Session["PopUpOpen"]))
                 {
                     Session["QueryType"] = "CustomList";
                     objExport.OutPutMode = "PopUp";
@@ -94,11 +95,11 @@ public partial class Administration_QueryResult : System.Web.UI.Page
                 frmCommon.Attributes.Add("src", "CommonWork.aspx");
                 lblQueryResult.Text = "Data Cleanup Result";
             }
-            else if (Session["Window"] == "Local" && Convert.ToString(Session["Title"]).Contains("AutoMail"))
+            else if ("Local".Equals(Session["Window"]) && Convert.ToString(Session["Title"]).Contains("AutoMail"))
             {
                 // Title only needs to contain "AutoMail", which is case-sensitive, so "Daily
                 // AutoMail" matches but "automail" does not.
-                if (Session["PopUpOpen"] != "Open")
+                if (!"Open".Equals(Session["PopUpOpen"]))
                 {
                     Session["QueryType"] = "CustomList";
                     objExport.OutPutMode = "PopUp";
