@@ -283,6 +283,26 @@ public partial class Administration_Settings : System.Web.UI.Page
             setting.WeatherLink = txtWeatherLink.Text.Trim();
             setting.MailAttachmentSizeLimit = Int32.Parse(txtMailAttachmentSizeLimit.Text);
 
+            bool isAdmin = Session["ADRight"] != null &&
+                (Int32.Parse(Session["ADRight"].ToString()) & Convert.ToInt32("000000001000000000000000000000", 2)) != 0;
+            if (!isAdmin)
+            {
+                if (hidSettingID.Value != Convert.ToString(Session["oaUserID"]))
+                    return;
+
+                FenlaNor.Common.Setting publicSetting = findSetting("00000000-0000-0000-0000-000000000000");
+                FenlaNor.Common.Setting source = findSetting(hidSettingID.Value);
+                if (source == null)
+                    source = publicSetting;
+                FenlaNor.Common.Setting maxSource = publicSetting != null ? publicSetting : source;
+
+                setting.MailboxCapacity = source != null ? source.MailboxCapacity : 0;
+                setting.FileCabinetCapacity = source != null ? source.FileCabinetCapacity : 0;
+                setting.MailAttachmentSizeLimit = source != null ? source.MailAttachmentSizeLimit : 0;
+                setting.MaxMailNumberPerPage = maxSource != null ? maxSource.MaxMailNumberPerPage : 0;
+                setting.MaxRecordNumberPerPage = maxSource != null ? maxSource.MaxRecordNumberPerPage : 0;
+            }
+
             FenlaNor.BusinessLogic.ProcessSettingModify pSettingModify = new FenlaNor.BusinessLogic.ProcessSettingModify();
             pSettingModify.Setting = setting;
             pSettingModify.Invoke();
@@ -290,6 +310,18 @@ public partial class Administration_Settings : System.Web.UI.Page
 
             Response.Redirect("../Result.aspx?id=" + hidSettingID.Value + "&type=Setting");
         }
+    }
+
+    private FenlaNor.Common.Setting findSetting(string endUserID)
+    {
+        FenlaNor.Common.Setting setting = new FenlaNor.Common.Setting();
+        setting.EndUserID = endUserID;
+
+        FenlaNor.BusinessLogic.ProcessSettingFind pSettingFind = new FenlaNor.BusinessLogic.ProcessSettingFind();
+        pSettingFind.Setting = setting;
+        pSettingFind.Invoke();
+
+        return pSettingFind.IsFound ? pSettingFind.Setting : null;
     }
 
     protected bool CheckInt(TextBox textbox)
