@@ -68,6 +68,7 @@ public partial class Administration_SystemLog : System.Web.UI.Page
             tag2.Visible = false;
             tag3.Visible = false;
             tag4.Visible = false;
+            tag6.Visible = false;
         }
         else
         {
@@ -162,10 +163,10 @@ public partial class Administration_SystemLog : System.Web.UI.Page
     }
     protected void gridviewCommon_RowDataBound(object sender, GridViewRowEventArgs e)
     {
-        for (int i = 0; i < gridviewCommon.Rows.Count; i++)
+        if (e.Row.RowType == DataControlRowType.DataRow)
         {
-            gridviewCommon.Rows[i].Attributes.Add("onmouseover", "c=this.style.backgroundColor;this.style.backgroundColor='#F2F2F2'");
-            gridviewCommon.Rows[i].Attributes.Add("onmouseout", "this.style.backgroundColor=c");
+            e.Row.Attributes.Add("onmouseover", "c=this.style.backgroundColor;this.style.backgroundColor='#F2F2F2'");
+            e.Row.Attributes.Add("onmouseout", "this.style.backgroundColor=c");
         }
     }
     private void SetPager(int lang, GridView gv, int iRowCount)
