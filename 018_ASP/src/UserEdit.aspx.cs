@@ -94,6 +94,11 @@ public partial class Administration_UserEdit : System.Web.UI.Page
         }
         UIMessageManager um = UIMessageManager.getInstance();
 
+        if (IsPostBack)
+        {
+            return;
+        }
+
         dropGender.Items.Clear();
         ListItem liGender = new ListItem(um.get(intLanguageType, "common.label.Male"), "1");
         dropGender.Items.Add(liGender);
@@ -255,6 +260,12 @@ public partial class Administration_UserEdit : System.Web.UI.Page
     }
     protected void btnSaveModify_Click(object sender, EventArgs e)
     {
+        bool canEditAll = Session["ADRight"] != null && (int.Parse(Session["ADRight"].ToString()) & Convert.ToInt32("000100000000000000000000000000", 2)) != 0;
+        bool isOwnRecord = !string.IsNullOrEmpty(Request.QueryString["qr"]) && Session["oaUserID"] != null && txtEndUserID.Text == Session["oaUserID"].ToString();
+        if (!canEditAll && !isOwnRecord)
+        {
+            return;
+        }
         if (IsValid == true)
         {
             EndUser u = new EndUser();
