@@ -19,14 +19,15 @@ public partial class Administration_WCF : System.Web.UI.Page
         string read_contents = str.ReadToEnd();
         str.Close();
         int position = read_contents.IndexOf("WsHttpBinding_IPermissionShipper");
-        int idtChr = read_contents.IndexOf("\"", position);
+        int idtChr = read_contents.IndexOf("\"", read_contents.IndexOf("\"", position) + 1);
         int idtChr2 = read_contents.IndexOf("\"", idtChr + 1);
         int length = (idtChr2 - 1) - (idtChr + 1);
         string matching = read_contents.Substring(idtChr + 1, length + 1);
-        read_contents = read_contents.Replace(matching, System.Security.SecurityElement.Escape(txtRevisedTo.Text));
+        read_contents = read_contents.Remove(idtChr + 1, matching.Length).Insert(idtChr + 1, System.Security.SecurityElement.Escape(txtRevisedTo.Text));
         System.IO.StreamWriter sw = new System.IO.StreamWriter(MapPath("/app.config"));
         sw.Write(read_contents);
         sw.Close();
+        ConfigurationManager.RefreshSection("appSettings");
         AppSettingsReader appreader = new AppSettingsReader();
         lblCurrentEndpointValue.Text = appreader.GetValue("WsHttpBinding_IPermissionShipper", typeof(String)).ToString();
     }
