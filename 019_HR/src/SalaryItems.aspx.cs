@@ -127,13 +127,13 @@ public partial class HR_SalaryItems : System.Web.UI.Page
     /// </summary>
     protected void gridviewSalaryItem_RowDataBound(object sender, GridViewRowEventArgs e)
     {
-        for (int i = 0; i < gridviewSalaryItem.Rows.Count; ++i)
+        if (e.Row.RowType == DataControlRowType.DataRow)
         {
             // The global c keeps the row's own background so onmouseout can restore it.
-            gridviewSalaryItem.Rows[i].Attributes.Add("onmouseover", "c=this.style.backgroundColor;this.style.backgroundColor='#F2F2F2'");
-            gridviewSalaryItem.Rows[i].Attributes.Add("onmouseout", "this.style.backgroundColor=c");
-            // DataKeys[i] lines up with Rows[i] because both are indexed by the same row position.
-            gridviewSalaryItem.Rows[i].Attributes.Add("onclick", "javascript:SalaryItemEdit('" + gridviewSalaryItem.DataKeys[i].Value + "')");
+            e.Row.Attributes.Add("onmouseover", "c=this.style.backgroundColor;this.style.backgroundColor='#F2F2F2'");
+            e.Row.Attributes.Add("onmouseout", "this.style.backgroundColor=c");
+            // The key is read from the row's own data item, which is available while the row is bound.
+            e.Row.Attributes.Add("onclick", "javascript:SalaryItemEdit('" + DataBinder.Eval(e.Row.DataItem, "SalaryItemID") + "')");
         }
     }
 }
