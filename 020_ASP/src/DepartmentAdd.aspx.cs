@@ -69,6 +69,7 @@ public partial class Administration_DepartmentAdd : System.Web.UI.Page
     //**********************************
     protected void btnSave_Click(object sender, EventArgs e)
     {      
+        if (Session["ADRight"] == null || (int.Parse(Session["ADRight"].ToString()) & Convert.ToInt32("001000000000000000000000000000", 2)) == 0) return;
         if (IsValid)
         {
             Department department = new Department();
