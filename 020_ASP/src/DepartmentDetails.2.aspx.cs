@@ -36,6 +36,11 @@ public partial class Administration_DepartmentDetails : System.Web.UI.Page
         //   情况2）为已有部门的修改保存，并且该保存为新的上级部门。
         //   情况3）为已有部门的修改保存，但上级部门不发生改变。
 
+        if (!Page.IsValid)
+        {
+            return;
+        }
+
         if (txtDepartmentID.Text.Trim().Length == 0)
         {
             // 情况1）为"新部门"的修改保存。
@@ -43,7 +48,7 @@ public partial class Administration_DepartmentDetails : System.Web.UI.Page
         }
         else
         {
-            if (Convert.ToInt32(DropParentDepartment.SelectedItem.Value) == 0)
+            if (Convert.ToInt32(DropParentDepartment.SelectedItem.Value) != 0)
             {
                 // 情况2）为已有部门的修改保存，并且该保存为新的上级部门。
                 changeParentDepartment();
@@ -79,7 +84,7 @@ public partial class Administration_DepartmentDetails : System.Web.UI.Page
         DepartmentEntity department = constructDepartment();
 
         // 传递请求值，指出新建部门的上级部门信息。
-        Response.Redirect("DepartmentDetails.aspx?departmentId=23#!DepartmentEntity="
+        Response.Redirect("DepartmentDetails.aspx?departmentId=" + department.DepartmentID + "#!DepartmentEntity="
             + serializeIntoUrl(department), true);
     }
 
@@ -99,8 +104,10 @@ public partial class Administration_DepartmentDetails : System.Web.UI.Page
         manager.ReleaseDepartmentChildAll(Convert.ToInt32(txtDepartmentID.Text.Trim()));
 
 
-        DropParentDepartment.SelectedIndex = 1;
-        btnSaveModify_Click(null, null);
+        DepartmentEntity department = constructDepartment();
+        department.ChangeType = OperationType.DELETE;
+        manager.UpdateDepartmentAndDepartmentHistory(department);
+        Page.RegisterStartupScript("", "<script language='javascript'>window.close();</script>");
     }
 
     #endregion
@@ -116,6 +123,7 @@ public partial class Administration_DepartmentDetails : System.Web.UI.Page
     {
         DepartmentEntity department = constructDepartment();
         department.ChangeType = OperationType.ADD;
+        department.DepartmentParent = Convert.ToInt32(DropParentDepartment.SelectedItem.Value);
 
         // 保存修改结果。
         DepartmentManager manager = new DepartmentManager();
@@ -123,7 +131,8 @@ public partial class Administration_DepartmentDetails : System.Web.UI.Page
         {
             int currentMaxCode = manager.GetSubDepartmentMaxCode(department.DepartmentParent);
             department.DepartmentCode = this.generateDepartmentCode(
-                department.DepartmentParentCode, currentMaxCode);
+                department.DepartmentParent == 0 ? department.DepartmentParentCode
+                    : manager.GetByKey(department.DepartmentParent).DepartmentCode, currentMaxCode);
             manager.InsertDepartmentAndDepartmentHistory(department, currentMaxCode);
         }
         catch (LarkDataOperationException operationException)
@@ -244,7 +253,7 @@ public partial class Administration_DepartmentDetails : System.Web.UI.Page
         if (txtDepartmentID.Text.Trim().Length == 0)
         {
             // 本情况适用于"非新部门"的上级部门的重新选择和上级部门的保存。
-            e.IsValid = false;
+            e.IsValid = true;
             return;
         }
 
@@ -309,10 +318,10 @@ public partial class Administration_DepartmentDetails : System.Web.UI.Page
     /// </summary>
     /// <param name="departmentChild">本部门的编号.</param>
     /// <param name="departmentParent">作为本部门上级部门的编号.</param>
-    /// <returns>true: 部门自身是部门上级部门的"子孙部门"。false: 否则。</returns>
+    /// <returns>true: 部门上级部门是部门自身的"子孙部门"。false: 否则。</returns>
     private bool isUnderDepartment(int departmentChild, int departmentParent)
     {
-        // true: 部门自身是部门上级部门的"子孙部门"。
+        // true: 部门上级部门是部门自身的"子孙部门"。
         // false: 否则。
 
         // (departmentChild != 0):
@@ -322,16 +331,15 @@ public partial class Administration_DepartmentDetails : System.Web.UI.Page
         // 此时java script将采用departmentChild的值,避免出现０，出此情形。
         DepartmentManager manager = new DepartmentManager();
         DepartmentEntity department = manager.GetByKey(departmentChild);
-        if (department.DepartmentParent != 0 &&
-            departmentParent != 0)
+        if (departmentParent != 0)
         {
             string departmentCode = department.DepartmentCode;
             string departmentParentCode = manager.GetByKey(departmentParent).DepartmentCode;
-            if (departmentCode.Length >= departmentParentCode.Length)
+            if (departmentParentCode.Length >= departmentCode.Length)
             {
-                string aBasis = departmentCode.Substring(0, departmentParentCode.Length);
+                string aBasis = departmentParentCode.Substring(0, departmentCode.Length);
 
-                if (departmentParentCode.Equals(aBasis))
+                if (departmentCode.Equals(aBasis))
                 {
                     return true;
                 }
