@@ -195,6 +195,7 @@ public partial class Administration_RoleEdit : System.Web.UI.Page
 
     protected void btnSave_Click(object sender, EventArgs e)
     {
+        if (Session["ADRight"] == null || (int.Parse(Session["ADRight"].ToString()) & Convert.ToInt32("000010000000000000000000000000", 2)) == 0) return;
         if (IsValid)
         {
             Role role = new Role();
@@ -232,6 +233,7 @@ public partial class Administration_RoleEdit : System.Web.UI.Page
 
     protected void btnSave2_Click(object sender, EventArgs e)
     {
+        if (Session["ADRight"] == null || (int.Parse(Session["ADRight"].ToString()) & Convert.ToInt32("000010000000000000000000000000", 2)) == 0) return;
         if (IsValid)
         {
             //去掉结尾的逗号
@@ -276,8 +278,18 @@ public partial class Administration_RoleEdit : System.Web.UI.Page
 
     protected void btnDelete_Click(object sender, EventArgs e)
     {
+        if (Session["ADRight"] == null || (int.Parse(Session["ADRight"].ToString()) & Convert.ToInt32("000010000000000000000000000000", 2)) == 0)
+            return;
         if (!string.IsNullOrEmpty(hidRoleID.Value))
         {
+            //预设角色不能删除
+            Role presetCheck = new Role();
+            presetCheck.RoleID = hidRoleID.Value;
+            ProcessRoleFind findRole = new ProcessRoleFind();
+            findRole.Role = presetCheck;
+            findRole.Invoke();
+            if (findRole.IsFound && findRole.Role.SystemPreset)
+                return;
             try
             {
                 ProcessRoleRemove processRole = new ProcessRoleRemove();
