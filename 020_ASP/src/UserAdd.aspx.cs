@@ -203,6 +203,7 @@ public partial class Administration_UserAdd : System.Web.UI.Page
     //**********************************
     protected void btnSave_Click(object sender, EventArgs e)
     {
+        if (Session["ADRight"] == null || (int.Parse(Session["ADRight"].ToString()) & Convert.ToInt32("000100000000000000000000000000", 2)) == 0) return;
         if (IsValid)
         {
             EndUser endUser = new EndUser();
@@ -254,7 +255,7 @@ public partial class Administration_UserAdd : System.Web.UI.Page
                     string FileName;
                     FileName = fuImage.PostedFile.FileName;
                     string ext;
-                    ext = System.IO.Path.GetExtension(FileName);
+                    ext = strFileType == "image/gif" ? ".gif" : (strFileType == "image/png" ? ".png" : ".jpg");
                     string fileFullName;
                     fileFullName = "avatar" + ext;
                     try
@@ -292,17 +293,14 @@ public partial class Administration_UserAdd : System.Web.UI.Page
     //*************************************************
     protected void gridviewEndUser_RowDataBound(object sender, GridViewRowEventArgs e)
     {
-        for (int i = 0; i < gridviewEndUser.Rows.Count; i++)
-        {
-            if (gridviewEndUser.Rows[i].RowType == DataControlRowType.DataRow)
+            if (e.Row.RowType == DataControlRowType.DataRow)
             {
-                gridviewEndUser.Rows[i].Attributes.Add("onmouseover"
+                e.Row.Attributes.Add("onmouseover"
                 , "c=this.style.backgroundColor;this.style.backgroundColor='#EED8AE'");
 
-                gridviewEndUser.Rows[i].Attributes.Add("onmouseout"
+                e.Row.Attributes.Add("onmouseout"
                 , "this.style.backgroundColor=c");
                 
             }
-        }
     }
 }
