@@ -56,6 +56,7 @@ namespace FlowDesigner
         private string canvasname = "canvasRoot";
         ObservableCollection<ControlInfo> controllist;
         DependencyObject objectElement;
+        List<DependencyObject> updatedSteps = new List<DependencyObject>();
 
         /// <summary>
         /// All geometry assumes every step is a circle of this diameter. Edge points use half of it
@@ -1576,6 +1577,8 @@ namespace FlowDesigner
             FindInVisualTree(0, this.FindName(canvasname) as Canvas, "startStep");
             if (objectElement != null)
             {
+                updatedSteps.Clear();
+                updatedSteps.Add(objectElement);
                 StepControlUpdate(objectElement);
                 StepControlTreeUpdate(objectElement);
             }
@@ -1583,7 +1586,7 @@ namespace FlowDesigner
 
         /// <summary>
         /// Walks ChildStep links depth-first from the given step and refreshes each reachable
-        /// step's control list. A step reachable by several paths is refreshed once per path.
+        /// step's control list. A step reachable by several paths is refreshed once.
         /// </summary>
         private void StepControlTreeUpdate(DependencyObject sp)
         {
@@ -1596,8 +1599,9 @@ namespace FlowDesigner
                     // right after the search, before recursing.
                     objectElement = null;
                     FindInVisualTree(0, this.FindName(canvasname) as Canvas, r.StepID);
-                    if (objectElement != null && objectElement is StepPanel)
+                    if (objectElement != null && objectElement is StepPanel && !updatedSteps.Contains(objectElement))
                     {
+                        updatedSteps.Add(objectElement);
                         StepControlUpdate(objectElement);
                         StepControlTreeUpdate(objectElement);
                     }
