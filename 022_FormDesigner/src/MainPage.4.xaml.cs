@@ -100,7 +100,7 @@ namespace FormDesigner
                 {
                     break;
                 }
-                if (xaml.LocalName == "ComboBoxItem")
+                if (xaml.NodeType == XmlNodeType.Element && xaml.LocalName == "ComboBoxItem")
                 {
                     for (int i = 0; i < xaml.AttributeCount; i++)
                     {
@@ -121,11 +121,10 @@ namespace FormDesigner
                             _ComboBox.SelectedIndex = _iPos;
                         }
                     }
+                    _iPos++;
                 }
-                // The position counts every node read, not only ComboBoxItem elements, so
-                // whitespace, end tags or other nodes between items push it ahead of the item
-                // count; SelectedIndex then matches the item only when each item is a single node.
-                _iPos++;
+                // The position counts only ComboBoxItem start elements, so whitespace, end tags
+                // or other nodes between items leave it matching the item count.
             }
 
             ParentObject.Children.Add(_ComboBox);
