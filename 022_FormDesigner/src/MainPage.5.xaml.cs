@@ -360,7 +360,7 @@ namespace FormDesigner
 
                     if (RowSpan > 1 || ColumnSpan > 1)
                     {
-                        for (int j = 0; j < grid.Children.Count; j++)
+                        for (int j = grid.Children.Count - 1; j >= 0; j--)
                         {
                             FrameworkElement fe2 = grid.Children[j] as FrameworkElement;
                             if (fe2 is Border)
@@ -373,6 +373,7 @@ namespace FormDesigner
                                 }
                             }
                         }
+                        i = grid.Children.IndexOf(fe);
                     }
                 }
             }
