@@ -196,7 +196,7 @@ namespace FormDesigner
 
             // The hyperlink's URL lives in Tag; txtUrl_TextChanged writes it back there.
             txtUrl.Text = hyperlinkbutton.Tag.ToString();
-            comboBoxTarget.SelectedItem = comboBoxTarget.Items.Where(p => (p as SFonts).FontValue == hyperlinkbutton.FontFamily.ToString()).First();
+            comboBoxTarget.SelectedItem = comboBoxTarget.Items.Where(p => (p as SFonts).FontValue == hyperlinkbutton.TargetName).FirstOrDefault();
             if (hyperlinkbutton.Parent as WrapPanel != null)
             {
                 spVAlignProperty.Visibility = System.Windows.Visibility.Visible;
