@@ -67,6 +67,11 @@ namespace FormDesigner
         /// <param name="xaml">the xaml writer to use</param>
         public static void WriteChildren(DependencyObject obj, XmlWriter xaml)
         {
+            if (obj == null)
+            {
+                return;
+            }
+
             // StackPanel and WrapPanel
             if (obj is StackPanel || obj is WrapPanel)
             {
@@ -274,7 +279,7 @@ namespace FormDesigner
                 // HyperlinkButton
                 else if (target is HyperlinkButton)
                 {
-                    if (prop.Name == "Content" || prop.Name == "Margin" || prop.Name == "HorizontalAlignment" || prop.Name == "Tag" || prop.Name == "TargetName" || prop.Name == "FontSize" || prop.Name == "FontFamily" || prop.Name == "FontWeight" || prop.Name == "FontStyle")
+                    if ((prop.Name == "Content" || prop.Name == "Margin" || prop.Name == "HorizontalAlignment" || prop.Name == "Tag" || prop.Name == "TargetName" || prop.Name == "FontSize" || prop.Name == "FontFamily" || prop.Name == "FontWeight" || prop.Name == "FontStyle") && prop.GetValue(target, null) != null)
                     {
                         writer.WriteAttributeString(prop.Name, prop.GetValue(target, null).ToString());
                     }
@@ -292,7 +297,7 @@ namespace FormDesigner
                 // ComboBox
                 else if (target is ComboBox)
                 {
-                    if (prop.Name == "Tag" || prop.Name == "Margin" || prop.Name == "HorizontalAlignment" || prop.Name == "Width" || prop.Name == "Height")
+                    if ((prop.Name == "Tag" || prop.Name == "Margin" || prop.Name == "HorizontalAlignment" || prop.Name == "Width" || prop.Name == "Height") && prop.GetValue(target, null) != null)
                     {
                         writer.WriteAttributeString(prop.Name, prop.GetValue(target, null).ToString());
                     }
@@ -300,7 +305,7 @@ namespace FormDesigner
                 // RadioButton
                 else if (target is RadioButton)
                 {
-                    if (prop.Name == "Tag" || prop.Name == "Margin" || prop.Name == "HorizontalAlignment" || prop.Name == "Content" || prop.Name == "FontSize" || prop.Name == "FontFamily" || prop.Name == "FontWeight" || prop.Name == "FontStyle")
+                    if ((prop.Name == "Tag" || prop.Name == "Margin" || prop.Name == "HorizontalAlignment" || prop.Name == "Content" || prop.Name == "FontSize" || prop.Name == "FontFamily" || prop.Name == "FontWeight" || prop.Name == "FontStyle") && prop.GetValue(target, null) != null)
                     {
                         writer.WriteAttributeString(prop.Name, prop.GetValue(target, null).ToString());
                     }
@@ -308,7 +313,7 @@ namespace FormDesigner
                 // CheckBox
                 else if (target is CheckBox)
                 {
-                    if (prop.Name == "Tag" || prop.Name == "Margin" || prop.Name == "HorizontalAlignment" || prop.Name == "Content" || prop.Name == "FontSize" || prop.Name == "FontFamily" || prop.Name == "FontWeight" || prop.Name == "FontStyle")
+                    if ((prop.Name == "Tag" || prop.Name == "Margin" || prop.Name == "HorizontalAlignment" || prop.Name == "Content" || prop.Name == "FontSize" || prop.Name == "FontFamily" || prop.Name == "FontWeight" || prop.Name == "FontStyle") && prop.GetValue(target, null) != null)
                     {
                         writer.WriteAttributeString(prop.Name, prop.GetValue(target, null).ToString());
                     }
@@ -375,7 +380,7 @@ namespace FormDesigner
                     {
                         // Collections and brushes are skipped here because writeCollections and
                         // writeBrushes write them as child elements.
-                        if ((prop.GetValue(target, null) != null) && (prop.PropertyType.BaseType.Name != "Collection`1") && (prop.PropertyType.Name != "Brush") && (!deepCollections))
+                        if ((prop.GetValue(target, null) != null) && (prop.PropertyType.BaseType == null || prop.PropertyType.BaseType.Name != "Collection`1") && (prop.PropertyType.Name != "Brush") && (!deepCollections))
                         {
                             string obj = (prop.GetValue(target, null)).ToString();
 
@@ -627,7 +632,7 @@ namespace FormDesigner
             {
                 // Collections and transforms are handled by writeCollections, so they are left out
                 // here to avoid writing them twice.
-                if (prop.PropertyType.BaseType.Name != "Collection`1" && prop.PropertyType.Name != "Transform")
+                if ((prop.PropertyType.BaseType == null || prop.PropertyType.BaseType.Name != "Collection`1") && prop.PropertyType.Name != "Transform")
                 {
                     if (XamlHelper.hasDeepCollections(target, prop))
                     {
@@ -667,7 +672,7 @@ namespace FormDesigner
                 {
                     // Both a Collection`1 base and a Transform-typed property count as a
                     // collection.
-                    if (prop.PropertyType.BaseType.Name == "Collection`1" || prop.PropertyType.Name == "Transform")
+                    if ((prop.PropertyType.BaseType != null && prop.PropertyType.BaseType.Name == "Collection`1") || prop.PropertyType.Name == "Transform")
                     {
 
                         return true;
