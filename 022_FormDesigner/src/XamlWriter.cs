@@ -8,6 +8,7 @@ using System.Reflection;
 using System.Windows.Media;
 using System.Windows.Media.Animation;
 using System.Linq;
+using System.Globalization;
 
 namespace FormDesigner
 {
@@ -75,14 +76,14 @@ namespace FormDesigner
                         writer.WriteAttributeString("x" + info.Name, info.GetValue(target, null).ToString());
                     }
                 }
-                else if (info.Name != "Parent" && info.CanRead && info.CanWrite && info.GetValue(target, null) != null && info.PropertyType.BaseType.Name != "Collection`1" && info.PropertyType.Name != "Brush" && !hasDeep)
+                else if (info.Name != "Parent" && info.CanRead && info.CanWrite && info.GetValue(target, null) != null && (info.PropertyType.BaseType == null || info.PropertyType.BaseType.Name != "Collection`1") && info.PropertyType.Name != "Brush" && !hasDeep)
                 {
-                    string value = info.GetValue(target, null).ToString();
+                    string value = Convert.ToString(info.GetValue(target, null), CultureInfo.InvariantCulture);
                     // Infinity and NaN are skipped, so unset sizes such as an auto Width produce
                     // no attribute.
                     if (!value.Equals("Infinity") && !value.Equals("NaN"))
                     {
-                        writer.WriteAttributeString(info.Name, info.GetValue(target, null).ToString());
+                        writer.WriteAttributeString(info.Name, value);
                     }
                 }
             }
@@ -252,7 +253,7 @@ namespace FormDesigner
             
             foreach (PropertyInfo info in target.GetType().GetProperties())
             {
-                if (info.PropertyType.BaseType.Name != "Collection`1" && info.PropertyType.Name != "Transform" && XamlHelper.hasDeepCollections(target,info))
+                if ((info.PropertyType.BaseType == null || info.PropertyType.BaseType.Name != "Collection`1") && info.PropertyType.Name != "Transform" && XamlHelper.hasDeepCollections(target,info))
                 {                               
                      
                             object obj = info.GetValue(target, null);
