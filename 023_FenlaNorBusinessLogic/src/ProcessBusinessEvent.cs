@@ -91,7 +91,7 @@ namespace FenlaNor.BusinessLogic
                     this.BusinessEvent.EventID = ResultSet.Tables[0].Rows[0]["EventID"].ToString();
                     this.BusinessEvent.EventTopic = ResultSet.Tables[0].Rows[0]["EventTopic"].ToString();
                     // Every DateTime, Decimal and Boolean field is parsed from text, so a DBNull
-                    // column, such as an unset NextContactTime, throws.
+                    // column throws; an unset NextContactTime is skipped instead.
                     this.BusinessEvent.StartTime = DateTime.Parse(ResultSet.Tables[0].Rows[0]["StartTime"].ToString());
                     this.BusinessEvent.EndTime = DateTime.Parse(ResultSet.Tables[0].Rows[0]["EndTime"].ToString());
                     this.BusinessEvent.ActivityPattern = ResultSet.Tables[0].Rows[0]["ActivityPattern"].ToString();
@@ -106,7 +106,8 @@ namespace FenlaNor.BusinessLogic
                     this.BusinessEvent.IsUrgent = Boolean.Parse(ResultSet.Tables[0].Rows[0]["IsUrgent"].ToString());
                     this.BusinessEvent.Remark = ResultSet.Tables[0].Rows[0]["Remark"].ToString();
                     this.BusinessEvent.ActivityEffect = ResultSet.Tables[0].Rows[0]["ActivityEffect"].ToString();
-                    this.BusinessEvent.NextContactTime = DateTime.Parse(ResultSet.Tables[0].Rows[0]["NextContactTime"].ToString());
+                    if (ResultSet.Tables[0].Rows[0]["NextContactTime"] != DBNull.Value)
+                        this.BusinessEvent.NextContactTime = DateTime.Parse(ResultSet.Tables[0].Rows[0]["NextContactTime"].ToString());
                     this.BusinessEvent.NextContactTopic = ResultSet.Tables[0].Rows[0]["NextContactTopic"].ToString();
                     this.BusinessEvent.NextContact = ResultSet.Tables[0].Rows[0]["NextContact"].ToString();
                     this.BusinessEvent.NextContactBy = ResultSet.Tables[0].Rows[0]["NextContactBy"].ToString();
