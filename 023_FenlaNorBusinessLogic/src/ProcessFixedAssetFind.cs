@@ -52,7 +52,7 @@ namespace FenlaNor.BusinessLogic
                     FixedAsset.IncreasingMode = dr["IncreasingMode"].ToString();
                     FixedAsset.StorageLocation = dr["StorageLocation"].ToString();
                     // The numeric, date and boolean parses throw on DBNull or malformed column
-                    // text, so a row with an empty AuditTime fails the whole lookup.
+                    // text; AuditTime is left unset when its column is empty.
                     FixedAsset.UseSituation = Int32.Parse(dr["UseSituation"].ToString());
                     FixedAsset.StartUsingDate = DateTime.Parse(dr["StartUsingDate"].ToString());
                     FixedAsset.Currency = dr["Currency"].ToString();
@@ -69,7 +69,8 @@ namespace FenlaNor.BusinessLogic
                     FixedAsset.Creator = dr["CreatorName"].ToString();
                     FixedAsset.CreateTime = DateTime.Parse(dr["CreateTime"].ToString());
                     FixedAsset.Audit = dr["AuditName"].ToString();
-                    FixedAsset.AuditTime = DateTime.Parse(dr["AuditTime"].ToString());
+                    if (!dr.IsNull("AuditTime"))
+                        FixedAsset.AuditTime = DateTime.Parse(dr["AuditTime"].ToString());
                 }
             }
             else
