@@ -46,9 +46,16 @@ namespace FenlaNor.BusinessLogic
                     MeetingApplication.CreateTime = DateTime.Parse(Row["CreateTime"].ToString());
                     MeetingApplication.AuditOpinion = Row["AuditOpinion"].ToString();
                     MeetingApplication.Audit = Row["AuditName"].ToString();
-                    // DateTime.Parse throws if the row has no audit time yet, because DBNull turns
-                    // into an empty string.
-                    MeetingApplication.AuditTime = DateTime.Parse(Row["AuditTime"].ToString());
+                    // A row with no audit time yet takes its creation time, which the page reads as
+                    // not audited.
+                    if (!Row.IsNull("AuditTime"))
+                    {
+                        MeetingApplication.AuditTime = DateTime.Parse(Row["AuditTime"].ToString());
+                    }
+                    else
+                    {
+                        MeetingApplication.AuditTime = MeetingApplication.CreateTime;
+                    }
                 }
                 else
                 {
