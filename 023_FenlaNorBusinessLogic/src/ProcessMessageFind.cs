@@ -51,7 +51,8 @@ namespace FenlaNor.BusinessLogic
                     Message.IsRead = bool.Parse(dr["IsRead"].ToString());
                     Message.MessageContent = dr["MessageContent"].ToString();
                     Message.CreateTime = DateTime.Parse(dr["CreateTime"].ToString());
-                    Message.ReadTime = DateTime.Parse(dr["ReadTime"].ToString());
+                    if (!dr.IsNull("ReadTime"))
+                        Message.ReadTime = DateTime.Parse(dr["ReadTime"].ToString());
                     Message.SenderDelete = bool.Parse(dr["SenderDelete"].ToString());
                     Message.ReceiverDelete = bool.Parse(dr["ReceiverDelete"].ToString());
                     Message.MessageType = int.Parse(dr["MessageType"].ToString());
