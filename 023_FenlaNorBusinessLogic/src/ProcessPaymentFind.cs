@@ -53,9 +53,10 @@ namespace FenlaNor.BusinessLogic
                     Payment.Creator = this.ResultSet.Tables[0].Rows[0]["CreatorName"].ToString();
                     Payment.CreateTime = DateTime.Parse(this.ResultSet.Tables[0].Rows[0]["CreateTime"].ToString());
                     Payment.Audit = this.ResultSet.Tables[0].Rows[0]["AuditName"].ToString();
-                    // Each parse throws on DBNull or malformed text, so a payment with no audit or
-                    // transfer time cannot be loaded this way.
-                    Payment.AuditTime = DateTime.Parse(this.ResultSet.Tables[0].Rows[0]["AuditTime"].ToString());
+                    // Each parse throws on malformed text. Audit and transfer times are read only
+                    // when the column is not DBNull.
+                    if (!Convert.IsDBNull(this.ResultSet.Tables[0].Rows[0]["AuditTime"]))
+                        Payment.AuditTime = DateTime.Parse(this.ResultSet.Tables[0].Rows[0]["AuditTime"].ToString());
                     Payment.PaymentAccount = this.ResultSet.Tables[0].Rows[0]["PaymentAccount"].ToString();
                     Payment.BankStatementID = this.ResultSet.Tables[0].Rows[0]["BankStatementID"].ToString();
                     Payment.CustomerClass = Int32.Parse(this.ResultSet.Tables[0].Rows[0]["CustomerClass"].ToString());
@@ -64,7 +65,8 @@ namespace FenlaNor.BusinessLogic
                     // longer value throws.
                     Payment.OriginalDocument = char.Parse(this.ResultSet.Tables[0].Rows[0]["OriginalDocument"].ToString());
                     Payment.Cashier = this.ResultSet.Tables[0].Rows[0]["CashierName"].ToString();
-                    Payment.TransferTime = DateTime.Parse(this.ResultSet.Tables[0].Rows[0]["TransferTime"].ToString());
+                    if (!Convert.IsDBNull(this.ResultSet.Tables[0].Rows[0]["TransferTime"]))
+                        Payment.TransferTime = DateTime.Parse(this.ResultSet.Tables[0].Rows[0]["TransferTime"].ToString());
                 }
             }
             else
