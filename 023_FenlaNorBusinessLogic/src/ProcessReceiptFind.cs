@@ -45,7 +45,7 @@ namespace FenlaNor.BusinessLogic
                     Receipt.ReceiptID = ResultSet.Tables[0].Rows[0]["ReceiptID"].ToString();
                     Receipt.ReceiptNo = ResultSet.Tables[0].Rows[0]["ReceiptNo"].ToString();
                     // Dates, Amount, OrderStatus and CustomerClass are parsed from text and throw
-                    // on DBNull, so a receipt not yet audited or transferred fails here.
+                    // on DBNull; AuditTime and TransferTime are left unset when null.
                     Receipt.ReceiptDate = DateTime.Parse(ResultSet.Tables[0].Rows[0]["ReceiptDate"].ToString());
                     Receipt._Abstract = ResultSet.Tables[0].Rows[0]["Abstract"].ToString();
                     Receipt.Payer = ResultSet.Tables[0].Rows[0]["Payer"].ToString();
@@ -58,7 +58,8 @@ namespace FenlaNor.BusinessLogic
                     Receipt.Creator = ResultSet.Tables[0].Rows[0]["CreatorName"].ToString();
                     Receipt.CreateTime = DateTime.Parse(ResultSet.Tables[0].Rows[0]["CreateTime"].ToString());
                     Receipt.Audit = ResultSet.Tables[0].Rows[0]["AuditName"].ToString();
-                    Receipt.AuditTime = DateTime.Parse(ResultSet.Tables[0].Rows[0]["AuditTime"].ToString());
+                    if (ResultSet.Tables[0].Rows[0]["AuditTime"] != DBNull.Value)
+                        Receipt.AuditTime = DateTime.Parse(ResultSet.Tables[0].Rows[0]["AuditTime"].ToString());
                     Receipt.AccountReceivable = ResultSet.Tables[0].Rows[0]["AccountReceivable"].ToString();
                     Receipt.BankStatementID = ResultSet.Tables[0].Rows[0]["BankStatementID"].ToString();
                     Receipt.CustomerClass = Int32.Parse(ResultSet.Tables[0].Rows[0]["CustomerClass"].ToString());
@@ -67,7 +68,8 @@ namespace FenlaNor.BusinessLogic
                     // OriginalDocument value throws.
                     Receipt.OriginalDocument = Char.Parse(ResultSet.Tables[0].Rows[0]["OriginalDocument"].ToString());
                     Receipt.Cashier = ResultSet.Tables[0].Rows[0]["CashierName"].ToString();
-                    Receipt.TransferTime = DateTime.Parse(ResultSet.Tables[0].Rows[0]["TransferTime"].ToString());
+                    if (ResultSet.Tables[0].Rows[0]["TransferTime"] != DBNull.Value)
+                        Receipt.TransferTime = DateTime.Parse(ResultSet.Tables[0].Rows[0]["TransferTime"].ToString());
                 }
                 else
                     this.IsFound = false;
