@@ -41,9 +41,10 @@ namespace FenlaNor.BusinessLogic
                     ResourceBorrow.ResourceID = dr["ResourceID"].ToString();
                     ResourceBorrow.Borrower = dr["Borrower"].ToString();
                     ResourceBorrow.LendTime = DateTime.Parse(dr["LendTime"].ToString());
-                    // ReturnTime and ReturnerTime are parsed unconditionally, so an unreturned
-                    // item with NULL times makes DateTime.Parse throw.
-                    ResourceBorrow.ReturnTime = DateTime.Parse(dr["ReturnTime"].ToString());
+                    // ReturnTime and ReturnerTime are parsed only when present, since an unreturned
+                    // item has NULL times.
+                    if (dr["ReturnTime"] != DBNull.Value)
+                        ResourceBorrow.ReturnTime = DateTime.Parse(dr["ReturnTime"].ToString());
                     ResourceBorrow.Remark = dr["Remark"].ToString();
                     // Creator, Modifier and Returner receive display names rather than IDs.
                     ResourceBorrow.Creator = dr["CreatorName"].ToString();
@@ -51,7 +52,8 @@ namespace FenlaNor.BusinessLogic
                     ResourceBorrow.Modifier = dr["ModifierName"].ToString();
                     ResourceBorrow.ModifyTime = DateTime.Parse(dr["ModifyTime"].ToString());
                     ResourceBorrow.Returner = dr["ReturnerName"].ToString();
-                    ResourceBorrow.ReturnerTime = DateTime.Parse(dr["ReturnerTime"].ToString());
+                    if (dr["ReturnerTime"] != DBNull.Value)
+                        ResourceBorrow.ReturnerTime = DateTime.Parse(dr["ReturnerTime"].ToString());
                   
                 }
                 else
