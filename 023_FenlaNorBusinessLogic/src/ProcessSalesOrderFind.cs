@@ -104,9 +104,10 @@ namespace FenlaNor.BusinessLogic
                 SalesOrder.Creator = row["CreatorName"].ToString();
                 SalesOrder.CreateTime = DateTime.Parse(row["CreateTime"].ToString());
                 SalesOrder.Audit = row["AuditName"].ToString();
-                // AuditTime and DeliveryTime are parsed without empty checks, so orders that were
-                // never audited or shipped throw if those columns are NULL.
-                SalesOrder.AuditTime = DateTime.Parse(row["AuditTime"].ToString());
+                // AuditTime and DeliveryTime are parsed only when present, so orders that were
+                // never audited or shipped keep their defaults if those columns are NULL.
+                if (!String.IsNullOrEmpty(row["AuditTime"].ToString()))
+                    SalesOrder.AuditTime = DateTime.Parse(row["AuditTime"].ToString());
                 SalesOrder.CustomValue1 = row["CustomValue1"].ToString();
                 SalesOrder.CustomValue2 = row["CustomValue2"].ToString();
                 SalesOrder.CustomValue3 = row["CustomValue3"].ToString();
@@ -118,7 +119,8 @@ namespace FenlaNor.BusinessLogic
                 Customer.CustomerName = row["CustomerName"].ToString();
                 SalesOrder.Currency = row["Currency"].ToString();
                 SalesOrder.Shipper = row["ShipperName"].ToString();
-                SalesOrder.DeliveryTime = DateTime.Parse(row["DeliveryTime"].ToString());
+                if (!String.IsNullOrEmpty(row["DeliveryTime"].ToString()))
+                    SalesOrder.DeliveryTime = DateTime.Parse(row["DeliveryTime"].ToString());
                 SalesOrder.ReceivedAmount = Decimal.Parse(row["ReceivedAmount"].ToString());
                 SalesOrder.CompleteCollection = Boolean.Parse(row["CompleteCollection"].ToString());
                 
