@@ -47,7 +47,7 @@ namespace FenlaNor.BusinessLogic
                     Vehicle.VehicleType = dr["VehicleType"].ToString();
                     Vehicle.ResponsiblePerson = dr["ResponsiblePerson"].ToString();
                     // Every date, status and flag column is parsed from its string form, so each
-                    // one needs a value. DBNull becomes an empty string, and DateTime.Parse,
+                    // one except ScrappedDate needs a value. DBNull becomes an empty string, and DateTime.Parse,
                     // int.Parse or bool.Parse then throws FormatException. At that point IsFound
                     // is already true and Vehicle is only partly filled.
                     Vehicle.PurchaseDate = DateTime.Parse(dr["PurchaseDate"].ToString());
@@ -65,7 +65,15 @@ namespace FenlaNor.BusinessLogic
                     Vehicle.VehicleStatus = int.Parse(dr["VehicleStatus"].ToString());
                     Vehicle.MaintenanceMileage = dr["MaintenanceMileage"].ToString();
                     Vehicle.ScrappedStatus = bool.Parse(dr["ScrappedStatus"].ToString());
-                    Vehicle.ScrappedDate = DateTime.Parse(dr["ScrappedDate"].ToString());
+                    if (!dr.IsNull("ScrappedDate"))
+                    {
+                        Vehicle.ScrappedDate = DateTime.Parse(dr["ScrappedDate"].ToString());
+                    }
+                    else
+                    {
+                        // The page's "no date" value.
+                        Vehicle.ScrappedDate = (DateTime)System.Data.SqlTypes.SqlDateTime.Null;
+                    }
                     Vehicle.Remark = dr["Remark"].ToString();
                     // Creator and Modifier take the CreatorName and ModifierName columns, so after
                     // loading they hold those name values rather than anything from other columns.
