@@ -53,7 +53,9 @@ namespace FenlaNor.BusinessLogic {
                     this.VehicleMaintenance.VehicleID = dr["VehicleID"].ToString();
                     // Each DateTime.Parse throws if its column is DBNull or not a date string.
                     this.VehicleMaintenance.StartTime = DateTime.Parse(dr["StartTime"].ToString());
-                    this.VehicleMaintenance.EndTime = DateTime.Parse(dr["EndTime"].ToString());
+                    if (dr["EndTime"] != DBNull.Value) {
+                        this.VehicleMaintenance.EndTime = DateTime.Parse(dr["EndTime"].ToString());
+                    }
                     this.VehicleMaintenance.MaintenanceType = dr["MaintenanceType"].ToString();
                     this.VehicleMaintenance.Reason = dr["Reason"].ToString();
                     this.VehicleMaintenance.ResponsiblePerson = dr["ResponsiblePerson"].ToString();
