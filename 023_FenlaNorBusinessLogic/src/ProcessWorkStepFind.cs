@@ -33,10 +33,13 @@ namespace FenlaNor.BusinessLogic
                     WorkStep.StepOrder = int.Parse(row["StepOrder"].ToString());
                     WorkStep.StepName = row["StepName"].ToString();
                     WorkStep.StepStatus = int.Parse(row["StepStatus"].ToString());
-                    // Both StartTime and EndTime are parsed unconditionally, so a DBNull in either
-                    // throws.
+                    // StartTime is parsed unconditionally, so a DBNull there throws; EndTime is
+                    // only parsed when the column holds a value.
                     WorkStep.StartTime = DateTime.Parse(row["StartTime"].ToString());
-                    WorkStep.EndTime = DateTime.Parse(row["EndTime"].ToString());
+                    if (!row.IsNull("EndTime"))
+                    {
+                        WorkStep.EndTime = DateTime.Parse(row["EndTime"].ToString());
+                    }
                     WorkStep.Responsible = row["Responsible"].ToString();
                 }
             }
