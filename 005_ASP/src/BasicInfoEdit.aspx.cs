@@ -170,7 +170,7 @@ public class Administration_BasicInfoEdit : System.Web.UI.Page{
                 }
         }
 
-        if ((int.Parse(Session["ADRight"].ToString()) & Convert.ToInt32("100000000000000000000000000000", 2)) == 0){
+        if (Session["ADRight"] == null || (int.Parse(Session["ADRight"].ToString()) & Convert.ToInt32("100000000000000000000000000000", 2)) == 0){
             btnAddSubtype.Visible = false;
             btnDelete.Visible = false;
             btnSave.Visible = false;
@@ -274,10 +274,10 @@ public class Administration_BasicInfoEdit : System.Web.UI.Page{
     }
     protected void gridviewSubtype_RowDataBound(object sender, GridViewRowEventArgs e)
     {
-        for (int i = 0; i < gridviewSubtype.Rows.Count; i++)
+        if (e.Row.RowType == DataControlRowType.DataRow)
         {
-            gridviewSubtype.Rows[i].Attributes.Add("onmouseover", "c=this.style.backgroundColor;this.style.backgroundColor='#F2F2F2'");
-            gridviewSubtype.Rows[i].Attributes.Add("onmouseout", "this.style.backgroundColor=c");
+            e.Row.Attributes.Add("onmouseover", "c=this.style.backgroundColor;this.style.backgroundColor='#F2F2F2'");
+            e.Row.Attributes.Add("onmouseout", "this.style.backgroundColor=c");
         }
     }
 }

@@ -118,15 +118,12 @@ public partial class Administration_CustomAttrList : System.Web.UI.Page, System.
 
     protected void gridviewCustomAttr_RowDataBound(object sender, GridViewRowEventArgs e)
     {
-        if (gridviewCustomAttr.Rows.Count > 0)
+        if (e.Row.RowType == DataControlRowType.DataRow)
         {
-            for (int i = 0; i < gridviewCustomAttr.Rows.Count; i++)
-            {
-                // The handler saves the current background in the page-global variable c so the
-                // mouseout handler can restore it.
-                gridviewCustomAttr.Rows[i].Attributes.Add("onmouseover", "c=this.style.backgroundColor;this.style.backgroundColor='#F2F2F2'");
-                gridviewCustomAttr.Rows[i].Attributes.Add("onmouseout", "this.style.backgroundColor=c");
-            }
+            // The handler saves the current background in the page-global variable c so the
+            // mouseout handler can restore it.
+            e.Row.Attributes.Add("onmouseover", "c=this.style.backgroundColor;this.style.backgroundColor='#F2F2F2'");
+            e.Row.Attributes.Add("onmouseout", "this.style.backgroundColor=c");
         }
 
     }

@@ -279,8 +279,11 @@ public partial class CRM_ReceiptList : System.Web.UI.Page
             gridviewCommon.DataKeyNames = new string[] { "ReceiptID" };
             gridviewCommon.DataBind();
 
-            TextBox tb_num = (TextBox)gridviewCommon.BottomPagerRow.FindControl("inPageNum");
-            tb_num.Text = (gridviewCommon.PageIndex + 1).ToString();
+            if (gridviewCommon.BottomPagerRow != null)
+            {
+                TextBox tb_num = (TextBox)gridviewCommon.BottomPagerRow.FindControl("inPageNum");
+                tb_num.Text = (gridviewCommon.PageIndex + 1).ToString();
+            }
 
             SetPager(lang, gridviewCommon, processReceiptsFind.ResultSet.Tables[0].Rows.Count);
         }
@@ -398,12 +401,12 @@ public partial class CRM_ReceiptList : System.Web.UI.Page
 
     protected void gridviewCommon_RowDataBound(object sender, GridViewRowEventArgs e)
     {
-        for (int i = 0; i <= gridviewCommon.Rows.Count - 1; i++)
+        if (e.Row.RowType == DataControlRowType.DataRow)
         {
-            gridviewCommon.Rows[i].Attributes.Add("onmouseover", "c=this.style.backgroundColor;this.style.backgroundColor='#F2F2F2'");
+            e.Row.Attributes.Add("onmouseover", "c=this.style.backgroundColor;this.style.backgroundColor='#F2F2F2'");
             //指针离开时，背景色改变回去
-            gridviewCommon.Rows[i].Attributes.Add("onmouseout", "this.style.backgroundColor=c");
-            gridviewCommon.Rows[i].Attributes.Add("onclick", "javascript:ReceiptEdit('" + gridviewCommon.DataKeys[i].Value + "')");
+            e.Row.Attributes.Add("onmouseout", "this.style.backgroundColor=c");
+            e.Row.Attributes.Add("onclick", "javascript:ReceiptEdit('" + DataBinder.Eval(e.Row.DataItem, "ReceiptID") + "')");
 
         }
     }

@@ -482,28 +482,23 @@ public partial class CRM_ProductEdit : System.Web.UI.Page
     }
 
     /// <summary>
-    /// Each bound row reapplies the handlers to all rows so far; the result is the same on every
-    /// row, only repeated work. The variable d holds the previous colour between mouseover and
-    /// mouseout.
+    /// Each bound data row gets the hover handlers. The variable d holds the previous colour
+    /// between mouseover and mouseout.
     /// </summary>
     protected void gridviewProduct_RowDataBound(object sender,
  GridViewRowEventArgs e)
     {
 
-        //循环显示每一行记录
-        for (int i = 0; i < gridviewProduct.Rows.Count; i++)
+        //如果正在处理的记录行是数据行则执行
+        if (e.Row.RowType == DataControlRowType.DataRow)
         {
-            //如果正在处理的记录行是数据行则执行
-            if (gridviewProduct.Rows[i].RowType == DataControlRowType.DataRow)
-            {
-                //为鼠标添加事件:移到选定行变色
-                gridviewProduct.Rows[i].Attributes.Add("onmouseover",
+            //为鼠标添加事件:移到选定行变色
+            e.Row.Attributes.Add("onmouseover",
  "d=this.style.backgroundColor;this.style.backgroundColor='#EED8AE'");
-                //为鼠标添加事件:移开选定行回复样式
-                gridviewProduct.Rows[i].Attributes.Add("onmouseout",
+            //为鼠标添加事件:移开选定行回复样式
+            e.Row.Attributes.Add("onmouseout",
  "this.style.backgroundColor=d");
 
-            }
         }
     }
 

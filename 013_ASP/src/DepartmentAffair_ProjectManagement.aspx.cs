@@ -174,11 +174,11 @@ public partial class DepartmentAffair_ProjectManagement : System.Web.UI.Page
     /// </summary>
     protected void gridviewCommon_RowDataBound(object sender, GridViewRowEventArgs e)
     {
-        for (int i = 0; i < gridviewCommon.Rows.Count; i++)
+        if (e.Row.RowType == DataControlRowType.DataRow)
         {
-            gridviewCommon.Rows[i].Attributes.Add("onmouseover", "c=this.style.backgroundColor;this.style.backgroundColor='#F2F2F2'");
-            gridviewCommon.Rows[i].Attributes.Add("onmouseout", "this.style.backgroundColor=c");
-            gridviewCommon.Rows[i].Attributes.Add("onclick", "javascript:ProjectEdit('" + gridviewCommon.DataKeys[i].Value + "')");
+            e.Row.Attributes.Add("onmouseover", "c=this.style.backgroundColor;this.style.backgroundColor='#F2F2F2'");
+            e.Row.Attributes.Add("onmouseout", "this.style.backgroundColor=c");
+            e.Row.Attributes.Add("onclick", "javascript:ProjectEdit('" + DataBinder.Eval(e.Row.DataItem, "ProjectID") + "')");
         }
     }
 

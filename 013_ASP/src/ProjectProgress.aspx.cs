@@ -146,10 +146,10 @@ public partial class DepartmentAffair_ProjectProgress : System.Web.UI.Page
   
   protected void gridviewProjectProgress_RowDataBound(object sender, GridViewRowEventArgs e)
   {
-    for (int i = 0; i < gridviewProjectProgress.Rows.Count; i++)
+    if (e.Row.RowType == DataControlRowType.DataRow)
     {
-      gridviewProjectProgress.Rows[i].Attributes.Add("onmouseover", "c=this.style.backgroundColor;this.style.backgroundColor='#F2F2F2'");
-      gridviewProjectProgress.Rows[i].Attributes.Add("onmouseout", "this.style.backgroundColor=c");
+      e.Row.Attributes.Add("onmouseover", "c=this.style.backgroundColor;this.style.backgroundColor='#F2F2F2'");
+      e.Row.Attributes.Add("onmouseout", "this.style.backgroundColor=c");
     }
   }
 }

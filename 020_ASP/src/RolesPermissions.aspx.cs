@@ -187,17 +187,16 @@ public partial class Administration_RolesPermissions : System.Web.UI.Page,IRequi
 
     protected void gridviewRole_RowDataBound(object sender, GridViewRowEventArgs e)
     {
-        // Loops over all rows bound so far rather than only e.Row, so earlier rows get their
-        // attributes added again each time a later row is bound.
-        for (int i = 0; i < gridviewRole.Rows.Count; i++)
+        // Each data row gets its own attributes as it is bound.
+        if (e.Row.RowType == DataControlRowType.DataRow)
         {
             //鼠标经过时，行背景色变化
-            gridviewRole.Rows[i].Attributes.Add("onmouseover", "c=this.style.backgroundColor;this.style.backgroundColor='#F2F2F2'");
+            e.Row.Attributes.Add("onmouseover", "c=this.style.backgroundColor;this.style.backgroundColor='#F2F2F2'");
             //鼠标移开时，行背景色变化
-            gridviewRole.Rows[i].Attributes.Add("onmouseout", "this.style.backgroundColor=c");
+            e.Row.Attributes.Add("onmouseout", "this.style.backgroundColor=c");
             // The row opens for editing through the client-side RoleEdit function, passing the
             // row's RoleID from DataKeys.
-            gridviewRole.Rows[i].Attributes.Add("onclick", "javascript:RoleEdit('" + gridviewRole.DataKeys[i].Value + "')");
+            e.Row.Attributes.Add("onclick", "javascript:RoleEdit('" + gridviewRole.DataKeys[e.Row.RowIndex].Value + "')");
         }
     }
 }
