@@ -460,6 +460,7 @@ public partial class HR_Payroll : System.Web.UI.Page
         if (objProcessSalarysFind.IsFound)
         {
             divNodata.Visible = false;
+            gridviewStaffSalaryies.PageIndex = 0;
             GridViewInit(objUIMsg, CurrentLang);
             gridviewStaffSalaryies.DataSource = objProcessSalarysFind.ResultSet;
             
@@ -579,8 +580,11 @@ public partial class HR_Payroll : System.Web.UI.Page
             gridviewStaffSalaryies.DataKeyNames = new[] { "SalaryID" };//主键
             gridviewStaffSalaryies.DataBind();
 
-            TextBox txtNewPageIndex = (TextBox)gridviewStaffSalaryies.BottomPagerRow.FindControl("inPageNum");
-            txtNewPageIndex.Text = (gridviewStaffSalaryies.PageIndex + 1).ToString();
+            if (gridviewStaffSalaryies.BottomPagerRow != null)
+            {
+                TextBox txtNewPageIndex = (TextBox)gridviewStaffSalaryies.BottomPagerRow.FindControl("inPageNum");
+                txtNewPageIndex.Text = (gridviewStaffSalaryies.PageIndex + 1).ToString();
+            }
 
             SetPager(CurrentLang, gridviewStaffSalaryies, objProcessSalarysFind.ResultSet.Tables[0].Rows.Count);
             divNodata.Visible = false;

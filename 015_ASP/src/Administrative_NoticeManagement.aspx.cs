@@ -244,6 +244,8 @@ public partial class Administrative_NoticeManagement : System.Web.UI.Page
         else
         {
             lblDataNotFound.Text = uiMsg.get(iLangID, "common.message.NoDataFound");
+            gridviewNotice.DataBind();
+            divNodata.Visible = true;
         }
     }
 

@@ -284,9 +284,10 @@ public partial class Administrative_NoticeList : System.Web.UI.Page
         }
         else
         {
-            // When nothing matches, only the message text is refreshed and the grid keeps its
-            // earlier content.
+            // When nothing matches, the grid is emptied and the no-data panel is shown.
             lblDataNotFound.Text = uiMsg.get(iLangNo, "common.message.NoDataFound");
+            gridviewNotice.DataBind();
+            divNodata.Visible = true;
 
         }
     }

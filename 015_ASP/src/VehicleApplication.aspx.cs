@@ -229,6 +229,8 @@ public partial class Administrative_VehicleApplication : System.Web.UI.Page
         else
         {
             lblDataNotFound.Text = myMessage.get(language, "common.message.NoDataFound");
+            gridviewVehicleUsage.DataBind();
+            divNodata.Visible = true;
         }
 
     }

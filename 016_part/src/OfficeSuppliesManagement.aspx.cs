@@ -366,6 +366,8 @@ public partial class Administrative_OfficeSuppliesManagement : System.Web.UI.Pag
         {
             //没有找到符合条件的记录 
             this.lblDataNotFound.Text = uiMsg.get(iLang, "common.message.NoDataFound");
+            gridviewOfficeSupplies.DataBind();
+            this.divNodata.Visible = true;
         }
     }
 

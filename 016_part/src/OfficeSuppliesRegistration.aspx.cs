@@ -278,6 +278,8 @@ public partial class Administrative_OfficeSuppliesRegistration : System.Web.UI.P
         else
         {
             lblDataNotFound.Text = uiMsg.get(lang, "common.message.NoDataFound");
+            gridviewOfficeSuppliesRegistration.DataBind();
+            divNodata.Visible = true;
         }
     }
 

@@ -232,6 +232,8 @@ public partial class Administrative_MeetingManagement : System.Web.UI.Page
         else
         {
             this.lblDataNotFound.Text = uiMsg.get(lang, "common.message.NoDataFound");
+            this.gridviewMeeting.DataBind();
+            this.divNodata.Visible = true;
         }
     }
 

@@ -308,8 +308,10 @@ public partial class Administrative_VehicleManagement : System.Web.UI.Page
         }
         else
         {
-            // Leaves the grid and the no-data panel as they were; only the message text is reset.
+            // Empties the grid and shows the no-data panel.
             this.lblDataNotFound.Text = uiMsg.get(lang, "common.message.NoDataFound");
+            this.gridviewVehicle.DataBind();
+            this.divNodata.Visible = true;
         }
     }
 
