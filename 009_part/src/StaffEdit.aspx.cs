@@ -310,6 +310,12 @@ public partial class HR_StaffEdit : System.Web.UI.Page
 
     protected void btnSave_Click(object sender, EventArgs e)
     {
+        if (Session["HRRight"] == null || (int.Parse(Session["HRRight"].ToString())
+                & System.Convert.ToInt32(string.IsNullOrEmpty(hidStaffID.Value) ? "100000000000000000000000000000" : "010000000000000000000000000000", 2)) == 0)
+        {
+            //不能修改
+            return;
+        }
         if (IsValid)
         {
             Staff staff = new Staff();

@@ -270,6 +270,10 @@ public partial class Administrative_OfficeSuppliesRegistrationEdit : System.Web.
             }
             else
             {
+                if (Session["AVRight"] == null || (Int32.Parse(Session["AVRight"].ToString()) & Convert.ToInt32("000000000100000000000000000000", 2)) == 0)
+                {
+                    return;
+                }
                 officeSuppliesRegistration.OfficeSuppliesRegistrationID = hidOfficeSuppliesRegistrationID.Value;
             }
             officeSuppliesRegistration.OfficeSuppliesID = dropOfficeSupplies.SelectedValue;

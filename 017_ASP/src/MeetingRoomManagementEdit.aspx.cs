@@ -157,6 +157,10 @@ public partial class Administrative_MeetingRoomEdit : System.Web.UI.Page
             }
             else
             {
+                if (Session["AVRight2"] == null || (int.Parse(Session["AVRight2"].ToString()) & Convert.ToInt32("100000000000000000000000000000", 2)) == 0)
+                {
+                    return;
+                }
                 aMeetingRoom.MeetingRoomID = hidMeetingRoomID.Value;
             }
 

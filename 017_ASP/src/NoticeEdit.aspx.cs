@@ -182,6 +182,10 @@ public partial class Administrative_NoticeEdit : System.Web.UI.Page
             }
             else
             {
+                if (Session["AVRight2"] == null || (Int32.Parse(Session["AVRight2"].ToString()) & Convert.ToInt32("000000000000001000000000000000", 2)) == 0)
+                {
+                    return;
+                }
                 postNotice.NoticeID = hidNoticeID.Value;
                 if (string.IsNullOrEmpty(hidAuditStatus.Value))
                 {

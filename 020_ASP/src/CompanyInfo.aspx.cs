@@ -177,6 +177,7 @@ public partial class Administration_CompanyInfo : System.Web.UI.Page
     }
     protected void btnSave_Click(object sender, EventArgs e)
     {
+        if (Session["ADRight"] == null || (int.Parse(Session["ADRight"].ToString()) & Convert.ToInt32("100000000000000000000000000000", 2)) == 0) return;
         if (IsValid)
         {
             Company com = new Company();

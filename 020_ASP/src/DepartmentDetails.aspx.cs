@@ -119,6 +119,7 @@ public partial class Administration_DepartmentDetails : System.Web.UI.Page
 
     protected void btnSaveModify_Click(object sender, EventArgs e)
     {
+        if (Session["ADRight"] == null || (int.Parse(Session["ADRight"].ToString()) & Convert.ToInt32("001000000000000000000000000000", 2)) == 0) return;
         valxChildDepartment.Enabled = false;
 
         if (IsValid)
@@ -246,6 +247,7 @@ public partial class Administration_DepartmentDetails : System.Web.UI.Page
 
     protected void btnDeleteDepartment_Click(object sender, EventArgs e)
     {
+        if (Session["ADRight"] == null || (int.Parse(Session["ADRight"].ToString()) & Convert.ToInt32("001000000000000000000000000000", 2)) == 0) return;
         if (IsValid)
         {
             //更新数据库中信息
