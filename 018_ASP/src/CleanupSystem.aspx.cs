@@ -129,6 +129,7 @@ public partial class Administration_CleanupSystem: System.Web.UI.Page
                 tag1.Visible = false;
                 tag2.Visible = false;
                 tag3.Visible = false;
+                tag6.Visible = false;
                 //功能
                 btnBeginCleanup1.Visible = false;
                 btnBeginCleanup2.Visible = false;

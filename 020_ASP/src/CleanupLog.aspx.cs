@@ -104,6 +104,7 @@ public partial class Administration_CleanupLog : System.Web.UI.Page
                 tag1.Visible = false;
                 tag2.Visible = false;
                 tag4.Visible = false;
+                tag6.Visible = false;
                 btnDelete1.Disabled = true;
                 btnDelete2.Disabled = true;
                 btnDelete3.Disabled = true;
