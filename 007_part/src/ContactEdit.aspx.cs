@@ -119,7 +119,7 @@ public partial class CRM_ContactEdit : System.Web.UI.Page
                 pofind.Invoke();
                 if (pofind.IsCustomerFound)
                 {
-                    lblBelongsToValue.Text = pofind.Customer.CustomerName;
+                    lblBelongsToValue.Text = HttpUtility.HtmlEncode(pofind.Customer.CustomerName);
                     hidCustomerID.Value = pofind.Customer.CustomerID;
                     strCreator = pofind.ResultSet.Tables[0].Rows[0]["Creator"].ToString();
                 }
@@ -204,7 +204,7 @@ public partial class CRM_ContactEdit : System.Web.UI.Page
                     hidContactInfoID.Value = obProcessContactFind.Contact.ContactInformation.ContactInformationID;
                     txtContactName.Text = obProcessContactFind.Contact.ContactName;
                     txtContactForeignName.Text = obProcessContactFind.Contact.ContactForeignName;
-                    lblBelongsToValue.Text = obProcessContactFind.CustomerName;
+                    lblBelongsToValue.Text = HttpUtility.HtmlEncode(obProcessContactFind.CustomerName);
                     hidCustomerID.Value = obProcessContactFind.Contact.CustomerID;
                     dropGender.ClearSelection();
 
