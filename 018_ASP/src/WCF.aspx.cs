@@ -51,7 +51,7 @@ public partial class Administration_WCF : System.Web.UI.Page
             int idtChr2 = read_contents.IndexOf("\"", idtChr + 1);
             int length = (idtChr2 - 1) - (idtChr + 1);
             string matching = read_contents.Substring(idtChr + 1, length + 1);
-            read_contents = read_contents.Replace(matching, System.Security.SecurityElement.Escape(txtRevisedTo.Text));
+            read_contents = read_contents.Remove(idtChr + 1, matching.Length).Insert(idtChr + 1, System.Security.SecurityElement.Escape(txtRevisedTo.Text));
             System.IO.StreamWriter sw = new System.IO.StreamWriter(MapPath("/app.config"));
             sw.Write(read_contents);
             sw.Close();
