@@ -733,7 +733,7 @@ public class Functions
                 {
                     if (druser["EndUserStatus"].ToString() == ((int)EndUser.ChangeType.Leave).ToString())
                     {
-                        TreeNode temp = new TreeNode(Functions.GetComplexName(druser["EndUserName"].ToString(), druser["ForeignName"].ToString(), iNameMode), druser["EndUserID"].ToString());
+                        TreeNode temp = new TreeNode(HttpUtility.HtmlEncode(Functions.GetComplexName(druser["EndUserName"].ToString(), druser["ForeignName"].ToString(), iNameMode)), druser["EndUserID"].ToString());
                         // These targets store the bare user ID in NavigateUrl and turn off
                         // selection. The page seems to read the ID from the node, not follow it as
                         // a link. The same convention is used in UserTreeInit.
@@ -810,7 +810,7 @@ public class Functions
             {
                 if (dr["ParentID"].ToString() == "00000000-0000-0000-0000-000000000000")
                 {
-                    TreeNode temp = new TreeNode("[" + dr["DepartmentName"].ToString() + "]", dr["DepartmentID"].ToString());
+                    TreeNode temp = new TreeNode("[" + HttpUtility.HtmlEncode(dr["DepartmentName"].ToString()) + "]", dr["DepartmentID"].ToString());
                     temp.ImageUrl = "..\\Images\\Main\\home.png";
                     if (strTarget == "SendMessage" || strTarget == "Role" || strTarget == "Mail" || strTarget == "Meeting" || strTarget == "Workgroup")
                     {
@@ -843,7 +843,7 @@ public class Functions
                             // bShowLeave is set.
                             if (druser["EndUserStatus"].ToString() != ((int)EndUser.ChangeType.Leave).ToString())
                             {
-                                TreeNode tempuser = new TreeNode(GetComplexName(druser["EndUserName"].ToString(), druser["ForeignName"].ToString(), iNameMode), druser["EndUserID"].ToString());
+                                TreeNode tempuser = new TreeNode(HttpUtility.HtmlEncode(GetComplexName(druser["EndUserName"].ToString(), druser["ForeignName"].ToString(), iNameMode)), druser["EndUserID"].ToString());
                                 if (strTarget == "SendMessage" || strTarget == "Role" || strTarget == "Mail" || strTarget == "Meeting" || strTarget == "Workgroup")
                                 {
                                     tempuser.NavigateUrl = druser["EndUserID"].ToString();
@@ -997,7 +997,7 @@ public class Functions
             {
                 if (dr["ParentID"].ToString() == node.Value)
                 {
-                    TreeNode temp = new TreeNode("[" + dr["DepartmentName"].ToString() + "]", dr["DepartmentID"].ToString());
+                    TreeNode temp = new TreeNode("[" + HttpUtility.HtmlEncode(dr["DepartmentName"].ToString()) + "]", dr["DepartmentID"].ToString());
                     temp.ImageUrl = "..\\Images\\Main\\group.png";
                     if (strTarget == "SendMessage" || strTarget == "Role" || strTarget == "Mail" || strTarget == "Meeting" || strTarget == "Workgroup")
                     {
@@ -1027,7 +1027,7 @@ public class Functions
                         {
                             if (druser["EndUserStatus"].ToString() != ((int)EndUser.ChangeType.Leave).ToString())
                             {
-                                TreeNode tempuser = new TreeNode(GetComplexName(druser["EndUserName"].ToString(), druser["ForeignName"].ToString(), iNameMode), druser["EndUserID"].ToString());
+                                TreeNode tempuser = new TreeNode(HttpUtility.HtmlEncode(GetComplexName(druser["EndUserName"].ToString(), druser["ForeignName"].ToString(), iNameMode)), druser["EndUserID"].ToString());
                                 if (strTarget == "SendMessage" || strTarget == "Role" || strTarget == "Mail" || strTarget == "Meeting" || strTarget == "Workgroup")
                                 {
                                     tempuser.NavigateUrl = druser["EndUserID"].ToString();

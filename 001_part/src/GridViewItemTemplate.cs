@@ -1200,42 +1200,42 @@ public class GridViewItemTemplate : ITemplate
         else if (MessageType == 2)  // 021030 新邮件到达提醒
         {
             string MessageContent = DataBinder.Eval(row.DataItem, "MessageContent").ToString();
-            lblMessageContent.Text = oUIMsg.get(language, "common.message.NewEMailAlert") + Functions.ReplaceKeywords(MessageContent, language);
+            lblMessageContent.Text = oUIMsg.get(language, "common.message.NewEMailAlert") + Functions.ReplaceKeywords(HttpUtility.HtmlEncode(MessageContent), language);
         }
         else if (MessageType == 3)  // 021031 新待办事项提醒
         {
             string MessageContent = DataBinder.Eval(row.DataItem, "MessageContent").ToString();
-            lblMessageContent.Text = oUIMsg.get(language, "common.message.NewAffairAlert") + Functions.ReplaceKeywords(MessageContent, language);
+            lblMessageContent.Text = oUIMsg.get(language, "common.message.NewAffairAlert") + Functions.ReplaceKeywords(HttpUtility.HtmlEncode(MessageContent), language);
         }
         else if (MessageType == 4)  // 021090 今日日志行程提醒
         {
             string MessageContent = DataBinder.Eval(row.DataItem, "MessageContent").ToString();
-            lblMessageContent.Text = oUIMsg.get(language, "common.message.NewLogAlert") + Functions.ReplaceKeywords(MessageContent, language);
+            lblMessageContent.Text = oUIMsg.get(language, "common.message.NewLogAlert") + Functions.ReplaceKeywords(HttpUtility.HtmlEncode(MessageContent), language);
         }
         else if (MessageType == 5)  // 130020 项目分配通知/确认
         {
             string MessageContent = DataBinder.Eval(row.DataItem, "MessageContent").ToString();
-            lblMessageContent.Text = oUIMsg.get(language, "common.message.NewProjectAlert1") + Functions.ReplaceKeywords(MessageContent, language);
+            lblMessageContent.Text = oUIMsg.get(language, "common.message.NewProjectAlert1") + Functions.ReplaceKeywords(HttpUtility.HtmlEncode(MessageContent), language);
         }
         else if (MessageType == 6)  // 130021 项目型号到期提醒
         {
             string MessageContent = DataBinder.Eval(row.DataItem, "MessageContent").ToString();
-            lblMessageContent.Text = oUIMsg.get(language, "common.message.NewProjectAlert2") + Functions.ReplaceKeywords(MessageContent, language);
+            lblMessageContent.Text = oUIMsg.get(language, "common.message.NewProjectAlert2") + Functions.ReplaceKeywords(HttpUtility.HtmlEncode(MessageContent), language);
         }
         else if (MessageType == 7)  // 130030 业务分配通知/生成/取消生成/确认
         {
             string MessageContent = DataBinder.Eval(row.DataItem, "MessageContent").ToString();
-            lblMessageContent.Text = oUIMsg.get(language, "common.message.NewWorkAlert1") + Functions.ReplaceKeywords(MessageContent, language);
+            lblMessageContent.Text = oUIMsg.get(language, "common.message.NewWorkAlert1") + Functions.ReplaceKeywords(HttpUtility.HtmlEncode(MessageContent), language);
         }
         else if (MessageType == 8)  // 130031 业务开始期限到期提醒
         {
             string MessageContent = DataBinder.Eval(row.DataItem, "MessageContent").ToString();
-            lblMessageContent.Text = oUIMsg.get(language, "common.message.NewWorkAlert2") + Functions.ReplaceKeywords(MessageContent, language);
+            lblMessageContent.Text = oUIMsg.get(language, "common.message.NewWorkAlert2") + Functions.ReplaceKeywords(HttpUtility.HtmlEncode(MessageContent), language);
         }
         else if (MessageType == 9)  // 130032 业务截至期限到期提醒
         {
             string MessageContent = DataBinder.Eval(row.DataItem, "MessageContent").ToString();
-            lblMessageContent.Text = oUIMsg.get(language, "common.message.NewWorkAlert3") + Functions.ReplaceKeywords(MessageContent, language);
+            lblMessageContent.Text = oUIMsg.get(language, "common.message.NewWorkAlert3") + Functions.ReplaceKeywords(HttpUtility.HtmlEncode(MessageContent), language);
         }
     }
 

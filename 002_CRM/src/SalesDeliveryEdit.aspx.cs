@@ -73,7 +73,7 @@ public partial class CRM_SalesDeliveryEdit : System.Web.UI.Page, IPostBackEventH
                 if (processGet.IsFound)
                 {
                     lblSalesOrderNoValue.Text = processGet.SalesOrder.SalesOrderNo;
-                    lblClientCompanyValue.Text = processGet.Customer.CustomerName;
+                    lblClientCompanyValue.Text = HttpUtility.HtmlEncode(processGet.Customer.CustomerName);
                     lblSalesCompanyValue.Text = processGet.Company.CompanyName;
                     lblSalesmanValue.Text = processGet.SalesOrderSalesman.EndUserName;
                     lblSaleDateValue.Text = processGet.SalesOrder.SaleDate.ToString();

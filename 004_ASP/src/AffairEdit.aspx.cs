@@ -425,7 +425,7 @@ public partial class PersonalOffice_AffairEdit : System.Web.UI.Page
 
             if (isNew)
             {
-                lstUser.Items.Add(new ListItem(node.Text, id));
+                lstUser.Items.Add(new ListItem(HttpUtility.HtmlDecode(node.Text), id));
             }
         }
     }

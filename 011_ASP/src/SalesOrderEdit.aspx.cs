@@ -310,7 +310,7 @@ public partial class CRM_SalesOrderEdit : System.Web.UI.Page, IPostBackEventHand
                     hidOrderStatus.Value = processSalesOrderFind.SalesOrder.OrderStatus.ToString();
 
                     lblPreparedBy.Text = uiMsg.get(lang, "common.CRM.PreparedBy") + uiMsg.get(lang, "common.label.Colon");
-                    lblPreparedByValue.Text = processSalesOrderFind.SalesOrder.Creator + "&nbsp;" + processSalesOrderFind.SalesOrder.CreateTime;
+                    lblPreparedByValue.Text = HttpUtility.HtmlEncode(processSalesOrderFind.SalesOrder.Creator) + "&nbsp;" + processSalesOrderFind.SalesOrder.CreateTime;
                     lblAudit.Text = uiMsg.get(lang, "common.CRM.Audit") + uiMsg.get(lang, "common.label.Colon");
                     lblAuditValue.Text = processSalesOrderFind.SalesOrder.Audit + "&nbsp;" + processSalesOrderFind.SalesOrder.AuditTime;
                     lblShipper.Text = uiMsg.get(lang, "common.CRM.Shipper");
