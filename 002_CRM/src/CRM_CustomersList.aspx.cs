@@ -132,13 +132,13 @@ public partial class CRM_CustomersList : System.Web.UI.Page
     }
     protected void gridviewCustomer_RowDataBound(object sender, GridViewRowEventArgs e)
     {
-        // This walks every row bound so far, not only the row in e.
-        for (int i = 0; i < gridviewCustomer.Rows.Count; i++)
+        // Each data row gets its own attributes as it is bound.
+        if (e.Row.RowType == DataControlRowType.DataRow)
         {
             // The mouseover script saves the current colour in the page-global c so that mouseout
             // can restore it.
-            gridviewCustomer.Rows[i].Attributes.Add("onmouseover", "c=this.style.backgroundColor;this.style.backgroundColor='#F2F2F2'");
-            gridviewCustomer.Rows[i].Attributes.Add("onmouseout", "this.style.backgroundColor=c");
+            e.Row.Attributes.Add("onmouseover", "c=this.style.backgroundColor;this.style.backgroundColor='#F2F2F2'");
+            e.Row.Attributes.Add("onmouseout", "this.style.backgroundColor=c");
         }
     }
     private void GridViewInit(UIMessageManager uiMsg, int lang)

@@ -686,13 +686,10 @@ public partial class CRM_CustomerSupplierEdit : System.Web.UI.Page, System.Web.S
     protected void gridviewCustomer_RowDataBound(object sender, GridViewRowEventArgs e)
     {
         //row turn orange if then mouse hover
-        for (int i = 0; i < this.gridviewCustomer.Rows.Count; i++)
+        if (e.Row.RowType == DataControlRowType.DataRow)
         {
-            if (gridviewCustomer.Rows[i].RowType == DataControlRowType.DataRow)
-            {
-                gridviewCustomer.Rows[i].Attributes.Add("onmouseover", "c=this.style.backgroundColor;this.style.backgroundColor='#EED8AE'");
-                gridviewCustomer.Rows[i].Attributes.Add("onmouseout", "this.style.backgroundColor=c");
-            }
+            e.Row.Attributes.Add("onmouseover", "c=this.style.backgroundColor;this.style.backgroundColor='#EED8AE'");
+            e.Row.Attributes.Add("onmouseout", "this.style.backgroundColor=c");
         }
     }
     

@@ -187,8 +187,8 @@ public partial class HR_StaffList : System.Web.UI.Page
             // education and affiliation fields for intLang.
             GridViewInit(oUIMsg, intLang);//绑定到GridView控件
             this.gridviewStaff.DataSource = pstStaffsFind.ResultSet;
-            // StaffID must be a data key because the RowDataBound handler reads DataKeys to build
-            // each row's click action.
+            // StaffID is the data key; the RowDataBound handler reads it from each row's data item to
+            // build the row's click action.
             this.gridviewStaff.DataKeyNames = new string[] { "StaffID" };
             this.gridviewStaff.DataBind();
             // The pager controls exist only after DataBind creates the bottom pager row. The total
@@ -300,18 +300,17 @@ public partial class HR_StaffList : System.Web.UI.Page
 
     protected void gridviewStaff_RowDataBound(object sender, GridViewRowEventArgs e)
     {        
-        // The handler walks every row created so far, so earlier rows get their attributes again.
-        // Attributes.Add replaces the earlier value for the same key. Row i takes its StaffID from
-        // DataKeys[i].
-        for (int i = 0; i < gridviewStaff.Rows.Count; i++)
+        // Each data row gets its attributes as it is bound, taking its StaffID from its own data
+        // item.
+        if (e.Row.RowType == DataControlRowType.DataRow)
         {
             //鼠标滚轮效果
-            gridviewStaff.Rows[i].Attributes.Add("onmouseover",
+            e.Row.Attributes.Add("onmouseover",
                 "c=this.style.backgroundColor;this.style.backgroundColor='#F2F2F2'");
-            gridviewStaff.Rows[i].Attributes.Add("onmouseout",
+            e.Row.Attributes.Add("onmouseout",
                          "this.style.backgroundColor=c");
             //添加点击事件
-            gridviewStaff.Rows[i].Attributes.Add("onclick", "javascript:StaffEdit('" + gridviewStaff.DataKeys[i].Value + "')");           
+            e.Row.Attributes.Add("onclick", "javascript:StaffEdit('" + DataBinder.Eval(e.Row.DataItem, "StaffID") + "')");           
         }          
     }
 

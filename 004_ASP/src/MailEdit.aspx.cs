@@ -383,18 +383,15 @@ public partial class PersonalOffice_MailEdit : System.Web.UI.Page
         gridviewWorkgroup.Columns[2].HeaderStyle.CssClass = "hidden";
         gridviewWorkgroup.Columns[2].ItemStyle.CssClass = "hidden";
         gridviewWorkgroup.Columns[2].FooterStyle.CssClass = "hidden";
-        for (int i = 0; i < gridviewWorkgroup.Rows.Count; i++)
+        if (e.Row.RowType == DataControlRowType.DataRow)
         {
-            if (gridviewWorkgroup.Rows[i].RowType == DataControlRowType.DataRow)
-            {
-                gridviewWorkgroup.Rows[i].Attributes.Add(
-                   "onmouseover", "d=this.style.backgroundColor;this.style.backgroundColor='#EED8AE'");
-                gridviewWorkgroup.Rows[i].Attributes.Add(
-                    "onmouseout", "this.style.backgroundColor=d");
-                gridviewWorkgroup.Rows[i].Attributes.Add(
-                    "onclick", "javascript:workgroupselect('1','" + gridviewWorkgroup.Rows[i].Cells[0].Text + "','" + gridviewWorkgroup.Rows[i].Cells[2].Text
-                    + "')");
-            }
+            e.Row.Attributes.Add(
+               "onmouseover", "d=this.style.backgroundColor;this.style.backgroundColor='#EED8AE'");
+            e.Row.Attributes.Add(
+                "onmouseout", "this.style.backgroundColor=d");
+            e.Row.Attributes.Add(
+                "onclick", "javascript:workgroupselect('1','" + e.Row.Cells[0].Text + "','" + e.Row.Cells[2].Text
+                + "')");
         }
     }
     protected void gridviewWorkgroup2_RowDataBound(object sender, GridViewRowEventArgs e)
@@ -402,18 +399,15 @@ public partial class PersonalOffice_MailEdit : System.Web.UI.Page
         gridviewWorkgroup2.Columns[2].HeaderStyle.CssClass = "hidden";
         gridviewWorkgroup2.Columns[2].ItemStyle.CssClass = "hidden";
         gridviewWorkgroup2.Columns[2].FooterStyle.CssClass = "hidden";
-        for (int i = 0; i < gridviewWorkgroup2.Rows.Count; i++)
+        if (e.Row.RowType == DataControlRowType.DataRow)
         {
-            if (gridviewWorkgroup2.Rows[i].RowType == DataControlRowType.DataRow)
-            {
-                gridviewWorkgroup2.Rows[i].Attributes.Add(
-                   "onmouseover", "e=this.style.backgroundColor;this.style.backgroundColor='#EED8AE'");
-                gridviewWorkgroup2.Rows[i].Attributes.Add(
-                    "onmouseout", "this.style.backgroundColor=e");
-                gridviewWorkgroup2.Rows[i].Attributes.Add(
-                    "onclick", "javascript:workgroupselect('2','" + gridviewWorkgroup2.Rows[i].Cells[0].Text + "','" + gridviewWorkgroup2.Rows[i].Cells[2].Text
-                    + "')");
-            }
+            e.Row.Attributes.Add(
+               "onmouseover", "e=this.style.backgroundColor;this.style.backgroundColor='#EED8AE'");
+            e.Row.Attributes.Add(
+                "onmouseout", "this.style.backgroundColor=e");
+            e.Row.Attributes.Add(
+                "onclick", "javascript:workgroupselect('2','" + e.Row.Cells[0].Text + "','" + e.Row.Cells[2].Text
+                + "')");
         }
 
     }
@@ -422,18 +416,15 @@ public partial class PersonalOffice_MailEdit : System.Web.UI.Page
         gridviewWorkgroup3.Columns[2].HeaderStyle.CssClass = "hidden";
         gridviewWorkgroup3.Columns[2].ItemStyle.CssClass = "hidden";
         gridviewWorkgroup3.Columns[2].FooterStyle.CssClass = "hidden";
-        for (int i = 0; i < gridviewWorkgroup3.Rows.Count; i++)
+        if (e.Row.RowType == DataControlRowType.DataRow)
         {
-            if (gridviewWorkgroup3.Rows[i].RowType == DataControlRowType.DataRow)
-            {
-                gridviewWorkgroup3.Rows[i].Attributes.Add(
-                   "onmouseover", "f=this.style.backgroundColor;this.style.backgroundColor='#EED8AE'");
-                gridviewWorkgroup3.Rows[i].Attributes.Add(
-                    "onmouseout", "this.style.backgroundColor=f");
-                gridviewWorkgroup3.Rows[i].Attributes.Add(
-                    "onclick", "javascript:workgroupselect('3','" + gridviewWorkgroup3.Rows[i].Cells[0].Text + "','" + gridviewWorkgroup3.Rows[i].Cells[2].Text
-                    + "')");
-            }
+            e.Row.Attributes.Add(
+               "onmouseover", "f=this.style.backgroundColor;this.style.backgroundColor='#EED8AE'");
+            e.Row.Attributes.Add(
+                "onmouseout", "this.style.backgroundColor=f");
+            e.Row.Attributes.Add(
+                "onclick", "javascript:workgroupselect('3','" + e.Row.Cells[0].Text + "','" + e.Row.Cells[2].Text
+                + "')");
         }
 
     }

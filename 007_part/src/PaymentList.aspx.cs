@@ -329,15 +329,14 @@ public partial class CRM_PaymentList : System.Web.UI.Page
     /// <param name="e"></param>
     protected void gridviewCommon_RowDataBound(Object sender, GridViewRowEventArgs e)
     {
-        // Handlers are added to every row already present each time a row is bound, so earlier
-        // rows get the same attributes more than once; the onclick passes the row's PaymentID key.
-        for (int i = 0; i < gridviewCommon.Rows.Count; i++)
+        // Each data row gets its handlers as it is bound; the onclick passes the row's PaymentID.
+        if (e.Row.RowType == DataControlRowType.DataRow)
         {
             // The colour before the hover is kept in the page-global script variable c so that
             // onmouseout can restore it.
-            gridviewCommon.Rows[i].Attributes.Add("onmouseover", "c=this.style.backgroundColor;this.style.backgroundColor='#F2F2F2'");
-            gridviewCommon.Rows[i].Attributes.Add("onmouseout", "this.style.backgroundColor=c");
-            gridviewCommon.Rows[i].Attributes.Add("onclick", "javascript:PaymentEdit('" + gridviewCommon.DataKeys[i].Value + "')");
+            e.Row.Attributes.Add("onmouseover", "c=this.style.backgroundColor;this.style.backgroundColor='#F2F2F2'");
+            e.Row.Attributes.Add("onmouseout", "this.style.backgroundColor=c");
+            e.Row.Attributes.Add("onclick", "javascript:PaymentEdit('" + DataBinder.Eval(e.Row.DataItem, "PaymentID") + "')");
         }
     }
     /// <summary>

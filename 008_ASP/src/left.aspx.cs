@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Web;
+using System.Web.UI;
 using System.Web.UI.WebControls;
 using System.Data;
 using FenlaNor.BusinessLogic;
@@ -634,8 +635,8 @@ public partial class Left : System.Web.UI.Page
         gridviewCommon.Columns.Clear();
 
         TemplateField tf = new TemplateField();
-        // The grid shows a single template column bound to GName. ID and GType are carried only as
-        // data keys, for the row click.
+        // The grid shows a single template column bound to GName. ID and GType are not shown; the
+        // row click reads them from each row's data item.
         tf.ItemTemplate = new GridViewItemTemplate("GName", lang);
         gridviewCommon.Columns.Add(tf);
     }
@@ -644,18 +645,17 @@ public partial class Left : System.Web.UI.Page
     #region 绑定数据事件
 
     /// <summary>
-    /// On each call this loop sets the handlers on every row already created so far. DataKeys[i]
-    /// matches Rows[i] by index.
+    /// Each data row gets its handlers as it is bound, reading ID and GType from its own data item.
     /// </summary>
     protected void gridviewCommon_RowDataBound(object sender, GridViewRowEventArgs e)
     {
-        for (int i = 0; i < gridviewCommon.Rows.Count; i++)
+        if (e.Row.RowType == DataControlRowType.DataRow)
         {
-            gridviewCommon.Rows[i].Attributes.Add("onmouseover", "c=this.style.backgroundColor;this.style.backgroundColor='#F2F2F2'");
-            gridviewCommon.Rows[i].Attributes.Add("onmouseout", "this.style.backgroundColor=c");
+            e.Row.Attributes.Add("onmouseover", "c=this.style.backgroundColor;this.style.backgroundColor='#F2F2F2'");
+            e.Row.Attributes.Add("onmouseout", "this.style.backgroundColor=c");
             // Clicking a row passes its ID, the first data key, and its GType to the client-side
             // GQuery function.
-            gridviewCommon.Rows[i].Attributes.Add("onclick", "javascript:GQuery('" + gridviewCommon.DataKeys[i].Value + "','" + gridviewCommon.DataKeys[i].Values["GType"] + "')");
+            e.Row.Attributes.Add("onclick", "javascript:GQuery('" + DataBinder.Eval(e.Row.DataItem, "ID") + "','" + DataBinder.Eval(e.Row.DataItem, "GType") + "')");
         }
     }
 

@@ -128,14 +128,14 @@ public partial class CRM_MonthlySettlementList : System.Web.UI.Page
     protected void sgvMonthlySettlementList_RowDataBound(object sender, GridViewRowEventArgs e)
     {
         //OnMouseOver Backgroudn color
-        for (int iCountGridRow = 0; iCountGridRow < sgvMonthlySettlementList.Rows.Count; iCountGridRow++)
+        if (e.Row.RowType == DataControlRowType.DataRow)
         {
-            sgvMonthlySettlementList.Rows[iCountGridRow].Attributes.Add("onmouseover", "c=this.style.backgroundColor;this.style.backgroundColor='#F2F2F2'");
-            sgvMonthlySettlementList.Rows[iCountGridRow].Attributes.Add("onmouseout", "this.style.backgroundColor=c");
+            e.Row.Attributes.Add("onmouseover", "c=this.style.backgroundColor;this.style.backgroundColor='#F2F2F2'");
+            e.Row.Attributes.Add("onmouseout", "this.style.backgroundColor=c");
 
             String joTest = "";
-            joTest = ("javascript:ShowDetail('" + sgvMonthlySettlementList.DataKeys[iCountGridRow]["MonthlySettlementID"].ToString() + "');");
-            sgvMonthlySettlementList.Rows[iCountGridRow].Attributes.Add("onclick", joTest);
+            joTest = ("javascript:ShowDetail('" + DataBinder.Eval(e.Row.DataItem, "MonthlySettlementID").ToString() + "');");
+            e.Row.Attributes.Add("onclick", joTest);
         }
     }
 

@@ -130,12 +130,6 @@ public partial class CRM_ProductsList : System.Web.UI.Page
     protected void gridviewCommon_RowDataBound(object sender, GridViewRowEventArgs e)
     {
         //OnMouseOver Backgroudn color
-        for (int i = 0; i < gridviewCommon.Rows.Count; i++)
-        {
-            gridviewCommon.Rows[i].Attributes.Add("onmouseover", "c=this.style.backgroundColor;this.style.backgroundColor='#F2F2F2'");
-            gridviewCommon.Rows[i].Attributes.Add("onmouseout", "this.style.backgroundColor=c");
-            gridviewCommon.Rows[i].Attributes.Add("onclick", ("javascript:ProductEdit('" + gridviewCommon.DataKeys[i].Value + "')"));
-        }
         if (e.Row.RowType == DataControlRowType.DataRow)
         {
             e.Row.Attributes.Add("onmouseover", "c=this.style.backgroundColor;this.style.backgroundColor='#F2F2F2'");

@@ -215,11 +215,11 @@ public partial class CRM_SalesOrderList :System.Web.UI.Page
     /// <param name="e">事件参数</param>
     protected void gridviewCommon_RowDataBound(object sender, GridViewRowEventArgs e)
     {
-        for (int i = 0; i < gridviewCommon.Rows.Count; i++)
+        if (e.Row.RowType == DataControlRowType.DataRow)
         {
-            gridviewCommon.Rows[i].Attributes.Add("onmouseover", "c=this.style.backgroundColor;this.style.backgroundColor='#F2F2F2'");
-            gridviewCommon.Rows[i].Attributes.Add("onmouseout", "this.style.backgroundColor=c");
-            gridviewCommon.Rows[i].Attributes.Add("onclick", "javascript:OrderEdit('" + gridviewCommon.DataKeys[i].Value + "')");
+            e.Row.Attributes.Add("onmouseover", "c=this.style.backgroundColor;this.style.backgroundColor='#F2F2F2'");
+            e.Row.Attributes.Add("onmouseout", "this.style.backgroundColor=c");
+            e.Row.Attributes.Add("onclick", "javascript:OrderEdit('" + DataBinder.Eval(e.Row.DataItem, "SalesOrderID") + "')");
         }
     }
     /// <summary>

@@ -469,11 +469,11 @@ public partial class Administrative_MeetingApplicationFormEdit : System.Web.UI.P
 
     protected void gridviewWorkgroup_RowDataBound(object sender, GridViewRowEventArgs e)
     {
-        for (int i = 0; i < gridviewWorkgroup.Rows.Count; i++)
+        if (e.Row.RowType == DataControlRowType.DataRow)
         {
-            gridviewWorkgroup.Rows[i].Attributes.Add("onmouseover", "c=this.style.backgroundColor;this.style.backgroundColor='#F2F2F2'");
-            gridviewWorkgroup.Rows[i].Attributes.Add("onmouseout", "this.style.backgroundColor='#FFFFFF'");
-            gridviewWorkgroup.Rows[i].Attributes.Add("onclick", "javascript:workgroupselect('" + gridviewWorkgroup.Rows[i].Cells[0].Text + "','" + gridviewWorkgroup.DataKeys[i].Value + "')");
+            e.Row.Attributes.Add("onmouseover", "c=this.style.backgroundColor;this.style.backgroundColor='#F2F2F2'");
+            e.Row.Attributes.Add("onmouseout", "this.style.backgroundColor='#FFFFFF'");
+            e.Row.Attributes.Add("onclick", "javascript:workgroupselect('" + e.Row.Cells[0].Text + "','" + DataBinder.Eval(e.Row.DataItem, "WorkgroupID") + "')");
         }
     }
 
