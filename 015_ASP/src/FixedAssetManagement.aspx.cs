@@ -369,9 +369,10 @@ public partial class Administrative_FixedAssetManagement : System.Web.UI.Page
         }
         else
         {
-            // When nothing is found during paging, divNodata is not made visible and the grid
-            // keeps its earlier rows.
+            // When nothing is found during paging, the grid is emptied and divNodata is shown.
             lblDataNotFound.Text = _uiMsg.get(lang, "common.message.NoDataFound");
+            gridviewFixedAsset.DataBind();
+            divNodata.Visible = true;
         }
     }
 

@@ -248,9 +248,10 @@ public partial class Administrative_MeetingRoomManagement : System.Web.UI.Page
         }
         else
         {
-            // Only the message text is set here; divNodata visibility is left as it was, and the
-            // old rows stay bound.
+            // The old rows are cleared and divNodata is shown with the message.
             lblDataNotFound.Text = uiMsg.get(Language, "common.message.NoDataFound");
+            gridviewMeetingRoom.DataBind();
+            divNodata.Visible = true;
         }
     }
     protected void GridViewMeetingRoom_RowCommand(object sender, GridViewCommandEventArgs e)

@@ -308,8 +308,10 @@ public partial class Administrative_VehicleMaintenance : System.Web.UI.Page
         }
         else
         {
-            // On an empty result only the label text is reset, and the grid keeps its last bind.
+            // On an empty result the grid is emptied and the no-data panel is shown.
             this.lblDataNotFound.Text = uiMsg.get(lang, "common.message.NoDataFound");
+            this.gridviewVehicleMaintenance.DataBind();
+            this.divNodata.Visible = true;
             return;
         }
     }
