@@ -449,6 +449,10 @@ public partial class Administrative_FixedAssetEdit : System.Web.UI.Page
             }
             else
             {
+                if (Session["AVRight"] == null || (int.Parse(Session["AVRight"].ToString()) & Convert.ToInt32("000000000000100000000000000000", 2)) == 0)
+                {
+                    return;
+                }
                 fixedAsset.FixedAssetID = hidFixedAssetID.Value;
             }
 
@@ -604,36 +608,36 @@ public partial class Administrative_FixedAssetEdit : System.Web.UI.Page
 
     protected void gridviewAncillaryEquipment_RowDataBound(object sender, GridViewRowEventArgs e)
     {
-        for (int i = 0; i < gridviewAncillaryEquipment.Rows.Count; i++)
+        if (e.Row.RowType == DataControlRowType.DataRow)
         {
-            gridviewAncillaryEquipment.Rows[i].Attributes.Add("onmouseover", "c=this.style.backgroundColor;this.style.backgroundColor='#F2F2F2'");
-            gridviewAncillaryEquipment.Rows[i].Attributes.Add("onmouseout", "this.style.backgroundColor=c");
-            gridviewAncillaryEquipment.Rows[i].Attributes.Add("onclick", "javascript:AncillaryEquipmentEdit('" +
-            gridviewAncillaryEquipment.DataKeys[i].Value + "','" +
+            e.Row.Attributes.Add("onmouseover", "c=this.style.backgroundColor;this.style.backgroundColor='#F2F2F2'");
+            e.Row.Attributes.Add("onmouseout", "this.style.backgroundColor=c");
+            e.Row.Attributes.Add("onclick", "javascript:AncillaryEquipmentEdit('" +
+            DataBinder.Eval(e.Row.DataItem, "AncillaryEquipmentID") + "','" +
             hidFixedAssetID.Value + "')");
         }
     }
 
     protected void gridviewOverhaul_RowDataBound(object sender, GridViewRowEventArgs e)
     {
-        for (int i = 0; i < gridviewOverhaul.Rows.Count; i++)
+        if (e.Row.RowType == DataControlRowType.DataRow)
         {
-            gridviewOverhaul.Rows[i].Attributes.Add("onmouseover", "c=this.style.backgroundColor;this.style.backgroundColor='#F2F2F2'");
-            gridviewOverhaul.Rows[i].Attributes.Add("onmouseout", "this.style.backgroundColor=c");
-            gridviewOverhaul.Rows[i].Attributes.Add("onclick", "javascript:OverhaulEdit('" +
-            gridviewOverhaul.DataKeys[i].Value + "','" +
+            e.Row.Attributes.Add("onmouseover", "c=this.style.backgroundColor;this.style.backgroundColor='#F2F2F2'");
+            e.Row.Attributes.Add("onmouseout", "this.style.backgroundColor=c");
+            e.Row.Attributes.Add("onclick", "javascript:OverhaulEdit('" +
+            DataBinder.Eval(e.Row.DataItem, "OverhaulID") + "','" +
             hidFixedAssetID.Value + "')");
         }
     }
 
     protected void gridviewAssetTransfer_RowDataBound(object sender, GridViewRowEventArgs e)
     {
-        for (int i = 0; i < gridviewAssetTransfer.Rows.Count; i++)
+        if (e.Row.RowType == DataControlRowType.DataRow)
         {
-            gridviewAssetTransfer.Rows[i].Attributes.Add("onmouseover", "c=this.style.backgroundColor;this.style.backgroundColor='#F2F2F2'");
-            gridviewAssetTransfer.Rows[i].Attributes.Add("onmouseout", "this.style.backgroundColor=c");
-            gridviewAssetTransfer.Rows[i].Attributes.Add("onclick", "javascript:AssetTransferEdit('" +
-            gridviewAssetTransfer.DataKeys[i].Value + "','" +
+            e.Row.Attributes.Add("onmouseover", "c=this.style.backgroundColor;this.style.backgroundColor='#F2F2F2'");
+            e.Row.Attributes.Add("onmouseout", "this.style.backgroundColor=c");
+            e.Row.Attributes.Add("onclick", "javascript:AssetTransferEdit('" +
+            DataBinder.Eval(e.Row.DataItem, "AssetTransferID") + "','" +
             hidFixedAssetID.Value + "')");
         }
     }

@@ -208,6 +208,10 @@ protected void btnSave_Click(object sender, EventArgs e)
         }
         else
         {
+            if (Session["AVRight"] == null || (System.Int32.Parse(Session["AVRight"].ToString()) & System.Convert.ToInt32("000000000000000000001000000000", 2)) == 0)
+            {
+                return;
+            }
             overhaul.OverhaulID = hidOverhaulID.Value;
         }
         if (String.IsNullOrEmpty(hidFixedAssetID.Value))

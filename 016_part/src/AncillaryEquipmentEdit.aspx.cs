@@ -193,6 +193,10 @@ public partial class Administrative_AncillaryEquipmentEdit : System.Web.UI.Page
             }
             else
             {
+                if (Session["AVRight"] == null || (Int32.Parse(Session["AVRight"].ToString()) & Convert.ToInt32("000000000000000001000000000000", 2)) == 0)
+                {
+                    return;
+                }
                 ancillaryEquipment.AncillaryEquipmentID = hidAncillaryEquipmentID.Value;
             }
 

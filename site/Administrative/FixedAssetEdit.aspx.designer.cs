@@ -72,17 +72,6 @@ public partial class Administrative_FixedAssetEdit : System.Web.SessionState.IRe
     protected global::System.Web.UI.ScriptManager ScriptManager1;
     protected global::System.Web.UI.HtmlControls.HtmlForm form1;
 
-    protected override void OnInit(System.EventArgs e)
-    {
-        base.OnInit(e);
-        // Mono's GridView fills Rows only after the rows' RowDataBound events, so the page's row
-        // handlers (which walk Rows to give each row its click action) run once more when the
-        // whole grid is bound.
-        gridviewAncillaryEquipment.DataBound += delegate { gridviewAncillaryEquipment_RowDataBound(gridviewAncillaryEquipment, null); };
-        gridviewOverhaul.DataBound += delegate { gridviewOverhaul_RowDataBound(gridviewOverhaul, null); };
-        gridviewAssetTransfer.DataBound += delegate { gridviewAssetTransfer_RowDataBound(gridviewAssetTransfer, null); };
-    }
-
     protected override void OnPreRender(System.EventArgs e)
     {
         base.OnPreRender(e);
