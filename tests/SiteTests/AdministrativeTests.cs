@@ -273,6 +273,8 @@ namespace SiteTests
             // The room calendar shows approved meetings.
             web.Get("Administrative/ApplicationMeeting.aspx");
             Assert.Contains("MeetingAppEdit2(\"" + id + "\")", Page(web));
+            web.PostBack("Calendar1", (DateTime.Today - new DateTime(2000, 1, 1)).Days.ToString());
+            Assert.Contains("MeetingAppEdit2(\"" + id + "\")", Page(web));
             web.Get("Administrative/CommonDelete.aspx?type=meetingroom&id=" + room);
         }
 
@@ -482,10 +484,12 @@ namespace SiteTests
 
                 string department = (string)WebSession.Scalar("SELECT \"DepartmentID\" FROM \"Department\" WHERE \"DepartmentName\" = 'Head Office'");
                 web.Get("Administrative/AssetTransferEdit.aspx?pid=" + id);
-                web.Post(new Dictionary<string, string> { { "dropDepartment2", department }, { "txtStorageLocation2", "Room 9" }, { "txtTransferDate", "2026/03/01" } }, "btnSave");
+                web.Post(new Dictionary<string, string> { { "dropDepartment2", department }, { "txtStorageLocation2", "Room 9" }, { "txtTransferDate", "2026/03/01" }, { "txtRemark", "By lift" } }, "btnSave");
                 string transfer = (string)WebSession.Scalar("SELECT \"AssetTransferID\" FROM \"AssetTransfer\" WHERE \"FixedAssetID\" = $1", id);
                 Assert.Contains("AssetTransferEdit('" + transfer + "','" + id + "')", Page(web));
                 Assert.Contains("Room 1 --> Room 9", Page(web));
+                web.Get("Administrative/AssetTransferEdit.aspx?pid=" + id + "&id=" + transfer);
+                Assert.Contains("By lift", web.Text("txtRemark"));
 
                 // Audit, then undo it.
                 web.Get("Administrative/FixedAssetEdit.aspx?id=" + id);
@@ -823,6 +827,10 @@ namespace SiteTests
                     { "txtResponsiblePerson", "Dan" }, { "txtDestination", "Airport" }, { "txtMileage", "40" } }, "btnSave");
                 Assert.Contains("parent.location.href='VehicleApplication.aspx'", web.Html);
                 string usage = (string)WebSession.Scalar("SELECT \"VehicleUsageID\" FROM \"VehicleUsage\" WHERE \"VehicleID\" = $1", vehicle);
+                Assert.Equal(2, VehicleStatusOf(vehicle));
+                // Saving the vehicle while it is out keeps it out.
+                web.Get("Administrative/VehicleEdit.aspx?id=" + vehicle);
+                web.Post(new Dictionary<string, string> { { "txtVehicleCode", code }, { "txtPlateNumber", code }, { "g1", "rdoNo" } }, "btnSave");
                 Assert.Equal(2, VehicleStatusOf(vehicle));
                 Assert.Equal(new DateTime(2026, 4, 1, 9, 0, 0), WebSession.Scalar("SELECT \"StartTime\" FROM \"VehicleUsage\" WHERE \"VehicleUsageID\" = $1", usage));
 

@@ -94,6 +94,8 @@ namespace SiteTests
             Assert.Contains(supplier, web.Html);
             Assert.DoesNotContain(customer, web.Html);
             Assert.Contains("Supplier list", web.Text("lblTitle"));
+            web.Post(new Dictionary<string, string> { { "txtKeywords", "no such supplier " + tag } }, "btnOK");
+            Assert.DoesNotContain(supplier, web.Html);
 
             web.Get("CRM/CustomersList.aspx?id=0&type=1");
             web.Post(new Dictionary<string, string> { { "txtKeywords", "no such customer " + tag } }, "btnOK");
@@ -720,6 +722,7 @@ namespace SiteTests
                 web.Post(new Dictionary<string, string> { { "txtDeliveryQuantity", "2" }, { "txtRemark", "First box" } }, "btnSave");
                 string first = (string)WebSession.Scalar("SELECT \"SalesDeliveryID\" FROM \"SalesDelivery\" WHERE \"SalesOrderContentID\" = $1", line);
                 Assert.NotNull(first);
+                Assert.Contains("SalesDeliveryEdit.aspx?soid=" + order + "&id=" + first, web.Location.ToString());
                 Assert.Equal(0m, WebSession.Scalar("SELECT \"QuantityDelivered\" FROM \"SalesOrderContent\" WHERE \"SalesOrderContentID\" = $1", line));
 
                 web.Get("CRM/SalesDeliveryEdit.aspx?soid=" + order + "&id=" + first);
