@@ -21,7 +21,7 @@ public partial class Administration_BasicInfoList : System.Web.UI.Page
             }
             catch
             {
-                languageID = 3;
+                languageID = FenlaNor.Common.Constants.LANGUAGE_ENGLISH;
             }
 
             int dataType;

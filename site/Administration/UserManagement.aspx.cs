@@ -20,7 +20,7 @@ public partial class Administration_UserManagement : System.Web.UI.Page
             }
             catch
             {
-                languageID = 3;
+                languageID = FenlaNor.Common.Constants.LANGUAGE_ENGLISH;
             }
 
             UIMessageManager uiManager = UIMessageManager.getInstance();

@@ -22,7 +22,7 @@ public partial class PersonalOffice_MailList : System.Web.UI.Page
             }
             catch
             {
-                lang = 3;
+                lang = Constants.LANGUAGE_ENGLISH;
             }
             UIMessageManager uiMsg = UIMessageManager.getInstance();
 

@@ -24,7 +24,7 @@ public class PersonalOffice_MessageDelete : IHttpHandler, IRequiresSessionState
             {
                 ProcessMessageBatchDelete batchDelete = new ProcessMessageBatchDelete();
                 batchDelete.MessageIDs = messageID;
-                batchDelete.DeleteObject = 2;
+                batchDelete.DeleteObject = Constants.MESSAGEDELETE_RECEIVER;
                 batchDelete.Invoke();
             }
         }

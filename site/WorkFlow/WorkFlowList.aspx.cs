@@ -21,7 +21,7 @@ public partial class WorkFlow_WorkFlowList : System.Web.UI.Page
             }
             catch
             {
-                iLanguage = 3;
+                iLanguage = Constants.LANGUAGE_ENGLISH;
             }
             UIMessageManager uiMsg = UIMessageManager.getInstance();
             lblWorkFlowList.Text = uiMsg.get(iLanguage, "common.workflow.WorkFlowList");

@@ -29,7 +29,7 @@ namespace Microsoft.ApplicationBlocks.Data
         /// </summary>
         public static int ExecuteNonQuery(string connectionString, CommandType commandType, string commandText)
         {
-            return ExecuteNonQuery(connectionString, commandType, commandText, (SqlParameter[])null);
+            return ExecuteNonQuery(connectionString, commandType, commandText, null);
         }
 
         /// <summary>

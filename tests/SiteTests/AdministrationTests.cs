@@ -11,7 +11,6 @@ namespace SiteTests
     {
         private const string EmptyGuid = "00000000-0000-0000-0000-000000000000";
 
-        /// <summary>The posted name of the control whose id is (or ends with) this id on the last page.</summary>
         private static string Unique(string prefix)
         {
             return prefix + Guid.NewGuid().ToString("N").Substring(0, 10);
@@ -819,7 +818,7 @@ namespace SiteTests
             var web = Admin();
             web.Get("Administration/Upgrade.aspx");
             web.Post(new Dictionary<string, string>(), "btnUpgrade");
-            string report = WebUtility(web.Html);
+            string report = HtmlDecode(web.Html);
             Assert.Contains("Check FenlaNor 2.0 KB019 Patch", report);
             bool salaries = (long)WebSession.Scalar("SELECT count(*) FROM sysobjects WHERE name = 'Salarys_Select2'") > 0;
             bool customer = (long)WebSession.Scalar("SELECT count(*) FROM sysobjects WHERE name = 'Customer_Select_byID'") > 0;
@@ -849,7 +848,7 @@ namespace SiteTests
             }
         }
 
-        private static string WebUtility(string html)
+        private static string HtmlDecode(string html)
         {
             return System.Net.WebUtility.HtmlDecode(html);
         }

@@ -9,7 +9,6 @@ namespace SiteTests
     /// <summary>The administrative pages: notices, meeting rooms and meetings, and the delete dispatcher.</summary>
     public class AdministrativeTests
     {
-        /// <summary>The posted name of the control whose id is (or ends with) this id on the last page.</summary>
         /// <summary>The last page's text with its HTML entities decoded (row scripts come encoded).</summary>
         private static string Page(WebSession web)
         {

@@ -10,7 +10,6 @@ namespace SiteTests
     /// <summary>The HR pages: staff, résumés, salary items, schemes, standards, payroll and the delete dispatcher.</summary>
     public class HRTests
     {
-        /// <summary>The posted name of the control whose id is (or ends with) this id on the last page.</summary>
         private static string RootDepartment()
         {
             return (string)WebSession.Scalar("SELECT \"DepartmentID\" FROM \"Department\" WHERE \"ParentID\" = '00000000-0000-0000-0000-000000000000' LIMIT 1");
