@@ -1218,7 +1218,7 @@ public class Functions
         return true;
     }
 
-    // ---- Added (not in the first commit): the members CRM/MonthlySettlementList.aspx.cs calls. ----
+    // ---- The members CRM/MonthlySettlementList.aspx.cs calls. ----
 
     /// <summary>
     /// Starts the current request's progress bar at step 0.

@@ -1011,8 +1011,8 @@ public class GridViewItemTemplate : ITemplate
         UIMessageManager oUIMsg = UIMessageManager.getInstance();
         Label lblAccountStatus = (Label)sender;
         GridViewRow row = (GridViewRow)lblAccountStatus.NamingContainer;
-        int strAccountStatus = int.Parse(DataBinder.Eval(row.DataItem, "AccountStatus").ToString());
-        switch (strAccountStatus)
+        int iAccountStatus = int.Parse(DataBinder.Eval(row.DataItem, "AccountStatus").ToString());
+        switch (iAccountStatus)
         {
             case 1:
                 lblAccountStatus.Text = oUIMsg.get(language, "common.label.Normal");

@@ -46,26 +46,26 @@ public partial class CRM_CustomersList : System.Web.UI.Page
                 + "/" + uiMsg.get(lang, "common.administration.States") + "/" + uiMsg.get(lang, "common.administration.Citys");
 
             // Load Data
-            FenlaNor.BusinessLogic.ProcessCustomerFind ihu = new FenlaNor.BusinessLogic.ProcessCustomerFind();
-            FenlaNor.Common.Customer ihd = new FenlaNor.Common.Customer();
+            FenlaNor.BusinessLogic.ProcessCustomerFind customerFind = new FenlaNor.BusinessLogic.ProcessCustomerFind();
+            FenlaNor.Common.Customer customer = new FenlaNor.Common.Customer();
             // An id of "0" means no category filter. Any other id is used as the category for the
             // chosen type.
             if (Request.QueryString["id"] == "0")
             {
-                ihd.CustomerTypeID = "";
-                ihd.SupplierTypeID = "";
+                customer.CustomerTypeID = "";
+                customer.SupplierTypeID = "";
                 // A type other than 1 or 2 leaves the client and supplier flags at their defaults
                 // and the title empty. A missing type makes int.Parse throw.
                 if (int.Parse(Request.QueryString["type"]) == 1)
                 {
-                    ihd.IsClient = true;
-                    ihd.IsSupplier = false;
+                    customer.IsClient = true;
+                    customer.IsSupplier = false;
                     lblTitle.Text = uiMsg.get(lang, "common.CRM.CustomerList");
                 }
                 else if (int.Parse(Request.QueryString["type"]) == 2)
                 {
-                    ihd.IsClient = false;
-                    ihd.IsSupplier = true;
+                    customer.IsClient = false;
+                    customer.IsSupplier = true;
                     lblTitle.Text = uiMsg.get(lang, "common.CRM.SupplierList");
                 }
             }
@@ -76,18 +76,18 @@ public partial class CRM_CustomersList : System.Web.UI.Page
                     lblTitle.Text = uiMsg.get(lang, "common.CRM.CustomerList");
                     // The category id is applied only to the side that matches the type, and the
                     // other side is cleared to an empty string.
-                    ihd.CustomerTypeID = Request.QueryString["id"];
-                    ihd.SupplierTypeID = "";
-                    ihd.IsClient = true;
-                    ihd.IsSupplier = false;
+                    customer.CustomerTypeID = Request.QueryString["id"];
+                    customer.SupplierTypeID = "";
+                    customer.IsClient = true;
+                    customer.IsSupplier = false;
                 }
                 else if (int.Parse(Request.QueryString["type"]) == 2)
                 {
                     lblTitle.Text = uiMsg.get(lang, "common.CRM.SupplierList");
-                    ihd.CustomerTypeID = "";
-                    ihd.SupplierTypeID = Request.QueryString["id"];
-                    ihd.IsClient = false;
-                    ihd.IsSupplier = true;
+                    customer.CustomerTypeID = "";
+                    customer.SupplierTypeID = Request.QueryString["id"];
+                    customer.IsClient = false;
+                    customer.IsSupplier = true;
                 }
             }
 
@@ -260,22 +260,22 @@ public partial class CRM_CustomersList : System.Web.UI.Page
             }
             UIMessageManager uiMsg = UIMessageManager.getInstance();
 
-            FenlaNor.BusinessLogic.ProcessCustomerFind ihu = new FenlaNor.BusinessLogic.ProcessCustomerFind();
-            FenlaNor.Common.Customer ihd = new FenlaNor.Common.Customer();
+            FenlaNor.BusinessLogic.ProcessCustomerFind customerFind = new FenlaNor.BusinessLogic.ProcessCustomerFind();
+            FenlaNor.Common.Customer customer = new FenlaNor.Common.Customer();
             if (Request.QueryString["id"] == "0")
             {
-                ihd.CustomerTypeID = "";
-                ihd.SupplierTypeID = "";
+                customer.CustomerTypeID = "";
+                customer.SupplierTypeID = "";
                 if (int.Parse(Request.QueryString["type"]) == 1)
                 {
-                    ihd.IsClient = true;
-                    ihd.IsSupplier = false;
+                    customer.IsClient = true;
+                    customer.IsSupplier = false;
                     lblTitle.Text = uiMsg.get(lang, "common.CRM.CustomerList");
                 }
                 else if (int.Parse(Request.QueryString["type"]) == 2)
                 {
-                    ihd.IsClient = false;
-                    ihd.IsSupplier = true;
+                    customer.IsClient = false;
+                    customer.IsSupplier = true;
                     lblTitle.Text = uiMsg.get(lang, "common.CRM.SupplierList");
                 }
             }
@@ -284,32 +284,32 @@ public partial class CRM_CustomersList : System.Web.UI.Page
                 if (int.Parse(Request.QueryString["type"]) == 1)
                 {
                     lblTitle.Text = uiMsg.get(lang, "common.CRM.CustomerList");
-                    ihd.CustomerTypeID = Request.QueryString["id"];
-                    ihd.SupplierTypeID = "";
-                    ihd.IsClient = true;
-                    ihd.IsSupplier = false;
+                    customer.CustomerTypeID = Request.QueryString["id"];
+                    customer.SupplierTypeID = "";
+                    customer.IsClient = true;
+                    customer.IsSupplier = false;
                 }
                 else if (int.Parse(Request.QueryString["type"]) == 2)
                 {
                     lblTitle.Text = uiMsg.get(lang, "common.CRM.SupplierList");
-                    ihd.CustomerTypeID = "";
-                    ihd.SupplierTypeID = Request.QueryString["id"];
-                    ihd.IsClient = false;
-                    ihd.IsSupplier = true;
+                    customer.CustomerTypeID = "";
+                    customer.SupplierTypeID = Request.QueryString["id"];
+                    customer.IsClient = false;
+                    customer.IsSupplier = true;
                 }
             }
-            ihu.Customer = ihd;
+            customerFind.Customer = customer;
             // The keyword is trimmed, so input made only of spaces searches with an empty keyword.
-            ihu.Keyword = txtKeywords.Text.Trim();
-            ihu.Invoke();
+            customerFind.Keyword = txtKeywords.Text.Trim();
+            customerFind.Invoke();
 
-            if (ihu.IsCustomerFound)
+            if (customerFind.IsCustomerFound)
             {
                 divNodata.Visible = false;
                 // GridViewInit clears the columns before adding them, so rebinding on every search
                 // or page change never duplicates them.
                 GridViewInit(uiMsg, lang);
-                gridviewCustomer.DataSource = ihu.ResultSet;
+                gridviewCustomer.DataSource = customerFind.ResultSet;
                 // CustomerID is kept as the data key for each row. The result set must contain
                 // that column.
                 gridviewCustomer.DataKeyNames = new string[] { "CustomerID" };
@@ -317,7 +317,7 @@ public partial class CRM_CustomersList : System.Web.UI.Page
          
                 // The total row count of the full result set feeds the pager text, not the row
                 // count of the current page.
-                SetPager(lang, gridviewCustomer, ihu.ResultSet.Tables[0].Rows.Count);
+                SetPager(lang, gridviewCustomer, customerFind.ResultSet.Tables[0].Rows.Count);
 
             }
             else
@@ -374,23 +374,23 @@ public partial class CRM_CustomersList : System.Web.UI.Page
             lang = 3;
         }
         UIMessageManager uiMsg = UIMessageManager.getInstance();
-        FenlaNor.BusinessLogic.ProcessCustomerFind ihu = new FenlaNor.BusinessLogic.ProcessCustomerFind();
-        FenlaNor.Common.Customer ihd = new FenlaNor.Common.Customer();
+        FenlaNor.BusinessLogic.ProcessCustomerFind customerFind = new FenlaNor.BusinessLogic.ProcessCustomerFind();
+        FenlaNor.Common.Customer customer = new FenlaNor.Common.Customer();
         if (Request.QueryString["id"] == "0")
         {
 
-            ihd.CustomerTypeID = "";
-            ihd.SupplierTypeID = "";
+            customer.CustomerTypeID = "";
+            customer.SupplierTypeID = "";
             if (int.Parse(Request.QueryString["type"]) == 1)
             {
-                ihd.IsClient = true;
-                ihd.IsSupplier = false;
+                customer.IsClient = true;
+                customer.IsSupplier = false;
                 lblTitle.Text = uiMsg.get(lang, "common.CRM.CustomerList");
             }
             else if (int.Parse(Request.QueryString["type"]) == 2)
             {
-                ihd.IsClient = false;
-                ihd.IsSupplier = true;
+                customer.IsClient = false;
+                customer.IsSupplier = true;
                 lblTitle.Text = uiMsg.get(lang, "common.CRM.SupplierList");
             }
         }
@@ -400,33 +400,33 @@ public partial class CRM_CustomersList : System.Web.UI.Page
             {
                 lblTitle.Text = uiMsg.get(lang, "common.CRM.CustomerList");
 
-                ihd.CustomerTypeID = Request.QueryString["id"];
-                ihd.SupplierTypeID = "";
-                ihd.IsClient = true;
-                ihd.IsSupplier = false;
+                customer.CustomerTypeID = Request.QueryString["id"];
+                customer.SupplierTypeID = "";
+                customer.IsClient = true;
+                customer.IsSupplier = false;
             }
             else if (int.Parse(Request.QueryString["type"]) == 2)
             {
                 lblTitle.Text = uiMsg.get(lang, "common.CRM.SupplierList");
 
-                ihd.CustomerTypeID = "";
-                ihd.SupplierTypeID = Request.QueryString["id"];
-                ihd.IsClient = false;
-                ihd.IsSupplier = true;
+                customer.CustomerTypeID = "";
+                customer.SupplierTypeID = Request.QueryString["id"];
+                customer.IsClient = false;
+                customer.IsSupplier = true;
             }
         }
 
 
 
-        ihu.Customer = ihd;
+        customerFind.Customer = customer;
 
-        ihu.Keyword = txtKeywords.Text.Trim();
-        ihu.Invoke();
+        customerFind.Keyword = txtKeywords.Text.Trim();
+        customerFind.Invoke();
 
-        if (ihu.IsCustomerFound)
+        if (customerFind.IsCustomerFound)
         {
             GridViewInit(uiMsg, lang);
-            gridviewCustomer.DataSource = ihu.ResultSet;
+            gridviewCustomer.DataSource = customerFind.ResultSet;
             gridviewCustomer.DataKeyNames = new string[] { "CustomerID" };
             gridviewCustomer.DataBind();
 
@@ -434,9 +434,9 @@ public partial class CRM_CustomersList : System.Web.UI.Page
             TextBox tb;
             tb = (TextBox)gridviewCustomer.BottomPagerRow.FindControl("inPageNum");
             // PageIndex is zero-based and the jump box shows it one-based, so index 2 shows as 3.
-            tb.Text = ((int)(gridviewCustomer.PageIndex + 1)).ToString();
+            tb.Text = (gridviewCustomer.PageIndex + 1).ToString();
             
-            SetPager(lang, gridviewCustomer, ihu.ResultSet.Tables[0].Rows.Count);
+            SetPager(lang, gridviewCustomer, customerFind.ResultSet.Tables[0].Rows.Count);
 
             divNodata.Visible = false;
 

@@ -192,9 +192,9 @@ public partial class HR_Payroll : System.Web.UI.Page
         objProcessSalarysFind2.Invoke();
         if (objProcessSalarysFind2.IsFound)
         {
-            DropDownList ddlDepartmentTest = new DropDownList();
-            Functions.DropDepartmentInit(ddlDepartmentTest);
-            foreach (ListItem item in ddlDepartmentTest.Items)
+            DropDownList ddlDepartment = new DropDownList();
+            Functions.DropDepartmentInit(ddlDepartment);
+            foreach (ListItem item in ddlDepartment.Items)
             {
                 foreach (DataRow dr in objProcessSalarysFind2.ResultSet.Tables[0].Rows)
                 {

@@ -423,12 +423,12 @@ public partial class CRM_BusinessEventEdit : System.Web.UI.Page, System.Web.UI.I
                 lblContact.Text = HttpUtility.HtmlEncode(dr["ContactName"].ToString());
                 if (!string.IsNullOrEmpty(dr["ContactForeignName"].ToString()))
                     lblContact.Text += " (" + HttpUtility.HtmlEncode(dr["ContactForeignName"].ToString()) + ")";
-                Image Posart = new Image();
-                Posart.Width = Unit.Pixel(64);
+                Image image = new Image();
+                image.Width = Unit.Pixel(64);
                 if (int.Parse(dr["Gender"].ToString()) == 0)
-                    Posart.ImageUrl = "../Images/Mail/woman.png";
+                    image.ImageUrl = "../Images/Mail/woman.png";
                 else
-                    Posart.ImageUrl = "../Images/Mail/man.png";
+                    image.ImageUrl = "../Images/Mail/man.png";
                 HyperLink hLink = new HyperLink();
                 hLink.NavigateUrl = "ContactEdit.aspx?id=" + dr["ContactID"].ToString() + "&tg=bl";
                 hLink.Target = "_blank";
@@ -447,7 +447,7 @@ public partial class CRM_BusinessEventEdit : System.Web.UI.Page, System.Web.UI.I
 
                 hLink.Attributes.Add("title", HttpUtility.HtmlDecode(lblContact.Text));
                 hLink.Attributes.Add("content", Dispmsg);
-                hLink.Controls.Add(Posart);
+                hLink.Controls.Add(image);
                 hc.Controls.Add(hLink);
                 hc.Controls.Add(lblContact);
                 divContact.Controls.Add(hc);

@@ -56,8 +56,7 @@ public partial class CRM_ReceiptEdit : System.Web.UI.Page
         bankStatementBL.ModifyBankStatementState(Session["UserCode"].ToString(), (string)Session["UserID"], Session["DepartCode"].ToString());
         if (hidReceiptID.Value != "")
         {
-            string temp = hidReceiptID.Value;
-            AssignCurAllBankStatementToHistory(receiptID, temp);
+            AssignCurAllBankStatementToHistory(receiptID, hidReceiptID.Value);
             InitializeControl(hidReceiptID.Value);
         }
         else if (hidBankStatementID.Value != "")
@@ -763,7 +762,7 @@ public partial class CRM_ReceiptEdit : System.Web.UI.Page
 
     #region button operate
 
-    void asTransferredthefailures(int lansalin)
+    void CheckIncomeSubcategory(int operation)
     {
         //收款类型必须非空。收支属性必填。2017-02-13钉钉。若非空.证券类型下收支属性默认为分红-27。其他类型默认为donothing即和收支属性相同。
         if (dropIncomeSubcategory.Items.Count == 0)
@@ -778,11 +777,11 @@ public partial class CRM_ReceiptEdit : System.Web.UI.Page
         }
     }
 
-    void taskoperate(int lansalin)
+    void taskoperate(int operation)
     {
         if (btnAntiaudit.Visible!=true)
         {
-            asTransferredthefailures(lansalin);
+            CheckIncomeSubcategory(operation);
             //判断对方账号是否存在
             if (receiptBL.valrOtherBankAccountExists((string)Session["UserID"], dropOtherBankAccount.SelectedValue) <= 0)
 
@@ -802,9 +801,8 @@ public partial class CRM_ReceiptEdit : System.Web.UI.Page
     {
         if (Page.IsValid)
         {
-            int temp = 1;
             //运行程序
-            taskoperate(temp);
+            taskoperate(1);
             #region state - draft 保存逻辑
             SaveReceipt(EnumBankStatementState.Draft);
             #endregion
@@ -816,9 +814,8 @@ public partial class CRM_ReceiptEdit : System.Web.UI.Page
     {
         if (Page.IsValid)
         {
-            int temp = 0;
             //运行程序
-            taskoperate(temp);
+            taskoperate(0);
             #region state - audit   SAVE AS Final sure
             SaveReceipt(EnumBankStatementState.Audit);
             #endregion
@@ -834,9 +831,8 @@ public partial class CRM_ReceiptEdit : System.Web.UI.Page
     {
         if (Page.IsValid)
         {
-            int temp = 0;
             //运行程序
-            taskoperate(temp);
+            taskoperate(0);
             #region state - audit   SAVE AS Final sure
             SaveReceipt(EnumBankStatementState.Audit);
             #endregion
@@ -852,8 +848,7 @@ public partial class CRM_ReceiptEdit : System.Web.UI.Page
     {
         if (Page.IsValid)
         {
-            int temp = 5;
-            taskoperate(temp);
+            taskoperate(5);
             SaveReceipt(EnumBankStatementState.Receiving);
         }
     }

@@ -54,7 +54,7 @@ public partial class CRM_PaymentList : System.Web.UI.Page
             txtStartTime.Attributes.Add("readonly", "true");
             // The default start date is today minus DefaultSearchDateRange days; with a range of
             // 30 on 2024/05/31 it shows 2024/05/01.
-            txtStartTime.Text = DateTime.Now.Date.AddDays((double)(-1 * PSFind.Setting.DefaultSearchDateRange)).ToString("yyyy/MM/dd");
+            txtStartTime.Text = DateTime.Now.Date.AddDays(-1 * PSFind.Setting.DefaultSearchDateRange).ToString("yyyy/MM/dd");
             CalendarExtenderStartTime.Format = "yyyy/MM/dd";
 
             txtEndTime.Attributes.Add("readonly", "true");

@@ -372,24 +372,24 @@ public partial class CRM_SalesOrderContentEdit : System.Web.UI.Page, System.Web.
         Names.HeaderText = uiMsg.get(lang, "common.CRM.ProductName");
         Names.DataField = "ProductName";
 
-        BoundField Categoryss = new BoundField();
-        Categoryss.HeaderText = uiMsg.get(lang, "common.CRM.ProductCategorys");
+        BoundField Categories = new BoundField();
+        Categories.HeaderText = uiMsg.get(lang, "common.CRM.ProductCategorys");
         switch (lang)
         {
             case 1:
-                Categoryss.DataField = "pcDataValue1";
+                Categories.DataField = "pcDataValue1";
                 break;
             case 2:
-                Categoryss.DataField = "pcDataValue2";
+                Categories.DataField = "pcDataValue2";
                 break;
             case 3:
-                Categoryss.DataField = "pcDataValue3";
+                Categories.DataField = "pcDataValue3";
                 break;
             case 4:
-                Categoryss.DataField = "pcDataValue4";
+                Categories.DataField = "pcDataValue4";
                 break;
             case 5:
-                Categoryss.DataField = "pcDataValue5";
+                Categories.DataField = "pcDataValue5";
                 break;
         }
 
@@ -399,7 +399,7 @@ public partial class CRM_SalesOrderContentEdit : System.Web.UI.Page, System.Web.
 
         gridviewProduct.Columns.Add(Codes);
         gridviewProduct.Columns.Add(Names);
-        gridviewProduct.Columns.Add(Categoryss);
+        gridviewProduct.Columns.Add(Categories);
         gridviewProduct.Columns.Add(Prices);
     }
 
@@ -501,9 +501,9 @@ public partial class CRM_SalesOrderContentEdit : System.Web.UI.Page, System.Web.
         Names.HeaderText = uiMsg.get(lang, "common.CRM.ProductName");
         Names.DataField = "ProductName";
 
-        BoundField chanpin = new BoundField();
-        chanpin.HeaderText = uiMsg.get(lang, "common.CRM.Unit");
-        chanpin.DataField = "Unit";
+        BoundField Units = new BoundField();
+        Units.HeaderText = uiMsg.get(lang, "common.CRM.Unit");
+        Units.DataField = "Unit";
 
         BoundField quantity = new BoundField();
         quantity.HeaderText = uiMsg.get(lang, "common.CRM.Quantity");
@@ -528,7 +528,7 @@ public partial class CRM_SalesOrderContentEdit : System.Web.UI.Page, System.Web.
         gridviewContent.Columns.Add(num);
         gridviewContent.Columns.Add(Codes);
         gridviewContent.Columns.Add(Names);
-        gridviewContent.Columns.Add(chanpin);
+        gridviewContent.Columns.Add(Units);
         gridviewContent.Columns.Add(quantity);
         gridviewContent.Columns.Add(SystemPricings);
         gridviewContent.Columns.Add(SalesPrices);

@@ -449,10 +449,10 @@ public class HR_InterviewAssessmentEdit : System.Web.UI.Page
                     {
                         hidResumeID.Value = proInterviewAssessmentFind.InterviewAssessment.ResumeID;
 
-                        Resume cirResume = new Resume();
-                        cirResume.ResumeID = hidResumeID.Value;
+                        Resume criResume = new Resume();
+                        criResume.ResumeID = hidResumeID.Value;
                         ProcessResumeFind proResumeFind = new ProcessResumeFind();
-                        proResumeFind.Resume = cirResume;
+                        proResumeFind.Resume = criResume;
                         proResumeFind.Invoke();
 
                         if (proResumeFind.IsFound)

@@ -149,17 +149,17 @@ public partial class HR_SalarySchemeEdit : System.Web.UI.Page
                             + processSalarySchemeFind.SalaryScheme.ModifyTime.ToString();
                     }
 
-                    Staff salaryitems = new Staff();
-                    salaryitems.EmployeeStatus = 0;
-                    salaryitems.EmployeeName = "";
-                    salaryitems.DepartmentID = "";
-                    salaryitems.Gender = 2;
-                    salaryitems.Education = "";
-                    salaryitems.PoliticalAffiliation = "";
-                    salaryitems.SalarySchemeID = hidSalarySchemeID.Value;
+                    Staff staff = new Staff();
+                    staff.EmployeeStatus = 0;
+                    staff.EmployeeName = "";
+                    staff.DepartmentID = "";
+                    staff.Gender = 2;
+                    staff.Education = "";
+                    staff.PoliticalAffiliation = "";
+                    staff.SalarySchemeID = hidSalarySchemeID.Value;
 
                     ProcessStaffsFind processStaffsFind = new ProcessStaffsFind();
-                    processStaffsFind.Staff = salaryitems;
+                    processStaffsFind.Staff = staff;
                     processStaffsFind.StartTime = (DateTime)SqlDateTime.Null;
                     processStaffsFind.EndTime = (DateTime)SqlDateTime.Null;
                     processStaffsFind.Timestamp = 3;

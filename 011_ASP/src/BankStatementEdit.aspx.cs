@@ -104,29 +104,29 @@ public partial class CRM_BankStatementEdit : System.Web.UI.Page
                     // 查询银行账户
                     FenlaNor.Common.BankAccount ba = new FenlaNor.Common.BankAccount();
                     ba.BankAccountID = findBankStatement.BankStatement.BankAccountID;
-                    ProcessBankAccountFind findBankAccover = new ProcessBankAccountFind();
-                    findBankAccover.BankAccount = ba;
-                    findBankAccover.Invoke();
-                    if (findBankAccover.IsFound)
+                    ProcessBankAccountFind findBankAccount = new ProcessBankAccountFind();
+                    findBankAccount.BankAccount = ba;
+                    findBankAccount.Invoke();
+                    if (findBankAccount.IsFound)
                     {
-                        lblBankAccountValue.Text = HttpUtility.HtmlEncode(findBankAccover.BankAccount.DepositBank + " " + findBankAccover.BankAccount.AccountNumber + " " + findBankAccover.BankAccount.CustomerName);
+                        lblBankAccountValue.Text = HttpUtility.HtmlEncode(findBankAccount.BankAccount.DepositBank + " " + findBankAccount.BankAccount.AccountNumber + " " + findBankAccount.BankAccount.CustomerName);
                         // 币种按当前语言显示
                         switch (intCurLang)
                         {
                             case 1:
-                                lblCurrencyValue.Text = findBankAccover.DataDictionary.DataValue1;
+                                lblCurrencyValue.Text = findBankAccount.DataDictionary.DataValue1;
                                 break;
                             case 2:
-                                lblCurrencyValue.Text = findBankAccover.DataDictionary.DataValue2;
+                                lblCurrencyValue.Text = findBankAccount.DataDictionary.DataValue2;
                                 break;
                             case 3:
-                                lblCurrencyValue.Text = findBankAccover.DataDictionary.DataValue3;
+                                lblCurrencyValue.Text = findBankAccount.DataDictionary.DataValue3;
                                 break;
                             case 4:
-                                lblCurrencyValue.Text = findBankAccover.DataDictionary.DataValue4;
+                                lblCurrencyValue.Text = findBankAccount.DataDictionary.DataValue4;
                                 break;
                             case 5:
-                                lblCurrencyValue.Text = findBankAccover.DataDictionary.DataValue5;
+                                lblCurrencyValue.Text = findBankAccount.DataDictionary.DataValue5;
                                 break;
                         }
                     }

@@ -193,37 +193,37 @@ public partial class CRM_MonthlySettlementEdit : System.Web.UI.Page
 
     private void PreSettlementCheck(DateTime dt, UIMessageManager uiMsg, int lang)
     {
-        ProcessMonthlySettlementCheck ph = new ProcessMonthlySettlementCheck();
-        ph.StartTime = new DateTime(dt.Year, dt.Month, 1, 0, 0, 0);
+        ProcessMonthlySettlementCheck PMSC = new ProcessMonthlySettlementCheck();
+        PMSC.StartTime = new DateTime(dt.Year, dt.Month, 1, 0, 0, 0);
         dt = dt.AddMonths(1);
-        ph.EndTime = new DateTime(dt.Year, dt.Month, 1, 0, 0, 0);
-        ph.Invoke();
-        if (ph.IsFound)
+        PMSC.EndTime = new DateTime(dt.Year, dt.Month, 1, 0, 0, 0);
+        PMSC.Invoke();
+        if (PMSC.IsFound)
         {
-            if (ph.Count_Payment != 0 || ph.Count_Receipt != 0 || ph.Count_SalesReceipt != 0 || ph.Count_Salary != 0)
+            if (PMSC.Count_Payment != 0 || PMSC.Count_Receipt != 0 || PMSC.Count_SalesReceipt != 0 || PMSC.Count_Salary != 0)
             {
                 lblCheckResult.Text = uiMsg.get(lang, "common.label.PleaseHandle") + uiMsg.get(lang, "common.label.Colon");
-                if (ph.Count_Payment != 0)
+                if (PMSC.Count_Payment != 0)
                 {
                     lblCheckResultValue.Text =
-                        uiMsg.get(lang, "common.CRM.NumberPaymentUnfinished") + uiMsg.get(lang, "common.label.Colon") + ph.Count_Payment.ToString() + "<br/>";
+                        uiMsg.get(lang, "common.CRM.NumberPaymentUnfinished") + uiMsg.get(lang, "common.label.Colon") + PMSC.Count_Payment.ToString() + "<br/>";
                 }
-                if (ph.Count_Receipt != 0)
+                if (PMSC.Count_Receipt != 0)
                 {
                     lblCheckResultValue.Text = lblCheckResultValue.Text
-                        + uiMsg.get(lang, "common.CRM.NumberReceiptUnfinished") + uiMsg.get(lang, "common.label.Colon") + ph.Count_Receipt.ToString()
+                        + uiMsg.get(lang, "common.CRM.NumberReceiptUnfinished") + uiMsg.get(lang, "common.label.Colon") + PMSC.Count_Receipt.ToString()
                         + "<br/>";
                 }
-                if (ph.Count_SalesReceipt != 0)
+                if (PMSC.Count_SalesReceipt != 0)
                 {
                     lblCheckResultValue.Text = lblCheckResultValue.Text
-                        + uiMsg.get(lang, "common.CRM.NumberSalesReceiptUnfinished") + uiMsg.get(lang, "common.label.Colon") + ph.Count_SalesReceipt.ToString()
+                        + uiMsg.get(lang, "common.CRM.NumberSalesReceiptUnfinished") + uiMsg.get(lang, "common.label.Colon") + PMSC.Count_SalesReceipt.ToString()
                         + "<br/>";
                 }
-                if (ph.Count_Salary != 0)
+                if (PMSC.Count_Salary != 0)
                 {
                     lblCheckResultValue.Text = lblCheckResultValue.Text
-                        + uiMsg.get(lang, "common.CRM.NubmerPayrollUnfinished") + uiMsg.get(lang, "common.label.Colon") + ph.Count_Salary.ToString()
+                        + uiMsg.get(lang, "common.CRM.NubmerPayrollUnfinished") + uiMsg.get(lang, "common.label.Colon") + PMSC.Count_Salary.ToString()
                         + "<br/>";
                 }
                 btnMonthlySettlement.Visible = false;
@@ -249,16 +249,16 @@ public partial class CRM_MonthlySettlementEdit : System.Web.UI.Page
     {
         string[] time = txtMonth.Text.Split('-');
         DateTime dt = new DateTime(int.Parse(time[0].ToString()), int.Parse(time[1].ToString()), 1, 0, 0, 0);
-        ProcessMonthlySettlementCheck ph = new ProcessMonthlySettlementCheck();
+        ProcessMonthlySettlementCheck PMSC = new ProcessMonthlySettlementCheck();
         DateTime dtStart = new DateTime(dt.Year, dt.Month, 1, 0, 0, 0);
-        ph.StartTime = dtStart;
+        PMSC.StartTime = dtStart;
         dt = dt.AddMonths(1);
         DateTime dtEnd = new DateTime(dt.Year, dt.Month, 1, 0, 0, 0);
-        ph.EndTime = dtEnd;
-        ph.Invoke();
-        if (ph.IsFound)
+        PMSC.EndTime = dtEnd;
+        PMSC.Invoke();
+        if (PMSC.IsFound)
         {
-            if (ph.Count_Payment != 0 || ph.Count_Receipt != 0 || ph.Count_SalesReceipt != 0 || ph.Count_Salary != 0)
+            if (PMSC.Count_Payment != 0 || PMSC.Count_Receipt != 0 || PMSC.Count_SalesReceipt != 0 || PMSC.Count_Salary != 0)
             {
                 Response.Redirect("MonthlySettlementEdit.aspx");
             }

@@ -133,9 +133,7 @@ public partial class CRM_MonthlySettlementList : System.Web.UI.Page
             e.Row.Attributes.Add("onmouseover", "c=this.style.backgroundColor;this.style.backgroundColor='#F2F2F2'");
             e.Row.Attributes.Add("onmouseout", "this.style.backgroundColor=c");
 
-            String joTest = "";
-            joTest = ("javascript:ShowDetail('" + DataBinder.Eval(e.Row.DataItem, "MonthlySettlementID").ToString() + "');");
-            e.Row.Attributes.Add("onclick", joTest);
+            e.Row.Attributes.Add("onclick", "javascript:ShowDetail('" + DataBinder.Eval(e.Row.DataItem, "MonthlySettlementID").ToString() + "');");
         }
     }
 
