@@ -47,7 +47,7 @@ public partial class DepartmentAffair_ProjectManagement : System.Web.UI.Page
             btnOK.Text = uiMessage.get(languageID, "common.button.OK");
 
             txtStartDate.Attributes.Add("readonly", "true");
-            txtStartDate.Text = DateTime.Now.Date.AddDays((double)-sFind.Setting.DefaultSearchDateRange).ToString("yyyy/MM/dd");
+            txtStartDate.Text = DateTime.Now.Date.AddDays(-sFind.Setting.DefaultSearchDateRange).ToString("yyyy/MM/dd");
             CalendarExtenderStartTime.Format = "yyyy/MM/dd";
 
             txtEndDate.Attributes.Add("readonly", "true");

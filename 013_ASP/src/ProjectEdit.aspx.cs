@@ -520,13 +520,13 @@ public partial class DepartmentAffair_ProjectEdit : System.Web.UI.Page, IPostBac
                     displayname = pef1.EndUser.EndUserName + "(" + pef1.EndUser.ForeignName + ")";
                 }
                 FenlaNor.Common.Message message = new FenlaNor.Common.Message();
-                message.SenderID = "00000000-0000-0000-0000-000000000000";
+                message.SenderID = Constants.EMPTYGUID;
                 message.ReceiverID = project2.ProjectLeader;
                 message.IsRead = false;
                 message.MessageContent = "{3}" + displayname + "{01}{6}" + FenlaNor.Operational.StringProcessor.getSubStr(project2.ProjectName, 50) + "{02}";
                 message.CreateTime = System.DateTime.Now;
                 message.ReadTime = message.CreateTime;
-                message.MessageType = 5;
+                message.MessageType = Constants.MESSAGETYPE_PROJECTALERT1;
                 message.ObjectID = project2.ProjectID;
                 FenlaNor.BusinessLogic.ProcessMessageModify pm1 = new FenlaNor.BusinessLogic.ProcessMessageModify();
                 pm1.Message = message;
@@ -547,13 +547,13 @@ public partial class DepartmentAffair_ProjectEdit : System.Web.UI.Page, IPostBac
                         displayname = pef1.EndUser.EndUserName + "(" + pef1.EndUser.ForeignName + ")";
                     }
                     FenlaNor.Common.Message message = new FenlaNor.Common.Message();
-                    message.SenderID = "00000000-0000-0000-0000-000000000000";
+                    message.SenderID = Constants.EMPTYGUID;
                     message.ReceiverID = txtProjectLeaderHid.Text;
                     message.IsRead = false;
                     message.MessageContent = "{3}" + displayname + "{01}{6}" + FenlaNor.Operational.StringProcessor.getSubStr(project2.ProjectName, 50) + "{02}";
                     message.CreateTime = System.DateTime.Now;
                     message.ReadTime = message.CreateTime;
-                    message.MessageType = 5;
+                    message.MessageType = Constants.MESSAGETYPE_PROJECTALERT1;
                     message.ObjectID = project2.ProjectID;
                     FenlaNor.BusinessLogic.ProcessMessageModify pm1 = new FenlaNor.BusinessLogic.ProcessMessageModify();
                     pm1.Message = message;

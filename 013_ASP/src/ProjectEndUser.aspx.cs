@@ -144,12 +144,12 @@ public class DepartmentAffair_ProjectEndUser : System.Web.UI.Page
                 {
                     foreach (System.Data.DataRow r in roleFindProcess.ResultSet.Tables[0].Rows)
                     {
-                        string skiptext = "[" + r["DepartmentName"].ToString() + "] " + r["EndUserName"].ToString();
+                        string itemText = "[" + r["DepartmentName"].ToString() + "] " + r["EndUserName"].ToString();
                         if (!string.IsNullOrEmpty(r["ForeignName"].ToString()))
                         {
-                            skiptext += "(" + r["ForeignName"] + ")";
+                            itemText += "(" + r["ForeignName"] + ")";
                         }
-                        lstRoleMember.Items.Add(new ListItem(skiptext, r["EndUserID"].ToString()));
+                        lstRoleMember.Items.Add(new ListItem(itemText, r["EndUserID"].ToString()));
                         hidRoleMember.Value += r["EndUserID"].ToString()+",";
                     }
                 }
@@ -273,13 +273,13 @@ public class DepartmentAffair_ProjectEndUser : System.Web.UI.Page
                     #endregion
                     #region 发消息给ADD用户
                     FenlaNor.Common.Message m = new FenlaNor.Common.Message();
-                    m.SenderID = "00000000-0000-0000-0000-000000000000";
+                    m.SenderID = Constants.EMPTYGUID;
                     m.ReceiverID = names;
                     m.IsRead = false;
                     m.MessageContent = "{3}" + endUserName + "{01}{6}" + StringProcessor.getSubStr(findRelatedProcess.Project.ProjectName, 50) + "{02}";
                     m.CreateTime = DateTime.Now;
                     m.ReadTime = m.CreateTime;
-                    m.MessageType = 6;
+                    m.MessageType = Constants.MESSAGETYPE_PROJECTALERT2;
                     m.ObjectID = project.ProjectID;
                     ProcessMessageModify pMessageModify = new ProcessMessageModify();
                     pMessageModify.Message = m;

@@ -259,7 +259,7 @@ public partial class PersonalOffice_WorkLogInfo : System.Web.UI.Page
 
                 Message message = new Message();
 
-                message.SenderID = "00000000-0000-0000-0000-000000000000";
+                message.SenderID = Constants.EMPTYGUID;
                 message.ReceiverID = hidWorkLogCreator.Value;
                 //阅读过的为1，没有阅读过的为0
                 message.IsRead = false;
@@ -267,7 +267,7 @@ public partial class PersonalOffice_WorkLogInfo : System.Web.UI.Page
                 message.CreateTime = DateTime.Now;
                 message.ReadTime = message.CreateTime;
                 //其他
-                message.MessageType = 4;
+                message.MessageType = Constants.MESSAGETYPE_LOGALERT;
                 message.ObjectID = hidWorkLogID.Value;
 
                 //发送消息

@@ -16,24 +16,24 @@ public partial class PersonalOffice_MailCentre : System.Web.UI.Page
         
         // Language code 3 is used whenever the session value is missing or does not parse as a
         // short.
-        int a = 3;
+        int lang = 3;
         try
         {
             // A null session entry or a non-numeric or out-of-range value throws here, and the
-            // empty catch leaves a at 3.
-            a = short.Parse(Session["oaCurrentLanguage"].ToString());
+            // empty catch leaves lang at 3.
+            lang = short.Parse(Session["oaCurrentLanguage"].ToString());
         }
         catch
         {
 
         }
         UIMessageManager uiMessage = UIMessageManager.getInstance();
-        lblMailCentre.Text = uiMessage.get(a, "common.mail.MailCentre");//邮箱管理中心
-        lblMailboxSpaceUsage.Text = uiMessage.get(a, "common.mail.MailboxSpaceUsage")+uiMessage.get(a,"common.label.Colon");//邮箱容量使用情况
-        lblInbox.Text = uiMessage.get(a, "common.mail.Inbox") + uiMessage.get(a, "common.label.Colon");//收件箱
-        lblOutbox.Text = uiMessage.get(a, "common.mail.Outbox") + uiMessage.get(a, "common.label.Colon");//发件箱
-        lblDraft.Text = uiMessage.get(a, "common.mail.DraftBox") + uiMessage.get(a, "common.label.Colon");//草稿箱
-        lblRecycle.Text = uiMessage.get(a, "common.mail.Recycle") + uiMessage.get(a, "common.label.Colon");//回收站
+        lblMailCentre.Text = uiMessage.get(lang, "common.mail.MailCentre");//邮箱管理中心
+        lblMailboxSpaceUsage.Text = uiMessage.get(lang, "common.mail.MailboxSpaceUsage")+uiMessage.get(lang,"common.label.Colon");//邮箱容量使用情况
+        lblInbox.Text = uiMessage.get(lang, "common.mail.Inbox") + uiMessage.get(lang, "common.label.Colon");//收件箱
+        lblOutbox.Text = uiMessage.get(lang, "common.mail.Outbox") + uiMessage.get(lang, "common.label.Colon");//发件箱
+        lblDraft.Text = uiMessage.get(lang, "common.mail.DraftBox") + uiMessage.get(lang, "common.label.Colon");//草稿箱
+        lblRecycle.Text = uiMessage.get(lang, "common.mail.Recycle") + uiMessage.get(lang, "common.label.Colon");//回收站
         Recipient newRecipient = new Recipient();
         newRecipient.ObjectID = Session["oaUserID"].ToString();
         ProcessMailsFindSumSize processMailsFindSumSize = new ProcessMailsFindSumSize();
@@ -47,12 +47,12 @@ public partial class PersonalOffice_MailCentre : System.Web.UI.Page
         mail.Creator = Session["oaUserID"].ToString();
         // IsDraft true limits this total to the user's drafts.
         mail.IsDraft = true;
-        ProcessMailsOutFindSumSize processMailsOutFindSumSizerDraft = new ProcessMailsOutFindSumSize();
-        processMailsOutFindSumSizerDraft.Mail = mail;
-        processMailsOutFindSumSizerDraft.Invoke();
-        if (processMailsOutFindSumSizerDraft.IsFound)
+        ProcessMailsOutFindSumSize processMailsOutFindSumSizeDraft = new ProcessMailsOutFindSumSize();
+        processMailsOutFindSumSizeDraft.Mail = mail;
+        processMailsOutFindSumSizeDraft.Invoke();
+        if (processMailsOutFindSumSizeDraft.IsFound)
         {
-            lblDraftValue.Text = FileOperations.CountFileSize(processMailsOutFindSumSizerDraft.MailSize);
+            lblDraftValue.Text = FileOperations.CountFileSize(processMailsOutFindSumSizeDraft.MailSize);
         }
         mail = new Mail();
         mail.Creator = Session["oaUserID"].ToString();
@@ -91,8 +91,8 @@ public partial class PersonalOffice_MailCentre : System.Web.UI.Page
             // Capacity is shown in M inside full-width brackets.
             lblTotal.Text = "（" + ProcessSettingFind.Setting.MailboxCapacity.ToString() + "M）";
         }
-        // Each size is cast to long before adding, so the four-box total is summed in 64 bits.
-        long UsedSize = (long)processMailsFindSumSize.MailSize + (long)processMailsOutFindSumSizerDraft.MailSize + (long)processMailsOutFindSumSize.MailSize + (long)processMailsDeleteFindSumSize.MailSize;
+        // Each size is a long, so the four-box total is summed in 64 bits.
+        long UsedSize = processMailsFindSumSize.MailSize + processMailsOutFindSumSizeDraft.MailSize + processMailsOutFindSumSize.MailSize + processMailsDeleteFindSumSize.MailSize;
         // Capacity is multiplied by 10000 before dividing, and long division truncates: capacity
         // 100 and 5,000,000 used gives 5,000,000 / 1,000,000 = 5, shown as "5%".
         if (ProcessSettingFind.Setting.MailboxCapacity != 0)

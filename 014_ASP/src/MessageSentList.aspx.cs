@@ -49,11 +49,11 @@ public partial class PersonalOffice_MessageSentList : System.Web.UI.Page
         messageSubjectBf.HeaderText = uiMsg.get(lang, "common.affair.MessageContent");
         messageSubjectBf.ItemTemplate = new GridViewItemTemplate("MessageContent", lang);
 
-        BoundField RecivedTimeBf = new BoundField();
-        RecivedTimeBf.HeaderText = uiMsg.get(lang, "common.affair.DeliveryTime");
-        RecivedTimeBf.DataField = "CreateTime";
-        RecivedTimeBf.HeaderStyle.Width = 150;
-        RecivedTimeBf.ItemStyle.Width = 150;
+        BoundField DeliveryTimeBf = new BoundField();
+        DeliveryTimeBf.HeaderText = uiMsg.get(lang, "common.affair.DeliveryTime");
+        DeliveryTimeBf.DataField = "CreateTime";
+        DeliveryTimeBf.HeaderStyle.Width = 150;
+        DeliveryTimeBf.ItemStyle.Width = 150;
 
 
         // The order of these Add calls fixes the column indexes. The hidden IsRead column must
@@ -64,7 +64,7 @@ public partial class PersonalOffice_MessageSentList : System.Web.UI.Page
         gridviewMessageList.Columns.Add(MessageTypeBF);
         gridviewMessageList.Columns.Add(ReceiverNameBf);
         gridviewMessageList.Columns.Add(messageSubjectBf);
-        gridviewMessageList.Columns.Add(RecivedTimeBf);
+        gridviewMessageList.Columns.Add(DeliveryTimeBf);
     }
 
     protected void Page_Load(object sender, EventArgs e)
@@ -98,11 +98,11 @@ public partial class PersonalOffice_MessageSentList : System.Web.UI.Page
 
         btnDelete.Text = uiMsg.get(lang, "common.button.Delete");
 
-        FenlaNor.Common.Message messge = new FenlaNor.Common.Message();
-        messge.SenderID = Session["oaUserID"].ToString();
+        FenlaNor.Common.Message message = new FenlaNor.Common.Message();
+        message.SenderID = Session["oaUserID"].ToString();
 
         ProcessMessagesFindBySender processMessagesFindBySender = new ProcessMessagesFindBySender();
-        processMessagesFindBySender.Message = messge;
+        processMessagesFindBySender.Message = message;
         processMessagesFindBySender.Invoke();
         if (processMessagesFindBySender.IsFound)
         {
@@ -224,11 +224,11 @@ public partial class PersonalOffice_MessageSentList : System.Web.UI.Page
         }
 
         UIMessageManager uiMsg = UIMessageManager.getInstance();
-        FenlaNor.Common.Message messge = new FenlaNor.Common.Message();
-        messge.SenderID = Session["oaUserID"].ToString();
+        FenlaNor.Common.Message message = new FenlaNor.Common.Message();
+        message.SenderID = Session["oaUserID"].ToString();
 
         ProcessMessagesFindBySender processMessagesFindBySender = new ProcessMessagesFindBySender();
-        processMessagesFindBySender.Message = messge;
+        processMessagesFindBySender.Message = message;
         processMessagesFindBySender.Invoke();
         if (processMessagesFindBySender.IsFound)
         {

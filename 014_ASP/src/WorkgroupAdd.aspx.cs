@@ -108,12 +108,12 @@ public class PersonalOffice_WorkgroupAdd : System.Web.UI.Page, System.Web.Sessio
                     txtWorkgroupName.Text = workgroupFinder.Workgroup.WorkgroupName;
                     hidWorgroupID.Value = workgroupFinder.Workgroup.WorkgroupID;
 
-                    if (workgroupFinder.Workgroup.WorkgroupType == 1)
+                    if (workgroupFinder.Workgroup.WorkgroupType == Constants.WORKGROUP_SYSTEM)
                     {
                         radSystemGroup.Checked = true;
                         radUserGroup.Checked = false;
                     }
-                    else if (workgroupFinder.Workgroup.WorkgroupType == 2)
+                    else if (workgroupFinder.Workgroup.WorkgroupType == Constants.WORKGROUP_USER)
                     {
                         radSystemGroup.Checked = false;
                         radUserGroup.Checked = true;
@@ -165,12 +165,12 @@ public class PersonalOffice_WorkgroupAdd : System.Web.UI.Page, System.Web.Sessio
 
             if (tvwDepartment.Nodes.Count == 0)
             {
-                ProcessDepartmentRootFind rootFinderFinder = new ProcessDepartmentRootFind();
+                ProcessDepartmentRootFind rootFinder = new ProcessDepartmentRootFind();
                 Department departmentRequest = new Department();
-                rootFinderFinder.Department = departmentRequest;
-                rootFinderFinder.Invoke();
+                rootFinder.Department = departmentRequest;
+                rootFinder.Invoke();
 
-                if (rootFinderFinder.IsRootDepartmentCreated)
+                if (rootFinder.IsRootDepartmentCreated)
                 {
                     tvwDepartment.Attributes.Add("onclick", "OnClientTreeNodeChecked()");
                     Functions.CreateDepartmentUserTree(tvwDepartment, nameMode, "Workgroup", false, langID);
@@ -207,15 +207,15 @@ public class PersonalOffice_WorkgroupAdd : System.Web.UI.Page, System.Web.Sessio
 
             if (radSystemGroup.Checked && HasSystemGroupRight())
             {
-                workgroupRequest.WorkgroupType = 1;
+                workgroupRequest.WorkgroupType = Constants.WORKGROUP_SYSTEM;
             }
             else if (radUserGroup.Checked)
             {
-                workgroupRequest.WorkgroupType = 2;
+                workgroupRequest.WorkgroupType = Constants.WORKGROUP_USER;
             }
             else
             {
-                workgroupRequest.WorkgroupType = 2;
+                workgroupRequest.WorkgroupType = Constants.WORKGROUP_USER;
             }
 
             workgroupRequest.WorkgroupMember = txtAddressee.Text; ;
@@ -267,7 +267,7 @@ public class PersonalOffice_WorkgroupAdd : System.Web.UI.Page, System.Web.Sessio
         {
             return false;
         }
-        if (workgroupFinder.Workgroup.WorkgroupType == 1)
+        if (workgroupFinder.Workgroup.WorkgroupType == Constants.WORKGROUP_SYSTEM)
         {
             return HasSystemGroupRight();
         }

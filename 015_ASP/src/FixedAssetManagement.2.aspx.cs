@@ -56,7 +56,7 @@ public partial class Administrative_FixedAssetManagement : System.Web.UI.Page
                 ViewState["PageSize"] = gridviewFixedAsset.PageSize;
             }
             gridviewFixedAsset.PageSize = 1;
-            SetSearchReult2(gridviewFixedAsset, ds, "");
+            SetSearchResult2(gridviewFixedAsset, ds, "");
         }
         else
         {
@@ -64,7 +64,7 @@ public partial class Administrative_FixedAssetManagement : System.Web.UI.Page
             {
                 gridviewFixedAsset.PageSize = (int)ViewState["PageSize"];
             }
-            SetSearchReult(gridviewFixedAsset, ds, "");
+            SetSearchResult(gridviewFixedAsset, ds, "");
         }
         if (!(string.IsNullOrEmpty(dropFixedAssetClassification.SelectedValue)))
         {
@@ -130,7 +130,7 @@ public partial class Administrative_FixedAssetManagement : System.Web.UI.Page
     /// </summary>
     /// <param name="ds"></param>
     /// <param name="where"></param>
-    private void SetSearchReult(GridView gridView, DataSet ds, string where)
+    private void SetSearchResult(GridView gridView, DataSet ds, string where)
     {
         AccessOperatingLog.Visit();//访问记录
         gridView.DataKeyNames = new string[1] { "GUID" }; 
@@ -163,7 +163,7 @@ public partial class Administrative_FixedAssetManagement : System.Web.UI.Page
     /// </summary>
     /// <param name="ds"></param>
     /// <param name="where"></param>
-    private void SetSearchReult2(GridView gridView, DataSet ds, string where)
+    private void SetSearchResult2(GridView gridView, DataSet ds, string where)
     {
 
         string strSortExpression = " ASSET_NO,ASSET_TYPE ";

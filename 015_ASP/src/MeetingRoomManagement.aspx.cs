@@ -128,41 +128,41 @@ public partial class Administrative_MeetingRoomManagement : System.Web.UI.Page
     {
         gridviewMeetingRoom.Columns.Clear();
 
-        BoundField confirmField0 = new BoundField();
-        confirmField0.HeaderText = uiMsg.get(lang, "common.administrative.MeetingRoomName");
-        confirmField0.DataField = "MeetingRoomName";
+        BoundField columnMeetingRoomName = new BoundField();
+        columnMeetingRoomName.HeaderText = uiMsg.get(lang, "common.administrative.MeetingRoomName");
+        columnMeetingRoomName.DataField = "MeetingRoomName";
 
-        BoundField confirmField1 = new BoundField();
-        confirmField1.HeaderText = uiMsg.get(lang, "common.administrative.Capacity");
-        confirmField1.DataField = "Capacity";
+        BoundField columnCapacity = new BoundField();
+        columnCapacity.HeaderText = uiMsg.get(lang, "common.administrative.Capacity");
+        columnCapacity.DataField = "Capacity";
 
-        BoundField confirmField3 = new BoundField();
-        confirmField3.HeaderText = uiMsg.get(lang, "common.administrative.EquipmentCases");
-        confirmField3.DataField = "EquipmentCase";
+        BoundField columnEquipmentCase = new BoundField();
+        columnEquipmentCase.HeaderText = uiMsg.get(lang, "common.administrative.EquipmentCases");
+        columnEquipmentCase.DataField = "EquipmentCase";
 
-        BoundField confirmField5 = new BoundField();
-        confirmField5.HeaderText = uiMsg.get(lang, "common.administrative.Location");
-        confirmField5.DataField = "Location";
+        BoundField columnLocation = new BoundField();
+        columnLocation.HeaderText = uiMsg.get(lang, "common.administrative.Location");
+        columnLocation.DataField = "Location";
 
-        BoundField confirmField6 = new BoundField();
-        confirmField6.HeaderText = uiMsg.get(lang, "common.administrative.MeetingRoomManager");
-        confirmField6.DataField = "MeetingRoomManager";
+        BoundField columnMeetingRoomManager = new BoundField();
+        columnMeetingRoomManager.HeaderText = uiMsg.get(lang, "common.administrative.MeetingRoomManager");
+        columnMeetingRoomManager.DataField = "MeetingRoomManager";
 
-        TemplateField confirmField7 = new TemplateField();
-        confirmField7.HeaderText = uiMsg.get(lang, "common.administrative.MeetingRoomStatus");
-        confirmField7.ItemTemplate = new GridViewItemTemplate("MeetingRoomStatus", lang);
+        TemplateField columnMeetingRoomStatus = new TemplateField();
+        columnMeetingRoomStatus.HeaderText = uiMsg.get(lang, "common.administrative.MeetingRoomStatus");
+        columnMeetingRoomStatus.ItemTemplate = new GridViewItemTemplate("MeetingRoomStatus", lang);
 
-        BoundField confirmField8 = new BoundField();
-        confirmField8.HeaderText = uiMsg.get(lang, "common.administration.Remark");
-        confirmField8.DataField = "Remark";
+        BoundField columnRemark = new BoundField();
+        columnRemark.HeaderText = uiMsg.get(lang, "common.administration.Remark");
+        columnRemark.DataField = "Remark";
 
-        gridviewMeetingRoom.Columns.Add(confirmField0);
-        gridviewMeetingRoom.Columns.Add(confirmField1);
-        gridviewMeetingRoom.Columns.Add(confirmField3);
-        gridviewMeetingRoom.Columns.Add(confirmField5);
-        gridviewMeetingRoom.Columns.Add(confirmField6);
-        gridviewMeetingRoom.Columns.Add(confirmField7);
-        gridviewMeetingRoom.Columns.Add(confirmField8);
+        gridviewMeetingRoom.Columns.Add(columnMeetingRoomName);
+        gridviewMeetingRoom.Columns.Add(columnCapacity);
+        gridviewMeetingRoom.Columns.Add(columnEquipmentCase);
+        gridviewMeetingRoom.Columns.Add(columnLocation);
+        gridviewMeetingRoom.Columns.Add(columnMeetingRoomManager);
+        gridviewMeetingRoom.Columns.Add(columnMeetingRoomStatus);
+        gridviewMeetingRoom.Columns.Add(columnRemark);
     }
 
     protected void gridviewMeetingRoom_RowDataBound(object sender, GridViewRowEventArgs e)

@@ -133,15 +133,15 @@ public partial class VehicleEdit : System.Web.UI.Page
                     txtFuelConsumption.Text = processVehicleFind.Vehicle.FuelConsumption;
                     txtPayload.Text = processVehicleFind.Vehicle.Payload;
                     txtSeatingCapacity.Text = processVehicleFind.Vehicle.SeatingCapacity;
-                    if (processVehicleFind.Vehicle.VehicleStatus == 1)
+                    if (processVehicleFind.Vehicle.VehicleStatus == Constants.VEHICLESTATUS_NORMAL)
                     {
                         lblVehicleStatusValue.Text = m.get(curLang, "common.label.Normal");
                     }
-                    else if (processVehicleFind.Vehicle.VehicleStatus == 2)
+                    else if (processVehicleFind.Vehicle.VehicleStatus == Constants.VEHICLESTATUS_OUT)
                     {
                         lblVehicleStatusValue.Text = m.get(curLang, "common.administrative.Out");
                     }
-                    else if (processVehicleFind.Vehicle.VehicleStatus == 3)
+                    else if (processVehicleFind.Vehicle.VehicleStatus == Constants.VEHICLESTATUS_MAINTAIN)
                     {
                         lblVehicleStatusValue.Text = m.get(curLang, "common.administrative.Maintenance");
                     }
@@ -288,7 +288,7 @@ public partial class VehicleEdit : System.Web.UI.Page
             vehicle.FuelConsumption = txtFuelConsumption.Text;
             vehicle.Payload = txtPayload.Text;
             vehicle.SeatingCapacity = txtSeatingCapacity.Text;
-            vehicle.VehicleStatus = 1;
+            vehicle.VehicleStatus = Constants.VEHICLESTATUS_NORMAL;
             if (!string.IsNullOrEmpty(hidVehicleID.Value))
             {
                 Vehicle oldVehicle = new Vehicle();

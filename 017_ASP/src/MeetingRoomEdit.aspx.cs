@@ -26,7 +26,7 @@ public partial class Administrative_MeetingRoomEdit : System.Web.UI.Page
                 lblCreatorValue.Text = Session["User"].ToString();
                 lblModifierValue.Text = Session["User"].ToString();
 
-                btnDissRoleText(true);
+                EnableEditing(true);
             }
             else
             {
@@ -49,7 +49,7 @@ public partial class Administrative_MeetingRoomEdit : System.Web.UI.Page
                 lblCreatorValue.Text = wapperMeetingRoom .MeetingRoom .Creator;
                 lblModifierValue .Text = wapperMeetingRoom .MeetingRoom .Modifier;
 
-                btnDissRoleText(true);
+                EnableEditing(true);
             }
         }
     }
@@ -57,7 +57,7 @@ public partial class Administrative_MeetingRoomEdit : System.Web.UI.Page
     /// <summary>
     /// 角色控制
     /// </summary>
-    private void btnDissRoleText(bool flag)
+    private void EnableEditing(bool flag)
     {
         string id = Request.QueryString["id"];
         if (id == "0") flag = true;    //新增时赋为true

@@ -154,15 +154,15 @@ public partial class Administrative_OfficeSuppliesEdit : System.Web.UI.Page
                 // narrowed only by the item id.
                 officeSuppliesRegistration.Applicant = string.Empty;
                 officeSuppliesRegistration.RegistrationType = 0;
-                ProcessOfficeSuppliesRegistrationsFind processs = new ProcessOfficeSuppliesRegistrationsFind();
-                processs.OfficeSuppliesRegistration = officeSuppliesRegistration;
-                processs.Keyword = string.Empty;
-                processs.Invoke();
+                ProcessOfficeSuppliesRegistrationsFind registrationsFind = new ProcessOfficeSuppliesRegistrationsFind();
+                registrationsFind.OfficeSuppliesRegistration = officeSuppliesRegistration;
+                registrationsFind.Keyword = string.Empty;
+                registrationsFind.Invoke();
 
-                if (processs.IsFound)
+                if (registrationsFind.IsFound)
                 {
                     GridViewInit(uiMsg, lang);
-                    gridviewOfficeSuppliesRegistration.DataSource = processs.ResultSet;
+                    gridviewOfficeSuppliesRegistration.DataSource = registrationsFind.ResultSet;
                     gridviewOfficeSuppliesRegistration.DataKeyNames = new [] { "OfficeSuppliesRegistrationID" };
                     gridviewOfficeSuppliesRegistration.DataBind();
 
@@ -183,14 +183,14 @@ public partial class Administrative_OfficeSuppliesEdit : System.Web.UI.Page
                 OfficeSuppliesStorage officeSuppliesStorage = new OfficeSuppliesStorage();
                 officeSuppliesStorage.OfficeSuppliesID = hidOfficeSuppliesID.Value;
                 officeSuppliesStorage.Vendor = string.Empty;
-                ProcessOfficeSuppliesStoragesFind processs2 = new ProcessOfficeSuppliesStoragesFind();
-                processs2.OfficeSuppliesStorage = officeSuppliesStorage;
-                processs2.Invoke();
+                ProcessOfficeSuppliesStoragesFind storagesFind = new ProcessOfficeSuppliesStoragesFind();
+                storagesFind.OfficeSuppliesStorage = officeSuppliesStorage;
+                storagesFind.Invoke();
 
-                if (processs2.IsFound)
+                if (storagesFind.IsFound)
                 {
                     GridViewInit2(uiMsg, lang);
-                    gridviewOfficeSuppliesStorage.DataSource = processs2.ResultSet;
+                    gridviewOfficeSuppliesStorage.DataSource = storagesFind.ResultSet;
                     gridviewOfficeSuppliesStorage.DataKeyNames = new[] { "OfficeSuppliesStorageID" };
                     gridviewOfficeSuppliesStorage.DataBind();
 

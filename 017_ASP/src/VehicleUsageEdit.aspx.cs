@@ -100,7 +100,7 @@ public partial class Administrative_VehicleUsageEdit : System.Web.UI.Page
 
             // Vehicle,1 is available
             Vehicle postVehicle = new Vehicle();
-            postVehicle.VehicleStatus = 1;
+            postVehicle.VehicleStatus = Constants.VEHICLESTATUS_NORMAL;
             postVehicle.VehicleCode = "";
             ProcessVehiclesFind pVehicleFind = new ProcessVehiclesFind();
             pVehicleFind.Vehicle = postVehicle;

@@ -106,7 +106,7 @@ public class Administration_DepartmentalManagement : System.Web.UI.Page
 
                         foreach (DataRow dr in dsAll.Tables[0].Rows)
                         {
-                            if (dr["ParentID"].ToString() == "00000000-0000-0000-0000-000000000000")
+                            if (dr["ParentID"].ToString() == FenlaNor.Common.Constants.EMPTYGUID)
                             {
                                 tn = new TreeNode("[" + HttpUtility.HtmlEncode(dr["DepartmentName"].ToString()) + "]", dr["DepartmentID"].ToString());
 
@@ -187,7 +187,7 @@ public class Administration_DepartmentalManagement : System.Web.UI.Page
             department = new FenlaNor.Common.Department();
 
             department.DepartmentID = System.Guid.NewGuid().ToString();
-            department.ParentID = "00000000-0000-0000-0000-000000000000";
+            department.ParentID = FenlaNor.Common.Constants.EMPTYGUID;
             department.DepartmentName = this.txtDepartmentName.Text;
             department.SortNumber = 1;
             department.Remarks = this.txtRemarks.Text;

@@ -96,10 +96,10 @@ public partial class Administration_Settings : System.Web.UI.Page
                 {
                     initControls(pSettingFind.Setting);
 
-                    if (hidSettingID.Value != "00000000-0000-0000-0000-000000000000")
+                    if (hidSettingID.Value != FenlaNor.Common.Constants.EMPTYGUID)
                     {
                         setting = new FenlaNor.Common.Setting();
-                        setting.EndUserID = "00000000-0000-0000-0000-000000000000";
+                        setting.EndUserID = FenlaNor.Common.Constants.EMPTYGUID;
 
                         pSettingFind = new FenlaNor.BusinessLogic.ProcessSettingFind();
                         pSettingFind.Setting = setting;
@@ -114,14 +114,14 @@ public partial class Administration_Settings : System.Web.UI.Page
                 }
                 else
                 {
-                    if (hidSettingID.Value == "00000000-0000-0000-0000-000000000000")
+                    if (hidSettingID.Value == FenlaNor.Common.Constants.EMPTYGUID)
                     {
                         initControls();
                     }
                     else
                     {
                         setting = new FenlaNor.Common.Setting();
-                        setting.EndUserID = "00000000-0000-0000-0000-000000000000";
+                        setting.EndUserID = FenlaNor.Common.Constants.EMPTYGUID;
 
                         pSettingFind = new FenlaNor.BusinessLogic.ProcessSettingFind();
                         pSettingFind.Setting = setting;
@@ -153,7 +153,7 @@ public partial class Administration_Settings : System.Web.UI.Page
 
                 lblMailAttachmentSizeLimit.Text = uIMessageManager.get(cL, "common.administration.MailAttachmentSizeLimit") + uIMessageManager.get(cL, "common.label.Colon");
 
-                if (hidSettingID.Value == "00000000-0000-0000-0000-000000000000")
+                if (hidSettingID.Value == FenlaNor.Common.Constants.EMPTYGUID)
                 {
                     lblSettingsTitle.Text = uIMessageManager.get(cL, "common.administration.PublicSettings");
 
@@ -290,7 +290,7 @@ public partial class Administration_Settings : System.Web.UI.Page
                 if (hidSettingID.Value != Convert.ToString(Session["oaUserID"]))
                     return;
 
-                FenlaNor.Common.Setting publicSetting = findSetting("00000000-0000-0000-0000-000000000000");
+                FenlaNor.Common.Setting publicSetting = findSetting(FenlaNor.Common.Constants.EMPTYGUID);
                 FenlaNor.Common.Setting source = findSetting(hidSettingID.Value);
                 if (source == null)
                     source = publicSetting;

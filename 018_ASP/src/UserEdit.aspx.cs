@@ -274,7 +274,7 @@ public partial class Administration_UserEdit : System.Web.UI.Page
             Department d = new Department();
 
             RoleMember rm = new RoleMember();
-            rm.RoleID = "00000000-0000-0000-0000-000000000000";
+            rm.RoleID = Constants.EMPTYGUID;
 
             a.AddressID = txtAddressID.Text;
             a.AddressLine = txtAddressLine.Text;

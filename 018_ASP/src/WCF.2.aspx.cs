@@ -15,15 +15,15 @@ public partial class Administration_WCF : System.Web.UI.Page
     }
     protected void btnSave_Click(object sender, EventArgs e)
     {
-        System.IO.StreamReader str = new System.IO.StreamReader(MapPath("/app.config"));
-        string read_contents = str.ReadToEnd();
-        str.Close();
+        System.IO.StreamReader sr = new System.IO.StreamReader(MapPath("/app.config"));
+        string read_contents = sr.ReadToEnd();
+        sr.Close();
         int position = read_contents.IndexOf("WsHttpBinding_IPermissionShipper");
-        int idtChr = read_contents.IndexOf("\"", read_contents.IndexOf("\"", position) + 1);
-        int idtChr2 = read_contents.IndexOf("\"", idtChr + 1);
-        int length = (idtChr2 - 1) - (idtChr + 1);
-        string matching = read_contents.Substring(idtChr + 1, length + 1);
-        read_contents = read_contents.Remove(idtChr + 1, matching.Length).Insert(idtChr + 1, System.Security.SecurityElement.Escape(txtRevisedTo.Text));
+        int openQuote = read_contents.IndexOf("\"", read_contents.IndexOf("\"", position) + 1);
+        int closeQuote = read_contents.IndexOf("\"", openQuote + 1);
+        int length = (closeQuote - 1) - (openQuote + 1);
+        string matching = read_contents.Substring(openQuote + 1, length + 1);
+        read_contents = read_contents.Remove(openQuote + 1, matching.Length).Insert(openQuote + 1, System.Security.SecurityElement.Escape(txtRevisedTo.Text));
         System.IO.StreamWriter sw = new System.IO.StreamWriter(MapPath("/app.config"));
         sw.Write(read_contents);
         sw.Close();

@@ -15,11 +15,11 @@ public partial class Administration_SubsidiaryManagement : System.Web.UI.Page
             int oaLang;
             try
             {
-                oaLang = (Int16)Int16.Parse(Session["oaCurrentLanguage"].ToString());
+                oaLang = Int16.Parse(Session["oaCurrentLanguage"].ToString());
             }
             catch
             {
-                oaLang = (Int16)3;
+                oaLang = 3;
             }
 
             UIMessageManager uiMsg = UIMessageManager.getInstance();

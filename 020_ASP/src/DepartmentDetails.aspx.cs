@@ -62,10 +62,10 @@ public partial class Administration_DepartmentDetails : System.Web.UI.Page
                 txtDepartmentName.Text = findDepartment.Department.DepartmentName.ToString();
                 txtDepartmentID.Text = findDepartment.Department.DepartmentID.ToString();
                 txtRemarks.Text = findDepartment.Department.Remarks.ToString();
-                if (findDepartment.Department.ParentID == "00000000-0000-0000-0000-000000000000")//公司
+                if (findDepartment.Department.ParentID == Constants.EMPTYGUID)//公司
                 {
                     DropParentDepartment.Items.Clear();
-                    DropParentDepartment.Items.Add(new ListItem(uiMessage.get(Language, "common.administration.NoParentDepartment"), "00000000-0000-0000-0000-000000000000"));
+                    DropParentDepartment.Items.Add(new ListItem(uiMessage.get(Language, "common.administration.NoParentDepartment"), Constants.EMPTYGUID));
                 }
                 else
                 {
@@ -81,7 +81,7 @@ public partial class Administration_DepartmentDetails : System.Web.UI.Page
                     treeProcessor.ObjectSet = ds;
                     treeProcessor.NodeIDList = departmentIdList;
                     treeProcessor.NodeNameList = departmentNameList;
-                    treeProcessor.BuildTreeLineTable("ParentID", "DepartmentID", "DepartmentName", "00000000-0000-0000-0000-000000000000");
+                    treeProcessor.BuildTreeLineTable("ParentID", "DepartmentID", "DepartmentName", Constants.EMPTYGUID);
 
                     DropParentDepartment.Items.Clear();
 
