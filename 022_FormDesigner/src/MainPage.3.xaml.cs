@@ -275,7 +275,7 @@ namespace FormDesigner
             RadioButton radio = new RadioButton();
             radio.Content = xaml.GetAttribute("Content");
             // FontSize is parsed as an int, so a value such as "12.5" throws.
-            radio.FontSize = (double)int.Parse(xaml.GetAttribute("FontSize").ToString());
+            radio.FontSize = int.Parse(xaml.GetAttribute("FontSize").ToString());
             radio.FontFamily = new FontFamily(xaml.GetAttribute("FontFamily"));
             string HorizontalAlignment = xaml.GetAttribute("HorizontalAlignment");
             if (HorizontalAlignment == "Left") { radio.HorizontalAlignment = System.Windows.HorizontalAlignment.Left; }
@@ -323,7 +323,7 @@ namespace FormDesigner
         {
             CheckBox checkbox = new CheckBox();
             checkbox.Content = xaml.GetAttribute("Content");
-            checkbox.FontSize = (double)int.Parse(xaml.GetAttribute("FontSize").ToString());
+            checkbox.FontSize = int.Parse(xaml.GetAttribute("FontSize").ToString());
             checkbox.FontFamily = new FontFamily(xaml.GetAttribute("FontFamily"));
             string HorizontalAlignment = xaml.GetAttribute("HorizontalAlignment");
             if (HorizontalAlignment == "Left") { checkbox.HorizontalAlignment = System.Windows.HorizontalAlignment.Left; }
@@ -366,8 +366,8 @@ namespace FormDesigner
         public void initFormContent_DatePicker(XmlReader xaml, Panel ParentObject)
         {
             DatePicker datepicker = new DatePicker();
-            datepicker.Width = (double)int.Parse(xaml.GetAttribute("Width").ToString());
-            datepicker.Height = (double)int.Parse(xaml.GetAttribute("Height").ToString());
+            datepicker.Width = int.Parse(xaml.GetAttribute("Width").ToString());
+            datepicker.Height = int.Parse(xaml.GetAttribute("Height").ToString());
             string HorizontalAlignment = xaml.GetAttribute("HorizontalAlignment");
             if (HorizontalAlignment == "Left") { datepicker.HorizontalAlignment = System.Windows.HorizontalAlignment.Left; }
             else if (HorizontalAlignment == "Center") { datepicker.HorizontalAlignment = System.Windows.HorizontalAlignment.Center; }
@@ -397,7 +397,7 @@ namespace FormDesigner
             HyperlinkButton hyper = new HyperlinkButton();
             hyper.TargetName = xaml.GetAttribute("TargetName");
             hyper.Content = xaml.GetAttribute("Content");
-            hyper.FontSize = (double)int.Parse(xaml.GetAttribute("FontSize").ToString());
+            hyper.FontSize = int.Parse(xaml.GetAttribute("FontSize").ToString());
             hyper.FontFamily = new FontFamily(xaml.GetAttribute("FontFamily"));
             string HorizontalAlignment = xaml.GetAttribute("HorizontalAlignment");
             if (HorizontalAlignment == "Left") { hyper.HorizontalAlignment = System.Windows.HorizontalAlignment.Left; }
@@ -473,11 +473,11 @@ namespace FormDesigner
                 else if (xaml.Name == "Width")
                 {
                     // Width and Height must be whole numbers.
-                    textbox.Width = (double)int.Parse(xaml.Value);
+                    textbox.Width = int.Parse(xaml.Value);
                 }
                 else if (xaml.Name == "Height")
                 {
-                    textbox.Height = (double)int.Parse(xaml.Value);
+                    textbox.Height = int.Parse(xaml.Value);
                 }
                 else if (xaml.Name == "HorizontalAlignment")
                 {
@@ -521,7 +521,7 @@ namespace FormDesigner
                 xaml.MoveToAttribute(i);
                 if (xaml.Name == "FontSize")
                 {
-                    textblock.FontSize = (double)int.Parse(xaml.Value);
+                    textblock.FontSize = int.Parse(xaml.Value);
                 }
                 else if (xaml.Name == "FontFamily")
                 {

@@ -56,7 +56,7 @@ namespace FormDesigner
                 //获取tag值
                 else if (xaml.Name == "Tag")
                 {
-                    _ComboBox.Tag = (object)xaml.Value;
+                    _ComboBox.Tag = xaml.Value;
                 }
                 //获取margin
                 else if (xaml.Name == "Margin")
@@ -223,7 +223,7 @@ namespace FormDesigner
             objectElement = null;
             // Each property handler looks the element up again by the name held in lblElementName,
             // so an edit applies only to the element that is selected at that moment.
-            FindInVisualTree(0, (DependencyObject)((object)FindName("spWorkzone")), lblElementName.Text);
+            FindInVisualTree(0, (DependencyObject)FindName("spWorkzone"), lblElementName.Text);
             if (objectElement != null)
             {
                 FrameworkElement element = objectElement as FrameworkElement;
@@ -246,7 +246,7 @@ namespace FormDesigner
         {
             //在子元素树中寻找name符合要求的元素
             objectElement = null;
-            FindInVisualTree(0, (DependencyObject)((object)FindName("spWorkzone")), lblElementName.Text);
+            FindInVisualTree(0, (DependencyObject)FindName("spWorkzone"), lblElementName.Text);
             if (objectElement != null)
             {
                 FrameworkElement element = objectElement as FrameworkElement;
@@ -267,7 +267,7 @@ namespace FormDesigner
         {
             //在子元素树中寻找name符合要求的元素
             objectElement = null;
-            FindInVisualTree(0, (DependencyObject)((object)FindName("spWorkzone")), lblElementName.Text);
+            FindInVisualTree(0, (DependencyObject)FindName("spWorkzone"), lblElementName.Text);
             if (objectElement != null)
             {
                 FrameworkElement element = objectElement as FrameworkElement;
@@ -287,7 +287,7 @@ namespace FormDesigner
         {
             //在子元素树中寻找name符合要求的元素
             objectElement = null;
-            FindInVisualTree(0, (DependencyObject)((object)FindName("spWorkzone")), lblElementName.Text);
+            FindInVisualTree(0, (DependencyObject)FindName("spWorkzone"), lblElementName.Text);
             if (objectElement != null)
             {
                 FrameworkElement element = objectElement as FrameworkElement;
@@ -307,7 +307,7 @@ namespace FormDesigner
         {
             //在子元素树中寻找name符合要求的元素
             objectElement = null;
-            FindInVisualTree(0, (DependencyObject)((object)FindName("spWorkzone")), lblElementName.Text);
+            FindInVisualTree(0, (DependencyObject)FindName("spWorkzone"), lblElementName.Text);
             if (objectElement != null)
             {
                 FrameworkElement element = objectElement as FrameworkElement;
@@ -608,7 +608,7 @@ namespace FormDesigner
         {
             TextBlock txt = new TextBlock();
             txt.Text = "文本";
-            txt.FontSize = (double)15;
+            txt.FontSize = 15;
             txt.Margin = new System.Windows.Thickness(2);
             txt.FontWeight = FontWeights.Normal;
             // A TextBlock does not handle mouse presses, so plain event subscriptions are enough

@@ -179,8 +179,8 @@ namespace FormDesigner
                     lang = int.Parse(HtmlPage.Document.QueryString[tmp]).ToString();
                 }
             }
-            const int maxLagInfo = 6;
-            string[] langInfo = new string[maxLagInfo];
+            const int maxLangInfo = 6;
+            string[] langInfo = new string[maxLangInfo];
             // Only 1 to 5 fill the labels. Any other number leaves every header null.
             switch (Int32.Parse(lang))
             {

@@ -171,8 +171,8 @@ namespace FormDesigner
                 if (tex.Name.ToString() != objectMoveSource.GetValue(TextBlock.NameProperty).ToString())
                 {
                     //新元素的层数比
-                    DependencyObject sourceTargetSpChildern = (objectMoveSource as FrameworkElement).Parent as DependencyObject;
-                    DependencyObject targetTargetSpChildern = (tex as TextBlock).Parent as DependencyObject;
+                    DependencyObject sourceTargetSpChildern = (objectMoveSource as FrameworkElement).Parent;
+                    DependencyObject targetTargetSpChildern = tex.Parent;
 
                     // The source is removed from its panel before it is inserted, because an
                     // element can have only one parent. The insert index is read after the
