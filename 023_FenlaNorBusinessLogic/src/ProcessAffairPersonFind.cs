@@ -26,8 +26,7 @@ namespace FenlaNor.BusinessLogic
             if (this.ResultSet != null)
             {
                 // True when the first table has rows. A null DataSet gives false.
-                int findResult = (this.ResultSet.Tables[0].Rows.Count == 0) ? 0 : 1;
-                this.IsAffairPersonFound = (findResult != 0);
+                this.IsAffairPersonFound = (this.ResultSet.Tables[0].Rows.Count != 0);
             }
             else
             {

@@ -63,7 +63,7 @@ namespace FenlaNor.BusinessLogic
                     this.EndUser.ForeignName = this.ResultSet.Tables[0].Rows[0]["ForeignName"].ToString();
                     // Gender is parsed as Int16 and then widened, so a value outside the short
                     // range throws even though the property is an int.
-                    this.EndUser.Gender = (int)Int16.Parse(this.ResultSet.Tables[0].Rows[0]["Gender"].ToString());
+                    this.EndUser.Gender = Int16.Parse(this.ResultSet.Tables[0].Rows[0]["Gender"].ToString());
                     this.EndUser.Address = address;
                     this.EndUser.ContactInformation = contactInformation;
                     this.EndUser.Password = this.ResultSet.Tables[0].Rows[0]["Password"].ToString();

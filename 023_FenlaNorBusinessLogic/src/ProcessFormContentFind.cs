@@ -29,11 +29,11 @@ namespace FenlaNor.BusinessLogic
 
         public void Invoke()
         {
-            FormContentAccess ds = new FormContentAccess();
+            FormContentAccess da = new FormContentAccess();
 
-            ds.WorkFlowID = this.WorkFlowID;
+            da.WorkFlowID = this.WorkFlowID;
 
-            DataSet DataSet = ds.GetByWorkFlowID();
+            DataSet DataSet = da.GetByWorkFlowID();
 
             // The && short-circuits, so a null set never reaches Tables. Found requires at least
             // one row.

@@ -45,7 +45,7 @@ namespace FenlaNor.BusinessLogic
                 this.ResultSet = da.GetByContentID();
             }
             //根据表单启用状态查询表单
-            else if(da.Form.FormStatus == 1 || da.Form.FormStatus == 2 || da.Form.FormStatus == 0)
+            else if(da.Form.FormStatus == Common.Constants.FORM_DRAFT || da.Form.FormStatus == Common.Constants.FORM_FINAL || da.Form.FormStatus == Common.Constants.FORM_ALL)
             {
                 this.ResultSet = da.GetByStatus();
             }

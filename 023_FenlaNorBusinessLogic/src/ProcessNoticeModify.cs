@@ -16,10 +16,10 @@ namespace FenlaNor.BusinessLogic
         /// </summary>
         public void Invoke()
         {
-            NoticeAccess dalMail = new NoticeAccess();
-            dalMail.Notice = this.Notice;
+            NoticeAccess dalNotice = new NoticeAccess();
+            dalNotice.Notice = this.Notice;
 
-            dalMail.Update();
+            dalNotice.Update();
         }
     }
 }

@@ -36,8 +36,7 @@ namespace FenlaNor.BusinessLogic
             if (this.ResultSet != null)
             {
                 // The first table's row count decides IsFound. A null DataSet gives false.
-                int findResult = (this.ResultSet.Tables[0].Rows.Count == 0) ? 0 : 1;
-                this.IsFound = (findResult != 0);
+                this.IsFound = (this.ResultSet.Tables[0].Rows.Count != 0);
             }
             else
             {

@@ -22,9 +22,9 @@ namespace FenlaNor.BusinessLogic
         public void Invoke()
         {
 
-            ReceiptAccess ia = new ReceiptAccess();
-            ia.Receipt = Receipt;
-          ia.Update();
+            ReceiptAccess ra = new ReceiptAccess();
+            ra.Receipt = Receipt;
+          ra.Update();
         }
     }
 }

@@ -46,8 +46,7 @@ namespace FenlaNor.BusinessLogic
             {
                 // IsFound is true when the report's first table has rows, and false when it is
                 // empty or the DataSet is null.
-                int findResult = (this.ResultSet.Tables[0].Rows.Count == 0) ? 0 : 1;
-                this.IsFound = (findResult != 0);
+                this.IsFound = (this.ResultSet.Tables[0].Rows.Count != 0);
             }
             else
             {

@@ -40,8 +40,7 @@ namespace FenlaNor.BusinessLogic
             {
                 // IsFound means the first table has at least one row. A null DataSet means not
                 // found.
-                int findResult = (this.ResultSet.Tables[0].Rows.Count == 0) ? 0 : 1;
-                this.IsFound = (findResult != 0);
+                this.IsFound = (this.ResultSet.Tables[0].Rows.Count != 0);
             }
             else
             {

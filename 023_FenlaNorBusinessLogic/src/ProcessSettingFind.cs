@@ -72,7 +72,7 @@ namespace FenlaNor.BusinessLogic
                 Setting setting = new Setting();
                 // This EndUserID is the key for the shared row. The user's own Setting is not
                 // changed by this lookup.
-                setting.EndUserID = "00000000-0000-0000-0000-000000000000";
+                setting.EndUserID = Constants.EMPTYGUID;
 
                 SettingAccess access = new SettingAccess();
                 access.Setting = setting;
@@ -118,7 +118,7 @@ namespace FenlaNor.BusinessLogic
             else
             {
                 Setting setting = new Setting();
-                setting.EndUserID = "00000000-0000-0000-0000-000000000000";
+                setting.EndUserID = Constants.EMPTYGUID;
 
                 SettingAccess access = new SettingAccess();
                 access.Setting = setting;

@@ -17,11 +17,11 @@ namespace FenlaNor.BusinessLogic
         /// </summary>
         public void Invoke()
         {
-            UsefulLinkAccess vl = new UsefulLinkAccess();
-            vl.UsefulLink = this.UsefulLink;
+            UsefulLinkAccess ul = new UsefulLinkAccess();
+            ul.UsefulLink = this.UsefulLink;
 
 
-            vl.Update();
+            ul.Update();
         }
     }
 }

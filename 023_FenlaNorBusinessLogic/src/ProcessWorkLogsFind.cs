@@ -31,8 +31,7 @@ namespace FenlaNor.BusinessLogic
             if (this.ResultSet != null)
             {
                 // IsFound is true when any work log row is returned. A null DataSet gives false.
-                int findResult = (this.ResultSet.Tables[0].Rows.Count == 0) ? 0 : 1;
-                this.IsFound = (findResult != 0);
+                this.IsFound = (this.ResultSet.Tables[0].Rows.Count != 0);
             }
             else
             {

@@ -51,17 +51,17 @@ namespace FenlaNor.BusinessLogic
         {
             WorkAccess dalWork = new WorkAccess();
 
-            if (this.WorkType == 1)
+            if (this.WorkType == Constants.WORKTYPE_FROMME)
             {
                 dalWork.Work = this.Work;
                 ResultSet = dalWork.GetsFromMe();
             }
-            else if (this.WorkType == 2)
+            else if (this.WorkType == Constants.WORKTYPE_FORME)
             {
                 dalWork.WorkStep = this.WorkStep;
                 ResultSet = dalWork.GetsForAudit();
             }
-            else if (this.WorkType == 3)
+            else if (this.WorkType == Constants.WORKTYPE_APPROVED)
             {
                 dalWork.WorkStep = this.WorkStep;
                 dalWork.Work = this.Work;

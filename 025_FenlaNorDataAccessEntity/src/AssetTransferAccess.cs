@@ -61,9 +61,7 @@ namespace FenlaNor.DataAccess.Entity
             Parameters[0] = new SqlParameter("@FixedAssetID", AssetTransfer.FixedAssetID);
 
             DataBaseHelper dataBaseHelper = new DataBaseHelper(StoredProcedureName);
-            DataSet dataSet = dataBaseHelper.Run(ConnectionString, Parameters);
-
-            return dataSet;
+            return dataBaseHelper.Run(ConnectionString, Parameters);
         }
 
         /// <summary>
@@ -78,9 +76,7 @@ namespace FenlaNor.DataAccess.Entity
             Parameters[0] = new SqlParameter("@AssetTransferID", AssetTransfer.AssetTransferID);
 
             DataBaseHelper dataBaseHelper = new DataBaseHelper(StoredProcedureName);
-            DataSet dataSet = dataBaseHelper.Run(ConnectionString, Parameters);
-
-            return dataSet;
+            return dataBaseHelper.Run(ConnectionString, Parameters);
         }
     }
 }

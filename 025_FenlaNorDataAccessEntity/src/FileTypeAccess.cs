@@ -73,8 +73,7 @@ namespace FenlaNor.DataAccess.Entity
             StoredProcedureName = StoredProcedure.Name.FileTypes_Select.ToString();
 
             DataBaseHelper dbHelper = new DataBaseHelper(StoredProcedureName);
-            DataSet ds = dbHelper.Run(ConnectionString);
-            return ds;
+            return dbHelper.Run(ConnectionString);
         }
 
         /// <summary>

@@ -59,8 +59,7 @@ namespace FenlaNor.DataAccess.Entity
             DataBaseHelper _DataBaseHelper = new DataBaseHelper(StoredProcedureName);
             // The DataSet goes back unchanged. If the user has no stored row, the caller gets
             // whatever the procedure returns and must check for an empty table.
-            System.Data.DataSet ds = _DataBaseHelper.Run(ConnectionString, _Parameters);
-            return ds;
+            return _DataBaseHelper.Run(ConnectionString, _Parameters);
         }
         #endregion
 

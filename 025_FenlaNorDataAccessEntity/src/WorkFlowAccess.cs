@@ -81,9 +81,7 @@ namespace FenlaNor.DataAccess.Entity
                 new System.Data.SqlClient.SqlParameter("@WorkFlowStatus", this.WorkFlow.WorkFlowStatus)               
             };
             DataBaseHelper dbHelper = new DataBaseHelper(this.StoredProcedureName);
-            System.Data.DataSet dsWorkFlow = dbHelper.Run(this.ConnectionString, sqlParameters);
-
-            return dsWorkFlow;
+            return dbHelper.Run(this.ConnectionString, sqlParameters);
         }
 
         #endregion public System.Data.DataSet GetByGroupID()

@@ -86,8 +86,7 @@ namespace FenlaNor.DataAccess.Entity
 			                    };
 
             DataBaseHelper dataBaseHelper = new DataBaseHelper(this.StoredProcedureName);
-            DataSet ds = dataBaseHelper.Run(this.ConnectionString, parameters); 
-            return ds;
+            return dataBaseHelper.Run(this.ConnectionString, parameters);
         }
         /// <summary>
         /// Deletes by WorkLogID alone; no other field of WorkLog is read.

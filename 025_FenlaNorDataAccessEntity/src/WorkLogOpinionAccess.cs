@@ -70,8 +70,7 @@ namespace FenlaNor.DataAccess.Entity
             };
 
             DataBaseHelper dbHelper = new DataBaseHelper(StoredProcedureName);
-            DataSet ds = dbHelper.Run(ConnectionString, parameters);
-            return ds;
+            return dbHelper.Run(ConnectionString, parameters);
         }
 
         /// <summary>
@@ -86,8 +85,7 @@ namespace FenlaNor.DataAccess.Entity
             };
 
             DataBaseHelper dbHelper = new DataBaseHelper(StoredProcedureName);
-            DataSet ds = dbHelper.Run(ConnectionString, parameters);
-            return ds;
+            return dbHelper.Run(ConnectionString, parameters);
         }
 
         /// <summary>

@@ -39,8 +39,7 @@ namespace FenlaNor.DataAccess.Entity
             };
 
             DataBaseHelper dbHelper = new DataBaseHelper(StoredProcedureName);
-            DataSet ds = dbHelper.Run(ConnectionString, parameters);
-            return ds;
+            return dbHelper.Run(ConnectionString, parameters);
         }
     }
 }

@@ -77,31 +77,31 @@ namespace FenlaNor.Operational
         /// <returns></returns>
         public static string CountFileSize(long Size)
         {
-            string m_strSize = "";
+            string strSize = "";
             long FactSize = 0;
             FactSize = Size;
             if (FactSize < KBCount)
-                m_strSize = FactSize.ToString("F2") + " Byte";
+                strSize = FactSize.ToString("F2") + " Byte";
             else if (FactSize >= KBCount && FactSize < MBCount)
             {
                 double kbsize = FactSize / KBCount;
-                m_strSize = kbsize.ToString("F2") + " KB";
+                strSize = kbsize.ToString("F2") + " KB";
             }
             else if (FactSize >= MBCount && FactSize < GBCount)
             {
                 double mbsize = FactSize / MBCount;
-                m_strSize = mbsize.ToString("F2") + " MB";
+                strSize = mbsize.ToString("F2") + " MB";
             }
             else if (FactSize >= GBCount && FactSize < TBCount)
             {
                 double gbsize = FactSize / GBCount;
-                m_strSize = gbsize.ToString("F2") + " GB";
+                strSize = gbsize.ToString("F2") + " GB";
             }
             else if (FactSize >= TBCount)
             {
-                m_strSize = (FactSize / TBCount).ToString("F2") + " TB";
+                strSize = (FactSize / TBCount).ToString("F2") + " TB";
             }
-            return m_strSize;
+            return strSize;
         }
     }
 }

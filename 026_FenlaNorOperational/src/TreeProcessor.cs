@@ -37,17 +37,17 @@ namespace FenlaNor.Operational
         /// both lists and ObjectSet first; the rows come from Tables[0]. parentid, nodeid and
         /// nodename are column names.
         /// </summary>
-        public void BuildTreeLineTable(string parentid,string nodeid,string nodename,string currentdeparmtmentid)
+        public void BuildTreeLineTable(string parentid,string nodeid,string nodename,string currentdepartmentid)
         {
             if (ObjectSet.Tables[0].Rows.Count != 0)
             {
                 // The all-zero id means every top-level row is a root. Any other id makes only the
                 // row with that id the root.
-                if (currentdeparmtmentid == "00000000-0000-0000-0000-000000000000")
+                if (currentdepartmentid == FenlaNor.Common.Constants.EMPTYGUID)
                 {
                     foreach (DataRow dr in ObjectSet.Tables[0].Rows)
                     {
-                        if (dr[parentid].ToString() == currentdeparmtmentid)
+                        if (dr[parentid].ToString() == currentdepartmentid)
                         {
                             // Root names are added with no line prefix. Only their descendants get
                             // one.
@@ -62,7 +62,7 @@ namespace FenlaNor.Operational
                 {
                     foreach (DataRow dr in ObjectSet.Tables[0].Rows)
                     {
-                        if (dr[nodeid].ToString() == currentdeparmtmentid)
+                        if (dr[nodeid].ToString() == currentdepartmentid)
                         {
                             NodeIDList.Add(dr[nodeid].ToString());
                             NodeNameList.Add(dr[nodename].ToString());

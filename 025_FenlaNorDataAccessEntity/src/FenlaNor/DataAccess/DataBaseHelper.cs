@@ -98,12 +98,12 @@ namespace FenlaNor.DataAccess
         /// <summary>
         /// return the first cell of the DataBase
         /// </summary>		
-        public object RunScalar(string connectiongstring, SqlParameter[] parameters)
+        public object RunScalar(string connectionstring, SqlParameter[] parameters)
         {
             object id;
             // Values are assigned by position, as with the DataSet overload. Returns null when the
             // procedure produces no rows.
-            id = SqlHelper.ExecuteScalar(connectiongstring, StoredProcedureName, parameters);
+            id = SqlHelper.ExecuteScalar(connectionstring, StoredProcedureName, parameters);
             return id;
         }
         #endregion
