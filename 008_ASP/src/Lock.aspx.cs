@@ -7,6 +7,7 @@ using System.Web.UI.WebControls.WebParts;
 using System.Web.UI.HtmlControls;
 using FenlaNor.Common;
 using FenlaNor.BusinessLogic;
+using FenlaNor.Permission;
 
 public partial class Lock : System.Web.UI.Page
 {
