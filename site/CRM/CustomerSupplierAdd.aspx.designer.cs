@@ -1,4 +1,4 @@
-// The page is served by its compiled class ASP.crm_customersupplieradd_aspx (011_ASP/src/ASP), whose control
+// The page is served by its compiled class ASP.crm_customersupplieradd_aspx (site/ASP), whose control
 // fields the page's code declares; the page uses session state, as its generated class would declare.
 public partial class CRM_CustomerSupplierAdd : System.Web.SessionState.IRequiresSessionState
 {

@@ -1,4 +1,4 @@
-// The page is served by its compiled class ASP.crm_paymentedit_aspx (011_ASP/src/ASP/PaymentEdit.aspx.cs);
+// The page is served by its compiled class ASP.crm_paymentedit_aspx (site/ASP/PaymentEdit.aspx.cs);
 // these are the control fields that class assigns, and the page uses session state.
 public partial class CRM_PaymentEdit : System.Web.SessionState.IRequiresSessionState
 {

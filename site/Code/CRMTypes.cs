@@ -115,7 +115,7 @@ namespace Common
     }
 }
 
-// The sales-order shell (012_part SalesOrderCreate.aspx.cs) names this namespace in a using directive
+// The sales-order shell (CRM/SalesOrderCreate.aspx.cs) names this namespace in a using directive
 // but uses nothing from it.
 namespace OA.DAO
 {

@@ -1,4 +1,4 @@
-// The WorkLogEdit page (WorkLogInfo links WorkLogEdit.aspx?id=): its code is 014_ASP/src/AddJournal.aspx.cs,
+// The WorkLogEdit page (WorkLogInfo links WorkLogEdit.aspx?id=): its code is site/PersonalOffice/WorkLogEdit.aspx.cs,
 // written under the repeated class name PersonalOffice_AddJournal (the 004 copy is the AddJournal page); the
 // build compiles a copy of it under this page's name (see site/modules/PersonalOffice.props). The controls
 // are the ones 014's WorkLogEdit.aspx.cs builds for the same page.
