@@ -2,7 +2,7 @@ using System;
 using FenlaNor.Common;
 using FenlaNor.BusinessLogic;
 
-public partial class PersonalOffice_AddJournal : System.Web.UI.Page
+public partial class PersonalOffice_WorkLogEdit : System.Web.UI.Page
 {
     protected void Page_Load(object sender, EventArgs e)
     {

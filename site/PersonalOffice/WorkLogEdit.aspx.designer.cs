@@ -1,7 +1,5 @@
-// The WorkLogEdit page (WorkLogInfo links WorkLogEdit.aspx?id=): its code is site/PersonalOffice/WorkLogEdit.aspx.cs,
-// written under the repeated class name PersonalOffice_AddJournal (the 004 copy is the AddJournal page); the
-// build compiles a copy of it under this page's name (see site/modules/PersonalOffice.props). The controls
-// are the ones 014's WorkLogEdit.aspx.cs builds for the same page.
+// The WorkLogEdit page (WorkLogInfo links WorkLogEdit.aspx?id=): its code is site/PersonalOffice/WorkLogEdit.aspx.cs.
+// The controls are the ones the copy WorkLogEdit.2.aspx.cs builds for the same page.
 public partial class PersonalOffice_WorkLogEdit
 {
     protected global::System.Web.UI.WebControls.Label lblEditWorkLog;
