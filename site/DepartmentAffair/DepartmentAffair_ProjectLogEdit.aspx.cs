@@ -201,22 +201,7 @@ public class DepartmentAffair_ProjectLogEdit : System.Web.UI.Page
         if ((!String.IsNullOrEmpty(hidProjectLogID.Value))
             && (!String.IsNullOrEmpty(hidProjectID.Value)))
         {
-            ProjectLog projectLogFind = new ProjectLog();
-            projectLogFind.ProjectLogID = hidProjectLogID.Value;
-            ProcessProjectLogFind processProjectLogFind = new ProcessProjectLogFind();
-            processProjectLogFind.ProjectLog = projectLogFind;
-            processProjectLogFind.Invoke();
-            if (!processProjectLogFind.IsFound)
-            {
-                return;
-            }
-            Project project = new Project();
-            project.ProjectID = processProjectLogFind.ProjectLog.ProjectID;
-            ProcessProjectPermissionFind1 processFind1 = new ProcessProjectPermissionFind1();
-            processFind1.Project = project;
-            processFind1.CurrentUserID = Session["oaUserID"].ToString();
-            processFind1.Invoke();
-            if ((!processFind1.IsFound) && (!(processProjectLogFind.ResultSet.Tables[0].Rows[0]["Creator"].ToString() == Session["oaUserID"].ToString())))
+            if (FindEditableLog() == null)
             {
                 return;
             }
@@ -254,15 +239,15 @@ public class DepartmentAffair_ProjectLogEdit : System.Web.UI.Page
             {
                 return;
             }
-            //是部门经理可以参与
-            Project project = new Project();
-            project.ProjectID = hidProjectID.Value;
-            ProcessProjectPermissionFind1 processFind1 = new ProcessProjectPermissionFind1();
-            processFind1.Project = project;
-            processFind1.CurrentUserID = Session["oaUserID"].ToString();
-            processFind1.Invoke();
             if (String.IsNullOrEmpty(hidProjectLogID.Value))
             {
+                //是部门经理可以参与
+                Project project = new Project();
+                project.ProjectID = hidProjectID.Value;
+                ProcessProjectPermissionFind1 processFind1 = new ProcessProjectPermissionFind1();
+                processFind1.Project = project;
+                processFind1.CurrentUserID = Session["oaUserID"].ToString();
+                processFind1.Invoke();
                 //是项目组长可以参与
                 ProcessProjectPermissionFind2 processFind2 = new ProcessProjectPermissionFind2();
                 processFind2.Project = project;
@@ -275,14 +260,8 @@ public class DepartmentAffair_ProjectLogEdit : System.Web.UI.Page
             }
             else
             {
-                //编辑者可以编辑自己创建的内容
-                ProjectLog projectLogFind = new ProjectLog();
-                projectLogFind.ProjectLogID = hidProjectLogID.Value;
-                ProcessProjectLogFind processProjectLogFind = new ProcessProjectLogFind();
-                processProjectLogFind.ProjectLog = projectLogFind;
-                processProjectLogFind.Invoke();
-                if ((!processProjectLogFind.IsFound) || (processProjectLogFind.ProjectLog.ProjectID != hidProjectID.Value)
-                    || ((!processFind1.IsFound) && (!(processProjectLogFind.ResultSet.Tables[0].Rows[0]["Creator"].ToString() == Session["oaUserID"].ToString()))))
+                ProcessProjectLogFind editableLog = FindEditableLog();
+                if ((editableLog == null) || (editableLog.ProjectLog.ProjectID != hidProjectID.Value))
                 {
                     return;
                 }
@@ -308,5 +287,35 @@ public class DepartmentAffair_ProjectLogEdit : System.Web.UI.Page
         {
             Response.Redirect("ProjectEdit.aspx?id=" + hidProjectID.Value);
         }
+    }
+
+    /// <summary>
+    /// The log hidProjectLogID names, found, when the user may change it: a manager of its project
+    /// (as Page_Load allows) or its creator; otherwise null.
+    /// </summary>
+    private ProcessProjectLogFind FindEditableLog()
+    {
+        ProjectLog projectLogFind = new ProjectLog();
+        projectLogFind.ProjectLogID = hidProjectLogID.Value;
+        ProcessProjectLogFind processProjectLogFind = new ProcessProjectLogFind();
+        processProjectLogFind.ProjectLog = projectLogFind;
+        processProjectLogFind.Invoke();
+        if (!processProjectLogFind.IsFound)
+        {
+            return null;
+        }
+        //是部门经理可以参与
+        Project project = new Project();
+        project.ProjectID = processProjectLogFind.ProjectLog.ProjectID;
+        ProcessProjectPermissionFind1 processFind1 = new ProcessProjectPermissionFind1();
+        processFind1.Project = project;
+        processFind1.CurrentUserID = Session["oaUserID"].ToString();
+        processFind1.Invoke();
+        //编辑者可以编辑自己创建的内容
+        if ((!processFind1.IsFound) && (!(processProjectLogFind.ResultSet.Tables[0].Rows[0]["Creator"].ToString() == Session["oaUserID"].ToString())))
+        {
+            return null;
+        }
+        return processProjectLogFind;
     }
 }

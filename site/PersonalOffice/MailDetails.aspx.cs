@@ -189,14 +189,7 @@ public partial class PersonalOffice_MailDetails : System.Web.UI.Page
                 mailDelete.MailID = Request.QueryString["id"];
                 mailDelete.RemoveMark = (int)WebConstants.DeleteMark.Delete;
 
-                Mail mailOwner = new Mail();
-                mailOwner.MailID = Request.QueryString["id"];
-                ProcessMailFind ownerFind = new ProcessMailFind();
-                ownerFind.Mail = mailOwner;
-                ownerFind.Recipient = new Recipient();
-                ownerFind.Invoke();
-
-                if (ownerFind.IsMailFound && Convert.ToString(ownerFind.Mail.Creator) == Session["oaUserID"].ToString())
+                if (IsMailCreator())
                 {
                     ProcessMailDeleteOut processMailDeleteOut = new ProcessMailDeleteOut();
                     processMailDeleteOut.Mail = mailDelete;
