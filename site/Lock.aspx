@@ -5,7 +5,6 @@
 <html xmlns="http://www.w3.org/1999/xhtml">
 <head runat="server">
     <title></title>
-    <script type="text/javascript" src="Scripts/md5.min.js"></script>
     <script type="text/javascript" src="Scripts/functions.js"></script>
 </head>
 <body style="table-layout:fixed;">
@@ -24,7 +23,7 @@
                                         <asp:TextBox ID="txtPassword" runat="server" TextMode="Password"></asp:TextBox>
                                     </li>                                    
                                 </ul>
-                                <input id="btnOK" type="button" runat="server" onclick="UNLockScreen()" />
+                                <input id="btnOK" type="button" runat="server" onserverclick="btnOK_ServerClick" />
                                 <div style="text-align:right">
                                     <br />
                                     <asp:Label ID="lblCopyright" runat="server"></asp:Label>

@@ -8,6 +8,7 @@ using System.Web.UI.HtmlControls;
 using FenlaNor.Common;
 using FenlaNor.BusinessLogic;
 using FenlaNor.Permission;
+using FenlaNor.Operational;
 
 public partial class Lock : System.Web.UI.Page
 {
@@ -36,20 +37,6 @@ public partial class Lock : System.Web.UI.Page
             
             this.btnOK.Value = messageManager.get(languageID, "common.button.OK");
 
-            EndUser findEndUser = new EndUser();
-            ProcessEndUserFind findPro = new ProcessEndUserFind();
-            findEndUser.EndUserID = Session["oaUserID"].ToString();
-
-            findPro.EndUser = findEndUser;
-            findPro.Invoke();
-
-            if (findPro.IsFound)
-            {
-
-                hidPassword.Value = findPro.EndUser.Password;
-
-            }
-
             this.lblPassword.Text = messageManager.get(languageID, "common.administration.Password");
             this.hidWrongPassword.Value = messageManager.get(languageID, "common.message.WrongPassword");
 
@@ -76,5 +63,25 @@ public partial class Lock : System.Web.UI.Page
             }
         }
 
+    }
+
+    /// <summary>
+    /// Unlock: the typed password's MD5 must match the stored one; then the lock flag is cleared and the main frame comes back.
+    /// </summary>
+    protected void btnOK_ServerClick(object sender, EventArgs e)
+    {
+        EndUser findEndUser = new EndUser();
+        ProcessEndUserFind findPro = new ProcessEndUserFind();
+        findEndUser.EndUserID = Session["oaUserID"].ToString();
+
+        findPro.EndUser = findEndUser;
+        findPro.Invoke();
+
+        if (findPro.IsFound && findPro.EndUser.Password == EncryptProcessor.GetMD5String(txtPassword.Text))
+        {
+            Response.Cookies["oalock"].Value = "0";
+            Response.Redirect("Main.aspx");
+        }
+        ClientScript.RegisterStartupScript(GetType(), "WrongPassword", "alert(document.getElementById('hidWrongPassword').value);", true);
     }
 }

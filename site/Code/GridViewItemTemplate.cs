@@ -893,7 +893,7 @@ public class GridViewItemTemplate : ITemplate
     {
         Label lblOtherSide = (Label)sender;
         GridViewRow row = (GridViewRow)lblOtherSide.NamingContainer;
-        lblOtherSide.Text = DataBinder.Eval(row.DataItem, "OtherSide").ToString();
+        lblOtherSide.Text = HttpUtility.HtmlEncode(DataBinder.Eval(row.DataItem, "OtherSide").ToString());
         bool bBankStatementStatus = Boolean.Parse(DataBinder.Eval(row.DataItem, "BankStatementStatus").ToString());
         if (!bBankStatementStatus)
         {
@@ -1184,7 +1184,7 @@ public class GridViewItemTemplate : ITemplate
     {
         Label lblStepName = (Label)sender;
         GridViewRow row = (GridViewRow)lblStepName.NamingContainer;
-        lblStepName.Text = DataBinder.Eval(row.DataItem, "StepOrder").ToString() + ". " + DataBinder.Eval(row.DataItem, "StepName").ToString();
+        lblStepName.Text = DataBinder.Eval(row.DataItem, "StepOrder").ToString() + ". " + HttpUtility.HtmlEncode(DataBinder.Eval(row.DataItem, "StepName").ToString());
     }
 
     private void lblMessageContent_DataBinding(object sender, EventArgs e)
@@ -2039,7 +2039,7 @@ public class GridViewItemTemplate : ITemplate
         }
         else
         {
-            lbl.Text = DataBinder.Eval(row.DataItem, "FormGroupName").ToString();
+            lbl.Text = HttpUtility.HtmlEncode(DataBinder.Eval(row.DataItem, "FormGroupName").ToString());
         }
     }
 
@@ -2054,7 +2054,7 @@ public class GridViewItemTemplate : ITemplate
         }
         else
         {
-            lbl.Text = DataBinder.Eval(row.DataItem, "WorkFlowGroupName").ToString();
+            lbl.Text = HttpUtility.HtmlEncode(DataBinder.Eval(row.DataItem, "WorkFlowGroupName").ToString());
         }
     }
 

@@ -1,17 +1,5 @@
 /* Client script of the start pages: the functions that the pages' markup and code call. */
 
-// Lock screen: the typed password's MD5 (upper-case hex, as the server stores it) must match the
-// stored one; then the lock flag is cleared and the main frame comes back.
-function UNLockScreen() {
-    var typed = document.getElementById('txtPassword').value;
-    if (md5(typed).toUpperCase() == document.getElementById('hidPassword').value) {
-        document.cookie = 'oalock=0; path=/';
-        window.location.href = 'Main.aspx';
-    } else {
-        alert(document.getElementById('hidWrongPassword').value);
-    }
-}
-
 // Header: lock the screen.
 function LockScreen() {
     document.cookie = 'oalock=1; path=/';

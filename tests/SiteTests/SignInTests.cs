@@ -39,6 +39,19 @@ namespace SiteTests
         }
 
         [Fact]
+        public void TheLockedScreenOpensOnlyWithThePasswordWhichItDoesNotSend()
+        {
+            var web = WebSession.Admin();
+            web.Get("Lock.aspx");
+            Assert.DoesNotContain("21232F297A57A5A743894A0E4A801FC3", web.Html);
+            web.PostBack("btnOK", "", new Dictionary<string, string> { { "txtPassword", "not-the-password" } });
+            Assert.EndsWith("/Lock.aspx", web.Location.AbsolutePath);
+            Assert.Contains("alert(document.getElementById('hidWrongPassword').value);", web.Html);
+            web.PostBack("btnOK", "", new Dictionary<string, string> { { "txtPassword", "admin" } });
+            Assert.EndsWith("/Main.aspx", web.Location.AbsolutePath);
+        }
+
+        [Fact]
         public void WrongPasswordAndEmptyCodeShowThePagesMessages()
         {
             var web = new WebSession();

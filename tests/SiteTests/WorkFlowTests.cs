@@ -177,10 +177,12 @@ namespace SiteTests
         public void FormGroupWithFormsCannotBeDeleted()
         {
             var web = Admin();
-            string groupId = NewFormGroup(web, Unique("FG"));
+            string group = Unique("FG") + " & Co";
+            string groupId = NewFormGroup(web, group);
             NewForm(web, groupId, Unique("Form"));
             web.Get("WorkFlow/FormList.aspx?id=" + groupId);
             Assert.DoesNotContain("id=\"btnDelete\"", web.Html);
+            Assert.Contains(">" + group.Replace("&", "&amp;") + "</span>", web.Html);
         }
 
         // ---------------------------------------------------------------- forms
