@@ -4,6 +4,7 @@ using System.Web.UI;
 using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 using System.Web.UI.HtmlControls;
+using System.Web.SessionState;
 
 
 using FenlaNor.Permission;
@@ -14,7 +15,7 @@ public partial class Desktop : System.Web.UI.Page
 {
 }
 
-public class UpdateScratchPad:IHttpHandler
+public class UpdateScratchPad:IHttpHandler, IRequiresSessionState
 {
     public UpdateScratchPad()
     {
@@ -25,7 +26,7 @@ public class UpdateScratchPad:IHttpHandler
         context.Response.ContentType = "text/plain";
 
         ScratchPad scratchPad = new ScratchPad();
-        scratchPad.EndUserID = context.Request["id"];
+        scratchPad.EndUserID = System.Convert.ToString(context.Session["oaUserID"]);
         scratchPad.Memo = context.Request["memo"];
 
         if(!string.IsNullOrEmpty(scratchPad.EndUserID))

@@ -90,7 +90,7 @@ public class PersonalOffice_AddJournal : System.Web.UI.Page
         HtmlEditorExtender1 = new HtmlEditorExtender();
         HtmlEditorExtender1.ID = "HtmlEditorExtender1";
         HtmlEditorExtender1.DisplaySourceTab = true;
-        HtmlEditorExtender1.EnableSanitization = false;
+        HtmlEditorExtender1.EnableSanitization = true;
         HtmlEditorExtender1.TargetControlID = "txtContent";
 
         valrContent = new RequiredFieldValidator();

@@ -18,7 +18,7 @@
                 <asp:RequiredFieldValidator ID="valrTitle" runat="server" ControlToValidate="txtTitle" Display="Dynamic"></asp:RequiredFieldValidator></td></tr>
         <tr><td><asp:Label ID="lblContent" runat="server"></asp:Label></td>
             <td><asp:TextBox ID="txtContent" runat="server" TextMode="MultiLine" Columns="80" Rows="22"></asp:TextBox>
-                <ajaxToolkit:HtmlEditorExtender ID="HtmlEditorExtender1" runat="server" DisplaySourceTab="true" EnableSanitization="false" TargetControlID="txtContent"></ajaxToolkit:HtmlEditorExtender>
+                <ajaxToolkit:HtmlEditorExtender ID="HtmlEditorExtender1" runat="server" DisplaySourceTab="true" EnableSanitization="true" TargetControlID="txtContent"></ajaxToolkit:HtmlEditorExtender>
                 <asp:RequiredFieldValidator ID="valrContent" runat="server" ControlToValidate="txtContent" Display="Dynamic"></asp:RequiredFieldValidator></td></tr>
     </table>
     <div class="buttons">

@@ -19,7 +19,7 @@
                     <td valign="top"><asp:Label ID="lblComment" runat="server" CssClass="boldtext"></asp:Label></td>
                     <td>
                         <div style="background-color:White;"><asp:TextBox ID="txtComment" runat="server" TextMode="MultiLine" Columns="80" Rows="18"></asp:TextBox></div>
-                        <ajaxToolkit:HtmlEditorExtender ID="HtmlEditorExtender1" runat="server" DisplaySourceTab="true" EnableSanitization="false" TargetControlID="txtComment"></ajaxToolkit:HtmlEditorExtender>
+                        <ajaxToolkit:HtmlEditorExtender ID="HtmlEditorExtender1" runat="server" DisplaySourceTab="true" EnableSanitization="true" TargetControlID="txtComment"></ajaxToolkit:HtmlEditorExtender>
                         <asp:HiddenField ID="hidWorkLogID" runat="server" />
                     </td>
                 </tr>

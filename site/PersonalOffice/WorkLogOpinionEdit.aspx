@@ -40,7 +40,7 @@
                                                 </td>
                                                 <td>
                                                     <asp:TextBox ID="txtComment" runat="server" TextMode="MultiLine" Rows="5" Width="400px"></asp:TextBox>
-                                                    <asp:HtmlEditorExtender ID="HtmlEditorExtender1" runat="server" EnableSanitization="False"
+                                                    <asp:HtmlEditorExtender ID="HtmlEditorExtender1" runat="server" EnableSanitization="True"
                                                         TargetControlID="txtComment">
                                                     </asp:HtmlEditorExtender>
                                                 </td>

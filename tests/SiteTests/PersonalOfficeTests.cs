@@ -107,7 +107,7 @@ namespace SiteTests
 
             string other = User(web, "Mail Reader");
             string topic = "mail " + Guid.NewGuid().ToString("N");
-            string mailID = null;
+            string mailID = null, outsiderID = null;
             try
             {
                 mailID = Compose(web, AdminID + "," + other + ",", topic, "btnSendTrue");
@@ -130,11 +130,18 @@ namespace SiteTests
                 web.Post(new Dictionary<string, string>(), "btnReply");
                 Assert.Contains("MailEdit.aspx", web.Location.ToString());
                 Assert.Contains("Re:" + topic, web.Html);
+
+                // A colleague the mail did not reach gets the page's not-present message instead of the mail.
+                var outsider = Colleague(web, "Mail Outsider", out outsiderID);
+                outsider.Get("PersonalOffice/MailDetails.aspx?id=" + mailID + "&boxtype=1&isread=0&boxcode=1");
+                Assert.Contains("The record does not exist.", outsider.Text("lblEndUserName"));
+                Assert.DoesNotContain(topic, outsider.Html);
             }
             finally
             {
                 RemoveMail(mailID);
                 RemoveUser(other);
+                RemoveUser(outsiderID);
             }
         }
 
@@ -818,6 +825,11 @@ namespace SiteTests
                 Assert.Contains("WorkLogInfo.aspx", web.Location.AbsolutePath);
                 Assert.Equal(title + " edited", web.Text("lblTitleValue"));
                 Assert.Equal(1, Count("SELECT count(*) FROM \"WorkLog\" WHERE \"WorkLogID\" = $1 AND \"Creator\" = $2 AND \"CanModify\" AND \"ModifyTime\" > \"CreateTime\"", id, AdminID));
+
+                // The rich text keeps its formatting; a script in it is not stored.
+                web.Get("PersonalOffice/WorkLogEdit.aspx?id=" + id);
+                web.Post(new Dictionary<string, string> { { "txtDate", DateTime.Today.ToString("yyyy/MM/dd") }, { "txtTitle", title + " edited" }, { "txtContent", "<p>done and <b>edited</b></p><script>done()</script>" } }, "btnSave");
+                Assert.Equal("<p>done and <b>edited</b></p>", (string)WebSession.Scalar("SELECT \"WorkLogContent\" FROM \"WorkLog\" WHERE \"WorkLogID\" = $1", id));
 
                 web.Post(new Dictionary<string, string> { { "txtComment", "<p>well done</p>" } }, "btnSave");
                 string opinion = (string)WebSession.Scalar("SELECT \"WorkLogOpinionID\" FROM \"WorkLogOpinion\" WHERE \"WorkLogID\" = $1 AND \"Creator\" = $2", id, AdminID);
