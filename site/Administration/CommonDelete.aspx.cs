@@ -30,6 +30,7 @@ public partial class Administration_CommonDelete : System.Web.UI.Page
                     Response.Write("<script language='javascript'>parent.location.href='../PersonalOffice/InternalMail.aspx'</script>");
                     break;
                 case "datadictionary":
+                    if (Session["ADRight"] == null || (int.Parse(Session["ADRight"].ToString()) & Convert.ToInt32("100000000000000000000000000000", 2)) == 0) return;
                     ProcessDataDictionaryRemove edit1 = new ProcessDataDictionaryRemove();
                     DataDictionary dt = new DataDictionary();
                     dt.ID = id;
@@ -38,6 +39,7 @@ public partial class Administration_CommonDelete : System.Web.UI.Page
                     Response.Redirect("BasicInfoList.aspx?datatype=" + Request.QueryString["datatype"]);
                     break;
                 case "subdictionary":
+                    if (Session["ADRight"] == null || (int.Parse(Session["ADRight"].ToString()) & Convert.ToInt32("100000000000000000000000000000", 2)) == 0) return;
                     ProcessSubDictionaryRemove edit = new ProcessSubDictionaryRemove();
                     SubDictionary subdt = new SubDictionary();
                     subdt.ID = id;
@@ -46,6 +48,7 @@ public partial class Administration_CommonDelete : System.Web.UI.Page
                     Response.Redirect("BasicInfoEdit.aspx?id=" + Request.QueryString["ddid"]);
                     break;
                 case "filetype":
+                    if (Session["ADRight"] == null || (int.Parse(Session["ADRight"].ToString()) & Convert.ToInt32("000000010000000000000000000000", 2)) == 0) return;
                     ProcessFileTypeRemove process = new ProcessFileTypeRemove();
                     FileType fileType = new FileType();
                     fileType.FileTypeID = id;
@@ -54,6 +57,7 @@ public partial class Administration_CommonDelete : System.Web.UI.Page
                     Response.Write("<script language='javascript'>parent.location.href='FileTypeManagement.aspx'</script>");
                     break;
                 case "systemlog"://Administration
+                    if (Session["ADRight"] == null || (int.Parse(Session["ADRight"].ToString()) & Convert.ToInt32("000000000010000000000000000000", 2)) == 0) return;
                     ProcessSystemLogsRemove processSystemLog = new ProcessSystemLogsRemove();
                     if (id == "30")
                     {//Delete Log-30days
@@ -67,6 +71,7 @@ public partial class Administration_CommonDelete : System.Web.UI.Page
                     Response.Redirect("CleanupLog.aspx");
                     break;
                 case "errorlog"://Administration
+                    if (Session["ADRight"] == null || (int.Parse(Session["ADRight"].ToString()) & Convert.ToInt32("000000000010000000000000000000", 2)) == 0) return;
                     ProcessSystemErrorLogsRemove processSystemErrorLog = new ProcessSystemErrorLogsRemove();
                     if (id == "30")
                     {//Delete Log-30days

@@ -24,6 +24,7 @@ public partial class Administrative_CommonDelete : System.Web.UI.Page
             switch (type)
             {
                 case "meetingroom":
+                    if (Session["AVRight2"] == null || (int.Parse(Session["AVRight2"].ToString()) & Convert.ToInt32("010000000000000000000000000000", 2)) == 0) return;
                     try
                     {
                         MeetingRoom meetingRoom = new MeetingRoom();
@@ -37,6 +38,7 @@ public partial class Administrative_CommonDelete : System.Web.UI.Page
                     Response.Write("<script language='javascript'>parent.location.href='MeetingRoomManagement.aspx'</script>");
                     break;
                 case "meetingapplication":  //删除我申请的
+                    if (Session["oaUserID"] == null) return;
                     MeetingApplication meetingApplication = new MeetingApplication();
                     meetingApplication.MeetingApplicationID = id;
                     ProcessMeetingApplicationRemove processMeetingApplicationRemove = new ProcessMeetingApplicationRemove();
@@ -48,6 +50,7 @@ public partial class Administrative_CommonDelete : System.Web.UI.Page
                         Response.Write("<script language='javascript'>parent.location.href='MeetingManagement.aspx'</script>");
                     break;
                 case "fixedasset":
+                    if (Session["AVRight"] == null || (int.Parse(Session["AVRight"].ToString()) & Convert.ToInt32("000000000000000100000000000000", 2)) == 0) return;
                     FixedAsset fixedAsset = new FixedAsset();
                     fixedAsset.FixedAssetID = id;
                     ProcessFixedAssetRemove processFixedAssetRemove = new ProcessFixedAssetRemove();
@@ -56,6 +59,7 @@ public partial class Administrative_CommonDelete : System.Web.UI.Page
                     Response.Write("<script language='javascript'>parent.location.href='FixedAssetManagement.aspx'</script>");
                     break;
                 case "ancillaryequipment":
+                    if (Session["AVRight"] == null || (int.Parse(Session["AVRight"].ToString()) & Convert.ToInt32("000000000000000000100000000000", 2)) == 0) return;
                     AncillaryEquipment ancillaryEquipment = new AncillaryEquipment();
                     ancillaryEquipment.AncillaryEquipmentID = id;
                     ancillaryEquipment.FixedAssetID = Request.QueryString["pid"];
@@ -65,6 +69,7 @@ public partial class Administrative_CommonDelete : System.Web.UI.Page
                     Response.Redirect("FixedAssetEdit.aspx?id=" + Request.QueryString["pid"]);
                     break;
                 case "overhaul":
+                    if (Session["AVRight"] == null || (int.Parse(Session["AVRight"].ToString()) & Convert.ToInt32("000000000000000000000100000000", 2)) == 0) return;
                     Overhaul overhaul = new Overhaul();
                     overhaul.OverhaulID = id;
                     overhaul.FixedAssetID = Request.QueryString["pid"];
@@ -74,6 +79,7 @@ public partial class Administrative_CommonDelete : System.Web.UI.Page
                     Response.Redirect("FixedAssetEdit.aspx?id=" + Request.QueryString["pid"]);
                     break;
                 case "notice":
+                    if (Session["AVRight2"] == null || (int.Parse(Session["AVRight2"].ToString()) & Convert.ToInt32("000000000000000001000000000000", 2)) == 0) return;
                     Notice notice = new Notice();
                     notice.NoticeID = id;
                     ProcessNoticeRemove processNoticeRemove = new ProcessNoticeRemove();

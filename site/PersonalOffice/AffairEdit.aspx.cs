@@ -625,6 +625,7 @@ public partial class PersonalOffice_AffairEdit : System.Web.UI.Page
 
     protected void btnDelete_Click(object sender, EventArgs e)
     {
+        if (Session["PORight"] == null || (int.Parse(Session["PORight"].ToString()) & Convert.ToInt32("000000001000000000000000000000", 2)) == 0) return;
         Affair affair = new Affair();
         affair.AffairID = this.hidAffairID.Value;
 

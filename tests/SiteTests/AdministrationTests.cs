@@ -434,6 +434,9 @@ namespace SiteTests
             Assert.Equal(name + "x", WebSession.Scalar("SELECT \"DataValue3\" FROM \"DataDictionary\" WHERE \"ID\" = $1", id));
             Assert.Equal(8, WebSession.Scalar("SELECT \"Sequence\" FROM \"DataDictionary\" WHERE \"ID\" = $1", id));
 
+            // A request without the basic-data right deletes nothing.
+            new WebSession().Get("Administration/CommonDelete.aspx?Type=datadictionary&id=" + id + "&datatype=45");
+            Assert.Equal(1L, WebSession.Scalar("SELECT count(*) FROM \"DataDictionary\" WHERE \"ID\" = $1", id));
             web.Get("Administration/CommonDelete.aspx?Type=datadictionary&id=" + id + "&datatype=45");
             Assert.EndsWith("/BasicInfoList.aspx", web.Location.AbsolutePath);
             Assert.Equal(0L, WebSession.Scalar("SELECT count(*) FROM \"DataDictionary\" WHERE \"ID\" = $1", id));

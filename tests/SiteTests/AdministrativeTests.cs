@@ -145,6 +145,9 @@ namespace SiteTests
             var web = Admin();
             string type = NewDictionaryEntry(web, 32, Unique("Type"));
             string id = NewNotice(web, Unique("Doomed"), type, "x");
+            // A request without the notice-delete right deletes nothing.
+            new WebSession().Get("Administrative/CommonDelete.aspx?type=notice&id=" + id);
+            Assert.Equal(1L, WebSession.Scalar("SELECT count(*) FROM \"Notice\" WHERE \"NoticeID\" = $1", id));
             web.Get("Administrative/CommonDelete.aspx?type=notice&id=" + id);
             Assert.Contains("parent.location.href='NoticeManagement.aspx'", web.Html);
             Assert.Equal(0L, WebSession.Scalar("SELECT count(*) FROM \"Notice\" WHERE \"NoticeID\" = $1", id));

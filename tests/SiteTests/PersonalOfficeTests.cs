@@ -574,7 +574,7 @@ namespace SiteTests
             var web = Admin();
             string helper = User(web, "Affair Helper");
             string name = "affair " + Guid.NewGuid().ToString("N").Substring(0, 10);
-            string id = null;
+            string id = null, onlooker = null;
             try
             {
                 web.Get("PersonalOffice/Schedule.aspx");
@@ -612,6 +612,14 @@ namespace SiteTests
                 web.Post(new Dictionary<string, string>(), "btnReopen");
                 Assert.False((bool)WebSession.Scalar("SELECT \"IsComplete\" FROM \"Affair\" WHERE \"AffairID\" = $1", id));
 
+                // A regular user, without the delete-affair right, deletes nothing.
+                onlooker = User(web, "Affair Onlooker", RegularRoleID, "1");
+                var plain = new WebSession();
+                plain.SignIn((string)WebSession.Scalar("SELECT \"EndUserCode\" FROM \"EndUser\" WHERE \"EndUserID\" = $1", onlooker), "secret1");
+                plain.Get("PersonalOffice/AffairEdit.aspx?id=" + id);
+                plain.Post(new Dictionary<string, string> { { "WorkgroupType", "radUserGroup" } }, "btnDeleteTrue");
+                Assert.Equal(1, Count("SELECT count(*) FROM \"Affair\" WHERE \"AffairID\" = $1", id));
+
                 web.Get("PersonalOffice/AffairEdit.aspx?id=" + id);
                 web.Post(new Dictionary<string, string> { { "WorkgroupType", "radUserGroup" } }, "btnDeleteTrue");
                 Assert.Equal(0, Count("SELECT count(*) FROM \"Affair\" WHERE \"AffairID\" = $1", id));
@@ -622,6 +630,7 @@ namespace SiteTests
             {
                 RemoveAffair(id);
                 RemoveUser(helper);
+                RemoveUser(onlooker);
             }
         }
 
