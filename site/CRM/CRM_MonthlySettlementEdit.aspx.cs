@@ -247,6 +247,8 @@ public partial class CRM_MonthlySettlementEdit : System.Web.UI.Page
     /// <param name="e"></param>
     protected void btnMonthlySettlement_Click(object sender, EventArgs e)
     {
+        if (Session["CRRight2"] == null || (int.Parse(Session["CRRight2"].ToString()) & Convert.ToInt32("000100000000000000000000000000", 2)) == 0)
+            return;
         string[] time = txtMonth.Text.Split('-');
         DateTime dt = new DateTime(int.Parse(time[0].ToString()), int.Parse(time[1].ToString()), 1, 0, 0, 0);
         ProcessMonthlySettlementCheck PMSC = new ProcessMonthlySettlementCheck();
@@ -323,6 +325,8 @@ public partial class CRM_MonthlySettlementEdit : System.Web.UI.Page
     /// <param name="e"></param>
     protected void btnAntimonthlySettlement_Click(object sender, EventArgs e)
     {
+        if (Session["CRRight2"] == null || (int.Parse(Session["CRRight2"].ToString()) & Convert.ToInt32("000100000000000000000000000000", 2)) == 0)
+            return;
         FenlaNor.Common.MonthlySettlement MS = new FenlaNor.Common.MonthlySettlement();
         MS.MonthlySettlementID = hidMonthlySettlementID.Value;
         FenlaNor.BusinessLogic.ProcessMonthlySettlementRemove PMSR = new FenlaNor.BusinessLogic.ProcessMonthlySettlementRemove();

@@ -324,6 +324,34 @@ public partial class CRM_ContactEdit : System.Web.UI.Page
         TabContainer1.Visible = false;
     }
 
+    // Page_Load's rule for showing btnSave / btnDelete, checked again on the server: a contact (when
+    // strContactID is given) must belong to strCustomerID; the user's own customer needs strOwnBit of
+    // CRRight, another user's customer strOtherBit as well; the qr and tg views show neither button.
+    private bool HasContactRight(string strContactID, string strCustomerID, string strOwnBit, string strOtherBit)
+    {
+        int iRight = Session["CRRight"] == null ? 0 : int.Parse(Session["CRRight"].ToString());
+        if (string.IsNullOrEmpty(strCustomerID) || (iRight & Convert.ToInt32(strOwnBit, 2)) == 0
+            || !string.IsNullOrEmpty(Request.QueryString["qr"]) || !string.IsNullOrEmpty(Request.QueryString["tg"]))
+            return false;
+        if (!string.IsNullOrEmpty(strContactID))
+        {
+            ProcessContactFind obProcessContactFind = new ProcessContactFind();
+            obProcessContactFind.Contact = new Contact();
+            obProcessContactFind.Contact.Address = new FenlaNor.Common.Address();
+            obProcessContactFind.Contact.ContactInformation = new ContactInformation();
+            obProcessContactFind.Contact.ContactID = strContactID;
+            obProcessContactFind.Invoke();
+            if (!obProcessContactFind.IsFound || obProcessContactFind.Contact.CustomerID != strCustomerID)
+                return false;
+        }
+        ProcessCustomerFind pofind = new ProcessCustomerFind();
+        pofind.Customer = new Customer();
+        pofind.Customer.CustomerID = strCustomerID;
+        pofind.Invoke();
+        return pofind.IsCustomerFound && (pofind.Customer.Creator == Session["oaUserID"].ToString()
+            || (iRight & Convert.ToInt32(strOtherBit, 2)) != 0);
+    }
+
     //Action when Click
     protected void btnReturn_Click(object sender, EventArgs e)
     {
@@ -333,6 +361,10 @@ public partial class CRM_ContactEdit : System.Web.UI.Page
     //Action when Click
     protected void btnSave_Click(object sender, EventArgs e)
     {
+        if (string.IsNullOrEmpty(hidContactID.Value)
+            ? !HasContactRight("", hidCustomerID.Value, "000010000000000000000000000000", "100000000000000000000000000000")
+            : !HasContactRight(hidContactID.Value, hidCustomerID.Value, "000001000000000000000000000000", "010000000000000000000000000000"))
+            return;
         if (IsValid)
         {
 
@@ -402,6 +434,8 @@ public partial class CRM_ContactEdit : System.Web.UI.Page
 
     protected void btnDelete_Click(object sender, EventArgs e)
     {
+        if (!HasContactRight(Request.QueryString["id"], Request.QueryString["customerid"], "000000100000000000000000000000", "001000000000000000000000000000"))
+            return;
         if (!string.IsNullOrEmpty(Request.QueryString["id"]) && !string.IsNullOrEmpty(Request.QueryString["customerid"]))
         {
             ProcessContactRemove obProcessContactRemove = new ProcessContactRemove();

@@ -385,7 +385,7 @@ public partial class CRM_ProductEdit : PageBase
             if ((context.SysRight & (int)AccountRight.BrowseOwn) == (int)AccountRight.BrowseOwn ||
                 (context.SysRight & (int)AccountRight.OperateOwn) == (int)AccountRight.OperateOwn)
             {
-                DataSet dsProduct = ProductBLL.GetProductDataSet("Creator = ");
+                DataSet dsProduct = ProductBLL.GetProductDataSet("Creator = '" + context.Session["oaUserID"].ToString() + "'");
                 gridviewProduct.DataSource = dsProduct;
                 gridviewProduct.DataBind();
             }

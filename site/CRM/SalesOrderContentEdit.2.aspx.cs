@@ -179,6 +179,11 @@ public partial class CRM_SalesOrderContentEdit : BasePage
             salesOrderContent.LastUpdateBy = int.Parse(dataUtil.GetTeamUserId(Page));
             salesOrderContent.LastUpdateDate = DateTime.Now;
         }
+
+        // 3. Save main info
+        ProcessSalesOrderContentModify psocm = new ProcessSalesOrderContentModify();
+        psocm.SalesOrderContent = salesOrderContent;
+        psocm.Invoke();
     }
     #endregion
 

@@ -324,6 +324,11 @@ public partial class CRM_SalesReceiptEdit : System.Web.UI.Page
                 else
                 {
                     btnSave.Visible = false;
+                    btnDelete.Visible = false;
+                    btnAudit.Visible = false;
+                    btnAntiaudit.Visible = false;
+                    btnReceiving.Visible = false;
+                    btnAntireceiving.Visible = false;
                 }
             }
             else
