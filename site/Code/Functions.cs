@@ -546,6 +546,29 @@ public class Functions
     }
 
     /// <summary>
+    /// Whether the user may read a mail: its creator always, one of its recipients once it is sent.
+    /// </summary>
+    public static bool IsMailAccessible(Mail found, string userID)
+    {
+        if (String.Equals(found.Creator, userID, StringComparison.OrdinalIgnoreCase))
+            return true;
+        if (found.IsDraft)
+            return false;
+        ProcessRecipientsFind rProcess = new ProcessRecipientsFind();
+        rProcess.Mail = found;
+        rProcess.Invoke();
+        if (rProcess.IsFound)
+        {
+            foreach (DataRow row in rProcess.ResultSet.Tables[0].Rows)
+            {
+                if (String.Equals(row["ObjectID"].ToString(), userID, StringComparison.OrdinalIgnoreCase))
+                    return true;
+            }
+        }
+        return false;
+    }
+
+    /// <summary>
     /// Returns false when dt falls inside the last settled month or any earlier month. It returns
     /// true when nothing has been settled yet.
     /// </summary>

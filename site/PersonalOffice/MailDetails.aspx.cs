@@ -81,7 +81,7 @@ public partial class PersonalOffice_MailDetails : System.Web.UI.Page
             mailFind.Recipient = recipient;
             mailFind.Invoke();
 
-            if (mailFind.IsMailFound == true && IsMailReader(mailFind.Mail))
+            if (mailFind.IsMailFound == true && Functions.IsMailAccessible(mailFind.Mail, Session["oaUserID"].ToString()))
             {
                 hidYearMonth.Text = mailFind.Mail.YearMonth.ToString();
 
@@ -286,25 +286,6 @@ public partial class PersonalOffice_MailDetails : System.Web.UI.Page
         ownerFind.Invoke();
 
         return ownerFind.IsMailFound && Convert.ToString(ownerFind.Mail.Creator) == Session["oaUserID"].ToString();
-    }
-
-    private bool IsMailReader(Mail found)
-    {
-        string userID = Session["oaUserID"].ToString();
-        if (String.Equals(found.Creator, userID, StringComparison.OrdinalIgnoreCase))
-            return true;
-        ProcessRecipientsFind rProcess = new ProcessRecipientsFind();
-        rProcess.Mail = found;
-        rProcess.Invoke();
-        if (rProcess.IsFound)
-        {
-            foreach (System.Data.DataRow row in rProcess.ResultSet.Tables[0].Rows)
-            {
-                if (String.Equals(row["ObjectID"].ToString(), userID, StringComparison.OrdinalIgnoreCase))
-                    return true;
-            }
-        }
-        return false;
     }
 
     protected void btnReply_Click(object sender, EventArgs e)

@@ -102,7 +102,7 @@ public partial class PersonalOffice_MailEdit : System.Web.UI.Page
                 process.Recipient = recipient;
                 process.Invoke();
 
-                if (process.IsMailFound && IsMailAccessible(process.Mail))
+                if (process.IsMailFound && Functions.IsMailAccessible(process.Mail, Session["oaUserID"].ToString()))
                 {
                     if (Request.QueryString["edittype"] != null)
                     {
@@ -273,26 +273,6 @@ public partial class PersonalOffice_MailEdit : System.Web.UI.Page
             }
 
         }
-    }
-    private bool IsMailAccessible(Mail found)
-    {
-        string userID = Session["oaUserID"].ToString();
-        if (String.Equals(found.Creator, userID, StringComparison.OrdinalIgnoreCase))
-            return true;
-        if (found.IsDraft)
-            return false;
-        ProcessRecipientsFind rProcess = new ProcessRecipientsFind();
-        rProcess.Mail = found;
-        rProcess.Invoke();
-        if (rProcess.IsFound)
-        {
-            foreach (DataRow row in rProcess.ResultSet.Tables[0].Rows)
-            {
-                if (String.Equals(row["ObjectID"].ToString(), userID, StringComparison.OrdinalIgnoreCase))
-                    return true;
-            }
-        }
-        return false;
     }
     private void AttachmentCopy(int oldYearMonth, string oldMailID, int newYearMonth, string newMailID)
     {
