@@ -218,6 +218,7 @@ public partial class HR_ResumeEdit : System.Web.UI.Page
                     Functions.DropControlLocation(dropDesiredTypeEmployment, processResumeFind.Resume.DesiredTypeEmployment);
                     Functions.DropControlLocation(dropExpectedSalary, processResumeFind.Resume.ExpectedSalary);
                     txtExpectedPositions.Text =  processResumeFind.Resume.ExpectedPositions;
+                    txtDesiredLocation.Text = processResumeFind.Resume.DesiredLocation;
                     txtExpectedIndustry.Text = processResumeFind.Resume.ExpectedIndustry;
                     txtPersonalDescription.Text = processResumeFind.Resume.PersonalDescription;
                     txtRemark.Text = processResumeFind.Resume.Remark;

@@ -25,6 +25,7 @@ public partial class HR_WorkExperienceEdit : FenlaNor.Common.BasePage
             AssignToControl();
 
         }
+        dropWorkingConditions.SelectedIndexChanged += new EventHandler(dropWorkingConditions_SelectedIndexChanged);
         this.lblWorkExperienceEditTitle.CssClass = CssClassName.SUBTITLE;
 
     }
@@ -108,7 +109,6 @@ public partial class HR_WorkExperienceEdit : FenlaNor.Common.BasePage
             this.hidResumeID.Value = Request.QueryString["ResumeID"];
 
             UT005TableAccess.FillDropDownList(dropWorkingConditions);
-            dropWorkingConditions.SelectedIndexChanged += new EventHandler(dropWorkingConditions_SelectedIndexChanged);
 
 
             LoadResumeData(Int32.Parse(this.hidResumeID.Value));

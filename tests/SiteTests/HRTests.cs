@@ -180,7 +180,7 @@ namespace SiteTests
         {
             web.Get("HR/ResumeEdit.aspx");
             web.Post(new Dictionary<string, string> { { "txtFullName", name }, { "txtResidence", residence }, { "dropGender", gender },
-                { "txtPhone", "555-0100" }, { "txtBirthday", "1990/05/06" } }, "btnSave");
+                { "txtPhone", "555-0100" }, { "txtBirthday", "1990/05/06" }, { "txtDesiredLocation", "Bay City" } }, "btnSave");
             return (string)WebSession.Scalar("SELECT \"ResumeID\" FROM \"Resume\" WHERE \"FullName\" = $1", name);
         }
 
@@ -206,6 +206,7 @@ namespace SiteTests
             web.Get("HR/ResumeEdit.aspx?id=" + id);
             Assert.Contains(name, web.Html);
             Assert.Contains("555-0100", web.Html);
+            Assert.Contains("Bay City", web.Html);
             web.Post(new Dictionary<string, string> { { "txtFullName", name }, { "txtResidence", "Hill Side" } }, "btnSave");
             Assert.Equal("Hill Side", WebSession.Scalar("SELECT \"Residence\" FROM \"Resume\" WHERE \"ResumeID\" = $1", id));
 
