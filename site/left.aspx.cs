@@ -611,7 +611,7 @@ public partial class Left : System.Web.UI.Page
             gQuery.Keyword = txtKeyword.Text.Trim();
             gQuery.Invoke();
 
-            // When nothing is found here, no message is set and the grid is not rebound.
+            // When nothing is found here, the grid is cleared and the no-data text is shown.
             if (gQuery.IsFound)
             {
                 divNodata.Visible = false;
@@ -623,6 +623,12 @@ public partial class Left : System.Web.UI.Page
                 // The total passed to the pager is the full row count before paging, not the count
                 // of rows on the current page.
                 SetPager(lang, gridviewCommon, gQuery.ResultSet.Tables[0].Rows.Count);
+            }
+            else
+            {
+                gridviewCommon.DataBind();
+                divNodata.Visible = true;
+                this.lblDataNotFound.Text = uiMsg.get(lang, "common.message.NoDataFound");
             }
         }
     }
@@ -713,8 +719,9 @@ public partial class Left : System.Web.UI.Page
         }
         else
         {
-            // When a page change finds nothing, the no-data text is set, but the existing grid is
-            // not cleared.
+            // When a page change finds nothing, the grid is cleared and the no-data text is shown.
+            gridviewCommon.DataBind();
+            divNodata.Visible = true;
             this.lblDataNotFound.Text = uiMsg.get(lang, "common.message.NoDataFound");
         }
     }

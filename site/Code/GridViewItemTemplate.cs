@@ -1116,7 +1116,7 @@ public class GridViewItemTemplate : ITemplate
         GridViewRow row = (GridViewRow)lblTimeConsuming.NamingContainer;
         DateTime dtStartTime = DateTime.Parse(DataBinder.Eval(row.DataItem, "StartTime").ToString());
         DateTime dtEndTime = DateTime.Parse(DataBinder.Eval(row.DataItem, "EndTime").ToString());
-        if (dtStartTime != SqlDateTime.Null && dtEndTime != SqlDateTime.Null)
+        if (dtStartTime != (DateTime)SqlDateTime.Null && dtEndTime != (DateTime)SqlDateTime.Null)
         {
             TimeSpan dtTimeConsuming = dtEndTime - dtStartTime;
             if (dtTimeConsuming.Days > 1)
@@ -1156,7 +1156,7 @@ public class GridViewItemTemplate : ITemplate
         Label lblEndTime = (Label)sender;
         GridViewRow row = (GridViewRow)lblEndTime.NamingContainer;
         DateTime dtEndTime = DateTime.Parse(DataBinder.Eval(row.DataItem, "EndTime").ToString());
-        if (dtEndTime == SqlDateTime.Null)
+        if (dtEndTime == (DateTime)SqlDateTime.Null)
         {
             lblEndTime.Text = "--";
         }
@@ -1170,7 +1170,7 @@ public class GridViewItemTemplate : ITemplate
         Label lblStartTime = (Label)sender;
         GridViewRow row = (GridViewRow)lblStartTime.NamingContainer;
         DateTime dtStartTime = DateTime.Parse(DataBinder.Eval(row.DataItem, "StartTime").ToString());
-        if (dtStartTime == SqlDateTime.Null)
+        if (dtStartTime == (DateTime)SqlDateTime.Null)
         {
             lblStartTime.Text = "--";
         }
@@ -1407,7 +1407,7 @@ public class GridViewItemTemplate : ITemplate
         Label lblEndDate = (Label)sender;
         GridViewRow row = (GridViewRow)lblEndDate.NamingContainer;
         DateTime EndDate = DateTime.Parse(DataBinder.Eval(row.DataItem, "EndDate").ToString());
-        if (EndDate == SqlDateTime.Null)
+        if (EndDate == (DateTime)SqlDateTime.Null)
         {
             lblEndDate.Text = " - ";
         }
@@ -1423,7 +1423,7 @@ public class GridViewItemTemplate : ITemplate
         Label lblStartDate = (Label)sender;
         GridViewRow row = (GridViewRow)lblStartDate.NamingContainer;
         DateTime StartDate = DateTime.Parse(DataBinder.Eval(row.DataItem, "StartDate").ToString());
-        if (StartDate == SqlDateTime.Null)
+        if (StartDate == (DateTime)SqlDateTime.Null)
         {
             lblStartDate.Text = " - ";
         }
@@ -1439,7 +1439,7 @@ public class GridViewItemTemplate : ITemplate
         Label lblStartUsingDate = (Label)sender;
         GridViewRow row = (GridViewRow)lblStartUsingDate.NamingContainer;
         DateTime StartUsingDate = DateTime.Parse(DataBinder.Eval(row.DataItem, "StartUsingDate").ToString());
-        if (StartUsingDate == SqlDateTime.Null)
+        if (StartUsingDate == (DateTime)SqlDateTime.Null)
         {
             lblStartUsingDate.Text = " - ";
         }
@@ -1466,7 +1466,7 @@ public class GridViewItemTemplate : ITemplate
         }
         else if (UseSituation == 3)
         {
-            lblUseSituation.Text = oUIMsg.get(language, "commmon.administrative.NoNeedToUse");
+            lblUseSituation.Text = oUIMsg.get(language, "common.administrative.NoNeedToUse");
             lblUseSituation.ForeColor = System.Drawing.Color.Red;
         }
     }
@@ -1479,7 +1479,7 @@ public class GridViewItemTemplate : ITemplate
 
         lblMaintenancePeriod.Text = DataBinder.Eval(row.DataItem, "StartTime").ToString();
         DateTime EndTime = DateTime.Parse(DataBinder.Eval(row.DataItem, "EndTime").ToString());
-        if (EndTime == SqlDateTime.Null)
+        if (EndTime == (DateTime)SqlDateTime.Null)
         {
             lblMaintenancePeriod.Text += " - ";
         }

@@ -462,9 +462,10 @@ namespace SiteTests
                 Assert.Matches("value=\"" + code + "\"[^>]*id=\"txtFixedAssetCode\"", web.Html);
                 web.Post(new Dictionary<string, string> {
                     { "txtFixedAssetCode", code }, { "txtFixedAssetName", name + " B" }, { "txtStorageLocation", "Room 1" },
-                    { "txtStartUsingDate", "2026/01/05" }, { "txtOriginalValue", "999" } }, "btnSave");
+                    { "txtStartUsingDate", "2026/01/05" }, { "txtOriginalValue", "999" }, { "dropUseSituation", "3" } }, "btnSave");
                 Assert.Equal(name + " B", WebSession.Scalar("SELECT \"FixedAssetName\" FROM \"FixedAsset\" WHERE \"FixedAssetID\" = $1", id));
                 Assert.Equal(1L, WebSession.Scalar("SELECT count(*) FROM \"FixedAsset\" WHERE \"FixedAssetCode\" = $1", code));
+                Assert.Contains(">No need to use<", SearchFixedAssets(web, name));
 
                 // Ancillary equipment, an overhaul and a transfer, each shown on the asset afterwards.
                 web.Get("Administrative/FixedAssetEdit.aspx?id=" + id);
@@ -481,6 +482,7 @@ namespace SiteTests
                 web.Post(new Dictionary<string, string> { { "txtDocumentNo", "D-7" }, { "txtReason", "Broken screen" }, { "txtStartDate", "2026/02/01" }, { "txtEndDate", "" } }, "btnSave");
                 string overhaul = (string)WebSession.Scalar("SELECT \"OverhaulID\" FROM \"Overhaul\" WHERE \"FixedAssetID\" = $1", id);
                 Assert.Contains("OverhaulEdit('" + overhaul + "','" + id + "')", Page(web));
+                Assert.DoesNotContain("1900", web.Html);
                 web.Get("Administrative/OverhaulEdit.aspx?pid=" + id + "&id=" + overhaul);
                 Assert.Matches("value=\"Broken screen\"[^>]*id=\"txtReason\"", web.Html);
 
@@ -868,6 +870,7 @@ namespace SiteTests
                 Assert.Equal(3, VehicleStatusOf(vehicle));
                 SearchVehicleRecords(web, "VehicleMaintenance.aspx", code, "3");
                 Assert.Contains("VehicleMaintenanceEdit('" + maintenance + "')", Page(web));
+                Assert.DoesNotContain("1900", web.Html);
 
                 web.Get("Administrative/VehicleMaintenanceForm.aspx?id=" + maintenance);
                 Assert.DoesNotContain("id=\"btnDelete\"", web.Html);

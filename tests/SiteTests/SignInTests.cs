@@ -30,6 +30,11 @@ namespace SiteTests
             web.Get("left.aspx");
             Assert.Contains("CRM/CustomerManagement.aspx", web.Html);
             Assert.Contains("Administration/DepartmentalManagement.aspx", web.Html);
+            // The left pane's search: a match lists it; then a keyword matching nothing says so and lists nothing.
+            Assert.Contains("GQuery(", web.Post(new Dictionary<string, string> { { "txtKeyword", "admin" } }, "btnInquiry"));
+            web.Post(new Dictionary<string, string> { { "txtKeyword", "zz-no-such-name" } }, "btnInquiry");
+            Assert.Equal("No data found.", web.Text("lblDataNotFound"));
+            Assert.DoesNotContain("id=\"gridviewCommon\"", web.Html);
             web.Get("Header.aspx");
             Assert.Equal("Administrator", web.Text("lblUserName"));
             web.Get("Desktop.aspx");

@@ -512,6 +512,10 @@ namespace SiteTests
                 Assert.Equal(1, StepValue(workId, "check", "StepStatus"));
                 Assert.Equal(AdminID(), StepValue(workId, "check", "Responsible"));
                 Assert.Equal(3, StepValue(workId, "approve", "StepStatus"));
+                // The progress grid: the completed step's time consumed; unset times show "--", not 1900.
+                OpenStep(web, flowId, workId, "check");
+                Assert.Matches(">0 Day 0 Hour \\d+ Minutes?</span>", web.Html);
+                Assert.DoesNotContain("1900", web.Html);
                 Assert.Equal(2, WebSession.Scalar("SELECT \"WorkStatus\" FROM \"Work\" WHERE \"WorkID\" = $1", workId));
                 Assert.Contains("value=\"175\"", (string)WebSession.Scalar("SELECT \"WorkContent\" FROM \"Work\" WHERE \"WorkID\" = $1", workId));
                 Assert.Equal(1L, WebSession.Scalar("SELECT count(*) FROM \"Message\" WHERE \"ObjectID\" = $1 AND \"MessageType\" = 7 AND \"ReceiverID\" = $2", workId, AdminID()));
