@@ -31,7 +31,7 @@ RETURNS void LANGUAGE sql AS $$
 $$;
 
 -- MeetingRoom_Update: upsert of one MeetingRoom row (the same call creates or modifies); the values arrive in the
--- order MeetingRoomAccess builds them.
+-- order MeetingRoomAccess builds them; saving an existing one keeps its creator and creation time.
 CREATE OR REPLACE FUNCTION "MeetingRoom_Update"(p_MeetingRoomID text,
     p_MeetingRoomName text,
     p_Capacity text,
@@ -55,8 +55,6 @@ RETURNS void LANGUAGE sql AS $$
         "MeetingRoomManager" = EXCLUDED."MeetingRoomManager",
         "MeetingRoomStatus" = EXCLUDED."MeetingRoomStatus",
         "Remark" = EXCLUDED."Remark",
-        "Creator" = EXCLUDED."Creator",
-        "CreateTime" = EXCLUDED."CreateTime",
         "Modifier" = EXCLUDED."Modifier",
         "ModifyTime" = EXCLUDED."ModifyTime";
 $$;
@@ -69,7 +67,7 @@ RETURNS void LANGUAGE sql AS $$
 $$;
 
 -- Notice_Update: upsert of one Notice row (the same call creates or modifies); the values arrive in the
--- order NoticeAccess builds them.
+-- order NoticeAccess builds them; saving an existing one keeps its creator and creation time.
 CREATE OR REPLACE FUNCTION "Notice_Update"(p_NoticeID text,
     p_NoticeTitle text,
     p_NoticeType text,
@@ -90,8 +88,6 @@ RETURNS void LANGUAGE sql AS $$
         "NoticeContents" = EXCLUDED."NoticeContents",
         "IsImportant" = EXCLUDED."IsImportant",
         "IsSticky" = EXCLUDED."IsSticky",
-        "Creator" = EXCLUDED."Creator",
-        "CreateTime" = EXCLUDED."CreateTime",
         "Modifier" = EXCLUDED."Modifier",
         "ModifyTime" = EXCLUDED."ModifyTime",
         "AuditStatus" = EXCLUDED."AuditStatus";
@@ -124,7 +120,7 @@ RETURNS void LANGUAGE sql AS $$
 $$;
 
 -- Vehicle_Update: upsert of one Vehicle row (the same call creates or modifies); the values arrive in the
--- order VehicleAccess builds them.
+-- order VehicleAccess builds them; saving an existing one keeps its creator and creation time.
 CREATE OR REPLACE FUNCTION "Vehicle_Update"(p_VehicleID text,
     p_VehicleCode text,
     p_PlateNumber text,
@@ -176,8 +172,6 @@ RETURNS void LANGUAGE sql AS $$
         "ScrappedStatus" = EXCLUDED."ScrappedStatus",
         "ScrappedDate" = EXCLUDED."ScrappedDate",
         "Remark" = EXCLUDED."Remark",
-        "Creator" = EXCLUDED."Creator",
-        "CreateTime" = EXCLUDED."CreateTime",
         "Modifier" = EXCLUDED."Modifier",
         "ModifyTime" = EXCLUDED."ModifyTime";
 $$;

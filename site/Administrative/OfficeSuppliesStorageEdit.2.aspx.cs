@@ -160,10 +160,11 @@ public partial class Administrative_OfficeSuppliesStorageEdit : FenlaNor.Common.
             return;
 
         OfficeSuppliesStorageInfo osi = new OfficeSuppliesStorageInfo();
+        OfficeSuppliesStorageInfo stored = null;
 
         if (Request.QueryString["id"] != null)
         {
-            OfficeSuppliesStorageInfo stored = OfficeSuppliesStorageManager.LoadStorage(Request.QueryString["id"]);
+            stored = OfficeSuppliesStorageManager.LoadStorage(Request.QueryString["id"]);
             if (stored == null)
             {
                 Response.Redirect("../Unauthorized.aspx");
@@ -197,8 +198,9 @@ public partial class Administrative_OfficeSuppliesStorageEdit : FenlaNor.Common.
         }
         else
         {
-            OfficeSuppliesStorageManager.stockCorrection(osi.OfficeSuppliesSeq);
             OfficeSuppliesStorageManager.UpdateStorage(osi);
+            OfficeSuppliesStorageManager.stockCorrection(osi.OfficeSuppliesSeq);
+            OfficeSuppliesStorageManager.stockCorrection(stored.OfficeSuppliesSeq);
             Response.Write("<script>alert('Success.');history.back();</script>");
             Response.End();
         }

@@ -211,7 +211,7 @@ public partial class VehicleEdit : System.Web.UI.Page
                     {//没有修改权限
                         btnSave.Visible = false;
                     }
-                    if ((int.Parse(Session["AVRight2"].ToString()) & Convert.ToInt32("000000000001000000000000000000", 2)) == 0)
+                    if ((int.Parse(Session["AVRight2"].ToString()) & Convert.ToInt32("000000000000100000000000000000", 2)) == 0)
                     {//没有删除权限
                         btnDelete.Visible = false;
                     }

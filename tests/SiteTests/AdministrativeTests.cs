@@ -59,7 +59,12 @@ namespace SiteTests
             Assert.Contains(title, web.Html);
             Assert.Contains("NoticeEdit('" + id + "')", Page(web));
 
-            // Publish.
+            // Saving an edit keeps its creation time. Publish.
+            object created = WebSession.Scalar("SELECT \"CreateTime\" FROM \"Notice\" WHERE \"NoticeID\" = $1", id);
+            web.Get("Administrative/NoticeEdit.aspx?id=" + id);
+            web.Post(new Dictionary<string, string> { { Name(web, "txtNoticeTitle"), title }, { Name(web, "dropNoticeType"), type },
+                { Name(web, "txtNoticeContents"), "<p>Office closed on Friday</p>" } }, Name(web, "btnSave"));
+            Assert.Equal(created, WebSession.Scalar("SELECT \"CreateTime\" FROM \"Notice\" WHERE \"NoticeID\" = $1", id));
             web.Get("Administrative/NoticeEdit.aspx?id=" + id);
             Assert.Matches("value=\"" + title + "\"[^>]*id=\"txtNoticeTitle\"", web.Html);
             web.Post(new Dictionary<string, string>(), Name(web, "btnAudit"));
@@ -172,9 +177,11 @@ namespace SiteTests
             Assert.Contains("MeetingRoomEdit('" + id + "')", Page(web));
             Assert.Contains("Floor 3", web.Html);
 
+            object created = WebSession.Scalar("SELECT \"CreateTime\" FROM \"MeetingRoom\" WHERE \"MeetingRoomID\" = $1", id);
             web.Get("Administrative/MeetingRoomEdit.aspx?id=" + id);
             Assert.Matches("value=\"" + name + "\"[^>]*id=\"txtMeetingRoomName\"", web.Html);
             web.Post(new Dictionary<string, string> { { "txtLocation", "Floor 4" }, { "dropMeetingRoomStatus", "3" } }, "btnSave");
+            Assert.Equal(created, WebSession.Scalar("SELECT \"CreateTime\" FROM \"MeetingRoom\" WHERE \"MeetingRoomID\" = $1", id));
             Assert.Equal("Floor 4", WebSession.Scalar("SELECT \"Location\" FROM \"MeetingRoom\" WHERE \"MeetingRoomID\" = $1", id));
             Assert.Equal(3, WebSession.Scalar("SELECT \"MeetingRoomStatus\" FROM \"MeetingRoom\" WHERE \"MeetingRoomID\" = $1", id));
 
@@ -358,6 +365,33 @@ namespace SiteTests
                 { "txtSeatingCapacity", "9" }, { "g1", "rdoNo" } }, "btnSave");
             Assert.Equal("9", WebSession.Scalar("SELECT \"SeatingCapacity\" FROM \"Vehicle\" WHERE \"VehicleID\" = $1", id));
             Assert.Equal(1L, WebSession.Scalar("SELECT count(*) FROM \"Vehicle\" WHERE \"VehicleCode\" = $1", code));
+
+            // A user with the edit-vehicle right (chk452) but not the delete one (chk453) gets Save, no Delete; saving keeps the creator.
+            object created = WebSession.Scalar("SELECT \"CreateTime\" FROM \"Vehicle\" WHERE \"VehicleID\" = $1", id);
+            string user = Unique("vu").Replace(" ", ""), department = (string)WebSession.Scalar("SELECT \"DepartmentID\" FROM \"Department\" ORDER BY \"SortNumber\" LIMIT 1");
+            web.Get("Administration/UserAdd.aspx?id=" + department);
+            web.Post(new Dictionary<string, string> { { "txtEndUserCode", user }, { "txtPassword", "secret1" }, { "txtConfirmPassword", "secret1" }, { "txtUserName", user },
+                { "dropGender", "1" }, { "dropDepartment", department }, { "dropEndUserRole", (string)WebSession.Scalar("SELECT \"RoleID\" FROM \"Role\" WHERE \"RoleType\" = 'gen'") },
+                { "dropEndUserStatus", "1" }, { "txtEmail", user + "@example.com" } }, "btnSave");
+            string userID = (string)WebSession.Scalar("SELECT \"EndUserID\" FROM \"EndUser\" WHERE \"EndUserCode\" = $1", user);
+            try
+            {
+                web.Get("Administration/PermissionEidt.aspx?id=" + userID + "&type=1");
+                web.Post(new Dictionary<string, string> { { "chk452", "on" } }, "btnSave");
+                var member = new WebSession();
+                member.SignIn(user, "secret1");
+                member.Get("Administrative/VehicleEdit.aspx?id=" + id);
+                Assert.Contains("id=\"btnSave\"", member.Html);
+                Assert.DoesNotContain("id=\"btnDelete\"", member.Html);
+                member.Post(new Dictionary<string, string> { { "txtVehicleCode", code }, { "txtPlateNumber", plate }, { "txtSeatingCapacity", "8" }, { "g1", "rdoNo" } }, "btnSave");
+                Assert.Equal("8", WebSession.Scalar("SELECT \"SeatingCapacity\" FROM \"Vehicle\" WHERE \"VehicleID\" = $1", id));
+                Assert.Equal("93b35c21-cbbe-465f-84fe-a06db03d0143", WebSession.Scalar("SELECT \"Creator\" FROM \"Vehicle\" WHERE \"VehicleID\" = $1", id));
+                Assert.Equal(created, WebSession.Scalar("SELECT \"CreateTime\" FROM \"Vehicle\" WHERE \"VehicleID\" = $1", id));
+            }
+            finally
+            {
+                WebSession.Scalar("SELECT \"EndUser_Delete\"($1)", userID);
+            }
 
             // Delete.
             web.Get("Administrative/VehicleEdit.aspx?id=" + id);
