@@ -90,7 +90,7 @@ public partial class CRM_SalesDeliveryEdit : System.Web.UI.Page
 
     protected void btnContinuedDelivery_Click(object sender, EventArgs e)
     {
-        string target = hidSalesOrderContentID.Value;
+        string target = "SalesDeliveryEdit.aspx?soid=" + hidSalesOrderID.Value;
         if (!IsLocalUrl(target))
             return;
         Response.Redirect(target);
