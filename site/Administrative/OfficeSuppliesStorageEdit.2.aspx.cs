@@ -200,7 +200,8 @@ public partial class Administrative_OfficeSuppliesStorageEdit : FenlaNor.Common.
         {
             OfficeSuppliesStorageManager.UpdateStorage(osi);
             OfficeSuppliesStorageManager.stockCorrection(osi.OfficeSuppliesSeq);
-            OfficeSuppliesStorageManager.stockCorrection(stored.OfficeSuppliesSeq);
+            if (stored.OfficeSuppliesSeq != osi.OfficeSuppliesSeq)
+                OfficeSuppliesStorageManager.stockCorrection(stored.OfficeSuppliesSeq);
             Response.Write("<script>alert('Success.');history.back();</script>");
             Response.End();
         }

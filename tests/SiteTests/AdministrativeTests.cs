@@ -368,18 +368,13 @@ namespace SiteTests
 
             // A user with the edit-vehicle right (chk452) but not the delete one (chk453) gets Save, no Delete; saving keeps the creator.
             object created = WebSession.Scalar("SELECT \"CreateTime\" FROM \"Vehicle\" WHERE \"VehicleID\" = $1", id);
-            string user = Unique("vu").Replace(" ", ""), department = (string)WebSession.Scalar("SELECT \"DepartmentID\" FROM \"Department\" ORDER BY \"SortNumber\" LIMIT 1");
-            web.Get("Administration/UserAdd.aspx?id=" + department);
-            web.Post(new Dictionary<string, string> { { "txtEndUserCode", user }, { "txtPassword", "secret1" }, { "txtConfirmPassword", "secret1" }, { "txtUserName", user },
-                { "dropGender", "1" }, { "dropDepartment", department }, { "dropEndUserRole", (string)WebSession.Scalar("SELECT \"RoleID\" FROM \"Role\" WHERE \"RoleType\" = 'gen'") },
-                { "dropEndUserStatus", "1" }, { "txtEmail", user + "@example.com" } }, "btnSave");
-            string userID = (string)WebSession.Scalar("SELECT \"EndUserID\" FROM \"EndUser\" WHERE \"EndUserCode\" = $1", user);
+            string user = Unique("vu").Replace(" ", ""), userID = SignInTests.NewUser(web, user, "1");
             try
             {
                 web.Get("Administration/PermissionEidt.aspx?id=" + userID + "&type=1");
                 web.Post(new Dictionary<string, string> { { "chk452", "on" } }, "btnSave");
                 var member = new WebSession();
-                member.SignIn(user, "secret1");
+                member.SignIn(user, "admin");
                 member.Get("Administrative/VehicleEdit.aspx?id=" + id);
                 Assert.Contains("id=\"btnSave\"", member.Html);
                 Assert.DoesNotContain("id=\"btnDelete\"", member.Html);

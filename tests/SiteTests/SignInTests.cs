@@ -8,7 +8,7 @@ namespace SiteTests
     {
         /// <summary>Adds a user of the head office with the password "admin" and this status (1 normal, 3 forbidden) on
         /// Administration's UserAdd page; returns its id.</summary>
-        private static string NewUser(WebSession admin, string code, string status)
+        internal static string NewUser(WebSession admin, string code, string status)
         {
             string department = (string)WebSession.Scalar("SELECT \"DepartmentID\" FROM \"Department\" WHERE \"ParentID\" = '00000000-0000-0000-0000-000000000000'");
             admin.Get("Administration/UserAdd.aspx?id=" + department);
